@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using QBFC5Lib;
+using Pelmevia.Utility;
+
+namespace Pelmevia.QBConnect
+{
+    /// <summary>
+    /// A typed list over CollectionBase whose Add takes WtQbModPurchaseOrderItem entries.
+    /// </summary>
+    public class WtQbModPurchaseOrderItemList : System.Collections.CollectionBase
+    {
+        public void Add(WtQbModPurchaseOrderItem item)
+        {
+            List.Add(item);
+        }
+
+        public WtQbModPurchaseOrderItemList Item(int Index)
+        {
+            return ((WtQbModPurchaseOrderItemList)List[Index]);
+        }
+    }
+}
