@@ -16,7 +16,7 @@ namespace WaspClockSetup
 	public class CipherLabClockSetup : System.ServiceProcess.ServiceBase, WaspTimeClockSetupInterface
     {
         private const int UDP_PORT = 65535;
-        private static WaspLoggerDelegate m_Logger;
+        private static PelmeviaLoggerDelegate m_Logger;
 
         public CipherLabClockSetup()
 		{
@@ -531,7 +531,7 @@ namespace WaspClockSetup
             }
         }
 
-        public static void SetLogger(WaspLoggerDelegate logger)
+        public static void SetLogger(PelmeviaLoggerDelegate logger)
         {
             m_Logger = logger;
         }

@@ -2,7 +2,7 @@ using System.Collections;
 using System.Text;
 using System.Windows.Forms;
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using Pelmevia.Utility;
 
 namespace ClockSetup
@@ -53,7 +53,7 @@ namespace ClockSetup
             {
                 // On any failure the empty string is returned, which the caller would then add as
                 // an empty select column.
-                WaspLogger.Log(WtLogLevel.error, ex.ToString());
+                PelmeviaLogger.Log(WtLogLevel.error, ex.ToString());
             }
             return sValue;
         }
@@ -95,7 +95,7 @@ namespace ClockSetup
             }
             catch (System.Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.error, ex.Message);
                 // sqlTran is still null if opening the connection or the transaction threw, in
                 // which case this line throws a NullReferenceException.
                 sqlTran.Rollback();
@@ -167,18 +167,18 @@ namespace ClockSetup
             }
             catch (WtDbException ex)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
                 // Only data-layer exceptions reach the caller. SQL and other errors are logged,
                 // and null is returned.
                 throw ex;
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
             }
             catch (System.Exception ex)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
             }
             return sqlResults;
         }
@@ -187,12 +187,12 @@ namespace ClockSetup
         /// A new record is always assigned to sch, even when retrieval fails. The return value, not
         /// sch, tells whether it was found.
         /// </summary>
-        public static bool RetrieveScheduleRecord(int nId, ref Wasp.Generated.WtSchedules sch)
+        public static bool RetrieveScheduleRecord(int nId, ref Pelmevia.Generated.WtSchedules sch)
         {
             bool bSuccess = false;
             try
             {
-                sch = new Wasp.Generated.WtSchedules();
+                sch = new Pelmevia.Generated.WtSchedules();
 
                 sch.AddKeyField("schedule_id");
                 sch.ScheduleId = nId;
@@ -203,15 +203,15 @@ namespace ClockSetup
             }
             catch (Pelmevia.DataAccess.WtDbException dbEx)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
             }
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
             }
             catch (System.Exception ex)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
                 bSuccess = false;
             }
             return bSuccess;
@@ -221,12 +221,12 @@ namespace ClockSetup
         /// Same pattern as RetrieveScheduleRecord. The out record is always replaced, and false
         /// means not found or error.
         /// </summary>
-        public static bool RetrieveClockRecord(int nId, ref Wasp.Generated.WtClock sch)
+        public static bool RetrieveClockRecord(int nId, ref Pelmevia.Generated.WtClock sch)
         {
             bool bSuccess = false;
             try
             {
-                sch = new Wasp.Generated.WtClock();
+                sch = new Pelmevia.Generated.WtClock();
 
                 sch.AddKeyField("clock_id");
                 sch.ClockId = nId;
@@ -237,15 +237,15 @@ namespace ClockSetup
             }
             catch (Pelmevia.DataAccess.WtDbException dbEx)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
             }
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
             }
             catch (System.Exception ex)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
                 bSuccess = false;
             }
             return bSuccess;
@@ -307,19 +307,19 @@ namespace ClockSetup
             catch (Pelmevia.DataAccess.WtDbException dbEx)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
                 bSuccess = false;
             }
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
                 bSuccess = false;
             }
             catch (System.Exception ex)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
                 bSuccess = false;
             }
             finally
@@ -368,16 +368,16 @@ namespace ClockSetup
             {
                 // For data-layer and SQL exceptions the transaction is not rolled back here. Only
                 // the generic handler rolls back.
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
             }
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
             }
             catch (System.Exception ex)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
                 bSuccess = false;
             }
             finally
@@ -391,7 +391,7 @@ namespace ClockSetup
         /// Inserts when ScheduleId is 0, otherwise updates the existing row. It returns false when
         /// the id is not found.
         /// </summary>
-        public static bool Update(Wasp.Generated.WtSchedules sch)
+        public static bool Update(Pelmevia.Generated.WtSchedules sch)
         {
             System.Data.SqlClient.SqlConnection sqlConn = null;
             System.Data.SqlClient.SqlTransaction sqlTran = null;
@@ -416,7 +416,7 @@ namespace ClockSetup
                 {
                     // A clone that is then refilled from the database, so the stored Active state
                     // can be compared with the new one.
-                    Wasp.Generated.WtSchedules prior = sch.Clone();
+                    Pelmevia.Generated.WtSchedules prior = sch.Clone();
                     prior.AddKeyField("schedule_id");
                     prior.ScheduleId = sch.ScheduleId;
                     if(prior.Retrieve(sqlConn,sqlTran) == true)
@@ -445,7 +445,7 @@ namespace ClockSetup
             catch (Pelmevia.DataAccess.WtDbException dbEx)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
                 // Data-layer exceptions are rethrown after rollback. Other exceptions only return
                 // false.
                 throw dbEx;
@@ -453,12 +453,12 @@ namespace ClockSetup
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
             }
             catch (System.Exception ex)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.WaspLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
             }
             finally
             {

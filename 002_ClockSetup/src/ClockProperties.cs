@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using Pelmevia.Utility;
 using Wasp.PropertyBag;
 using Wasp.PropertyBag.UI;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using PelviRix;
 using System.Data.Common;
 using Wasp.Net;
@@ -180,7 +180,7 @@ namespace ClockSetup
 
 		private void LoadStrings()
 		{
-			Icon = Pelmevia.Utility.WaspMembers.AppIcon;
+			Icon = Pelmevia.Utility.PelmeviaMembers.AppIcon;
 
 			Text = PelviRix.WtLanguageStrings.TITLE_CLOCK_SETTINGS;
 
@@ -517,7 +517,7 @@ namespace ClockSetup
 
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
-			WaspHelp.ShowHelpTopic(HELPTOPIC.HELPTOPIC_MODIFY_CLOCK);
+			PelmeviaHelp.ShowHelpTopic(HELPTOPIC.HELPTOPIC_MODIFY_CLOCK);
 
 		}
 

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using Pelmevia.Utility;
 
 
@@ -15,7 +15,7 @@ namespace ClockSetup
         /// Sends the new time to the clock through the remote time service. The port comes from the
         /// clock type.
         /// </summary>
-        public static bool UpdateClockTime(Wasp.Generated.WtClock clock, DateTime dtNewDateTime)
+        public static bool UpdateClockTime(Pelmevia.Generated.WtClock clock, DateTime dtNewDateTime)
         {
             // Set the clock's time to the new date and time.
 

@@ -15,7 +15,7 @@ using Pelmevia.DataAccess;
 using Pelmevia.WaspTime.Shared;
 using Pelmevia.WaspTime;
 using WaspTime;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using Wasp.Menus.UI;
 using System.Data.SqlClient;
 
@@ -39,8 +39,8 @@ namespace ClockSetup
 		/// BaseProductKey is current when the form is created; Main sets REGISTRY_KEY first.
 		/// Missing values default to Localhost and port 10002.
 		/// </summary>
-		private string m_sServer							= WaspRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "Localhost");
-		private int m_nPort									= WaspRegistry.GetCurrentUserRegistryValueAsInt( "Options", "Time Server Port", 10002 );
+		private string m_sServer							= PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "Localhost");
+		private int m_nPort									= PelmeviaRegistry.GetCurrentUserRegistryValueAsInt( "Options", "Time Server Port", 10002 );
 		#region WinForm Members
 		private System.Windows.Forms.GroupBox grpClocks;
         private System.Windows.Forms.GroupBox WtSeparator;
@@ -95,7 +95,7 @@ namespace ClockSetup
 
 			// Matches the base key Main sets before database setup, so registry reads made by this
 			// form use the same key.
-			WaspRegistry.BaseProductKey = REGISTRY_KEY;
+			PelmeviaRegistry.BaseProductKey = REGISTRY_KEY;
 
             // The bio submenu stays hidden whatever SetButtonStatus enables.
             menuToolsBio.Visible = false;
@@ -588,14 +588,14 @@ namespace ClockSetup
 			{
 				try
 				{
-					WaspLogger.LogMachineInfo				= false;
-					WaspLogger.LogFileName					= Application.StartupPath + "\\ClockSetup.log";
-					WaspLogger.LogLevel						= (int)WaspMembers.LogLevel;
-					WaspLogger.Log( WtLogLevel.INFO , "********* Starting Application. **************" );
+					PelmeviaLogger.LogMachineInfo				= false;
+					PelmeviaLogger.LogFileName					= Application.StartupPath + "\\ClockSetup.log";
+					PelmeviaLogger.LogLevel						= (int)PelmeviaMembers.LogLevel;
+					PelmeviaLogger.Log( WtLogLevel.INFO , "********* Starting Application. **************" );
 				}
 				catch( Exception ex )
 				{
-					WaspLogger.Log( WtLogLevel.ERROR , "Failed to initialize the WaspLogger " + ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , "Failed to initialize the WaspLogger " + ex.Message );
 					// The rethrow lands in the outer catch, which logs it as fatal and shows the
 					// message. The form is not run.
 					throw ex;
@@ -609,15 +609,15 @@ namespace ClockSetup
 					// This base key is in effect only while the license key is checked. It must be
 					// switched to REGISTRY_KEY before InitializeDatabase, which builds its
 					// registry path from BaseProductKey.
-					WaspRegistry.BaseProductKey	= "Software\\LanroRix\\WaspTime\\";
+					PelmeviaRegistry.BaseProductKey	= "Software\\LanroRix\\WaspTime\\";
 
 					Application.EnableVisualStyles();
 					Application.DoEvents();
-					WaspMembers.AppIcon					= WtIcons.App;
+					PelmeviaMembers.AppIcon					= WtIcons.App;
 
 					if( WtBcKey.ValidateKey( 5 ) )
 					{
-						WaspRegistry.BaseProductKey		= REGISTRY_KEY;
+						PelmeviaRegistry.BaseProductKey		= REGISTRY_KEY;
 						InitializeDatabase();
 						Login loginDlg						= new Login( Login.CallingForm.ClockSetup );
 						loginDlg.ShowDialog();
@@ -663,7 +663,7 @@ namespace ClockSetup
 			}
 			catch( Exception ex )
 			{
-				WaspLogger.Log( WtLogLevel.FATAL , "Application Level Exception " + ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.FATAL , "Application Level Exception " + ex.Message );
 				MessageBox.Show( ex.Message , WtLanguageStrings.CAPTION_ERROR , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 			}
 		}
@@ -687,7 +687,7 @@ namespace ClockSetup
 			catch( Exception ex )
 			{
 				MessageBox.Show( WtLanguageStrings.ERROR_NO_CONNECTION_SOCKET , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-				WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 				retValue = false;
 			}
 			return retValue;
@@ -743,18 +743,18 @@ namespace ClockSetup
 					if (nNumber == 1010)
 					{
 						MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+						PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 					}
 					else
 					{
 						MessageBox.Show( ex.Message , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+						PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 					}
 				}
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 				}
 				finally
 				{
@@ -772,23 +772,23 @@ namespace ClockSetup
 		{
 			bool retValue		= false;
 			RegistryKey myLM	= Registry.LocalMachine;
-			RegistryKey myKey	= myLM.OpenSubKey(WaspRegistry.BaseProductKey + "Options" );
+			RegistryKey myKey	= myLM.OpenSubKey(PelmeviaRegistry.BaseProductKey + "Options" );
 			if ( myKey != null )
 			{
 				try
 				{
-					WaspMembers.DatabaseLogin				= myKey.GetValue("DatabaseLogin",WaspMembers.DatabaseLogin).ToString();
-					WaspMembers.DatabasePassword			= WaspCrypt.Decrypt(myKey.GetValue("DatabasePassword",WaspMembers.DatabasePassword).ToString());
-					WaspMembers.ServerName					= myKey.GetValue("Server",WaspMembers.ServerName).ToString();
-					WaspMembers.DatabaseName				= myKey.GetValue("Database",WaspMembers.DatabaseName).ToString();
+					PelmeviaMembers.DatabaseLogin				= myKey.GetValue("DatabaseLogin",PelmeviaMembers.DatabaseLogin).ToString();
+					PelmeviaMembers.DatabasePassword			= PelmeviaCrypt.Decrypt(myKey.GetValue("DatabasePassword",PelmeviaMembers.DatabasePassword).ToString());
+					PelmeviaMembers.ServerName					= myKey.GetValue("Server",PelmeviaMembers.ServerName).ToString();
+					PelmeviaMembers.DatabaseName				= myKey.GetValue("Database",PelmeviaMembers.DatabaseName).ToString();
 					// Upper-cased so that "yes" or "Yes" in the registry also selects integrated
 					// security.
-					WaspMembers.Integrated					= myKey.GetValue("Integrated Security",WaspMembers.Integrated).ToString().ToUpper();
-					WaspMembers.DbTimeout					= WaspMembers.SqlDatabaseTimeOut;
+					PelmeviaMembers.Integrated					= myKey.GetValue("Integrated Security",PelmeviaMembers.Integrated).ToString().ToUpper();
+					PelmeviaMembers.DbTimeout					= PelmeviaMembers.SqlDatabaseTimeOut;
 					// Zero or a missing value gives false, and any non-zero DWORD gives true. A
 					// string value must read "True" or "False"; other strings throw
 					// FormatException out of this method.
-					WaspMembers.AnsiWarning					= Convert.ToBoolean(myKey.GetValue("Set Ansi Warning On",(int)0));
+					PelmeviaMembers.AnsiWarning					= Convert.ToBoolean(myKey.GetValue("Set Ansi Warning On",(int)0));
 				}
 				finally
 				{
@@ -797,13 +797,13 @@ namespace ClockSetup
 					myKey.Close();
 				}
 			}
-			string sDatabase	= WaspMembers.DatabaseName;
-			string sLogin		= WaspMembers.DatabaseLogin;
-			string sPassword	= WaspMembers.DatabasePassword;
-			string sServer		= WaspMembers.ServerName;
-			string sIntegrated	= WaspMembers.Integrated;
-			int nTimeout		= WaspMembers.DbTimeout;
-			bool bAnsiWarning	= WaspMembers.AnsiWarning;
+			string sDatabase	= PelmeviaMembers.DatabaseName;
+			string sLogin		= PelmeviaMembers.DatabaseLogin;
+			string sPassword	= PelmeviaMembers.DatabasePassword;
+			string sServer		= PelmeviaMembers.ServerName;
+			string sIntegrated	= PelmeviaMembers.Integrated;
+			int nTimeout		= PelmeviaMembers.DbTimeout;
+			bool bAnsiWarning	= PelmeviaMembers.AnsiWarning;
 			string sTimeout		= "Connect Timeout=" + nTimeout.ToString();
 			string sISSPI		= "Integrated Security=SSPI;";
 			
@@ -835,7 +835,7 @@ namespace ClockSetup
 				}
 				else
 				{
-					WaspLogger.Log( WtLogLevel.INFO , "Registry value for database timeout is out of range. " +
+					PelmeviaLogger.Log( WtLogLevel.INFO , "Registry value for database timeout is out of range. " +
 						"Timeout not set. (Range 15 to 150) Value: " + nTimeout.ToString() );
 				}
 			}
@@ -848,9 +848,9 @@ namespace ClockSetup
 			// The mask matches only the exact ";pwd=<password>;" segment built above. If that
 			// format changes, the password reaches the log as written.
 			string sLogConString						= sIntegrated.Equals("YES") ? sConString : sConString.Replace(";pwd=" + sPassword + ";", ";pwd=****;");
-			WaspLogger.Log( WtLogLevel.INFO , sLogConString );
-			WaspLogger.Log( WtLogLevel.INFO , WtDbConnectionMgr.DatabaseName );
-			WaspLogger.Log( WtLogLevel.INFO , WtDbConnectionMgr.SetAnsiWarningOn.ToString() );
+			PelmeviaLogger.Log( WtLogLevel.INFO , sLogConString );
+			PelmeviaLogger.Log( WtLogLevel.INFO , WtDbConnectionMgr.DatabaseName );
+			PelmeviaLogger.Log( WtLogLevel.INFO , WtDbConnectionMgr.SetAnsiWarningOn.ToString() );
 			try
 			{
 				// This retrieve of badge 999 with record status 1 only has to run without
@@ -865,12 +865,12 @@ namespace ClockSetup
 			}
 			catch( Exception ex )
 			{
-				WaspLogger.Log( WtLogLevel.FATAL , "Unable to access database: " + ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.FATAL , "Unable to access database: " + ex.Message );
 				retValue									= false;
 			}
 			
 
-			WtDbConnectionMgr.SetLogger(new WaspLoggerDelegate(WaspLogger.Log));
+			WtDbConnectionMgr.SetLogger(new PelmeviaLoggerDelegate(PelmeviaLogger.Log));
 			return retValue;
 		}
 		
@@ -956,16 +956,16 @@ namespace ClockSetup
             }
 			catch( WtDbException ex )
 			{
-				WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 				throw ex;
 			}
 			catch( System.Data.SqlClient.SqlException ex )
 			{
-				WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 			}
 			catch(Exception ex)
 			{
-				WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 			}
 			return results;
 		}
@@ -1035,7 +1035,7 @@ namespace ClockSetup
 			}
 			catch(Exception ex)
 			{
-				WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 				// A load failure closes the form instead of leaving a half-filled grid.
 				Close();
 			}
@@ -1082,12 +1082,12 @@ namespace ClockSetup
 				int nNumber = ex.GetErrorNumber();
 				if( nNumber == 1010 )
 				{
-					WaspLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
 					MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , "Error" );
 				}
 				else
 				{
-					WaspLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
 					MessageBox.Show( "Exception selecting new department: " + ex.Message , "Error" );
 				}
 				// A failed first load closes the form, so the user never works with an unloaded
@@ -1096,7 +1096,7 @@ namespace ClockSetup
 			}
 			catch( Exception ex )
 			{
-				WaspLogger.Log( WtLogLevel.ERROR , ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.Message );
 				MessageBox.Show( ex.Message , "Error" , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 				Close();
 			}
@@ -1140,18 +1140,18 @@ namespace ClockSetup
 					if (nNumber == 1010)
 					{
 						MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						WaspLogger.Log( WtLogLevel.ERROR , sMessage );
+						PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
 					}
 					else
 					{
 						MessageBox.Show( sMessage , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						WaspLogger.Log( WtLogLevel.ERROR , sMessage );
+						PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
 					}
 				}
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 				}
 			}
 		}
@@ -1256,18 +1256,18 @@ namespace ClockSetup
 					if (nNumber == 1010)
 					{
 						MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						WaspLogger.Log( WtLogLevel.ERROR , sMessage );
+						PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
 					}
 					else
 					{
 						MessageBox.Show( sMessage , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						WaspLogger.Log( WtLogLevel.ERROR , sMessage );
+						PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
 					}
 				}
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 				}
 			}
 		}
@@ -1282,7 +1282,7 @@ namespace ClockSetup
 			this.Cursor				= Cursors.WaitCursor;
 			if(CheckIsServiceUp())//if no service return;
 			{
-				WaspLogger.Log( WtLogLevel.DEBUG , "********** Verify Clocks - Start **********" );
+				PelmeviaLogger.Log( WtLogLevel.DEBUG , "********** Verify Clocks - Start **********" );
 				for( int i = 0; i < this.gridEX1.RowCount; i++)
 				{
 					if(this.gridEX1.GetRow(i).RowType == RowType.Record)
@@ -1305,7 +1305,7 @@ namespace ClockSetup
                             info.Port = ClockUtils.GetDefaultClockPort(refClock.ClockType);
                             info.ClockType = refClock.ClockType;
                             this.statPanelLeft.Text = WtLanguageStrings.STATUS_MSG_VERIFYING_CLOCK + refClock.ClockDescription + "(" + refClock.ClockIpAddress + ")";
-                            WaspLogger.Log(WtLogLevel.DEBUG, "Verify Clocks - ResetClockToDefault - Start");
+                            PelmeviaLogger.Log(WtLogLevel.DEBUG, "Verify Clocks - ResetClockToDefault - Start");
                             try
                             {
                                 // A reset failure is only logged, so the time query below still
@@ -1314,9 +1314,9 @@ namespace ClockSetup
                             }
                             catch (Exception ex)
                             {
-                                WaspLogger.Log(WtLogLevel.ERROR, ex.ToString());
+                                PelmeviaLogger.Log(WtLogLevel.ERROR, ex.ToString());
                             }
-                            WaspLogger.Log(WtLogLevel.DEBUG, "Verify Clocks - GetClockTime - Start");
+                            PelmeviaLogger.Log(WtLogLevel.DEBUG, "Verify Clocks - GetClockTime - Start");
                             DateTime ct = WaspDateTime.GetNullDate();
                             try
                             {
@@ -1325,7 +1325,7 @@ namespace ClockSetup
                             catch (Exception ex)
                             {
                                 MessageBox.Show(ex.ToString(), WtLanguageStrings.TITLE_CLOCK_SETUP, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                WaspLogger.Log(WtLogLevel.ERROR, ex.ToString());
+                                PelmeviaLogger.Log(WtLogLevel.ERROR, ex.ToString());
                             }
                             if (WaspDateTime.IsNullDate(ct))
                             {
@@ -1344,7 +1344,7 @@ namespace ClockSetup
                         catch(Exception ex)
                         {
                             MessageBox.Show(ex.ToString(), WtLanguageStrings.TITLE_CLOCK_SETUP, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            WaspLogger.Log(WtLogLevel.ERROR, ex.ToString());
+                            PelmeviaLogger.Log(WtLogLevel.ERROR, ex.ToString());
                         }
                         finally
                         {
@@ -1418,7 +1418,7 @@ namespace ClockSetup
 										sErrors					= sErrors + ", " + refClock.ClockDescription;
 									else
 										sErrors					= refClock.ClockDescription;
-									WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+									PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 									nCount++;
 								}
 							}
@@ -1426,7 +1426,7 @@ namespace ClockSetup
 					}
 					catch(Exception ex)
 					{
-						WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+						PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 						// Reached when the loop itself throws rather than a single clock. The
 						// generic download-failure text joins the error list.
 						DisplayUnableToGetPunches();
@@ -1450,7 +1450,7 @@ namespace ClockSetup
 			}
 			catch(Exception ex)
 			{
-				WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 			}
 			finally
 			{
@@ -1505,7 +1505,7 @@ namespace ClockSetup
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 					retVal								= false;
 				}
 			}
@@ -1536,17 +1536,17 @@ namespace ClockSetup
 				if (nNumber == 1010)
 				{
                     MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					WaspLogger.Log( WtLogLevel.ERROR , sMessage );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
 				}
 				else
 				{
 					MessageBox.Show( sMessage , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					WaspLogger.Log( WtLogLevel.ERROR , sMessage );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
 				}
 			}
 			catch(Exception ex)
 			{
-				WaspLogger.Log( WtLogLevel.ERROR , ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.Message );
 				MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 			}
 		}
@@ -1584,7 +1584,7 @@ namespace ClockSetup
 		}
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
-            WaspHelp.ShowHelpTopic( 11 );
+            PelmeviaHelp.ShowHelpTopic( 11 );
 		}
 
 		/// <summary>
@@ -1620,7 +1620,7 @@ namespace ClockSetup
 
 		private void menuHelpIndex_Click(object sender, System.EventArgs e)
 		{
-            WaspHelp.ShowHelpIndex(this);
+            PelmeviaHelp.ShowHelpIndex(this);
 		}
 
 		private WtViewClocks GetRowObjectTag(int nRow)
@@ -1680,7 +1680,7 @@ namespace ClockSetup
 						catch(Exception ex)
 						{
 							MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-							WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+							PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 						}
 					}
 				}
@@ -1812,7 +1812,7 @@ namespace ClockSetup
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 				}
 				finally
 				{
@@ -1848,9 +1848,9 @@ namespace ClockSetup
 
 		private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
 		{
-			WaspLogger.Log( WtLogLevel.ERROR , "******** Unhandled Exception ********" );
-			WaspLogger.Log( WtLogLevel.ERROR , e.Exception.Message );
-			WaspLogger.Log( WtLogLevel.ERROR , e.Exception.StackTrace );
+			PelmeviaLogger.Log( WtLogLevel.ERROR , "******** Unhandled Exception ********" );
+			PelmeviaLogger.Log( WtLogLevel.ERROR , e.Exception.Message );
+			PelmeviaLogger.Log( WtLogLevel.ERROR , e.Exception.StackTrace );
 
 			// The full exception text goes to the clipboard before the message box, so the user
 			// can paste it even after the process is killed.
@@ -1911,7 +1911,7 @@ namespace ClockSetup
             catch (Exception excp)
             {
                 string message = excp.Message +"\n\n"+exePath;
-                WaspLogger.Log( WtLogLevel.ERROR , message );
+                PelmeviaLogger.Log( WtLogLevel.ERROR , message );
                 MessageBox.Show( message , this.Text , MessageBoxButtons.OK , MessageBoxIcon.Hand );
             }
         }
@@ -1951,18 +1951,18 @@ namespace ClockSetup
 				int nNumber = ex.GetErrorNumber();
 				if( nNumber == 1010 )
 				{
-					WaspLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
 					MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , "Error" );
 				}
 				else
 				{
-					WaspLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
 					MessageBox.Show( ex.Message , "Error" );
 				}
 			}
 			catch( Exception ex )
 			{
-				WaspLogger.Log( WtLogLevel.ERROR , ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.Message );
 				MessageBox.Show( ex.Message , this.Text , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 			}
 		}
@@ -2020,7 +2020,7 @@ namespace ClockSetup
 						catch(Exception ex)
 						{
 							MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-							WaspLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+							PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
 						}
 					}
 				}

@@ -10,7 +10,7 @@ using WaspTime;
 using Wasp.PropertyBag.UI;
 using PelviRix;
 using Pelmevia.Utility;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using Wasp.Net;
 using ClockSetup;
 
@@ -399,7 +399,7 @@ namespace ClockSetup
         }	// End HideAllPanels
         private void LoadStrings()
         {
-            this.Icon = WaspMembers.AppIcon;
+            this.Icon = PelmeviaMembers.AppIcon;
             this.pictureBox1.Image = WtImages.Wasptime_Connect_Wait;
 
             this.pictureBox1.Visible = false;
@@ -608,7 +608,7 @@ namespace ClockSetup
                     case 1:
                         if (bNext)
                         {
-                            WaspLogger.Log(WtLogLevel.Debug, "In Clock Setup Step 1");
+                            PelmeviaLogger.Log(WtLogLevel.Debug, "In Clock Setup Step 1");
 
                             // Disable the controls
                             UIHelpers.EnableButtons(this.Controls, false);
@@ -650,7 +650,7 @@ namespace ClockSetup
                     case 2:
                         if (bNext)
                         {
-                            WaspLogger.Log(WtLogLevel.Debug, "In Clock Setup Step 2");
+                            PelmeviaLogger.Log(WtLogLevel.Debug, "In Clock Setup Step 2");
                             // Next is disabled while nothing is checked, but double-clicking a row
                             // calls Next for a selected row that may be unchecked, so this case
                             // can still arrive. OK cancels the whole wizard; Cancel returns to the
@@ -708,7 +708,7 @@ namespace ClockSetup
                             // Disable all the controls
                             UIHelpers.EnableButtons(this.Controls, false);
 
-                            WaspLogger.Log(WtLogLevel.Debug, "Clock Setup Step 2: Creating Edit Clock Record Thread");
+                            PelmeviaLogger.Log(WtLogLevel.Debug, "Clock Setup Step 2: Creating Edit Clock Record Thread");
                             thread = new Thread(new ThreadStart(this.EditClockRecord));
                             thread.Start();
 
@@ -740,19 +740,19 @@ namespace ClockSetup
                             // value differs. In the manual path it is empty.
                             m_sOldIpAddress = (string)m_bagProperties[WtLanguageStrings.PROP_IPADDRESS];
 
-                            WaspLogger.Log(WtLogLevel.Debug, "Clock Setup Step 2: Creating Edit Clock Record Thread End");
+                            PelmeviaLogger.Log(WtLogLevel.Debug, "Clock Setup Step 2: Creating Edit Clock Record Thread End");
                             // Set the state of the buttons
                             this.SetButtonState();
                         }
                         break;
                 }
-                WaspLogger.Log(WtLogLevel.Debug, "End Clock Setup DoStep");
+                PelmeviaLogger.Log(WtLogLevel.Debug, "End Clock Setup DoStep");
 
             }
             catch (Exception Ex)
             {
                 // Errors are only logged, and the finally block always restores the cursor.
-                WaspLogger.Log(WtLogLevel.Fatal, Ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, Ex.Message);
             }
             finally
             {
@@ -781,7 +781,7 @@ namespace ClockSetup
 
         private bool ValidateClock()
         {
-            WaspLogger.Log(WtLogLevel.Debug, "In Validate Clock");
+            PelmeviaLogger.Log(WtLogLevel.Debug, "In Validate Clock");
 
             Cursor = Cursors.WaitCursor;
 
@@ -1006,13 +1006,13 @@ namespace ClockSetup
             {
                 MessageBox.Show(WtLanguageStrings.ERROR_NO_CONNECTION_SOCKET,
                     WtLanguageStrings.TITLE_NEW_CLOCK, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Fatal, se.ToString ());
+                PelmeviaLogger.Log(WtLogLevel.Fatal, se.ToString ());
             }
             catch (Exception e)
             {
                 MessageBox.Show(e.ToString(),
                     WtLanguageStrings.TITLE_NEW_CLOCK, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Fatal, e.ToString ());
+                PelmeviaLogger.Log(WtLogLevel.Fatal, e.ToString ());
             }
             finally
             {
@@ -1049,7 +1049,7 @@ namespace ClockSetup
         
         private void EditClockRecord_Unsafe()
         {
-            WaspLogger.Log(WtLogLevel.Debug, "In Edit Clock Record");
+            PelmeviaLogger.Log(WtLogLevel.Debug, "In Edit Clock Record");
             int nClockType = 0;
             
             // Create a new properties list
@@ -1057,7 +1057,7 @@ namespace ClockSetup
 
             if (this.m_SelectedClockInfo != null)
             {
-                WaspLogger.Log(WtLogLevel.Debug, "DetermineClockType");
+                PelmeviaLogger.Log(WtLogLevel.Debug, "DetermineClockType");
 
                 nClockType = WaspTime.Members.m_RemoteObject.DetermineClockType(this.m_SelectedClockInfo.IpAddress, this.m_SelectedClockInfo.Port);
 
@@ -1082,7 +1082,7 @@ namespace ClockSetup
             {
                 ClockSettings.LoadPropertyBag(m_bagProperties);
             }
-            WaspLogger.Log(WtLogLevel.Debug, "DetermineClockType Done");
+            PelmeviaLogger.Log(WtLogLevel.Debug, "DetermineClockType Done");
             // Load the clock settings into the properties grid
             m_bagProperties[WtLanguageStrings.PROP_IPADDRESS]		= "";
             m_bagProperties[WtLanguageStrings.PROP_MACADDRESS]		= "";
@@ -1190,7 +1190,7 @@ namespace ClockSetup
             try
             {
                 // Add the clock into the database
-                WaspLogger.Log(WtLogLevel.Debug, "In StoreNewClockRecord");
+                PelmeviaLogger.Log(WtLogLevel.Debug, "In StoreNewClockRecord");
                 WtClock tableClock = new WtClock ();
                 tableClock.ClockDescription		= (string)m_bagProperties[WtLanguageStrings.PROP_CLOCK_TIME_DESC];
                 tableClock.ClockType			= ClockSettings.GetClockTypeId	((string)m_bagProperties[WtLanguageStrings.PROP_CLOCK_TYPE]);
@@ -1293,7 +1293,7 @@ namespace ClockSetup
         }	// End CheckForExistingIpAddressOnNetwork
         private void btnHelp_Click(object sender, System.EventArgs e)
         {
-            WaspHelp.ShowHelpTopic(WtHelpMapID.SetupClock_ConnectClock_Form);
+            PelmeviaHelp.ShowHelpTopic(WtHelpMapID.SetupClock_ConnectClock_Form);
 
         }	// End btnHelp_Click
         /// <summary>

@@ -7,7 +7,7 @@ using Wasp;
 using Pelmevia.Utility;
 using Wasp.UI;
 using Wasp.Xml;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using WaspTime;
 using PelviRix;
 
@@ -366,7 +366,7 @@ namespace ClockSetup
 
 		private void LoadStrings()
 		{
-			this.Icon = WaspMembers.AppIcon;
+			this.Icon = PelmeviaMembers.AppIcon;
 			this.pictureBox1.Image = WtImages.ClockSetupWaitAnimated;
 			this.pictureBox1.Visible = false;
 
@@ -746,7 +746,7 @@ namespace ClockSetup
 		#region Help
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
-			WaspHelp.ShowHelpTopic(eHelpTopic.TransferFingerPrints);
+			PelmeviaHelp.ShowHelpTopic(eHelpTopic.TransferFingerPrints);
 		}
 		#endregion
 

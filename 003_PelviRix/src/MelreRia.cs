@@ -10,7 +10,7 @@ namespace PelviRix
     /// shared resource manager on every call, so the text follows whichever resource set
     /// WtResourceBase.rmRes holds at that moment.
     /// </summary>
-    public class WtLanguageStrings
+    public partial class WtLanguageStrings
     {
 
         private static string m_ProductName = "";

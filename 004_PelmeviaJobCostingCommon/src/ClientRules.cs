@@ -1,5 +1,5 @@
 using System;
-using Wasp.Generated;
+using Pelmevia.Generated;
 
 namespace Pelmevia.JobCostingCommon
 {

@@ -42,7 +42,7 @@ namespace WaspClockSetup
 		private char m_VendorID = 'W';
 		WtUdpClient m_sendWtUdpClient;
 		WtUdpClient m_ListenWtUdpClient;
-		static WaspLoggerDelegate m_Logger;
+		static PelmeviaLoggerDelegate m_Logger;
 		const int INIT_NUM_RECORDS = 4;
 
 		private int m_ReadAttempts = 3;
@@ -114,35 +114,35 @@ namespace WaspClockSetup
 				// Each setting first reads a global value; only when that value equals the default
 				// is the per-clock key (name plus IP address) consulted. A global value set to
 				// something else therefore overrides every per-clock value.
-				Timeout			 = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock Timeout", "5000"));
+				Timeout			 = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock Timeout", "5000"));
 				if(Timeout == 5000)
 				{
-					Timeout = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock Timeout " + sIPAddress, "5000"));
+					Timeout = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock Timeout " + sIPAddress, "5000"));
 				}
 
-				ReadAttempts	 = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock Read Attempts", "3"));
+				ReadAttempts	 = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock Read Attempts", "3"));
 				if(ReadAttempts == 3)
 				{
-					ReadAttempts = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock Read Attempts " + sIPAddress, "3"));
+					ReadAttempts = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock Read Attempts " + sIPAddress, "3"));
 				}
 					
-				int nPrefix		 = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock Port Prefix", "59"));
+				int nPrefix		 = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock Port Prefix", "59"));
 				if(nPrefix == 59)
 				{
-					nPrefix = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock Port Prefix " + sIPAddress, "59"));
+					nPrefix = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock Port Prefix " + sIPAddress, "59"));
 				}
 
 				// "05" is the default text, so the parsed value compared below is 5.
-				int nNSP		 = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock NSP", "05"));
+				int nNSP		 = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock NSP", "05"));
 				if(nNSP == 5)
 				{
-					nNSP = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock NSP " + sIPAddress, "05"));
+					nNSP = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock NSP " + sIPAddress, "05"));
 				}
 				
-				int nClient		 = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock Client", "94"));
+				int nClient		 = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock Client", "94"));
 				if(nClient == 94)
 				{
-					nClient = Convert.ToInt32(WaspRegistry.GetRegistryValueAsString("Options", "LORRITORClock Client " + sIPAddress, "94"));
+					nClient = Convert.ToInt32(PelmeviaRegistry.GetRegistryValueAsString("Options", "LORRITORClock Client " + sIPAddress, "94"));
 				}
 					
 				// The ports are made from a prefix and a suffix, e.g. prefix 59 with NSP 5 gives
@@ -945,7 +945,7 @@ namespace WaspClockSetup
 		}
 
 
-		public static void SetLogger(Pelmevia.Utility.WaspLoggerDelegate logger)
+		public static void SetLogger(Pelmevia.Utility.PelmeviaLoggerDelegate logger)
 		{
 			m_Logger = logger;
 		}

@@ -697,7 +697,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception e1)
             {
-                WaspLogger.Log(WtLogLevel.Error, e1.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, e1.Message);
             }
         }
 
@@ -754,7 +754,7 @@ namespace Pelmevia.WaspPunch
             catch(Exception ex)
             {
                 MessageBox.Show(ex.Message,WtLanguageStrings.ERROR_ERROR,MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 Close();
             }
             finally
@@ -833,7 +833,7 @@ namespace Pelmevia.WaspPunch
             {
                 MessageBox.Show(ex.Message, WtLanguageStrings.ERROR_ERROR, 
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 Close();
             }
         }
@@ -860,7 +860,7 @@ namespace Pelmevia.WaspPunch
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 Close();
             }
             finally
@@ -1015,7 +1015,7 @@ namespace Pelmevia.WaspPunch
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 Close();
             }
         }
@@ -1148,7 +1148,7 @@ namespace Pelmevia.WaspPunch
             {
                 MessageBox.Show(ex.Message, 
                     WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 Close();
             }
         }
@@ -1187,7 +1187,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
         }
 
@@ -1218,7 +1218,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
         }
 
@@ -1246,7 +1246,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
         }
 
@@ -1271,7 +1271,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
         }
 
@@ -1286,7 +1286,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
         }
 
@@ -1337,7 +1337,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
@@ -1350,7 +1350,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
         }
 
@@ -1366,7 +1366,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
         }
 
@@ -1404,7 +1404,7 @@ namespace Pelmevia.WaspPunch
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
         }
 
@@ -1412,11 +1412,11 @@ namespace Pelmevia.WaspPunch
         {
             try
             {
-                WaspHelp.ShowHelpTopic(5);
+                PelmeviaHelp.ShowHelpTopic(5);
             }
             catch(Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
         }
 
@@ -1440,7 +1440,7 @@ namespace Pelmevia.WaspPunch
             {
                 MessageBox.Show(ex.Message, 
                     WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 Close();
             }
         }
@@ -1467,7 +1467,7 @@ namespace Pelmevia.WaspPunch
             {
                 MessageBox.Show(ex.Message, 
                     WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 Close();
             }
         }
@@ -1560,7 +1560,7 @@ namespace Pelmevia.WaspPunch
             {
                 MessageBox.Show(ex.Message, 
                     WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 Close();
             }
         }
@@ -1638,7 +1638,7 @@ namespace Pelmevia.WaspPunch
             {
                 MessageBox.Show(ex.Message, WtLanguageStrings.ERROR_ERROR, 
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
-                WaspLogger.Log(WtLogLevel.Error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 Close();
             }
         }

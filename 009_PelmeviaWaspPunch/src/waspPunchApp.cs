@@ -551,9 +551,9 @@ namespace Pelmevia.WaspPunch
 
 		private static void Application_ThreadException(object sender, System.Threading.ThreadExceptionEventArgs e)
 		{
-			WaspLogger.Log(WtLogLevel.Error, "******** Unhandled Exception ********");
-			WaspLogger.Log(WtLogLevel.Error, e.Exception.Message);
-			WaspLogger.Log(WtLogLevel.Error, e.Exception.StackTrace);
+			PelmeviaLogger.Log(WtLogLevel.Error, "******** Unhandled Exception ********");
+			PelmeviaLogger.Log(WtLogLevel.Error, e.Exception.Message);
+			PelmeviaLogger.Log(WtLogLevel.Error, e.Exception.StackTrace);
 			// The full exception text is left on the clipboard, and the true argument keeps it
 			// there after the process ends. When ExitOnError is set, Kill ends the process at
 			// once, so no finally blocks or the mutex release in Main run.
@@ -601,7 +601,7 @@ namespace Pelmevia.WaspPunch
 
 			try
 			{
-				WaspLogger.Log(WtLogLevel.Debug, "Initialize Logger");
+				PelmeviaLogger.Log(WtLogLevel.Debug, "Initialize Logger");
 				string sLocalPath = System.Windows.Forms.Application.LocalUserAppDataPath;
 				// If the per-user data path contains "NorlaNor", cut it just before that
 				// folder, dropping the separator in front. The log then sits in the parent folder,
@@ -616,28 +616,28 @@ namespace Pelmevia.WaspPunch
 					System.IO.Directory.CreateDirectory(sLocalPath);
 				}
 				sLocalPath = sLocalPath + @"\PCPunch.log";
-				WaspLogger.LogFileName = sLocalPath;
-				WaspLogger.LogMachineInfo = false;
-				WaspLogger.LogLevel = WtLogLevel.Debug;
-				WaspLogger.Log(WtLogLevel.Info, "*********************");
-				WaspLogger.Log(WtLogLevel.Info, "* Starting PCPunch *");
-				WaspLogger.Log(WtLogLevel.Info, "*********************");
+				PelmeviaLogger.LogFileName = sLocalPath;
+				PelmeviaLogger.LogMachineInfo = false;
+				PelmeviaLogger.LogLevel = WtLogLevel.Debug;
+				PelmeviaLogger.Log(WtLogLevel.Info, "*********************");
+				PelmeviaLogger.Log(WtLogLevel.Info, "* Starting PCPunch *");
+				PelmeviaLogger.Log(WtLogLevel.Info, "*********************");
 
-				WaspLogger.Log(WtLogLevel.Debug, "Setup Thread Handler");
+				PelmeviaLogger.Log(WtLogLevel.Debug, "Setup Thread Handler");
 				Application.ThreadException += new System.Threading.ThreadExceptionEventHandler(Application_ThreadException);
 
-				WaspLogger.Log(WtLogLevel.Debug, "Load Resources");
+				PelmeviaLogger.Log(WtLogLevel.Debug, "Load Resources");
 				try
 				{
 					if (!bAppAlreadyRunning)
 					{
 						WtResourceInternal.InitializeResources();
-						WaspMembers.AppIcon = WtIcons.App;
+						PelmeviaMembers.AppIcon = WtIcons.App;
 					}//if
 				}//try
 				catch (Exception e)
 				{
-					WaspLogger.Log(WtLogLevel.Error, "Failed to Load Resources " + e.Message);
+					PelmeviaLogger.Log(WtLogLevel.Error, "Failed to Load Resources " + e.Message);
 					// A resource failure is treated like a second instance: the form is never
 					// shown and the mutex is not released.
 					bAppAlreadyRunning = true;
@@ -645,7 +645,7 @@ namespace Pelmevia.WaspPunch
                 if (!bAppAlreadyRunning)
                 {
 
-                    WaspLogger.Log(WtLogLevel.Debug, "Connecting to Service");
+                    PelmeviaLogger.Log(WtLogLevel.Debug, "Connecting to Service");
                     Application.AddMessageFilter(new TabUpMessageFilter());
                     Application.EnableVisualStyles();
                     Application.DoEvents();
@@ -687,15 +687,15 @@ namespace Pelmevia.WaspPunch
 
                     if (bServiceSuccess)
                     {
-                        WaspLogger.Log(WtLogLevel.Debug, "Connected to Service getting Startup Packet");
+                        PelmeviaLogger.Log(WtLogLevel.Debug, "Connected to Service getting Startup Packet");
                         Members.m_StartupPacket = (global::WaspTime.StartupPacket)Members.m_RemoteObject.GetStartupPacket();
                         // The server's log level replaces the Debug level set above, so only the
                         // start-up lines are always written at Debug.
-                        WaspLogger.LogLevel = Members.m_StartupPacket.nLogLevel;
+                        PelmeviaLogger.LogLevel = Members.m_StartupPacket.nLogLevel;
                         Members.IsLORRITOR = Members.m_StartupPacket.bIsLORRITOR;
                     }
 
-                    WaspLogger.Log(WtLogLevel.Debug, "Checking the Server Version");
+                    PelmeviaLogger.Log(WtLogLevel.Debug, "Checking the Server Version");
                     string sVersion = Members.m_StartupPacket.sServerVersion;
                     if (sVersion != null)
                     {
@@ -704,17 +704,17 @@ namespace Pelmevia.WaspPunch
                         // outer catch logs it as fatal. A null version never equals "4.1", so it
                         // takes the exit path.
                         sVersion = sVersion.Substring(0, 3);
-                        WaspLogger.Log(WtLogLevel.Info, "Service Version: " + sVersion);
+                        PelmeviaLogger.Log(WtLogLevel.Info, "Service Version: " + sVersion);
                     }
                     else
                     {
-                        WaspLogger.Log(WtLogLevel.Debug, "Server Version Error");
+                        PelmeviaLogger.Log(WtLogLevel.Debug, "Server Version Error");
                     }
 
                     // check the version between the client and the service
                     if (sVersion != "4.1")
                     {
-                        WaspLogger.Log(WtLogLevel.Critical, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + Members.m_StartupPacket.sServerVersion);
+                        PelmeviaLogger.Log(WtLogLevel.Critical, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + Members.m_StartupPacket.sServerVersion);
                         System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting Server version 4.1. The program can not run without the Time Server so it will exit. Current Time Server Version: " + Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
                         bAppAlreadyRunning = true;
                         Application.Exit();
@@ -731,7 +731,7 @@ namespace Pelmevia.WaspPunch
 			}//try
 			catch (Exception e)
 			{
-				WaspLogger.Log(WtLogLevel.Fatal, "Application Level Exception " + e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Fatal, "Application Level Exception " + e.Message);
 			}//catch
 			// Only the instance that completed start-up as the owner releases the mutex. It must
 			// be released on this thread, the one that acquired it.
@@ -746,13 +746,13 @@ namespace Pelmevia.WaspPunch
 
 		private void waspPunchApp_Load(object sender, System.EventArgs e)
 		{
-			WaspLogger.Log(WtLogLevel.Debug, "Initialize the Help System");
+			PelmeviaLogger.Log(WtLogLevel.Debug, "Initialize the Help System");
 			if (Members.m_StartupPacket.bIsLORRITOR)
-				WaspHelp.Initialize(Application.StartupPath + "\\ESIPCPunch.chm" );
+				PelmeviaHelp.Initialize(Application.StartupPath + "\\ESIPCPunch.chm" );
 			else
-				WaspHelp.Initialize(Application.StartupPath + "\\PCPunch.chm" );
+				PelmeviaHelp.Initialize(Application.StartupPath + "\\PCPunch.chm" );
 
-			WaspMembers.AppIcon = (System.Drawing.Icon)WtResourceBase.rmRes.GetObject("app_punch");
+			PelmeviaMembers.AppIcon = (System.Drawing.Icon)WtResourceBase.rmRes.GetObject("app_punch");
 			this.Icon = PelviRix.WtIcons.App;
 			this.Text = PelviRix.WtLanguageStrings.APP_TITLE;
 			this.mnuAbout.Text = PelviRix.WtLanguageStrings.MENU_ABOUT;
@@ -801,7 +801,7 @@ namespace Pelmevia.WaspPunch
 				this.lblJob.Visible = false;
 			}//if
 
-		WaspLogger.Log(WtLogLevel.Debug, "Calling Login Window");
+		PelmeviaLogger.Log(WtLogLevel.Debug, "Calling Login Window");
 		Login login = new Login(Login.CallingForm.WaspPunch);
 		login.ShowDialog();
 		if (!login.LoginOK)
@@ -1157,7 +1157,7 @@ namespace Pelmevia.WaspPunch
 
 		private void btnPunch_Click(object sender, System.EventArgs e)
 		{
-			WaspLogger.Log(WtLogLevel.Debug, "Do Punch Start");
+			PelmeviaLogger.Log(WtLogLevel.Debug, "Do Punch Start");
 			try
 			{
 				// In prompt mode punching goes through the modal clock dialog. The job list is
@@ -1175,10 +1175,10 @@ namespace Pelmevia.WaspPunch
 				else
 				{	
 					this.Cursor = Cursors.WaitCursor;
-					WaspLogger.Log(WtLogLevel.Debug, "Do Punch Getting Remote Object");
+					PelmeviaLogger.Log(WtLogLevel.Debug, "Do Punch Getting Remote Object");
 					WaspPunchGlobal wPunch = new WaspPunchGlobal();
 					WaspTimeRemoteInterface remote = wPunch.remoteObject();
-					WaspLogger.Log(WtLogLevel.Debug, "Do Punch Got Remote Object");
+					PelmeviaLogger.Log(WtLogLevel.Debug, "Do Punch Got Remote Object");
 					if (!remote.EmployeeNumberConfirm(this.txtBadgeNumber.Text)) 
 					{
 						MessageBox.Show(PelviRix.WtLanguageStrings.LBL_BAD_BADGE_NUMBER, this.Text);
@@ -1196,7 +1196,7 @@ namespace Pelmevia.WaspPunch
 							return;
 						}//if
 					}//if
-					WaspLogger.Log(WtLogLevel.Debug, "Do Punch Creating Punch: " + txtBadgeNumber.Text);
+					PelmeviaLogger.Log(WtLogLevel.Debug, "Do Punch Creating Punch: " + txtBadgeNumber.Text);
 					// Disabled during the remote call so a second click cannot send a duplicate
 					// punch.
 					btnPunch.Enabled = false;
@@ -1207,9 +1207,9 @@ namespace Pelmevia.WaspPunch
 					// The server stamps the punch time, so the local clock is not used.
 					cpr.UseServerTime = true;
 					cpr.PunchEvent = "0";
-					WaspLogger.Log(WtLogLevel.Debug, "Do Punch DoManualPunch Before");
+					PelmeviaLogger.Log(WtLogLevel.Debug, "Do Punch DoManualPunch Before");
 					remote.DoManualPunch(cpr);
-					WaspLogger.Log(WtLogLevel.Debug, "Do Punch DoManualPunch After");
+					PelmeviaLogger.Log(WtLogLevel.Debug, "Do Punch DoManualPunch After");
 					SetupStatus();
 	
 					// Going back to the blank entry means the next punch has no job unless one is
@@ -1220,7 +1220,7 @@ namespace Pelmevia.WaspPunch
 			}//try
 			catch (Exception ex)
 			{
-				WaspLogger.Log(WtLogLevel.Error, "Do Punch Exception " + ex.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, "Do Punch Exception " + ex.Message);
 				MessageBox.Show("Exception trying to send a punch to the WaspTime Server: " + ex.Message, "Exception Punching");
 			}
 			finally
@@ -1266,7 +1266,7 @@ namespace Pelmevia.WaspPunch
 		
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
-			WaspHelp.ShowHelpTopic(2);
+			PelmeviaHelp.ShowHelpTopic(2);
 		}
 
 		// our own key handling for the form

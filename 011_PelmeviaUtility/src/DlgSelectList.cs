@@ -46,7 +46,7 @@ namespace Pelmevia.Utility
 
         private void DlgSelectList_Load(object sender, EventArgs e)
         {
-            this.Icon = WaspMembers.AppIcon;
+            this.Icon = PelmeviaMembers.AppIcon;
             LoadStrings();
 
             this.ServiceListView.Items.Clear();
@@ -112,7 +112,7 @@ namespace Pelmevia.Utility
                 }
                 catch (Exception ex)
                 {
-                    WaspLogger.Log(WtLogLevel.darn, ex.ToString());
+                    PelmeviaLogger.Log(WtLogLevel.darn, ex.ToString());
                     MessageBox.Show(ex.ToString(), WtLanguageStrings.TITILE_ERROR);
                 }
             }

@@ -15,7 +15,7 @@ using Pelmevia.Utility;
 
 namespace Pelmevia.Utility
 {
-    public class WaspServiceLocator
+    public class PelmeviaServiceLocator
     {
         //===================================================
         // Define Services available for Polling
@@ -37,7 +37,7 @@ namespace Pelmevia.Utility
             return "Touch";
         }
 
-        public static int AutoPollingService(WaspServiceLocator.ServiceType appName, string sTextName)
+        public static int AutoPollingService(PelmeviaServiceLocator.ServiceType appName, string sTextName)
         {
             int nResult = 0;
             string sAppName = WASPTIME_SERVICE;
@@ -135,7 +135,7 @@ namespace Pelmevia.Utility
                                         }
                                         else
                                         {
-                                            WaspLogger.Log( WtLogLevel.darn, "Excluding Server DEVHOST.example");
+                                            PelmeviaLogger.Log( WtLogLevel.darn, "Excluding Server DEVHOST.example");
                                         }
                                     }
                                 }
@@ -166,10 +166,10 @@ namespace Pelmevia.Utility
             {
                 if (e.ErrorCode != 10060)
                 {
-                    WaspLogger.Log(WtLogLevel.darn, e.ToString());
+                    PelmeviaLogger.Log(WtLogLevel.darn, e.ToString());
                     throw e;
                 }
-                WaspLogger.Log(WtLogLevel.darn, "While searching for servers the UDP request Timed Out - Service Not Found");
+                PelmeviaLogger.Log(WtLogLevel.darn, "While searching for servers the UDP request Timed Out - Service Not Found");
             }
             
 
@@ -199,7 +199,7 @@ namespace Pelmevia.Utility
                         }
                         else
                         {
-                            WaspLogger.Log(WtLogLevel.darn, "AutoPollingService: Picked IP not in list");
+                            PelmeviaLogger.Log(WtLogLevel.darn, "AutoPollingService: Picked IP not in list");
                             nResult  = -1;
                         }
                     }
@@ -227,8 +227,8 @@ namespace Pelmevia.Utility
                 //Select from one from the array
                 if (bMatchFound)
                 {
-                    WaspRegistry.SetCurrentUserRegistryValue("Options", "Time Server Name", sIP);
-                    WaspRegistry.SetCurrentUserRegistryValue("Options", "Time Server Port", nPort);
+                    PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Name", sIP);
+                    PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Port", nPort);
                 }
             }
 

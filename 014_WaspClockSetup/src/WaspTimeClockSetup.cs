@@ -20,7 +20,7 @@ namespace WaspClockSetup
 	public class WaspTimeClockSetup : ServiceBase, WaspTime.WaspTimeClockSetupInterface
 	{
 		private const int UDP_PORT = 65535;
-        private static Pelmevia.Utility.WaspLoggerDelegate m_Logger;
+        private static Pelmevia.Utility.PelmeviaLoggerDelegate m_Logger;
 
 		/// <summary>
 		/// Default constructor.
@@ -102,7 +102,7 @@ namespace WaspClockSetup
 						String sExcludes = "";
 						try
 						{
-							sExcludes = WaspRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "Excludes", "");
+							sExcludes = PelmeviaRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "Excludes", "");
 						}
 						catch{}
 						if(sExcludes.Length > 0)
@@ -498,8 +498,8 @@ namespace WaspClockSetup
 				Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "Starting GettingPunchesFromClock " + sIpAddress + " - " + nTcpPort);
 				// When UseIP is set, outgoing TCP connections are bound to that local address and
 				// to the UsePort port; port 0 lets the system choose.
-				String IpAddr = WaspRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
-				int Port = WaspRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
+				String IpAddr = PelmeviaRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
+				int Port = PelmeviaRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
 
 				if(IpAddr.Length > 0)
 				{
@@ -587,8 +587,8 @@ namespace WaspClockSetup
 			{
 				StringBuilder sb = new StringBuilder();
 				Trace.WriteLine(String.Format("Getting Clock Time {0}:{1}", clockInfo.IpAddress, clockInfo.Port));
-				String IpAddr = WaspRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
-				int Port = WaspRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
+				String IpAddr = PelmeviaRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
+				int Port = PelmeviaRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
 
 				if(IpAddr.Length > 0)
 				{
@@ -667,8 +667,8 @@ namespace WaspClockSetup
 			{
 				StringBuilder sb = new StringBuilder();
 				Trace.WriteLine(String.Format("Getting Clock Firmware Version {0}:{1}", clockInfo.IpAddress, clockInfo.Port));
-				String IpAddr = WaspRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
-				int Port = WaspRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
+				String IpAddr = PelmeviaRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
+				int Port = PelmeviaRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
 
 				if(IpAddr.Length > 0)
 				{
@@ -729,8 +729,8 @@ namespace WaspClockSetup
 			{
 				StringBuilder sb = new StringBuilder();
 				Trace.WriteLine(String.Format("Synchronizing DateTime with clock {0}:{1}  New Time: {2}", clockInfo.IpAddress, clockInfo.Port, dtDateTime.ToString("yyyyMMddHHmmss")));
-				String IpAddr = WaspRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
-				int Port = WaspRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
+				String IpAddr = PelmeviaRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
+				int Port = PelmeviaRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
 
 				if(IpAddr.Length > 0)
 				{
@@ -878,8 +878,8 @@ namespace WaspClockSetup
 			{
 				Trace.WriteLine(String.Format("Deleting Punches  VIA TCP to {0}:{1}", sIpAddress , WaspClockSetup.WaspTimeClockSetup.UDP_PORT));
 
-				String IpAddr = WaspRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
-				int Port = WaspRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
+				String IpAddr = PelmeviaRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
+				int Port = PelmeviaRegistry.GetRegistryValueAsInt("Software\\Wasp Technologies\\WaspTime5\\Options", "UsePort", 0);
 
 				if(IpAddr.Length > 0)
 				{
@@ -964,7 +964,7 @@ namespace WaspClockSetup
 		/// This is called to turn on logging - sets delegate to method to call to log messages
 		/// </summary>
 		/// <param name="logger"></param>
-		public static void SetLogger(Pelmevia.Utility.WaspLoggerDelegate logger)
+		public static void SetLogger(Pelmevia.Utility.PelmeviaLoggerDelegate logger)
 		{
 			m_Logger = logger;
 		}

@@ -16,7 +16,7 @@ using Microsoft.Win32;
 using Wasp;
 using Wasp.Database;
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using WaspTime;
 
 
@@ -379,7 +379,7 @@ namespace PelriNex
                                 else
                                 {
                                     transaction2.Rollback();
-                                    WaspLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
+                                    PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
                                         schedule.ScheduleId.ToString());
                                 }
                             }
@@ -390,19 +390,19 @@ namespace PelriNex
                                 // threw, and Rollback then throws a NullReferenceException out of
                                 // this catch to the outer handler, which ends the queue loop.
                                 transaction2.Rollback();
-                                WaspLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
+                                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
                                     de.ToString());
                             }
                             catch (SqlException se)
                             {
                                 transaction2.Rollback();
-                                WaspLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
+                                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
                                     se.ToString());
                             }
                             catch (Exception e)
                             {
                                 transaction2.Rollback();
-                                WaspLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
+                                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
                                 e.Message + " - " + e.StackTrace);
                             }
                             finally
@@ -412,7 +412,7 @@ namespace PelriNex
                         }
                     }
                     else
-                        WaspLogger.Log(WtLogLevel.info, "Schedule in process (skipping): " + schedule.ScheduleId.ToString());
+                        PelmeviaLogger.Log(WtLogLevel.info, "Schedule in process (skipping): " + schedule.ScheduleId.ToString());
                 }
 
                 // Rules run once per drain of the queue rather than after each download, and only
@@ -477,7 +477,7 @@ namespace PelriNex
                     else
                     {
                         transaction.Rollback();
-                        WaspLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
+                        PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
                     }
                 }
                 else
@@ -496,21 +496,21 @@ namespace PelriNex
                 // transaction may be null here if the connection could not be opened, in which
                 // case Rollback throws.
                 transaction.Rollback();
-                WaspLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
-                WaspLogger.Log(WtLogLevel.wtError, de.ToString());
+                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
+                PelmeviaLogger.Log(WtLogLevel.wtError, de.ToString());
 
             }
             catch (SqlException se)
             {
                 transaction.Rollback();
-                WaspLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
-                WaspLogger.Log(WtLogLevel.wtError, se.ToString());
+                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
+                PelmeviaLogger.Log(WtLogLevel.wtError, se.ToString());
             }
             catch (Exception e)
             {
                 transaction.Rollback();
-                WaspLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
-                WaspLogger.Log(WtLogLevel.wtError, e.Message + "\n\n" + e.StackTrace);
+                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
+                PelmeviaLogger.Log(WtLogLevel.wtError, e.Message + "\n\n" + e.StackTrace);
             }
             finally
             {
@@ -557,8 +557,8 @@ namespace PelriNex
             StreamReader sr = null;
             try
             {
-	            // Special log files sit in the same folder as the main WaspLogger log file.
-	            string sFileName = Path.GetDirectoryName(Pelmevia.Utility.WaspLogger.LogFileName);
+	            // Special log files sit in the same folder as the main PelmeviaLogger log file.
+	            string sFileName = Path.GetDirectoryName(Pelmevia.Utility.PelmeviaLogger.LogFileName);
 	            if(!sFileName.EndsWith("\\"))
 		            sFileName += "\\";
 	            sFileName += GetSpecialFileName(spc);		
@@ -571,7 +571,7 @@ namespace PelriNex
 	        }
 	        catch (Exception e)
 	        {
-                WaspLogger.Log(WtLogLevel.wtError, "Exception in ReadLoggedInfo " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in ReadLoggedInfo " + e.Message);
 	        }
 	        finally
 	        {
@@ -585,7 +585,7 @@ namespace PelriNex
 
             try
             {
-                string myFileName = Path.GetDirectoryName(Pelmevia.Utility.WaspLogger.LogFileName);
+                string myFileName = Path.GetDirectoryName(Pelmevia.Utility.PelmeviaLogger.LogFileName);
                 if (!myFileName.EndsWith("\\"))
                     myFileName += "\\";
                 myFileName += sFileName;
@@ -601,7 +601,7 @@ namespace PelriNex
                     }
                     catch (Exception ex)
                     {
-                        WaspLogger.Log(WtLogLevel.wtError,"Exception deleting the file: " + myFileName + 
+                        PelmeviaLogger.Log(WtLogLevel.wtError,"Exception deleting the file: " + myFileName + 
                             " - " + ex.Message);
                     }
                 }
@@ -639,7 +639,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                WaspLogger.Log(WtLogLevel.wtError, "Exception in LogToFile " + e.Message); 
+                PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in LogToFile " + e.Message); 
             }
             finally
             {
@@ -809,7 +809,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                WaspLogger.Log(WtLogLevel.wtError, "Exception in OnEmailNotificationMSG " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in OnEmailNotificationMSG " + e.Message);
 
             }
 
@@ -837,7 +837,7 @@ namespace PelriNex
 			}
 			catch (Exception e)
 			{
-				WaspLogger.Log(WtLogLevel.wtError, "Exception in GetEmployeeManager " + e.Message);
+				PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in GetEmployeeManager " + e.Message);
 
 			}
 			return bRet;
@@ -864,7 +864,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                WaspLogger.Log(WtLogLevel.wtError, "Exception in Alert2UI " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in Alert2UI " + e.Message);
 
             }
             return bRet;

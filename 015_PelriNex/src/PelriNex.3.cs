@@ -14,7 +14,7 @@ using Wasp.Service;
 using Wasp.Clocks;
 using Pelmevia.JobCostingCommon;
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 
 namespace PelriNex
 {
@@ -36,7 +36,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.FATAL, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.FATAL, ex.Message);
             }
 
             return result;
@@ -50,7 +50,7 @@ namespace PelriNex
         /// Any exception, including a ClockTimeZone missing from the zone table, is logged and
         /// gives false.
         /// </summary>
-        private bool SyncTheClock(Wasp.Generated.WtClock clock)
+        private bool SyncTheClock(Pelmevia.Generated.WtClock clock)
         {
             bool result = false;
 
@@ -84,7 +84,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                WaspLogger.Log(WtLogLevel.FATAL, "Exception in SyncTheClock " + e.Message);                
+                PelmeviaLogger.Log(WtLogLevel.FATAL, "Exception in SyncTheClock " + e.Message);                
             }
 
             return result;
@@ -113,7 +113,7 @@ namespace PelriNex
         /// Worker thread function for doing a clock download
         /// if the download takes longer that nTimeout will return FALSE (default for TCP/IP is 300 seconds)
         /// </summary>
-        public bool DoDownloadClock(Wasp.Generated.WtClock clock)
+        public bool DoDownloadClock(Pelmevia.Generated.WtClock clock)
         {
             // Stays false when the worker reports it did not finish within the timeout. In that
             // case ReturnObject is never read.
@@ -124,7 +124,7 @@ namespace PelriNex
                 int defaultTimeout = 300000;
                 // The registry value is in milliseconds. With no registry entry the wait is 300000
                 // ms, which is 300 seconds.
-                int nTimeout = WaspRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Timeout DownloadClock", defaultTimeout);
+                int nTimeout = PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Timeout DownloadClock", defaultTimeout);
 
                 // create our worker thread
                 WtTimeoutBackgroundWorker worker = new WtTimeoutBackgroundWorker();
@@ -140,7 +140,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.FATAL, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.FATAL, ex.Message);
             }
 
             return result;
@@ -156,12 +156,12 @@ namespace PelriNex
 
             try
             {
-                Wasp.Generated.WtClock clock = (Wasp.Generated.WtClock)o;
+                Pelmevia.Generated.WtClock clock = (Pelmevia.Generated.WtClock)o;
                 result = DownloadClock(clock);
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.FATAL, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.FATAL, ex.Message);
             }
 
             return result;
@@ -173,7 +173,7 @@ namespace PelriNex
         /// picks them up again. Having no punches is not a failure and returns true. The
         /// last-download stamp is written only when there were punches and they were saved.
         /// </summary>
-        private bool DownloadClock(Wasp.Generated.WtClock clock)
+        private bool DownloadClock(Pelmevia.Generated.WtClock clock)
         {
             SqlConnection sqlConn = null;
             SqlTransaction trans = null;
@@ -290,19 +290,19 @@ namespace PelriNex
                 // 2.) Create an instance of that clock type
                 // 3.) Poll it and write it to the table
                 // 4.) Delete it
-                Wasp.Generated.WtClock clock = new Wasp.Generated.WtClock();
+                Pelmevia.Generated.WtClock clock = new Pelmevia.Generated.WtClock();
                 clock.AddKeyField("clock_active_ind");
                 clock.AddKeyField("clock_auto_poll");
                 clock.ClockActiveInd = 1;
                 clock.ClockAutoPoll = 1;
-                Wasp.Generated.WtClock[] clocks = clock.RetrieveArray();
+                Pelmevia.Generated.WtClock[] clocks = clock.RetrieveArray();
 
                 WtClockMgr clockMgr = new WtClockMgr();
 
                 // The flag is raised for the whole pass so that IsPolling reports a pass in
                 // progress.
                 m_bPolling = true;
-                foreach (Wasp.Generated.WtClock wtClock in clocks)
+                foreach (Pelmevia.Generated.WtClock wtClock in clocks)
                 {
                     SqlConnection sqlConn = null;
                     SqlTransaction trans = null;
@@ -388,8 +388,8 @@ namespace PelriNex
         public void SetServerProperties(WaspTime.ServerProperties serverProperties)
         {
             // now write them back to the registry
-            WaspRegistry.SetRegistryValue(REGISTRY_KEY_O, READ_INTERVAL, serverProperties.nPunchReadIntervalMinutes);
-            WaspRegistry.SetRegistryValue(REGISTRY_KEY_O, START_ON_REBOOT, serverProperties.bPollingClocks);
+            PelmeviaRegistry.SetRegistryValue(REGISTRY_KEY_O, READ_INTERVAL, serverProperties.nPunchReadIntervalMinutes);
+            PelmeviaRegistry.SetRegistryValue(REGISTRY_KEY_O, START_ON_REBOOT, serverProperties.bPollingClocks);
 
             GetServerProperties();
         }
@@ -397,10 +397,10 @@ namespace PelriNex
         public WaspTime.ServerProperties GetServerProperties()
         {
             // first get the service properties: Set the reading interval
-            m_ServerProperties.nPunchReadIntervalMinutes = WaspRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, READ_INTERVAL, 5);
+            m_ServerProperties.nPunchReadIntervalMinutes = PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, READ_INTERVAL, 5);
             // The flag is stored as text. Boolean.Parse accepts only "True" or "False" in any
             // case, and any other stored value throws here.
-            m_ServerProperties.bPollingClocks = System.Boolean.Parse(WaspRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, START_ON_REBOOT, "False"));
+            m_ServerProperties.bPollingClocks = System.Boolean.Parse(PelmeviaRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, START_ON_REBOOT, "False"));
 
             return m_ServerProperties;
         }
@@ -716,7 +716,7 @@ namespace PelriNex
 
             try
             {
-                Wasp.Generated.WtClock clock = new Wasp.Generated.WtClock();
+                Pelmevia.Generated.WtClock clock = new Pelmevia.Generated.WtClock();
                 clock.AddKeyField("clock_id");
                 clock.AddKeyField("clock_active_ind");
                 clock.ClockId = nClockId;

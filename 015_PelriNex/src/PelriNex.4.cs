@@ -201,7 +201,7 @@ namespace PelriNex
 
                     string myKeyName = LICENSE_KEY + i.ToString();
 
-                    myLicense = Wasp.Service.WaspRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, myKeyName, myLicense);
+                    myLicense = Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, myKeyName, myLicense);
 
                     if (myLicense.Length > 0)
                     {
@@ -214,11 +214,11 @@ namespace PelriNex
                     }
                 }
                 // write to registry new
-                Wasp.Service.WaspRegistry.SetRegistryValue(REGISTRY_KEY_O, LICENSE_KEY + i.ToString(), (object)sLicense);
+                Pelmevia.Utility.PelmeviaRegistry.SetRegistryValue(REGISTRY_KEY_O, LICENSE_KEY + i.ToString(), (object)sLicense);
             }
             else if (WtBcKey.GetKeyNumber(sLicense, true) == 21 || WtBcKey.GetKeyNumber(sLicense, true) == 20) // license is Timer.
             {
-                Wasp.Service.WaspRegistry.SetRegistryValue(@"Software\Wasp Technologies\WaspTime5\Options\", "License6", (object)sLicense);
+                Pelmevia.Utility.PelmeviaRegistry.SetRegistryValue(@"Software\Wasp Technologies\WaspTime5\Options\", "License6", (object)sLicense);
             }
         }
 		#endregion
@@ -254,7 +254,7 @@ namespace PelriNex
 			{
 				int iTimeout = (int)(5*60*1000);	//5 minutes in milliseconds
 
-				int nTimeout = Wasp.Service.WaspRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O,
+				int nTimeout = Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O,
 					"Timeout Backup", iTimeout);
 
 				WtTimeoutBackgroundWorker bgWorker = new WtTimeoutBackgroundWorker();
@@ -270,7 +270,7 @@ namespace PelriNex
 			}
 			catch (Exception e)
 			{
-				WaspLogger.Log(WtLogLevel.Error, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 			return bRet;
 		}
@@ -290,7 +290,7 @@ namespace PelriNex
 			}
 			catch (Exception e)
 			{
-				WaspLogger.Log(WtLogLevel.Error, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 			return bRet;
 		}
@@ -310,8 +310,8 @@ namespace PelriNex
 				",  STATS = 10" +
 				",  NOFORMAT");
 
-			sbBackUp = sbBackUp.Replace("#DBNAME#", (Pelmevia.Utility.WaspRegistry.GetRegistryValueAsString("Options", "Database", "") ?? "").Replace("]", "]]"));
-			Wasp.Generated.WtGlobals wTemp = new Wasp.Generated.WtGlobals();
+			sbBackUp = sbBackUp.Replace("#DBNAME#", (Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsString("Options", "Database", "") ?? "").Replace("]", "]]"));
+			Pelmevia.Generated.WtGlobals wTemp = new Pelmevia.Generated.WtGlobals();
 			string strTempDir = "";
 			if (wTemp.Retrieve())
 			{
@@ -341,9 +341,9 @@ namespace PelriNex
 			
 			try
 			{
-				WaspLogger.Log(WtLogLevel.Always, "Starting database backup: " + sbBackUp.ToString());
+				PelmeviaLogger.Log(WtLogLevel.Always, "Starting database backup: " + sbBackUp.ToString());
 				WtDbConnectionMgr.ExecuteNonQuery(WtDbConnectionMgr.ConnectionString, "master", sbBackUp.ToString());
-				WaspLogger.Log(WtLogLevel.Always, "Finished database backup: " + sbBackUp.ToString());
+				PelmeviaLogger.Log(WtLogLevel.Always, "Finished database backup: " + sbBackUp.ToString());
 
 			}
 			catch (WtDbException dbX)
@@ -370,7 +370,7 @@ namespace PelriNex
 
 			Log(WtLogLevel.Info, "Starting Server Side Restore");
 
-			Wasp.Generated.WtGlobals wTemp = new Wasp.Generated.WtGlobals();
+			Pelmevia.Generated.WtGlobals wTemp = new Pelmevia.Generated.WtGlobals();
 			string strTempDir = "";
 			if (wTemp.Retrieve())
 			{
@@ -379,7 +379,7 @@ namespace PelriNex
 
 			if (strTempDir.Length <= 0)
 			{
-				strTempDir = Pelmevia.Utility.WaspRegistry.GetRegistryValueAsString("", "Path", "C:");
+				strTempDir = Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsString("", "Path", "C:");
 				if (strTempDir.EndsWith(@"\") == false)
 				{
 					strTempDir += @"\";
@@ -394,11 +394,11 @@ namespace PelriNex
 				strTempDir += @"\";
 				
 			}
-			string sConnect = "data source=" + Pelmevia.Utility.WaspMembers.ServerName;
+			string sConnect = "data source=" + Pelmevia.Utility.PelmeviaMembers.ServerName;
 				sConnect += ";initial catalog=master;persist security info=False;workstation id=Time Server;packet size=4096;";
-				sConnect += "user id=" + Pelmevia.Utility.WaspMembers.DatabaseLogin;
-				sConnect += ";pwd=" + Pelmevia.Utility.WaspMembers.DatabasePassword + ";";
-				sConnect += "Connect Timeout=" + Pelmevia.Utility.WaspMembers.DbTimeout.ToString();
+				sConnect += "user id=" + Pelmevia.Utility.PelmeviaMembers.DatabaseLogin;
+				sConnect += ";pwd=" + Pelmevia.Utility.PelmeviaMembers.DatabasePassword + ";";
+				sConnect += "Connect Timeout=" + Pelmevia.Utility.PelmeviaMembers.DbTimeout.ToString();
 
 			if (!IsInBackupFolder(strTempDir, strFileName))
 			{
@@ -427,7 +427,7 @@ namespace PelriNex
 						if(objectTemp is string)
 						{
 							strTemp = (string)objectTemp;
-							if(strTemp.IndexOf(Pelmevia.Utility.WaspRegistry.GetRegistryValueAsString("Options", "Database", "")) > -1)
+							if(strTemp.IndexOf(Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsString("Options", "Database", "")) > -1)
 							{
 								Log(WtLogLevel.Error, "Restore cannot proceed because one or more connections to the database are open.  Please close the application and try again.");
 								dr.Close();
@@ -444,7 +444,7 @@ namespace PelriNex
 
 			    StringBuilder sbRestore = new StringBuilder("RESTORE DATABASE [#DBNAME#] FROM DISK = '#LOCATION#' WITH REPLACE");
 
-				sbRestore = sbRestore.Replace("#DBNAME#", (Pelmevia.Utility.WaspMembers.Database ?? "").Replace("]", "]]"));
+				sbRestore = sbRestore.Replace("#DBNAME#", (Pelmevia.Utility.PelmeviaMembers.Database ?? "").Replace("]", "]]"));
 				sbRestore = sbRestore.Replace("#LOCATION#", (strTempDir + strFileName).Replace("'", "''"));
 
 				Log(WtLogLevel.Always, "Starting database restore: " + sbRestore.ToString());
@@ -742,7 +742,7 @@ namespace PelriNex
 		/// <returns></returns>
 		public string EnCrypt(string sPassword)
 		{
-			return WaspCrypt.Encrypt(sPassword);
+			return PelmeviaCrypt.Encrypt(sPassword);
 		}
 		/// <summary>
 		/// Decryptyes the given string with the WaspTime encryption scheme
@@ -751,7 +751,7 @@ namespace PelriNex
 		/// <returns></returns>
 		public string DeCrypt(string sEncrypted)
 		{
-			return WaspCrypt.Decrypt(sEncrypted);
+			return PelmeviaCrypt.Decrypt(sEncrypted);
 		}
 
 		/// <summary>
@@ -774,7 +774,7 @@ namespace PelriNex
 			{
 				try
 				{
-					Wasp.Generated.WtTop10List twl = new Wasp.Generated.WtTop10List();
+					Pelmevia.Generated.WtTop10List twl = new Pelmevia.Generated.WtTop10List();
 
 					twl.AddKeyField("emp_key");
 					twl.AddKeyField("project_id");
@@ -1015,7 +1015,7 @@ namespace PelriNex
 		{
 			try
 			{
-				Wasp.Generated.WtProjects prTemp = new Wasp.Generated.WtProjects();
+				Pelmevia.Generated.WtProjects prTemp = new Pelmevia.Generated.WtProjects();
 
 				prTemp.AddKeyField("project_id");
 				prTemp.ProjectId = nProjectID;
@@ -1042,7 +1042,7 @@ namespace PelriNex
 		{
 			try
 			{
-				Wasp.Generated.WtvAllActiveSubprojects asTemp = new Wasp.Generated.WtvAllActiveSubprojects();
+				Pelmevia.Generated.WtvAllActiveSubprojects asTemp = new Pelmevia.Generated.WtvAllActiveSubprojects();
 
 				asTemp.AddKeyField("project_id");
 				asTemp.ProjectId = nProjectID;
@@ -1065,7 +1065,7 @@ namespace PelriNex
 		{
 			try
 			{
-				Wasp.Generated.WtvAllActiveSubprojects asTemp = new Wasp.Generated.WtvAllActiveSubprojects();
+				Pelmevia.Generated.WtvAllActiveSubprojects asTemp = new Pelmevia.Generated.WtvAllActiveSubprojects();
 
 				asTemp.AddKeyField("project_id");
 				asTemp.ProjectId = nProjectID;
@@ -1135,13 +1135,13 @@ namespace PelriNex
 		{
 			try
 			{
-				Wasp.Generated.WtLoginInfo liTemp = new Wasp.Generated.WtLoginInfo();
+				Pelmevia.Generated.WtLoginInfo liTemp = new Pelmevia.Generated.WtLoginInfo();
 
 				liTemp.AddKeyField("machine");
 				liTemp.Machine = li.sMachineName;
 				liTemp.Delete();
 				liTemp.UserName = li.sUserName;
-				liTemp.Password = WaspCrypt.Encrypt(li.sPassword);
+				liTemp.Password = PelmeviaCrypt.Encrypt(li.sPassword);
 				liTemp.SavePassword = li.bSavePassword;
 					
 				liTemp.Insert();

@@ -17,7 +17,7 @@ using Wasp.Service;
 using Pelmevia.Utility;
 using Pelmevia.Utility.Email;
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using Pelmevia.JobCostingCommon;
 using System.Data.SqlClient;
 
@@ -111,8 +111,8 @@ namespace PelriNex
                     {
                         Log(WtLogLevel.wllDebug, "Received a service polling message <" + sMessage + "> from: " + ipep.Address.ToString() + " on port " + ipep.Port.ToString());
 
-                        string strWaspTimeServerName = WaspRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, "Time Server Name", "");
-                        int nWaspTimeServerPort = WaspRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Time Server Port", 0);
+                        string strWaspTimeServerName = PelmeviaRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, "Time Server Name", "");
+                        int nWaspTimeServerPort = PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Time Server Port", 0);
                         if (strWaspTimeServerName.Length > 0 && nWaspTimeServerPort > 0)
                         {
                             Thread.Sleep(50);
@@ -178,11 +178,11 @@ namespace PelriNex
             }
             catch (SqlException sqlEx)
             {
-                WaspLogger.Log(WtLogLevel.wllError, sqlEx.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, sqlEx.Message);
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.wllError, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, ex.Message);
             }
             return retWne.ToArray();
         }
@@ -231,7 +231,7 @@ namespace PelriNex
                 {
                     sqlTran.Rollback();
                 }
-                WaspLogger.Log(WtLogLevel.wllError, sqlEx.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, sqlEx.Message);
             }
             catch (Exception ex)
             {
@@ -239,7 +239,7 @@ namespace PelriNex
                 {
                     sqlTran.Rollback();
                 }
-                WaspLogger.Log(WtLogLevel.wllError, ex.Message);                
+                PelmeviaLogger.Log(WtLogLevel.wllError, ex.Message);                
             }
             finally
             {
@@ -277,7 +277,7 @@ namespace PelriNex
                 {
                     sqlTran.Rollback();
                 }
-                WaspLogger.Log(WtLogLevel.wllError, sqlEx.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, sqlEx.Message);
             }
             catch (Exception ex)
             {
@@ -285,7 +285,7 @@ namespace PelriNex
                 {
                     sqlTran.Rollback();
                 }
-                WaspLogger.Log(WtLogLevel.wllError, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, ex.Message);
             }
             finally
             {
@@ -315,7 +315,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.wllError, "Exception in GetWeekEndsInPayPeriodListFromPPInterval" + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, "Exception in GetWeekEndsInPayPeriodListFromPPInterval" + ex.Message);
             }
 
             return retVal.ToArray();
@@ -334,7 +334,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.wllError, "Exception in GetWeekEndsInPayPeriodList" + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, "Exception in GetWeekEndsInPayPeriodList" + ex.Message);
             }
 
             return retVal;
@@ -366,7 +366,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.wllError, "Exception in DoesEmpNeedToApproveOrReject" + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, "Exception in DoesEmpNeedToApproveOrReject" + ex.Message);
             }
 
             return retVal;
@@ -616,11 +616,11 @@ namespace PelriNex
             }
             catch (SqlException sqlEx)
             {
-                WaspLogger.Log(WtLogLevel.wllError, sqlEx.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, sqlEx.Message);
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.wllError, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.wllError, ex.Message);
             }
 
             return retList;

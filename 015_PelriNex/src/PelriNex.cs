@@ -28,7 +28,7 @@ namespace PelriNex
 	using System.Data.SqlClient;
 
 	using Wasp.Service;
-	using Wasp.Generated;
+	using Pelmevia.Generated;
 	using Pelmevia.DataAccess;
 	using WaspTime;
 	using Pelmevia.Utility;
@@ -130,10 +130,10 @@ namespace PelriNex
 		{
 			try
 			{
-                WaspLogger.LogMachineInfo  = false;
-                WaspLogger.LogFileName     = Application.StartupPath + "\\WaspTimeServer.log";
-                WaspLogger.LogLevel        = (int) WtLogLevel.Debug;
-                WaspLogger.LogThreadName   = true;
+                PelmeviaLogger.LogMachineInfo  = false;
+                PelmeviaLogger.LogFileName     = Application.StartupPath + "\\WaspTimeServer.log";
+                PelmeviaLogger.LogLevel        = (int) WtLogLevel.Debug;
+                PelmeviaLogger.LogThreadName   = true;
 
 				Log(WtLogLevel.Debug, "*****************");
 				Log(WtLogLevel.Debug, "* Starting Main *");
@@ -158,7 +158,7 @@ namespace PelriNex
 				Thread.CurrentThread.Name = "Service...Main";
 
 				Log(WtLogLevel.Debug, "Validating Key...");
-				Pelmevia.Utility.WaspRegistry.BaseProductKey = REGISTRY_KEY;
+				Pelmevia.Utility.PelmeviaRegistry.BaseProductKey = REGISTRY_KEY;
 				if ( !WtBcKey.ValidateKey(7 /*Time Server*/))
 				{
 					Log(WtLogLevel.Error, "Invalid license key");
@@ -168,9 +168,9 @@ namespace PelriNex
 
 				bool bNotRunning = false;
 				// Set log level and size
-				WaspLogger.LogLevel       = (int) WaspMembers.LogLevel;
-				WaspLogger.LogThreadName  = (WaspLogger.LogLevel == (int) WtLogLevel.Debug);
-				WaspLogger.LogFileSize    = 1024 * 1024 * Pelmevia.Utility.WaspRegistry.GetRegistryValueAsInt("Options", "LogSize", 1);
+				PelmeviaLogger.LogLevel       = (int) PelmeviaMembers.LogLevel;
+				PelmeviaLogger.LogThreadName  = (PelmeviaLogger.LogLevel == (int) WtLogLevel.Debug);
+				PelmeviaLogger.LogFileSize    = 1024 * 1024 * Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsInt("Options", "LogSize", 1);
 
 				if (args.Length > 0)
 				{
@@ -202,7 +202,7 @@ namespace PelriNex
 						case "-p":
 						case "/p":
 							if (args.Length == 2)
-								Wasp.Service.WaspRegistry.SetRegistryValue(REGISTRY_KEY_O, "Time Server Port", int.Parse(args[1]));
+								Pelmevia.Utility.PelmeviaRegistry.SetRegistryValue(REGISTRY_KEY_O, "Time Server Port", int.Parse(args[1]));
 							else
 							{
 								Log(WtLogLevel.Debug, "Argument 2 Missing : WaspTimeServer /p <port>");
@@ -214,7 +214,7 @@ namespace PelriNex
        				case "-w":
 						case "/w":
 							if (args.Length == 2)
-								Wasp.Service.WaspRegistry.SetRegistryValue(REGISTRY_KEY_O, "Wait", int.Parse(args[1]));
+								Pelmevia.Utility.PelmeviaRegistry.SetRegistryValue(REGISTRY_KEY_O, "Wait", int.Parse(args[1]));
 							else
 							{
 								Log(WtLogLevel.Debug, "Argument 2 Missing : WaspTimeServer /w <Wait Time in Seconds>");
@@ -325,12 +325,12 @@ namespace PelriNex
 				Log(WtLogLevel.Trace, "********************************");
 				Log(WtLogLevel.Trace, VERSION);
 
-				Pelmevia.Utility.WaspRegistry.BaseProductKey = REGISTRY_KEY;
-				Pelmevia.Utility.WaspRegistry.BaseKey                 = @"Software\Wasp Technologies\";
+				Pelmevia.Utility.PelmeviaRegistry.BaseProductKey = REGISTRY_KEY;
+				Pelmevia.Utility.PelmeviaRegistry.BaseKey                 = @"Software\Wasp Technologies\";
 
 				SetServerProperties(GetServerProperties());
 
-				m_nWait                    = Wasp.Service.WaspRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Wait", 10);
+				m_nWait                    = Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Wait", 10);
 
 				try
 				{
@@ -360,7 +360,7 @@ namespace PelriNex
 					m_ServiceThreadSupervisor                           = new WtThreadPool();
 
 					Log(WtLogLevel.Debug, "Get Supervisor Pooling Registry");
-					m_ServiceThreadSupervisor.PoolingInterval           = Wasp.Service.WaspRegistry.GetRegistryValueAsInt(
+					m_ServiceThreadSupervisor.PoolingInterval           = Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsInt(
                                                                          REGISTRY_KEY_O,
                                                                          "Supervisor Pooling",
                                                                          60000);
@@ -446,15 +446,15 @@ namespace PelriNex
 			                         @"Thread State: " + Thread.CurrentThread.ThreadState);
 
 			IPAddress IP                           = GetHostIp();
-			m_nPort                                = Wasp.Service.WaspRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Service Port", 0);
+			m_nPort                                = Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Service Port", 0);
 
 			if (m_nPort == 0) // If the port field comes back 0, then set it to 10002
 			{	//   This allows us to change the port on a broken system.
-                Wasp.Service.WaspRegistry.SetRegistryValue(REGISTRY_KEY_O, "Service Port", 10002);
+                Pelmevia.Utility.PelmeviaRegistry.SetRegistryValue(REGISTRY_KEY_O, "Service Port", 10002);
 				m_nPort                      = 10002;
 			}
 
-			m_nWait                    = Wasp.Service.WaspRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Wait", 10);
+			m_nWait                    = Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Wait", 10);
 
 			Log(WtLogLevel.Trace, "Host Name    = " + Dns.GetHostName());
 			Log(WtLogLevel.Trace, "IP Address   = " + IP);
@@ -561,7 +561,7 @@ namespace PelriNex
 		private IPAddress GetHostIp()
 		{
 			IPAddress hostIp                       = Dns.GetHostEntry("").AddressList[0];
-			String sUseIp                          = Wasp.Service.WaspRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, "UseIP", "");
+			String sUseIp                          = Pelmevia.Utility.PelmeviaRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, "UseIP", "");
 
 			if (sUseIp.Length > 0)
 			{	// Pick the address that starts with the configured prefix
@@ -588,13 +588,13 @@ namespace PelriNex
 				qrySchedule.AddKeyField( "active" );
 				qrySchedule.Active                             = 1;
 				
-				int wtl=WaspLogger.LogLevel;
-				WaspLogger.LogLevel=(int) WtLogLevel.Error;
-				WaspLogger.LogThreadName                         = true;
+				int wtl=PelmeviaLogger.LogLevel;
+				PelmeviaLogger.LogLevel=(int) WtLogLevel.Error;
+				PelmeviaLogger.LogThreadName                         = true;
 
 				WtSchedules[] schedules                       = qrySchedule.RetrieveArray();
-				WaspLogger.LogLevel                            = wtl;	// Return to normal logging
-				WaspLogger.LogThreadName                         = WaspLogger.LogLevel == (int) WtLogLevel.Debug;
+				PelmeviaLogger.LogLevel                            = wtl;	// Return to normal logging
+				PelmeviaLogger.LogThreadName                         = PelmeviaLogger.LogLevel == (int) WtLogLevel.Debug;
 
 				foreach (WtSchedules schedule in schedules)
 				{
@@ -628,7 +628,7 @@ namespace PelriNex
 			}
 			catch( Exception ex)
 			{
-				WaspLogger.Log( WtLogLevel.Error, ex.Message);
+				PelmeviaLogger.Log( WtLogLevel.Error, ex.Message);
 			}
 		}
 		#endregion

@@ -6,7 +6,7 @@ namespace Pelmevia.QBConnect
 {
     public class ElvaNoion
     {
-        private static WaspLoggerDelegate m_Logger = null;
+        private static PelmeviaLoggerDelegate m_Logger = null;
 
         private static QBSessionManager m_qbsManager = null;
         private static string m_sFileName = "";
@@ -354,7 +354,7 @@ namespace Pelmevia.QBConnect
         /// Sets the logger to be used for error logging from the Wtrader Dll and objects
         /// </summary>
         /// <param name="logger">The logging delegate to use </param>
-        public static void SetLogger(WaspLoggerDelegate logger)
+        public static void SetLogger(PelmeviaLoggerDelegate logger)
         {
             m_Logger = logger;
         }

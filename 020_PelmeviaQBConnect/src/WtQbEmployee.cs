@@ -46,7 +46,7 @@ namespace Pelmevia.QBConnect
         /// <returns>True if the flag was set</returns>
         public bool SetUseTimeData(bool bUseTimeData, string sEmployee)
         {
-            WaspLogger.Log(WtLogLevel.Trace, "Start SetUseTimeData "+sEmployee+" : "+bUseTimeData.ToString());
+            PelmeviaLogger.Log(WtLogLevel.Trace, "Start SetUseTimeData "+sEmployee+" : "+bUseTimeData.ToString());
             bool bSuccess = true;
             try
             {
@@ -61,7 +61,7 @@ namespace Pelmevia.QBConnect
                 IResponse response = msgSetResponse.ResponseList.GetAt(0);
                 IEmployeeRetList employeelist = (IEmployeeRetList)response.Detail;
                 IEmployeeRet employee = employeelist.GetAt(0);
-                WaspLogger.Log(WtLogLevel.Trace,"SetUseTimeData Got Employee: "+employee.LastName.GetValue()+", "+ employee.FirstName.GetValue());
+                PelmeviaLogger.Log(WtLogLevel.Trace,"SetUseTimeData Got Employee: "+employee.LastName.GetValue()+", "+ employee.FirstName.GetValue());
 
 
                 m_msgSetRequest.ClearRequests();
@@ -76,14 +76,14 @@ namespace Pelmevia.QBConnect
                 // bSuccess reflects only that no exception was thrown. The status of this modify
                 // response is not read.
                 msgSetResponse = ElvaNoion.DoRequest(m_msgSetRequest);
-                WaspLogger.Log(WtLogLevel.Trace, "Set Use Time Data End for: "+EmployeeModRq.LastName.GetValue());
+                PelmeviaLogger.Log(WtLogLevel.Trace, "Set Use Time Data End for: "+EmployeeModRq.LastName.GetValue());
             }
             catch (Exception e)
             {
                 bSuccess = false;
-                WaspLogger.Log(WtLogLevel.Info, "SetUseTimeData Exception (Failed to set UseTimeData): " + sEmployee + " : " + bUseTimeData.ToString() + " : " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Info, "SetUseTimeData Exception (Failed to set UseTimeData): " + sEmployee + " : " + bUseTimeData.ToString() + " : " + e.Message);
             }
-            WaspLogger.Log(WtLogLevel.Trace, "End SetUseTimeData");
+            PelmeviaLogger.Log(WtLogLevel.Trace, "End SetUseTimeData");
             return bSuccess;
         }
 
@@ -93,7 +93,7 @@ namespace Pelmevia.QBConnect
         /// <returns>A results object with one row per employee with all employee results.</returns>
         public WtQbResults GetAllEmployees()
         {
-            WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees()");
+            PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees()");
             WtQbResults results = GetNewResultsObject();
             try
             {
@@ -108,10 +108,10 @@ namespace Pelmevia.QBConnect
                 EmployeeQueryRq.ORListQuery.ListFilter.ActiveStatus.SetValue(ENActiveStatus.asAll);
                 IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(m_msgSetRequest);
 
-                WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() DoRequest: "+msgSetResponse.ResponseList.Count.ToString());
+                PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() DoRequest: "+msgSetResponse.ResponseList.Count.ToString());
                 IResponse response = msgSetResponse.ResponseList.GetAt(0);
 
-                WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() Post GetAt ");
+                PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() Post GetAt ");
 
                 IEmployeeRetList employeelist = (IEmployeeRetList)response.Detail;
 
@@ -119,7 +119,7 @@ namespace Pelmevia.QBConnect
                 // header columns.
                 if (employeelist == null)
                 {
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() IEmployeeRetList is NULL : No Employees Imported");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() IEmployeeRetList is NULL : No Employees Imported");
                     return results;
                 }
 
@@ -131,19 +131,19 @@ namespace Pelmevia.QBConnect
 
                     IEmployeeRet employee = employeelist.GetAt(i);
                     results.AddNewRow();
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Name");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Name");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.NAME, employee.Name);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : AccountNumber");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : AccountNumber");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.ACCOUNTNUMBER, employee.AccountNumber);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : AltPhone");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : AltPhone");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.ALTPHONE, employee.AltPhone);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : BirthDate");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : BirthDate");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.BIRTHDATE, employee.BirthDate);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Email");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Email");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.EMAIL, employee.Email);
 
                     // These fields are read only for the US edition. For CA and UK these columns
@@ -169,40 +169,40 @@ namespace Pelmevia.QBConnect
                     }
                     //Beginning of Country independent
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : FirstName");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : FirstName");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.FIRSTNAME, employee.FirstName);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : HiredDate");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : HiredDate");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.HIREDDATE, employee.HiredDate);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : LastName");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : LastName");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.LASTNAME, employee.LastName);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : ListId");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : ListId");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.LISTID, employee.ListID);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : MiddleName");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : MiddleName");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.MIDDLENAME, employee.MiddleName);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Phone");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Phone");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.PHONE, employee.Phone);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : PrintAs");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : PrintAs");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.PRINTAS, employee.PrintAs);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : ReleaseDate");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : ReleaseDate");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.RELEASEDDATE, employee.ReleasedDate);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Salutation");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Salutation");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.SALUTATION, employee.Salutation);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : TimeCreated");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : TimeCreated");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.TIMECREATED, employee.TimeCreated);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : TimeModified");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : TimeModified");
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.TIMEMODIFIED, employee.TimeModified);
 
-                    WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : ListId");
+                    PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : ListId");
                     // The ListID is written twice, into both LISTID and EMPLOYEEID.
                     AddRowValue(results, (short)WtEnumQbEmployeeColumns.EMPLOYEEID, employee.ListID);
 
@@ -210,13 +210,13 @@ namespace Pelmevia.QBConnect
                     if (employee.EmployeeAddress != null)
                     {
                         //This one called Addr1..Addr5 in SDK
-                        WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Addr1");
+                        PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Addr1");
                         AddRowValue(results, (short)WtEnumQbEmployeeColumns.ADDRESS, employee.EmployeeAddress.Addr1);
 
-                        WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Addr2");
+                        PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : Addr2");
                         AddRowValue(results, (short)WtEnumQbEmployeeColumns.ADDRESS2, employee.EmployeeAddress.Addr2);
 
-                        WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : City");
+                        PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : City");
                         AddRowValue(results, (short)WtEnumQbEmployeeColumns.CITY, employee.EmployeeAddress.City);
 
                         if (ElvaNoion.Country == "US") //US only
@@ -286,7 +286,7 @@ namespace Pelmevia.QBConnect
             }
             catch (Exception e)
             {
-                WaspLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() Exception : "+e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() Exception : "+e.Message);
                 // The error is logged and then passed on to the caller.
                 throw e;
             }

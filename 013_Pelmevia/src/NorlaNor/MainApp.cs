@@ -11,7 +11,7 @@ namespace Pelmevia.NorlaNor
     using System.Windows.Forms;
     using ClockSetup;
     using Pelmevia.DataAccess;
-    using Wasp.Generated;
+    using Pelmevia.Generated;
     using Pelmevia.QBConnect;
     using PelviRix;
     using Pelmevia.Updates;
@@ -714,25 +714,25 @@ namespace Pelmevia.NorlaNor
 
                 if (!File.Exists(LogCheckPath))
                 {
-                    WaspLogger.LogFileName = LogCheckPath;              // name of the log file
-                    WaspLogger.LogMachineInfo = true;                   // turn on computer diagnostic information
-                    WaspLogger.LogLevel = (int)WtLogLevel.eDiagnostic;                 // set log level to diagnostic since this file will not cause problems by being turned on
-                    WaspLogger.Log(WtLogLevel.eInformation, DateTime.Now.ToString());		    // write the time to the log file
+                    PelmeviaLogger.LogFileName = LogCheckPath;              // name of the log file
+                    PelmeviaLogger.LogMachineInfo = true;                   // turn on computer diagnostic information
+                    PelmeviaLogger.LogLevel = (int)WtLogLevel.eDiagnostic;                 // set log level to diagnostic since this file will not cause problems by being turned on
+                    PelmeviaLogger.Log(WtLogLevel.eInformation, DateTime.Now.ToString());		    // write the time to the log file
                 }
 
                 LogCheckPath = sLocalLogFilePath + "\\CyvaVik5.log";
-                WaspLogger.LogFileName = LogCheckPath;              // name of the log file
-                WaspLogger.LogMachineInfo = false;                   // turn off computer diagnostic information
-                WaspLogger.LogLevel = (int)WtLogLevel.eDiagnostic;
+                PelmeviaLogger.LogFileName = LogCheckPath;              // name of the log file
+                PelmeviaLogger.LogMachineInfo = false;                   // turn off computer diagnostic information
+                PelmeviaLogger.LogLevel = (int)WtLogLevel.eDiagnostic;
                 
-                WaspLogger.Log(WtLogLevel.eInformation, "*********************");
-                WaspLogger.Log(WtLogLevel.eInformation, "* Starting CyvaVik *");
-                WaspLogger.Log(WtLogLevel.eInformation, "*********************");
-                WaspMembers.AppIcon = WtIcons.App;
-                WaspRegistry.BaseProductKey = "Software\\LanroRix\\CyvaVik5\\";
+                PelmeviaLogger.Log(WtLogLevel.eInformation, "*********************");
+                PelmeviaLogger.Log(WtLogLevel.eInformation, "* Starting CyvaVik *");
+                PelmeviaLogger.Log(WtLogLevel.eInformation, "*********************");
+                PelmeviaMembers.AppIcon = WtIcons.App;
+                PelmeviaRegistry.BaseProductKey = "Software\\LanroRix\\CyvaVik5\\";
 
-                CyvaVik.Members.m_sServer = WaspRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
-                CyvaVik.Members.m_nPort = WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+                CyvaVik.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
+                CyvaVik.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
 
 
                 try
@@ -741,8 +741,8 @@ namespace Pelmevia.NorlaNor
                     {
                             PollForService();
                             // the server may have changed if the poll was successful so check again. If it fails again then give up....
-                            CyvaVik.Members.m_sServer = WaspRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
-                            CyvaVik.Members.m_nPort = WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+                            CyvaVik.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
+                            CyvaVik.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
 
                             if (!InitializeService())
                             {
@@ -753,8 +753,8 @@ namespace Pelmevia.NorlaNor
                                     fss.StartPosition = FormStartPosition.CenterScreen;
                                     fss.TopMost = true;
                                     fss.ShowDialog();
-                                    CyvaVik.Members.m_sServer = WaspRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
-                                    CyvaVik.Members.m_nPort = WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+                                    CyvaVik.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
+                                    CyvaVik.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
                                 }
 
                                 if (!InitializeService())
@@ -767,13 +767,13 @@ namespace Pelmevia.NorlaNor
                 }
                 catch (Exception ex)
                 {
-                    WaspLogger.Log(WtLogLevel.eCritical, "Exception connecting to the service: " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.eCritical, "Exception connecting to the service: " + ex.Message);
                     System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server. The program can not run without the Time Server so it will exit. Check the log file for more details.", "Time Server Not Found");
                     Application.Exit();
                 }
 
                 CyvaVik.Members.m_StartupPacket = (CyvaVik.StartupPacket)CyvaVik.Members.m_RemoteObject.GetStartupPacket();
-                WaspLogger.LogLevel = CyvaVik.Members.m_StartupPacket.nLogLevel;
+                PelmeviaLogger.LogLevel = CyvaVik.Members.m_StartupPacket.nLogLevel;
 
                 CyvaVik.Members.LoggedInEmployee = 0;
                 CyvaVik.Members.m_PrinterSettings = new System.Drawing.Printing.PrinterSettings();
@@ -783,11 +783,11 @@ namespace Pelmevia.NorlaNor
                 CyvaVik.Members.m_sBuild = "07.14.11";
                 CyvaVik.Members.m_sServerVersion = CyvaVik.Members.m_StartupPacket.sServerVersion;
                 CyvaVik.Members.IsLORRITOR = CyvaVik.Members.m_StartupPacket.bIsLORRITOR;
-                WaspLogger.Log(WtLogLevel.eInformation, "Is LORRITOR:" + CyvaVik.Members.IsLORRITOR.ToString());
+                PelmeviaLogger.Log(WtLogLevel.eInformation, "Is LORRITOR:" + CyvaVik.Members.IsLORRITOR.ToString());
                 CyvaVik.Members.UseDemographics = CyvaVik.Members.m_StartupPacket.bUseDemographics;
                 CyvaVik.Members.KeyLevel = CyvaVik.Members.m_StartupPacket.nKeyLevel;
                 CyvaVik.Members.Military = false;
-                if(WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "Military", 0) == 1)
+                if(PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Military", 0) == 1)
                 {
                     CyvaVik.Members.Military = true;
                 }
@@ -796,7 +796,7 @@ namespace Pelmevia.NorlaNor
                 sSvrVer = sSvrVer.Substring(0, 3);
                 if (sSvrVer != m_sServerVersion)
                 {
-                    WaspLogger.Log(WtLogLevel.eCritical, "Error connecting to the service: The Service is the wrong version. Expecting " + m_sServerVersion + " Server Is:" + CyvaVik.Members.m_StartupPacket.sServerVersion);
+                    PelmeviaLogger.Log(WtLogLevel.eCritical, "Error connecting to the service: The Service is the wrong version. Expecting " + m_sServerVersion + " Server Is:" + CyvaVik.Members.m_StartupPacket.sServerVersion);
                     System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting " + m_sServerVersion + ". The program can not run without the Time Server so it will exit. Current Time Server Version: " + CyvaVik.Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
                     Application.Exit();
                 }
@@ -804,12 +804,12 @@ namespace Pelmevia.NorlaNor
                 if (!InitializeDatabase())
                 {
                     System.Console.WriteLine("Failed to initialize the database");
-                    WaspLogger.Log(WtLogLevel.eCritical, "Failed to initialize the database.");
+                    PelmeviaLogger.Log(WtLogLevel.eCritical, "Failed to initialize the database.");
                     Application.Exit();
                 }
 
                 // setup the QuickBooks Connection Class to correctly log information....
-                ElvaNoion.SetLogger(new WaspLoggerDelegate(WaspLogger.Log));
+                ElvaNoion.SetLogger(new PelmeviaLoggerDelegate(PelmeviaLogger.Log));
                 ElvaNoion.Country = "US";
 
 
@@ -899,11 +899,11 @@ namespace Pelmevia.NorlaNor
 
                 if (CyvaVik.Members.IsLORRITOR)
                 {
-                    WaspHelp.Initialize(Application.StartupPath + "\\LORRITORCyvaVik.chm");
+                    PelmeviaHelp.Initialize(Application.StartupPath + "\\LORRITORCyvaVik.chm");
                 }
                 else
                 {
-                    WaspHelp.Initialize(Application.StartupPath + "\\CyvaVik_v6.chm");
+                    PelmeviaHelp.Initialize(Application.StartupPath + "\\CyvaVik_v6.chm");
                 }
 
                 CyvaVik.Members.PopulateGlobals();
@@ -932,10 +932,10 @@ namespace Pelmevia.NorlaNor
                 DoLogin(0);
 
                 // obtain the x, y, w and h measurements
-                int left_ = WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppX", 0);
-                int top_ = WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppY", 0);
-                int width_ = WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppW", 560);
-                int heigth_ = WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppH", 472);
+                int left_ = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppX", 0);
+                int top_ = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppY", 0);
+                int width_ = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppW", 560);
+                int heigth_ = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppH", 472);
                 Location = new Point(left_, top_);
                 Size = new Size(width_, heigth_);
                 WindowState = FormWindowState.Normal;
@@ -944,7 +944,7 @@ namespace Pelmevia.NorlaNor
 
 
                 // show the setup assistant (first time setup) if this is the first time the program is run
-                if(WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "Assistant", 0) == 0 &&
+                if(PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Assistant", 0) == 0 &&
                    CyvaVik.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 ) // if the logged in user is not admin do not try to show this form.
                 {
                     SystemSetup ss = new SystemSetup();
@@ -952,7 +952,7 @@ namespace Pelmevia.NorlaNor
                 }
 
                 // check for a new version
-                if(WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "AutoCheck", 0) == 0)
+                if(PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "AutoCheck", 0) == 0)
                 {
                     // do auto updates
                     CyvaVik.Members.DoNotMsgIfAlreadyCurrentVersion = true;
@@ -968,7 +968,7 @@ namespace Pelmevia.NorlaNor
                 // set this instance as a global application variable
                 m_frmMain = this;
 
-                int totalDecimals = WaspRegistry.GetCurrentUserRegistryValueAsInt("Options", "TotalsDecimal", 0);
+                int totalDecimals = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "TotalsDecimal", 0);
                 CyvaVik.Members.m_bTotalsDecimal = false;
                 if(totalDecimals == 1)
                 {
@@ -1119,7 +1119,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.eWarning, "Excpetion attempting to add Timecard Totals to the database: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.eWarning, "Excpetion attempting to add Timecard Totals to the database: " + ex.Message);
             }
             finally
             {
@@ -1131,16 +1131,16 @@ namespace Pelmevia.NorlaNor
 
         private static bool PollForService()
         {
-            WaspServiceLocator.DebugTouch();
+            PelmeviaServiceLocator.DebugTouch();
 
             bool bResult = true;
-            WaspLogger.Log(WtLogLevel.eDiagnostic, "Polling Service starts...");
-            int nResult = WaspServiceLocator.AutoPollingService(WaspServiceLocator.ServiceType.WASP_SERVICE_TIME, "Time");
-            WaspLogger.Log(WtLogLevel.eDiagnostic, "Polling Service ends...:" + nResult.ToString());
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Polling Service starts...");
+            int nResult = PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.WASP_SERVICE_TIME, "Time");
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Polling Service ends...:" + nResult.ToString());
 
             if (nResult != 0)
             {
-                WaspLogger.Log(WtLogLevel.eWarning, "Failed to get a valid Time Server from auto poll.");
+                PelmeviaLogger.Log(WtLogLevel.eWarning, "Failed to get a valid Time Server from auto poll.");
                 bResult = false;
             }
 
@@ -1246,7 +1246,7 @@ namespace Pelmevia.NorlaNor
                 }
                 else
                 {
-                    WaspLogger.Log(WtLogLevel.eInformation, "Registry value for database timeout is out of range. Timeout not set. (Range 15 to 150) Value: " + nTimeout.ToString());
+                    PelmeviaLogger.Log(WtLogLevel.eInformation, "Registry value for database timeout is out of range. Timeout not set. (Range 15 to 150) Value: " + nTimeout.ToString());
                 }
             }
 
@@ -1259,10 +1259,10 @@ namespace Pelmevia.NorlaNor
             
             WtDbConnectionMgr.SetAnsiWarningOn = bAnsiWarning;
 
-            WaspLogger.Log(WtLogLevel.eDebug, "Database Name: " + WtDbConnectionMgr.DatabaseName);
-            WaspLogger.Log(WtLogLevel.eDebug, "Server: " + sDatabaseServer);
-            WaspLogger.Log(WtLogLevel.eDebug, "Database Login: " + sDatabaseUser);
-            WaspLogger.Log(WtLogLevel.eDebug, "ANSI Warning: " + WtDbConnectionMgr.SetAnsiWarningOn.ToString());
+            PelmeviaLogger.Log(WtLogLevel.eDebug, "Database Name: " + WtDbConnectionMgr.DatabaseName);
+            PelmeviaLogger.Log(WtLogLevel.eDebug, "Server: " + sDatabaseServer);
+            PelmeviaLogger.Log(WtLogLevel.eDebug, "Database Login: " + sDatabaseUser);
+            PelmeviaLogger.Log(WtLogLevel.eDebug, "ANSI Warning: " + WtDbConnectionMgr.SetAnsiWarningOn.ToString());
 
             // try the connection up to 5 times
             int x = 0;
@@ -1276,7 +1276,7 @@ namespace Pelmevia.NorlaNor
                     WtGlobals.SysId = 1;
                     if(WtGlobals.Retrieve())
                     {
-                        WaspLogger.Log(WtLogLevel.eInformation, "Connected To Database");
+                        PelmeviaLogger.Log(WtLogLevel.eInformation, "Connected To Database");
                         string sDbVer = WtGlobals.SysDbVersion;
 
                         sDbVer = sDbVer.Substring(0, 3);//ie:6.10
@@ -1284,13 +1284,13 @@ namespace Pelmevia.NorlaNor
                         // check the database version to see if it is compatible with the client.
                         if(sDbVer == m_sDatabaseVersion)
                         {
-                            WaspLogger.Log(WtLogLevel.eInformation, "Database Version " + sDbVer);
+                            PelmeviaLogger.Log(WtLogLevel.eInformation, "Database Version " + sDbVer);
                             // versions are compatible....
                             bSuccess = true;
                         }
                         else
                         {
-                            WaspLogger.Log(WtLogLevel.eInformation, "Database Version Incorrect: " + sDbVer);
+                            PelmeviaLogger.Log(WtLogLevel.eInformation, "Database Version Incorrect: " + sDbVer);
                             System.Windows.Forms.MessageBox.Show("The database version is incorrect. The database is Version " + WtGlobals.SysDbVersion + " and this client is looking for version " + m_sDatabaseVersion, "Incorrect Database Version");
                             x = 5;
                             bSuccess = false;
@@ -1298,14 +1298,14 @@ namespace Pelmevia.NorlaNor
                     }
                     else
                     {
-                        WaspLogger.Log(WtLogLevel.eDebug, "Unable to access database: Failed to retrieve globals.");
+                        PelmeviaLogger.Log(WtLogLevel.eDebug, "Unable to access database: Failed to retrieve globals.");
                         x = 5;
                         bSuccess = false;
                     }
                 }
                 catch (System.Data.SqlClient.SqlException ex)
                 {
-                    WaspLogger.Log(WtLogLevel.eDebug, "Unable to access database (sql message): " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.eDebug, "Unable to access database (sql message): " + ex.Message);
                     bSuccess = false;
                     ++x;
                     if (x == 4)
@@ -1315,7 +1315,7 @@ namespace Pelmevia.NorlaNor
                 } 
                 catch (System.Exception ex)
                 {
-                    WaspLogger.Log(WtLogLevel.eDebug, "Unable to access database: " + ex.ToString());
+                    PelmeviaLogger.Log(WtLogLevel.eDebug, "Unable to access database: " + ex.ToString());
                     System.Windows.Forms.MessageBox.Show("The CyvaVik client failed to connect to the database. The client must close. Error Message:" + ex.Message, "Database Connection Failed");
                     x = 5;
                     bSuccess = false;
@@ -1323,7 +1323,7 @@ namespace Pelmevia.NorlaNor
             }
 
             // need to set the logging for ADO.
-            WtDbConnectionMgr.SetLogger(new WaspLoggerDelegate(WaspLogger.Log));
+            WtDbConnectionMgr.SetLogger(new PelmeviaLoggerDelegate(PelmeviaLogger.Log));
             return bSuccess;
         }
 
@@ -1338,9 +1338,9 @@ namespace Pelmevia.NorlaNor
         private static bool InitializeService()
         {
             bool bConnected = false;
-            WaspLogger.Log(WtLogLevel.eDiagnostic, "** InitializeService **");
-            WaspLogger.Log(WtLogLevel.eDiagnostic, "Service Server: " + CyvaVik.Members.m_sServer);
-            WaspLogger.Log(WtLogLevel.eDiagnostic, "Service Port: " + CyvaVik.Members.m_nPort.ToString());
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "** InitializeService **");
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Service Server: " + CyvaVik.Members.m_sServer);
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Service Port: " + CyvaVik.Members.m_nPort.ToString());
             
             // try to connect to the service.
             if (CyvaVik.Members.m_RemoteObject == null)
@@ -1353,7 +1353,7 @@ namespace Pelmevia.NorlaNor
                 catch (Exception ex)
                 {
                     CyvaVik.Members.m_RemoteObject = null;
-                    WaspLogger.Log(WtLogLevel.eWarning, "Exception Connecting to RemoteObject: " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception Connecting to RemoteObject: " + ex.Message);
                 }
             }
 
@@ -1367,13 +1367,13 @@ namespace Pelmevia.NorlaNor
                 {
 		        
                     CyvaVik.Members.m_RemoteObject = null;
-                    WaspLogger.Log(WtLogLevel.eWarning, "Exception calling IsServiceUp: " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception calling IsServiceUp: " + ex.Message);
                 }
             }
             else
             {
                 bConnected = false;
-                WaspLogger.Log(WtLogLevel.eWarning, "Remote Server is NULL (Initilize Service)");
+                PelmeviaLogger.Log(WtLogLevel.eWarning, "Remote Server is NULL (Initilize Service)");
             }
 
             return bConnected;
@@ -1389,7 +1389,7 @@ namespace Pelmevia.NorlaNor
         /// </summary>
         private void DoLogin(int nForceDialog)
         {
-            WaspLogger.Log(WtLogLevel.eDiagnostic, "Login");
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Login");
             
             // if we need to logon based on the globals or we were forced to do so....
             if (CyvaVik.Members.m_Globals.SysLogonReq == 1 || nForceDialog == 1)
@@ -1415,14 +1415,14 @@ namespace Pelmevia.NorlaNor
             }
 
             // Get the node name and the default ip address
-            WaspLogger.Log(WtLogLevel.eDiagnostic, "Get DNS name");
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Get DNS name");
             string HostName = Dns.GetHostName();
-            WaspLogger.Log(WtLogLevel.eDiagnostic, "Get Primary IP Address");
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Get Primary IP Address");
             string sHostIpAddress = Dns.GetHostByName(HostName).AddressList[0].ToString();
 
             if (sHostIpAddress.Length > 0)
             {
-                WaspLogger.Log(WtLogLevel.eDiagnostic, "Attempting to login: " + CyvaVik.Members.LoggedInEmployee + " - " + sHostIpAddress);
+                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Attempting to login: " + CyvaVik.Members.LoggedInEmployee + " - " + sHostIpAddress);
 
                 int nResult = CyvaVik.Members.m_RemoteObject.UserLoggedIn(CyvaVik.Members.LoggedInEmployee, sHostIpAddress);
                 
@@ -1523,7 +1523,7 @@ namespace Pelmevia.NorlaNor
                             employee.AddKeyField("emp_password");
                             employee.EmpLogin = loginForm.UserName;
                             // encode the users password so it will math the database...
-                            string password = WaspCrypt.Encrypt(loginForm.GetPassword);
+                            string password = PelmeviaCrypt.Encrypt(loginForm.GetPassword);
                             employee.EmpPassword = password;
 
                             if (employee.Retrieve())
@@ -1589,7 +1589,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (System.Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.eCritical, "Exception In Logon: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.eCritical, "Exception In Logon: " + ex.Message);
                 System.Windows.Forms.MessageBox.Show("Exception trying to Logon.", "Error");
                 System.Windows.Forms.Application.Exit();
                 return false;
@@ -1638,21 +1638,21 @@ namespace Pelmevia.NorlaNor
         {
             try
             {
-                WaspLogger.Log(WtLogLevel.eDiagnostic, "Application Closing");
+                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Application Closing");
 
                 // save the x, y, w and h measurements
                 if (WindowState == FormWindowState.Normal)
                 {
-                    WaspRegistry.SetCurrentUserRegistryValue("Options", "AppX", this.Location.X);
-                    WaspRegistry.SetCurrentUserRegistryValue("Options", "AppY", this.Location.Y);
-                    WaspRegistry.SetCurrentUserRegistryValue("Options", "AppW", this.Size.Width);
-                    WaspRegistry.SetCurrentUserRegistryValue("Options", "AppH", this.Size.Height);
+                    PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "AppX", this.Location.X);
+                    PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "AppY", this.Location.Y);
+                    PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "AppW", this.Size.Width);
+                    PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "AppH", this.Size.Height);
                 }
 
                 // Get the node name and the default ip address
-                WaspLogger.Log(WtLogLevel.eDiagnostic, "Get DNS name");
+                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Get DNS name");
                 string HostName = Dns.GetHostName();
-                WaspLogger.Log(WtLogLevel.eDiagnostic, "Get Primary IP Address");
+                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Get Primary IP Address");
                 string sHostIpAddress = Dns.GetHostByName(HostName).AddressList[0].ToString();
 
                 if (sHostIpAddress.Length > 0)
@@ -1660,26 +1660,26 @@ namespace Pelmevia.NorlaNor
                     if (CyvaVik.Members.m_RemoteObject != null)
                     {
 				
-                            WaspLogger.Log(WtLogLevel.eDiagnostic, "Logging out: " + sHostIpAddress);
+                            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Logging out: " + sHostIpAddress);
                             CyvaVik.Members.m_RemoteObject.UserLoggingOut(CyvaVik.Members.LoggedInEmployee, sHostIpAddress);
                             m_bLoggedIn = false;
                     }
                     else
                     {
-                        WaspLogger.Log(WtLogLevel.eWarning, "Error logging out: CyvaVikServer service not available");
+                        PelmeviaLogger.Log(WtLogLevel.eWarning, "Error logging out: CyvaVikServer service not available");
                     }
                 }
                 else
                 {
-                    WaspLogger.Log(WtLogLevel.eWarning, "App Closing - No IP Addresses to logout");
+                    PelmeviaLogger.Log(WtLogLevel.eWarning, "App Closing - No IP Addresses to logout");
                 }
-                WaspLogger.Log(WtLogLevel.eInformation, "*********************");
-                WaspLogger.Log(WtLogLevel.eInformation, "* Closing CyvaVik  *");
-                WaspLogger.Log(WtLogLevel.eInformation, "*********************");
+                PelmeviaLogger.Log(WtLogLevel.eInformation, "*********************");
+                PelmeviaLogger.Log(WtLogLevel.eInformation, "* Closing CyvaVik  *");
+                PelmeviaLogger.Log(WtLogLevel.eInformation, "*********************");
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.eWarning, "Error logging out: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.eWarning, "Error logging out: " + ex.Message);
              }
         }
         #endregion
@@ -1714,7 +1714,7 @@ namespace Pelmevia.NorlaNor
                 }
                 catch (Exception ex)
                 {
-                    WaspLogger.Log(WtLogLevel.eWarning, "Exception loading print settings from registry: " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception loading print settings from registry: " + ex.Message);
                 }
 
                 //This opens the Print Setup dialog
@@ -1739,13 +1739,13 @@ namespace Pelmevia.NorlaNor
                     }
                     catch (Exception ex)
                     {
-                        WaspLogger.Log(WtLogLevel.eWarning, "Exception saving print settings to registry: " + ex.Message);
+                        PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception saving print settings to registry: " + ex.Message);
                     }
                 }
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.eWarning, ex.ToString());
+                PelmeviaLogger.Log(WtLogLevel.eWarning, ex.ToString());
                 MessageBox.Show("Error attempting to setup printer.  Please add a printer.", "Error on Printer Setup");
             }
         }
@@ -1957,7 +1957,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.eWarning, "Error opening About screen: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.eWarning, "Error opening About screen: " + ex.Message);
             }
         }
 
@@ -1976,7 +1976,7 @@ namespace Pelmevia.NorlaNor
         private void MainApp_HelpRequested(object sender, System.Windows.Forms.HelpEventArgs hlpevent)
         {
             // show the help overview
-            WaspHelp.ShowHelpTopic( 3 );
+            PelmeviaHelp.ShowHelpTopic( 3 );
         }
         #endregion
 
@@ -2174,7 +2174,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception e)
             {
-                WaspLogger.Log(WtLogLevel.eWarning, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.eWarning, e.Message);
             }
         }
 

@@ -6,7 +6,7 @@ using System.Collections;
 using Pelmevia.Utility;
 using Wasp.Database;
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using Pelmevia.NorlaNor.Rules;
 using Pelmevia.QBConnect;
 
@@ -39,7 +39,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal,e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal,e.Message );
 			}
 		}
 
@@ -131,7 +131,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.log, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.log, e.Message );
 			}
 			
 			return bValue;
@@ -204,7 +204,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 
 		}		
@@ -240,7 +240,7 @@ namespace Pelmevia.NorlaNor
 			}			
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 		}
 
@@ -278,7 +278,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -310,7 +310,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return dec;
 		}
@@ -359,7 +359,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -462,7 +462,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return nSchedHours;
 		}
@@ -578,7 +578,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return nSchedHours;
 		}
@@ -687,7 +687,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return nSchedHours;
 		}
@@ -766,7 +766,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 		}
 
@@ -792,7 +792,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -949,7 +949,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 		}
 
@@ -1037,7 +1037,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 		}
 
@@ -1229,7 +1229,7 @@ namespace Pelmevia.NorlaNor
            }
 			catch( Exception e )
 			{
-                WaspLogger.Log(WtLogLevel.fatal, "Exception in PE_CollectCodesAndHours: " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.fatal, "Exception in PE_CollectCodesAndHours: " + e.Message);
 			}
 			return bHasData;
 		}
@@ -1362,7 +1362,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-                WaspLogger.Log(WtLogLevel.fatal, "Exception in PE_CollectCodesAndHours: " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.fatal, "Exception in PE_CollectCodesAndHours: " + e.Message);
 			}
 			return bHasData;
 		}
@@ -1464,7 +1464,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception e)
             {
-                WaspLogger.Log(WtLogLevel.fatal, "Exception in PE_CollectCodesAndHours_PP: " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.fatal, "Exception in PE_CollectCodesAndHours_PP: " + e.Message);
             }
 
             return bHasData;
@@ -1539,7 +1539,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 		}
 
@@ -1613,7 +1613,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal,e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal,e.Message );
 			}
 		}
 		
@@ -1698,7 +1698,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal,e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal,e.Message );
 			}
 			return;
 		}
@@ -1758,7 +1758,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal,e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal,e.Message );
 			}
 			return;
 		}
@@ -1800,7 +1800,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return bRetVal;
 		}
@@ -1857,7 +1857,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return bRetVal;
 		}
@@ -1922,7 +1922,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 		}	
 
@@ -2008,7 +2008,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 		}	
 
@@ -2059,7 +2059,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-                WaspLogger.Log(WtLogLevel.fatal, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.fatal, e.Message);
 				bRetVal = false;
 			}
 			return bRetVal;
@@ -2174,7 +2174,7 @@ namespace Pelmevia.NorlaNor
 		}
 		catch(Exception e )
 		{
-			WaspLogger.Log( WtLogLevel.fatal, e.Message );
+			PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			bRetVal = false;
 		}
 		return bRetVal;
@@ -2200,7 +2200,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -2224,7 +2224,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -2253,7 +2253,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				WaspLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -2279,7 +2279,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-                WaspLogger.Log(WtLogLevel.fatal, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.fatal, e.Message);
 			}
 			return tSpan;
 		}
@@ -2314,19 +2314,19 @@ namespace Pelmevia.NorlaNor
 				tEntry.ClassRefListID = "";
 				tEntry.CustomerRefListID = "";
 				tEntry.ItemServiceRefListID = "";
-                WaspLogger.Log( WtLogLevel.log, "Adding time to be exported:" );
-                WaspLogger.Log(WtLogLevel.log, "Employee List ID: " + sEmpListId);
-                WaspLogger.Log(WtLogLevel.log, "Payroll List ID: " + sPayrollListId);
-                WaspLogger.Log(WtLogLevel.log, "Date: " + dt.Date.ToShortDateString());
-                WaspLogger.Log(WtLogLevel.log, "Notes: " + tEntry.Notes);                
-                WaspLogger.Log(WtLogLevel.log, "Duration: " + tEntry.Duration.TotalMinutes.ToString());
-                WaspLogger.Log(WtLogLevel.log, "End Add Time ");
+                PelmeviaLogger.Log( WtLogLevel.log, "Adding time to be exported:" );
+                PelmeviaLogger.Log(WtLogLevel.log, "Employee List ID: " + sEmpListId);
+                PelmeviaLogger.Log(WtLogLevel.log, "Payroll List ID: " + sPayrollListId);
+                PelmeviaLogger.Log(WtLogLevel.log, "Date: " + dt.Date.ToShortDateString());
+                PelmeviaLogger.Log(WtLogLevel.log, "Notes: " + tEntry.Notes);                
+                PelmeviaLogger.Log(WtLogLevel.log, "Duration: " + tEntry.Duration.TotalMinutes.ToString());
+                PelmeviaLogger.Log(WtLogLevel.log, "End Add Time ");
 
 				tList.Add(tEntry);
 			}
 			catch( Exception e )
 			{
-                WaspLogger.Log(WtLogLevel.fatal, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.fatal, e.Message);
 			}
 		}
 
@@ -2436,31 +2436,31 @@ namespace Pelmevia.NorlaNor
 
 					if ( sEmpListId == "" )
 					{
-                        WaspLogger.Log( WtLogLevel.fatal, emp.EmpFname + " " + emp.EmpMname + " " + emp.EmpLname + " with EmpKey =" + emp.EmpKey +
+                        PelmeviaLogger.Log( WtLogLevel.fatal, emp.EmpFname + " " + emp.EmpMname + " " + emp.EmpLname + " with EmpKey =" + emp.EmpKey +
                         " has no EntityRefList ID association in QuickBooks data");
 					}
 					if ( sRegListId == "" && nRegHrsSum > 0)
 					{
-						WaspLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sRegCode );
+						PelmeviaLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sRegCode );
 					}
 					if ( sOTListId == "" && nOTHrs > 0)
 					{
-						WaspLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sOTCode );
+						PelmeviaLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sOTCode );
 					}
 					if ( sOT2ListId == "" && nOT2Hrs > 0)
 					{
-						WaspLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sOT2Code );
+						PelmeviaLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sOT2Code );
 					}
 					for ( int i = 0; i < res.GetRowCount(); i++ )
 					{
                         string sDate = res.GetValueAsString("tc_date", i);
 						DateTime dt = WaspTime.Members.TcDateToDateTime(sDate);
 
-						WaspLogger.Log(WtLogLevel.log, "Adding Regular Hours");
+						PelmeviaLogger.Log(WtLogLevel.log, "Adding Regular Hours");
                         string sRegHrsSum = res.GetValueAsString("tc_reg_hrs", i);
                         nRegHrsSum = sRegHrsSum != "" ? Convert.ToInt32(sRegHrsSum) : 0;
 						
-						WaspLogger.Log(WtLogLevel.log, "Adding Overtime Hours");
+						PelmeviaLogger.Log(WtLogLevel.log, "Adding Overtime Hours");
 						string sOTHrs = res.GetValueAsString("tc_ovt_hrs", i);
 						nOTHrs = sOTHrs != "" ? Convert.ToInt32(sOTHrs) : 0;
 						// OT and OT2 are added as they are. Absences reduce only the regular
@@ -2470,7 +2470,7 @@ namespace Pelmevia.NorlaNor
 							PE_QB_AddTimeToQBTimeTrackingList( nOTHrs, dt, sEmpListId, sOTListId, ref tList );
 						}
 						
-						WaspLogger.Log(WtLogLevel.log, "Adding Overtime 2 Hours");
+						PelmeviaLogger.Log(WtLogLevel.log, "Adding Overtime 2 Hours");
 						string sOT2Hrs = res.GetValueAsString("tc_ovt2_hrs", i);
 						nOT2Hrs = sOT2Hrs != "" ? Convert.ToInt32(sOT2Hrs) : 0;
 						if ( nOT2Hrs > 0 )
@@ -2529,12 +2529,12 @@ namespace Pelmevia.NorlaNor
 							sAbsListId = PE_QB_PayrollCodeEntityRefListID(nAbsPayrollCodeId);
 						if ( sAbsListId == "" && nAbsTime > 0 )
 						{
-							WaspLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sAbsCode );
+							PelmeviaLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sAbsCode );
 						}
 
 							if ( nAbsTime > 0 )
 							{
-							WaspLogger.Log( WtLogLevel.log,"Adding Absences" );
+							PelmeviaLogger.Log( WtLogLevel.log,"Adding Absences" );
 								PE_QB_AddTimeToQBTimeTrackingList( nAbsTime, dt, sEmpListId, sAbsListId, ref tList );
 							}
 						}
@@ -2550,7 +2550,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-                WaspLogger.Log(WtLogLevel.fatal, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.fatal, e.Message);
 			}
 			return tList;
 		}

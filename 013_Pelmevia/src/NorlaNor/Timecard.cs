@@ -7,7 +7,7 @@ using System.Collections.Generic;
 
 using Janus.Windows.GridEX;
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using Pelmevia.Utility;
 using Pelmevia.MiviTor;
 
@@ -745,7 +745,7 @@ namespace Pelmevia.NorlaNor
                 Cursor = Cursors.WaitCursor;
 
                 string sFormName = "Timecard";
-                WaspLanguageStringBuilder.GetLanguageStrings(Controls, sFormName);
+                PelmeviaLanguageStringBuilder.GetLanguageStrings(Controls, sFormName);
                 Text = "Timecard";
 
                 Icon = PelviRix.WtIcons.App;
@@ -800,7 +800,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.error, ex.Message);
                 MessageBox.Show("Error opening timecard: " + ex.Message, "Error");
                 // Any load failure closes the window after reporting the error.
                 Close();
@@ -814,7 +814,7 @@ namespace Pelmevia.NorlaNor
         private void GetTCPayPeriod()
         {
             WaspTime.Members.GetPayPeriod(m_PayPeriodOffset, ref m_dtPeriodStart, ref m_dtPeriodEnd);
-            WaspLogger.Log(WtLogLevel.debug, m_dtPeriodStart.ToString() + " , " + m_dtPeriodEnd.ToString());
+            PelmeviaLogger.Log(WtLogLevel.debug, m_dtPeriodStart.ToString() + " , " + m_dtPeriodEnd.ToString());
             // This runs before the bounds are widened, so the header shows the real pay period and
             // not the padded weeks.
             SetPayPeriodText();
@@ -848,8 +848,8 @@ namespace Pelmevia.NorlaNor
                 // 14.
                 m_nDaysInPayperiodCount = nDaysInYear - (m_dtDisplayPeriodStart.DayOfYear - 1) + m_dtDisplayPeriodEnd.DayOfYear;
             }
-            WaspLogger.Log(WtLogLevel.debug, "GetTCPayPeriod (Offset, Period Start, Period End, Display Period Start, Display Period End, Days in Period) ");
-            WaspLogger.Log(WtLogLevel.debug, m_dtDisplayPeriodStart.ToString() + " , "
+            PelmeviaLogger.Log(WtLogLevel.debug, "GetTCPayPeriod (Offset, Period Start, Period End, Display Period Start, Display Period End, Days in Period) ");
+            PelmeviaLogger.Log(WtLogLevel.debug, m_dtDisplayPeriodStart.ToString() + " , "
                 + wtTimecard.m_dtDisplayPeriodStart.ToString() + " , "
                 + wtTimecard.m_dtDisplayPeriodEnd.ToString() + " , "
                 + m_dtDisplayPeriodStart.ToString() + " ' "
@@ -945,7 +945,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.error, "Error deleting temp data: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.error, "Error deleting temp data: " + ex.Message);
             }
         }
 
@@ -1516,7 +1516,7 @@ namespace Pelmevia.NorlaNor
             {
                 // A missing totals row is logged and shown as zero in every box, not raised as an
                 // error.
-                WaspLogger.Log(WtLogLevel.warn, "Failed to find pay period total for: " + m_CurrentEmp.EmpKey + " - " + dtPeriodStart.ToShortDateString());
+                PelmeviaLogger.Log(WtLogLevel.warn, "Failed to find pay period total for: " + m_CurrentEmp.EmpKey + " - " + dtPeriodStart.ToShortDateString());
                 tbPPTotalPunch.Text = WaspTime.Members.GetTimeFromMinutes(0);
                 tbPPTotalAbsences.Text = WaspTime.Members.GetTimeFromMinutes(0);
                 tbPPTotalRegular.Text = WaspTime.Members.GetTimeFromMinutes(0);
@@ -1827,7 +1827,7 @@ namespace Pelmevia.NorlaNor
                     else
                     {
                         MessageBox.Show("Failed to get the report file name.", "Database Error");
-                        WaspLogger.Log(WtLogLevel.error, "Timecard report name not found.");
+                        PelmeviaLogger.Log(WtLogLevel.error, "Timecard report name not found.");
                     }
                 }
                 else if (m_PrintSelection == 1)
@@ -1852,7 +1852,7 @@ namespace Pelmevia.NorlaNor
                     else
                     {
                         MessageBox.Show("Failed to get the report file name.", "Database Error");
-                        WaspLogger.Log(WtLogLevel.error, "Timecard report name not found.");
+                        PelmeviaLogger.Log(WtLogLevel.error, "Timecard report name not found.");
                     }
                 }
                 else
@@ -1878,7 +1878,7 @@ namespace Pelmevia.NorlaNor
                     else
                     {
                         MessageBox.Show("Failed to get the report file name.", "Database Error");
-                        WaspLogger.Log(WtLogLevel.error, "Timecard report name not found.");
+                        PelmeviaLogger.Log(WtLogLevel.error, "Timecard report name not found.");
                     }
                 }
 
@@ -1912,7 +1912,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception expn)
             {
-                WaspLogger.Log(WtLogLevel.error, "Displaying pay period: " + expn.Message);
+                PelmeviaLogger.Log(WtLogLevel.error, "Displaying pay period: " + expn.Message);
             }
             finally
             {
@@ -1936,7 +1936,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception expn)
             {
-                WaspLogger.Log(WtLogLevel.error, "Displaying pay period: " + expn.Message);
+                PelmeviaLogger.Log(WtLogLevel.error, "Displaying pay period: " + expn.Message);
             }
             finally
             {
@@ -2002,7 +2002,7 @@ namespace Pelmevia.NorlaNor
             catch (Exception expn)
             {
                 MessageBox.Show("PayPeriod_CloseUp Exception: " + expn.Message, "Error");
-                WaspLogger.Log(WtLogLevel.error, "PayPeriod_CloseUp Exception: " + expn.Message);
+                PelmeviaLogger.Log(WtLogLevel.error, "PayPeriod_CloseUp Exception: " + expn.Message);
             }
         }
 
@@ -2158,13 +2158,13 @@ namespace Pelmevia.NorlaNor
             catch (Exception ex)
             {
                 MessageBox.Show("Timecard_HistoryChanged Exception: " + ex.Message, "Error");
-                WaspLogger.Log(WtLogLevel.error, "Timecard_HistoryChanged Exception: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.error, "Timecard_HistoryChanged Exception: " + ex.Message);
             }
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
         {
-            WaspHelp.ShowHelpTopic(29);
+            PelmeviaHelp.ShowHelpTopic(29);
         }
 
         private void Processing(bool bProcessing)
@@ -2264,7 +2264,7 @@ namespace Pelmevia.NorlaNor
             catch(Exception ex)
             {
                 MessageBox.Show("Timecard_FormClosing Exception Data may have been lost: " + ex.Message, "Error");
-                WaspLogger.Log(WtLogLevel.error, "Timecard_FormClosing Exception: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.error, "Timecard_FormClosing Exception: " + ex.Message);
             }
         }
 
@@ -2843,7 +2843,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                WaspLogger.Log(WtLogLevel.error, "Exception saving timecards: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.error, "Exception saving timecards: " + ex.Message);
                 MessageBox.Show("Failed to save the timecards: " + ex.Message, "Error");
                 oTran.Rollback();
             }

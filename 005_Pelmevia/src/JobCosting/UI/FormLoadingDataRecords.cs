@@ -69,7 +69,7 @@ namespace Pelmevia.JobCosting.UI
 			{
 				// On failure the label keeps its designer placeholder text, and construction
 				// carries on.
-				WaspMisc.HandleException(x, false);
+				PelmeviaMisc.HandleException(x, false);
 			}			
 		}
 		

@@ -428,13 +428,13 @@ namespace Pelmevia.JobCosting.UI
 		/// </summary>
 		private void timer1_Tick(object sender, System.EventArgs e)
 		{
-			DateTime now = WaspMisc.GetServerTime();
-			lblTime.Text=WaspMisc.GetServerTime().ToLongTimeString();
+			DateTime now = PelmeviaMisc.GetServerTime();
+			lblTime.Text=PelmeviaMisc.GetServerTime().ToLongTimeString();
 		}
 
 		private void panelStep1_Click(object sender, System.EventArgs e)
 		{
-			WaspHelp.ShowHelpTopic(5);
+			PelmeviaHelp.ShowHelpTopic(5);
 		}
 
 	

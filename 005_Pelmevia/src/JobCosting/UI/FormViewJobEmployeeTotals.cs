@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Globalization;
 
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using Pelmevia.Utility;
 
 namespace Pelmevia.JobCosting.UI
@@ -105,7 +105,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -152,7 +152,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -190,7 +190,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 		/////////////////////////
@@ -209,7 +209,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 
 			return sRetVal;
@@ -320,7 +320,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -359,7 +359,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 
 		}
@@ -380,7 +380,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -428,7 +428,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -480,7 +480,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -528,7 +528,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -637,7 +637,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 			finally
 			{
@@ -1036,7 +1036,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}// end LoadDatesEmployeeWorked
 
@@ -1065,7 +1065,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -1092,7 +1092,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -1115,7 +1115,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -1136,7 +1136,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -1163,7 +1163,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -1213,7 +1213,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -1241,7 +1241,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
@@ -1300,13 +1300,13 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (System.Exception exp)
 			{
-				WaspMisc.HandleException(exp, false);
+				PelmeviaMisc.HandleException(exp, false);
 			}
 		}
 
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
-			Utility.WaspHelp.ShowHelpTopic(4);
+			Utility.PelmeviaHelp.ShowHelpTopic(4);
 		}
 	}
 }

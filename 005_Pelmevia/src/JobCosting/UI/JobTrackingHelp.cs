@@ -12,7 +12,7 @@ namespace Pelmevia.JobCosting.UI
         public static void InitHelp()
         {
             // The help file is expected beside the executable, in the startup folder.
-            WaspHelp.Initialize(Application.StartupPath + "\\JobTracking.chm");
+            PelmeviaHelp.Initialize(Application.StartupPath + "\\JobTracking.chm");
         }
     }
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using System.Windows.Forms;
 using Pelmevia.DataAccess;
 using Pelmevia.Utility;
@@ -101,7 +101,7 @@ namespace Pelmevia.JobCosting.UI
             }
             catch (Exception ex)
             {
-                WaspMisc.HandleException(ex, false);
+                PelmeviaMisc.HandleException(ex, false);
             }
 
         }
@@ -124,7 +124,7 @@ namespace Pelmevia.JobCosting.UI
             }
             catch (Exception ex)
             {
-                WaspMisc.HandleException(ex, false);
+                PelmeviaMisc.HandleException(ex, false);
             }
         }
         public virtual void LoadNodePanel(Panel panelSupport)
@@ -144,7 +144,7 @@ namespace Pelmevia.JobCosting.UI
             }
             catch (Exception ex)
             {
-                WaspMisc.HandleException(ex, false);
+                PelmeviaMisc.HandleException(ex, false);
             }
 
         }
@@ -165,7 +165,7 @@ namespace Pelmevia.JobCosting.UI
             }
             catch (Exception ex)
             {
-                WaspMisc.HandleException(ex, false);
+                PelmeviaMisc.HandleException(ex, false);
             }
 
             return true;
@@ -192,7 +192,7 @@ namespace Pelmevia.JobCosting.UI
 
                 if (oProjects.Retrieve(cnn, trans) == true)
                 {
-                    oProjects.DateUpdated = WaspMisc.GetServerTime();
+                    oProjects.DateUpdated = PelmeviaMisc.GetServerTime();
                     oProjects.ProjectId = Convert.ToInt32(this.SubProject.ProjectId);
                     oProjects.SubprojectBudgetCost = this.SubProject.SubprojectBudgetCost;
                     oProjects.SubprojectBudgetHours = this.SubProject.SubprojectBudgetHours;
@@ -210,15 +210,15 @@ namespace Pelmevia.JobCosting.UI
                 else
                 {
                     WtSubProjects oProject = new WtSubProjects();
-                    oProject.DateUpdated = WaspMisc.GetServerTime();
+                    oProject.DateUpdated = PelmeviaMisc.GetServerTime();
                     oProject.ProjectId = Convert.ToInt32(this.SubProject.ProjectId);
                     oProject.SubprojectBudgetCost = this.SubProject.SubprojectBudgetCost;
                     oProject.SubprojectBudgetHours = this.SubProject.SubprojectBudgetHours;
                     // SQL Server datetime cannot hold dates before 1753-01-01. An empty picker
                     // date (DateTime.MinValue) is therefore replaced with the server time on
                     // insert; the update branch does no such replacement.
-                    oProject.SubprojectStartDate = this.SubProject.SubprojectStartDate < new DateTime(1753, 1, 1) ? WaspMisc.GetServerTime() : this.SubProject.SubprojectStartDate;
-                    oProject.SubprojectDueDate = this.SubProject.SubprojectDueDate < new DateTime(1753, 1, 1) ? WaspMisc.GetServerTime() : this.SubProject.SubprojectDueDate;
+                    oProject.SubprojectStartDate = this.SubProject.SubprojectStartDate < new DateTime(1753, 1, 1) ? PelmeviaMisc.GetServerTime() : this.SubProject.SubprojectStartDate;
+                    oProject.SubprojectDueDate = this.SubProject.SubprojectDueDate < new DateTime(1753, 1, 1) ? PelmeviaMisc.GetServerTime() : this.SubProject.SubprojectDueDate;
                     oProject.SubprojectStatusId = Convert.ToInt32(this.SubProject.SubprojectStatusId);
                     oProject.SubprojectTemplateId = this.SubProject.SubprojectTemplateId;
                     // A new entry is always stored with status 1, whatever was copied from the
@@ -244,7 +244,7 @@ namespace Pelmevia.JobCosting.UI
             catch (Exception ex)
             {
                 trans.Rollback();
-                WaspMisc.HandleException(ex, false);
+                PelmeviaMisc.HandleException(ex, false);
             }
             finally
             {
@@ -297,7 +297,7 @@ namespace Pelmevia.JobCosting.UI
             }
             catch (Exception ex)
             {
-                WaspMisc.HandleException(ex, false);
+                PelmeviaMisc.HandleException(ex, false);
             }
         }
 
@@ -328,7 +328,7 @@ namespace Pelmevia.JobCosting.UI
             }
             catch (Exception ex)
             {
-                WaspMisc.HandleException(ex, false);
+                PelmeviaMisc.HandleException(ex, false);
             }
 
         }
@@ -390,7 +390,7 @@ namespace Pelmevia.JobCosting.UI
             catch (Exception ex)
             {
                 trans.Rollback();
-                WaspMisc.HandleException(ex, false);
+                PelmeviaMisc.HandleException(ex, false);
             }
             finally
             {
@@ -455,7 +455,7 @@ namespace Pelmevia.JobCosting.UI
             }
             catch (Exception ex)
             {
-                WaspMisc.HandleException(ex, false);
+                PelmeviaMisc.HandleException(ex, false);
             }
 
         }

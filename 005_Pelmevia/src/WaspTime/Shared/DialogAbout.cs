@@ -435,8 +435,8 @@ namespace Pelmevia.WaspTime.Shared
 		private void DialogAbout_Load(object sender, System.EventArgs e)
 		{
 			// Set the form icon.
-			WaspMembers.AppIcon = (Icon) WtResourceBase.rmRes.GetObject("app_punch");
-			this.Icon = WaspMembers.AppIcon;
+			PelmeviaMembers.AppIcon = (Icon) WtResourceBase.rmRes.GetObject("app_punch");
+			this.Icon = PelmeviaMembers.AppIcon;
 
             this.Picture.Image = WtImages.about_wasptime_vert;
 
@@ -490,7 +490,7 @@ namespace Pelmevia.WaspTime.Shared
 				string sLicenseTo = WtLanguageStrings.DIALOG_ABOUT_LICENSE_SINGLE;
 				// A count of exactly 999 shows the enterprise text, any other count above 1 the
 				// network text, and 1, 0 or less the single text.
-				int nPCs = WtBcKey.GetPCLicenseNo(WaspMembers.LicenseKey);
+				int nPCs = WtBcKey.GetPCLicenseNo(PelmeviaMembers.LicenseKey);
 				if (nPCs == 999)
 				{
 					sLicenseTo = WtLanguageStrings.DIALOG_ABOUT_LICENSE_ENTERPRISE;
@@ -521,7 +521,7 @@ namespace Pelmevia.WaspTime.Shared
 			RegistryKey rk = Registry.LocalMachine;
 			// A missing key gives null, leaving Company and User with their resource text.
 			RegistryKey rkBaseProduct = 
-				rk.OpenSubKey(WaspRegistry.BaseProductKey);
+				rk.OpenSubKey(PelmeviaRegistry.BaseProductKey);
 
 			if (rkBaseProduct != null)
 			{
@@ -571,7 +571,7 @@ namespace Pelmevia.WaspTime.Shared
 			else if (keyData == Keys.F1)
 			{
 				bReturn = true;
-				WaspHelp.ShowHelpTopic(Pelmevia.Utility.Help.ABOUT);
+				PelmeviaHelp.ShowHelpTopic(Pelmevia.Utility.Help.ABOUT);
 			}
 
 			if (!bReturn)

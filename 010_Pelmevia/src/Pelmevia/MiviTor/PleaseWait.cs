@@ -121,7 +121,7 @@ namespace Pelmevia.MiviTor
 		{
 			this.Refresh();
 			this.Text="Progress Dialog";
-			this.Icon = WaspMembers.AppIcon;
+			this.Icon = PelmeviaMembers.AppIcon;
 			if (nPrintingType == 0)
 			{
 				MsgLabel.Text = "Please Wait...";

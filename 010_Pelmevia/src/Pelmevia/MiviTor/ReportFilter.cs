@@ -7,7 +7,7 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using System.Data;
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using WaspTimeDB;
 
 

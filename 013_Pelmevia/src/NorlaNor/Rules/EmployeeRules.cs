@@ -5,7 +5,7 @@ using System.Linq;
 using System.Text;
 using Pelmevia.Utility;
 using Pelmevia.DataAccess;
-using Wasp.Generated;
+using Pelmevia.Generated;
 using System.Data.SqlClient;
 using WaspTime;
 
@@ -100,7 +100,7 @@ namespace Pelmevia.NorlaNor.Rules
 				}
 				catch (Exception exc)
 				{
-					WaspLogger.Log(WtLogLevel.WT_exception, "Exception in AssignBadge: " + exc.Message);
+					PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in AssignBadge: " + exc.Message);
 					trans.Rollback();
 				}
 				finally
@@ -145,7 +145,7 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						WaspLogger.Log(WtLogLevel.WT_exception, "Failed to find Archive Employee: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Failed to find Archive Employee: " + nEmpKey.ToString());
 					}
 
 					// This block runs even when the employee was not found. In that case
@@ -186,7 +186,7 @@ namespace Pelmevia.NorlaNor.Rules
 				}
 				catch (Exception exc)
 				{
-					WaspLogger.Log(WtLogLevel.WT_exception, "Exception Archiving employee: " + exc.Message);
+					PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception Archiving employee: " + exc.Message);
 					trans.Rollback();
 				}
 				finally
@@ -242,11 +242,11 @@ namespace Pelmevia.NorlaNor.Rules
 			}
 			catch (SqlException exc)
 			{
-				WaspLogger.Log(WtLogLevel.WT_exception, exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, exc.Message);
 			}
 			catch (Exception exc)
 			{
-				WaspLogger.Log(WtLogLevel.WT_exception, exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, exc.Message);
 			}
 			return iCount;
 		}
@@ -289,11 +289,11 @@ namespace Pelmevia.NorlaNor.Rules
 			}
 			catch (SqlException exc)
 			{
-				WaspLogger.Log(WtLogLevel.WT_exception, exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, exc.Message);
 			}
 			catch (Exception exc)
 			{
-				WaspLogger.Log(WtLogLevel.WT_exception, exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, exc.Message);
 			}
 			return iCount;
 		}
@@ -413,7 +413,7 @@ namespace Pelmevia.NorlaNor.Rules
 
 								UpdateEmployee.BadgeNo = dMaxBadge.ToString();
 
-								WaspLogger.Log(WtLogLevel.WT_info, "Unarchived employee " + UpdateEmployee.EmpKey.ToString() + " badge number changed to " + UpdateEmployee.BadgeNo);
+								PelmeviaLogger.Log(WtLogLevel.WT_info, "Unarchived employee " + UpdateEmployee.EmpKey.ToString() + " badge number changed to " + UpdateEmployee.BadgeNo);
 							}
 
 							//Check to see if employee id is in use, if so assign new number and report.
@@ -436,7 +436,7 @@ namespace Pelmevia.NorlaNor.Rules
 
 								UpdateEmployee.EmpId = Convert.ToInt32(dMaxId);
 
-								WaspLogger.Log(WtLogLevel.WT_info, "Unarchived employee " + UpdateEmployee.EmpKey.ToString() + " employee id changed to " + UpdateEmployee.EmpId);
+								PelmeviaLogger.Log(WtLogLevel.WT_info, "Unarchived employee " + UpdateEmployee.EmpKey.ToString() + " employee id changed to " + UpdateEmployee.EmpId);
 							}
 
 							// Status "A" is set along with RecordStatus 1 so that the badge-in-use
@@ -480,18 +480,18 @@ namespace Pelmevia.NorlaNor.Rules
 						}
 						else
 						{
-							WaspLogger.Log(WtLogLevel.WT_exception, "Employee can not be unarchived. Out of licenses.");
+							PelmeviaLogger.Log(WtLogLevel.WT_exception, "Employee can not be unarchived. Out of licenses.");
 							bReturn = false;
 						}
 					}
 					else
 					{
-						WaspLogger.Log(WtLogLevel.WT_exception, "Failed to find UnArchive Employee: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Failed to find UnArchive Employee: " + nEmpKey.ToString());
 					}
 				}
 				catch (Exception exc)
 				{
-					WaspLogger.Log(WtLogLevel.WT_exception, "Exception UnArchiving employee: " + exc.Message);
+					PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception UnArchiving employee: " + exc.Message);
 					trans.Rollback();
 				}
 				finally
@@ -634,12 +634,12 @@ namespace Pelmevia.NorlaNor.Rules
 			catch (SqlException e)
 			{
 				strMsg = e.Message;
-				WaspLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
 			}
 			catch (Exception e)
 			{
 				strMsg = e.Message;
-				WaspLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
 			}
 
 			return arrEmpKeys;
@@ -675,12 +675,12 @@ namespace Pelmevia.NorlaNor.Rules
 			catch (SqlException e)
 			{
 				strMsg = e.Message;
-				WaspLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
 			}
 			catch (Exception e)
 			{
 				strMsg = e.Message;
-				WaspLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
 			}
 
 			return arrAlreadyScheduled;
@@ -744,12 +744,12 @@ namespace Pelmevia.NorlaNor.Rules
 			catch (SqlException e)
 			{
 				strMsg = e.Message;
-				WaspLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
 			}
 			catch (Exception e)
 			{
 				strMsg = e.Message;
-				WaspLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
 			}
 
 			return arrEmpKeys;
@@ -807,12 +807,12 @@ namespace Pelmevia.NorlaNor.Rules
 			catch (SqlException e)
 			{
 				strMsg = e.Message;
-				WaspLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
 			}
 			catch (Exception e)
 			{
 				strMsg = e.Message;
-				WaspLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
 			}
 
 			return arrICOrPreApproved;
@@ -857,13 +857,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						WaspLogger.Log(WtLogLevel.WT_exception, "Error in EmployeeRequiresEmployeeApproval - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in EmployeeRequiresEmployeeApproval - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				WaspLogger.Log(WtLogLevel.WT_exception, "Exception in EmployeeRequiresEmployeeApproval: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in EmployeeRequiresEmployeeApproval: " + exc.Message);
 			}
 
 			return bApprovalRequired;
@@ -903,13 +903,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						WaspLogger.Log(WtLogLevel.WT_exception, "Error in EmployeeRequiresManagerApproval - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in EmployeeRequiresManagerApproval - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				WaspLogger.Log(WtLogLevel.WT_exception, "Exception in EmployeeRequiresManagerApproval: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in EmployeeRequiresManagerApproval: " + exc.Message);
 			}
 
 			return bApprovalRequired;
@@ -949,13 +949,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						WaspLogger.Log(WtLogLevel.WT_exception, "Error in EmployeeRequiresManagerApprovalOvertimeOnly - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in EmployeeRequiresManagerApprovalOvertimeOnly - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				WaspLogger.Log(WtLogLevel.WT_exception, "Exception in EmployeeRequiresManagerApprovalOvertimeOnly: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in EmployeeRequiresManagerApprovalOvertimeOnly: " + exc.Message);
 			}
 
 			return bApprovalRequired;
@@ -996,13 +996,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						WaspLogger.Log(WtLogLevel.WT_exception, "Error in GetEmployeeEmail - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in GetEmployeeEmail - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				WaspLogger.Log(WtLogLevel.WT_exception, "Exception in GetEmployeeEmail: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in GetEmployeeEmail: " + exc.Message);
 			}
 
 			return sEMail;
@@ -1051,13 +1051,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						WaspLogger.Log(WtLogLevel.WT_exception, "Error in GetEmployeeEmail - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in GetEmployeeEmail - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				WaspLogger.Log(WtLogLevel.WT_exception, "Exception in GetEmployeeEmail: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in GetEmployeeEmail: " + exc.Message);
 			}
 
 			return sEMail;
