@@ -10,7 +10,7 @@ using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Diagnostics;
 
-using Wasp;
+using Pelmevia;
 using Pelmevia.Utility;
 
 namespace Pelmevia.Utility
@@ -23,6 +23,8 @@ namespace Pelmevia.Utility
         public enum ServiceType
         {
             WaspTime = 0,                   // PELRINEX
+            TIME = WaspTime,
+            WASP_SERVICE_TIME = WaspTime,
         }
 
 
