@@ -8,7 +8,7 @@ using System.IO.Ports;
 using System.Threading;
 using System.Globalization;
 
-using WaspTime;
+using PelmeviaTime;
 using Pelmevia.Utility;
 
 namespace WaspClockSetup

@@ -426,7 +426,7 @@ namespace ClockSetup
                         if (prior.Active == (int)ScheduleState.Inactive &&
                             sch.Active == (int)ScheduleState.Active)
                         {
-                            sch.ServiceRun = WaspTime.Members.GetServerTime();
+                            sch.ServiceRun = PelmeviaTime.Members.GetServerTime();
                         }
                         sch.Update(sqlConn, sqlTran);
 

@@ -11,8 +11,8 @@ using PelviRix;
 using System.Data.Common;
 using Wasp.Net;
 using Wasp.Ports;
-using WaspTime;
-using WaspTime.ClockManager;
+using PelmeviaTime;
+using PelmeviaTime.ClockManager;
 
 
 namespace ClockSetup
@@ -215,10 +215,10 @@ namespace ClockSetup
 			
 			bool bAutoPoll = m_clockView.ClockAutoPoll==1;
 
-			WaspTime.ClockInfo info = new WaspTime.ClockInfo();
+			PelmeviaTime.ClockInfo info = new PelmeviaTime.ClockInfo();
 			info.MacAddress = m_clock.ClockAddress;
 			info.IpAddress = m_clock.ClockIpAddress;
-			info.Port = WaspTime.ClockUtils.GetDefaultClockPort(m_clockView.ClockType);
+			info.Port = PelmeviaTime.ClockUtils.GetDefaultClockPort(m_clockView.ClockType);
 			info.ClockType = m_clockView.ClockType;
 			info.TimeZone = m_clock.ClockTimeZone;
 
@@ -233,7 +233,7 @@ namespace ClockSetup
 			DateTime dtClockTime = Pelmevia.Utility.WaspDateTime.GetNullDate();
 			try
 			{
-				dtClockTime = WaspTime.Members.m_RemoteObject.GetClockTime(info);
+				dtClockTime = PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);
 			}
 			catch (Exception ex)
 			{
@@ -309,17 +309,17 @@ namespace ClockSetup
 
 		private void ChangeClockTime(DateTime dt)
 		{
-			WaspTime.ClockInfo info = new WaspTime.ClockInfo();
+			PelmeviaTime.ClockInfo info = new PelmeviaTime.ClockInfo();
 
 			info.MacAddress = m_clock.ClockAddress;
 			info.IpAddress = m_clock.ClockIpAddress;
-			info.Port = WaspTime.ClockUtils.GetDefaultClockPort(m_clock.ClockType);
+			info.Port = PelmeviaTime.ClockUtils.GetDefaultClockPort(m_clock.ClockType);
 			info.ClockType = m_clock.ClockType;
 			info.TimeZone = m_clock.ClockTimeZone;
 
 			try
 			{
-				WaspTime.Members.m_RemoteObject.SyncClockTime(info, dt);
+				PelmeviaTime.Members.m_RemoteObject.SyncClockTime(info, dt);
 			}
 			catch (Exception e)
 			{
@@ -327,9 +327,9 @@ namespace ClockSetup
 			}
 		}
 
-		private bool ChangeClockIpAddress(WaspTime.ClockInfo info)
+		private bool ChangeClockIpAddress(PelmeviaTime.ClockInfo info)
 		{
-			if (WaspTime.Members.m_RemoteObject.RI_SetIpAddress(info, m_clock.ClockIpAddress) < 0)
+			if (PelmeviaTime.Members.m_RemoteObject.RI_SetIpAddress(info, m_clock.ClockIpAddress) < 0)
 			{
 				MessageBox.Show(this, WtLanguageStrings.MSG_IPADDRESS_CHANGED_FAILED, WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 				return false;
@@ -370,7 +370,7 @@ namespace ClockSetup
 				// The grid holds auto-download as the text of a bool, so only "True" turns polling
 				// on.
 				m_clock.ClockAutoPoll = m_bagProperties[WtLanguageStrings.PROP_AUTO_DOWNLOAD].ToString().Equals("True")?(short)1:(short)0;
-				m_clock.ClockTimeFormat = m_bagProperties[WtLanguageStrings.PROP_TIME_FORMAT].ToString().Equals(WtLanguageStrings.PROP_12_HOUR_FORMAT)?(short)WaspTime.ClockTimeFormat.TIME_FORMAT_12_HOUR:(short)WaspTime.ClockTimeFormat.TIME_FORMAT_24_HOUR;
+				m_clock.ClockTimeFormat = m_bagProperties[WtLanguageStrings.PROP_TIME_FORMAT].ToString().Equals(WtLanguageStrings.PROP_12_HOUR_FORMAT)?(short)PelmeviaTime.ClockTimeFormat.TIME_FORMAT_12_HOUR:(short)PelmeviaTime.ClockTimeFormat.TIME_FORMAT_24_HOUR;
 				m_clock.ClockType = GetClockType((String)m_bagProperties[WtLanguageStrings.PROP_CLOCK_TYPE]);
 				String timeZoneDisplayName = (String)m_bagProperties["Time Zone"];
 				IDictionary<String, Pelmevia.Utility.TimeZoneInfo.TimeZoneInformation> timeZones = Pelmevia.Utility.TimeZoneInfo.GetStaticTimeZones();
@@ -420,14 +420,14 @@ namespace ClockSetup
 				// device change or database update.
 				if (m_clock.ClockAutoPoll == 1)
 				{
-					WaspTime.ServerProperties props = new WaspTime.ServerProperties();
-					props = WaspTime.Members.m_RemoteObject.GetServerProperties();
+					PelmeviaTime.ServerProperties props = new PelmeviaTime.ServerProperties();
+					props = PelmeviaTime.Members.m_RemoteObject.GetServerProperties();
 					if (!props.bPollingClocks)
 					{
 						if (MessageBox.Show(WtLanguageStrings.MSG_AUTO_POLL_CHANGED, WtLanguageStrings.CLOCK_SETTINGS, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 						{
 							props.bPollingClocks = true;
-							WaspTime.Members.m_RemoteObject.SetServerProperties(props);
+							PelmeviaTime.Members.m_RemoteObject.SetServerProperties(props);
 						}
 						else
 						{
@@ -446,10 +446,10 @@ namespace ClockSetup
 				}
 
 
-				WaspTime.ClockInfo info = new WaspTime.ClockInfo();
+				PelmeviaTime.ClockInfo info = new PelmeviaTime.ClockInfo();
 				info.IpAddress = m_clock.ClockIpAddress;
 				info.MacAddress = m_clock.ClockAddress;
-				info.Port = WaspTime.ClockUtils.GetDefaultClockPort(m_clock.ClockType);
+				info.Port = PelmeviaTime.ClockUtils.GetDefaultClockPort(m_clock.ClockType);
 				info.ClockType = m_clock.ClockType;
 
 				m_clock.ClockIpAddress = (String)m_bagProperties[WtLanguageStrings.PROP_IPADDRESS];
@@ -475,16 +475,16 @@ namespace ClockSetup
 				{
 					if (nCurrentTimeformat == 1)
 					{
-						m_clock.ClockTimeFormat = (short)(WaspTime.ClockTimeFormat.TIME_FORMAT_12_HOUR);
-						WaspTime.Members.m_RemoteObject.SetTimeFormat(info, (short)(WaspTime.ClockTimeFormat.TIME_FORMAT_12_HOUR));
+						m_clock.ClockTimeFormat = (short)(PelmeviaTime.ClockTimeFormat.TIME_FORMAT_12_HOUR);
+						PelmeviaTime.Members.m_RemoteObject.SetTimeFormat(info, (short)(PelmeviaTime.ClockTimeFormat.TIME_FORMAT_12_HOUR));
 					}
 				}
 				else
 				{
 					if (nCurrentTimeformat == 0)
 					{
-						m_clock.ClockTimeFormat = (short)(WaspTime.ClockTimeFormat.TIME_FORMAT_24_HOUR);
-						WaspTime.Members.m_RemoteObject.SetTimeFormat(info, (short)(WaspTime.ClockTimeFormat.TIME_FORMAT_24_HOUR));
+						m_clock.ClockTimeFormat = (short)(PelmeviaTime.ClockTimeFormat.TIME_FORMAT_24_HOUR);
+						PelmeviaTime.Members.m_RemoteObject.SetTimeFormat(info, (short)(PelmeviaTime.ClockTimeFormat.TIME_FORMAT_24_HOUR));
 					}
 				}
 

@@ -19,15 +19,15 @@ namespace ClockSetup
         {
             // Set the clock's time to the new date and time.
 
-            WaspTime.ClockInfo clockInfo = new WaspTime.ClockInfo();
+            PelmeviaTime.ClockInfo clockInfo = new PelmeviaTime.ClockInfo();
             clockInfo.IpAddress = clock.ClockIpAddress;
             clockInfo.MacAddress = clock.ClockAddress;
-            clockInfo.Port = WaspTime.ClockUtils.GetDefaultClockPort(clock.ClockType);
+            clockInfo.Port = PelmeviaTime.ClockUtils.GetDefaultClockPort(clock.ClockType);
             clockInfo.ClockType = clock.ClockType;
             
             // A negative result means failure. The user is shown an error box, so this must run on
             // the UI thread.
-            if (WaspTime.Members.m_RemoteObject.SyncClockTime(clockInfo, dtNewDateTime) < 0)
+            if (PelmeviaTime.Members.m_RemoteObject.SyncClockTime(clockInfo, dtNewDateTime) < 0)
             {
                 System.Windows.Forms.MessageBox.Show(PelviRix.WtLanguageStrings.MSG_SET_CLOCK_TIME_FAILED,
                        PelviRix.WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);

@@ -289,7 +289,7 @@ namespace ClockSetup
 						// Days since the week's first day give the combo index, since
 						// LoadDaysOfWeekCombo lists days starting there. Anything 7 or more falls
 						// back to the first day.
-						TimeSpan span = this.ScheduleRecord.ScheduleTime - WaspTime.Members.GetFirstDayOfThisWeek(this.ScheduleRecord.ScheduleTime);
+						TimeSpan span = this.ScheduleRecord.ScheduleTime - PelmeviaTime.Members.GetFirstDayOfThisWeek(this.ScheduleRecord.ScheduleTime);
 						int nDayOfWeek = span.Days;
 						this.comboDaysOfWeek.SelectedIndex = (nDayOfWeek < 7) ? nDayOfWeek : 0;
 					}
@@ -328,11 +328,11 @@ namespace ClockSetup
 
 			// Item order starts at the week's first day, so an item's index is its day offset from
 			// that day.
-			DateTime dtFirstDayOfWeek = WaspTime.Members.GetFirstDayOfThisWeek();
+			DateTime dtFirstDayOfWeek = PelmeviaTime.Members.GetFirstDayOfThisWeek();
 
 			// A MinSqlDateTime result means the first day was not found, and the combo stays
 			// empty.
-			if(dtFirstDayOfWeek != WaspTime.Members.MinSqlDateTime)
+			if(dtFirstDayOfWeek != PelmeviaTime.Members.MinSqlDateTime)
 			{
 				this.comboDaysOfWeek.Items.Add(dtFirstDayOfWeek.DayOfWeek.ToString());
 				this.comboDaysOfWeek.Items.Add(dtFirstDayOfWeek.AddDays(1).DayOfWeek.ToString());
@@ -454,7 +454,7 @@ namespace ClockSetup
 				if(this.comboBoxFreq.SelectedIndex == (int)Frequencies.Monthly)
 				{
 					// Month and year come from the server clock, not the local one.
-					DateTime dtCurrent = WaspTime.Members.GetServerTime();
+					DateTime dtCurrent = PelmeviaTime.Members.GetServerTime();
 					int monthlyDay = 1;
 					try
 					{
@@ -476,7 +476,7 @@ namespace ClockSetup
 				{
 					// No day picked means the week's first day.
 					int nIndex = (this.comboDaysOfWeek.SelectedIndex < 0) ? 0 : this.comboDaysOfWeek.SelectedIndex;
-					DateTime dtFirstDayOfThisWeek = WaspTime.Members.GetFirstDayOfThisWeek();
+					DateTime dtFirstDayOfThisWeek = PelmeviaTime.Members.GetFirstDayOfThisWeek();
 					// Anchored in the current week, so the stored time may already be past.
 					DateTime dt = dtFirstDayOfThisWeek.AddDays(nIndex);
 					ScheduleRecord.ScheduleTime = dt.Date + new TimeSpan(wtTime.Value.Hour, wtTime.Value.Minute, 0);

@@ -12,9 +12,9 @@ using Pelmevia.Utility;
 using Pelmevia.Utility.ListViewSorter;
 using PelviRix;
 using Pelmevia.DataAccess;
-using Pelmevia.WaspTime.Shared;
-using Pelmevia.WaspTime;
-using WaspTime;
+using Pelmevia.PelmeviaTime.Shared;
+using Pelmevia.PelmeviaTime;
+using PelmeviaTime;
 using Pelmevia.Generated;
 using Wasp.Menus.UI;
 using System.Data.SqlClient;
@@ -677,7 +677,7 @@ namespace ClockSetup
 			bool retValue = true;
 			try
 			{
-				if( WaspTime.Members.m_RemoteObject != null && !WaspTime.Members.m_RemoteObject.IsServiceUp() )
+				if( PelmeviaTime.Members.m_RemoteObject != null && !PelmeviaTime.Members.m_RemoteObject.IsServiceUp() )
 				{
 					MessageBox.Show( WtLanguageStrings.ERROR_NO_CONNECTION_SOCKET , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 					this.Cursor = Cursors.Default;
@@ -1310,7 +1310,7 @@ namespace ClockSetup
                             {
                                 // A reset failure is only logged, so the time query below still
                                 // runs.
-                                WaspTime.Members.m_RemoteObject.ResetClockToDefault(info, refClock.ClockIpAddress);
+                                PelmeviaTime.Members.m_RemoteObject.ResetClockToDefault(info, refClock.ClockIpAddress);
                             }
                             catch (Exception ex)
                             {
@@ -1320,7 +1320,7 @@ namespace ClockSetup
                             DateTime ct = WaspDateTime.GetNullDate();
                             try
                             {
-                                ct = WaspTime.Members.m_RemoteObject.GetClockTime(info);
+                                ct = PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);
                             }
                             catch (Exception ex)
                             {
@@ -1393,7 +1393,7 @@ namespace ClockSetup
 								this.statPanelLeft.Text			= WtLanguageStrings.STATUS_MSG_GETTING_PUNCHES + refClock.ClockDescription;//clockdesc
 								try
 								{
-									nRecCount					= WaspTime.Members.m_RemoteObject.GetPunchesFromClock(refClock.ClockId);
+									nRecCount					= PelmeviaTime.Members.m_RemoteObject.GetPunchesFromClock(refClock.ClockId);
 									// A negative count is the service's failure result. The row
 									// gets the error icon and the loop moves to the next clock.
 									if(nRecCount < 0)
@@ -1461,13 +1461,13 @@ namespace ClockSetup
 		/// <summary>
 		/// This method inserts all the records into database
 		/// </summary>
-		/// <param name="aCpr">WaspTime.ClockPunchRecord[]</param>
+		/// <param name="aCpr">PelmeviaTime.ClockPunchRecord[]</param>
 		/// <returns>bool</returns>
 		private bool PersistPunchRecords(ClockPunchRecord[] aCpr)
 		{
 			bool retVal	= true;
 			WtPunchData objWtPunchData;
-			foreach(WaspTime.ClockPunchRecord cpr in aCpr)
+			foreach(PelmeviaTime.ClockPunchRecord cpr in aCpr)
 			{
 				try
 				{
@@ -1669,7 +1669,7 @@ namespace ClockSetup
                                 // Only active type 2 clocks that return a time are collected. A
                                 // time query that throws leaves the null date and excludes the
                                 // clock.
-                                try{ct					= WaspTime.Members.m_RemoteObject.GetClockTime(info);}catch(Exception){}
+                                try{ct					= PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);}catch(Exception){}
                                
 								if(!WaspDateTime.IsNullDate(ct))
 								{
@@ -1727,7 +1727,7 @@ namespace ClockSetup
 						DateTime ct			= WaspDateTime.GetNullDate();
 						// A failed time query is swallowed, and the null date left behind is what
 						// reports the clock as unavailable.
-						try{ct				= WaspTime.Members.m_RemoteObject.GetClockTime(info);}catch(Exception){}
+						try{ct				= PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);}catch(Exception){}
 						if(WaspDateTime.IsNullDate(ct))
 						{
 							MessageBox.Show( WtLanguageStrings.MSG_NO_MASTER_BIO_CLOCK , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
@@ -1736,7 +1736,7 @@ namespace ClockSetup
 						}
 						else
 						{
-							if( WaspTime.Members.m_RemoteObject.SaveFingerPrints( info ) )
+							if( PelmeviaTime.Members.m_RemoteObject.SaveFingerPrints( info ) )
 							{
 								MessageBox.Show( WtLanguageStrings.MSG_SAVE_FP_SUCCEED , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Asterisk );
 							}
@@ -1785,7 +1785,7 @@ namespace ClockSetup
 						info.Port			= ClockUtils.GetDefaultClockPort(myClock.ClockType);
 						info.ClockType		= myClock.ClockType;
 						DateTime ct			= WaspDateTime.GetNullDate();
-						try{ct				= WaspTime.Members.m_RemoteObject.GetClockTime(info);}catch(Exception){}
+						try{ct				= PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);}catch(Exception){}
 						if(WaspDateTime.IsNullDate(ct))
 						{
 							MessageBox.Show( WtLanguageStrings.MSG_NO_MASTER_BIO_CLOCK , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
@@ -1794,7 +1794,7 @@ namespace ClockSetup
 						}
 						else
 						{
-							if( WaspTime.Members.m_RemoteObject.RestoreFingerPrints( info ) )
+							if( PelmeviaTime.Members.m_RemoteObject.RestoreFingerPrints( info ) )
 							{
 								MessageBox.Show( WtLanguageStrings.MSG_RESTORE_FP_SUCCEED , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Asterisk );
 							}
@@ -1870,9 +1870,9 @@ namespace ClockSetup
         {
             this.Cursor = Cursors.WaitCursor;
             // With no remote object nothing happens and no message is shown.
-            if (WaspTime.Members.m_RemoteObject != null)
+            if (PelmeviaTime.Members.m_RemoteObject != null)
             {
-                if (!WaspTime.Members.m_RemoteObject.IsServiceUp())
+                if (!PelmeviaTime.Members.m_RemoteObject.IsServiceUp())
                 {
                     MessageBox.Show(WtLanguageStrings.ERROR_NO_CONNECTION_SOCKET, WtLanguageStrings.TITLE_CLOCK_SETUP, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     this.Cursor = Cursors.Default;
@@ -1880,7 +1880,7 @@ namespace ClockSetup
                 }
                 else
                 {
-                    WaspTime.Members.m_RemoteObject.ProcessPunches();
+                    PelmeviaTime.Members.m_RemoteObject.ProcessPunches();
                 }
             }
             this.Cursor = Cursors.Default;
@@ -2014,7 +2014,7 @@ namespace ClockSetup
 								info.Port				= ClockUtils.GetDefaultClockPort(refClock.ClockType);
 								info.ClockType			= refClock.ClockType;
 
-								try{WaspTime.Members.m_RemoteObject.StartRealtimePunchCollection( info.IpAddress , info.Port );}catch(Exception){}
+								try{PelmeviaTime.Members.m_RemoteObject.StartRealtimePunchCollection( info.IpAddress , info.Port );}catch(Exception){}
 							}
 						}
 						catch(Exception ex)

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Threading;
 
-using WaspTime;
+using PelmeviaTime;
 using Wasp.PropertyBag.UI;
 using PelviRix;
 using Pelmevia.Utility;
@@ -346,7 +346,7 @@ namespace ClockSetup
 
 		#region Fields
 		private System.Windows.Forms.Panel[] panels = new System.Windows.Forms.Panel[3];
-		private WaspTime.ClockInfo		m_SelectedClockInfo = null;
+		private PelmeviaTime.ClockInfo		m_SelectedClockInfo = null;
 		
 		/// <summary>
 		/// Current step, 0 to 2, indexing panels.
@@ -416,7 +416,7 @@ namespace ClockSetup
 
             // LORRITOR mode shows descriptions instead of MAC addresses in the first column and uses
             // its own texts and image.
-            if (WaspTime.Members.IsLORRITOR)
+            if (PelmeviaTime.Members.IsLORRITOR)
             {
                 this.columnHeader1.Text = WtLanguageStrings.LV_COL_DESCRIPTION;
                 this.lblAutoSearch.Text		= WtLanguageStrings.MSG_AUTO_SEARCH_LORRITOR;
@@ -680,7 +680,7 @@ namespace ClockSetup
                                 if (this.lvNewClocks.Items.Count > 0)
                                 {
                                     // LORRITOR mode allows only one clock to be set up at a time.
-                                    if (WaspTime.Members.IsLORRITOR && this.lvNewClocks.CheckedItems.Count > 1)
+                                    if (PelmeviaTime.Members.IsLORRITOR && this.lvNewClocks.CheckedItems.Count > 1)
                                     {
                                         MessageBox.Show(WtLanguageStrings.MSG_SELECT_ONE_CLOCK,
                                             WtLanguageStrings.TITLE_NEW_CLOCK,
@@ -692,7 +692,7 @@ namespace ClockSetup
                                     this.m_nSelectedClocks = this.lvNewClocks.CheckedItems.Count;
 
                                     // Get the current selected clock
-                                    this.m_SelectedClockInfo = (WaspTime.ClockInfo)this.lvNewClocks.CheckedItems[this.m_nCurrentClock].Tag;
+                                    this.m_SelectedClockInfo = (PelmeviaTime.ClockInfo)this.lvNewClocks.CheckedItems[this.m_nCurrentClock].Tag;
                                 }
                                 else // We don't find any new clocks
                                 {
@@ -790,10 +790,10 @@ namespace ClockSetup
             string sIpAddress	= (string)m_bagProperties[WtLanguageStrings.PROP_IPADDRESS];
             string sHost		= m_sOldIpAddress;
 
-            WaspTime.ClockInfo info = new ClockInfo();
+            PelmeviaTime.ClockInfo info = new ClockInfo();
             info.ClockType = ClockSettings.GetClockTypeId((string)m_bagProperties[WtLanguageStrings.PROP_CLOCK_TYPE]);
             info.IpAddress = sHost;
-            info.Port      = WaspTime.ClockUtils.GetDefaultClockPort(info.ClockType);
+            info.Port      = PelmeviaTime.ClockUtils.GetDefaultClockPort(info.ClockType);
 
             int nStatus = ClockSettings.GetClockStatusId((string)m_bagProperties[WtLanguageStrings.PROP_STATUS]);
 
@@ -951,7 +951,7 @@ namespace ClockSetup
 
                 if (ary != null)
                 {
-                    foreach (WaspTime.ClockInfo info in ary)
+                    foreach (PelmeviaTime.ClockInfo info in ary)
                     {
                         WtClock tableChecker = new WtClock();
                         tableChecker.AddKeyField("clock_address");
@@ -965,7 +965,7 @@ namespace ClockSetup
                             ListViewItem item = new ListViewItem();
                             // In LORRITOR mode the first column shows the description, matching the
                             // header chosen in LoadStrings.
-                            if (WaspTime.Members.IsLORRITOR)
+                            if (PelmeviaTime.Members.IsLORRITOR)
                             {
                                 item.Text = info.Description;
                             }
@@ -1059,7 +1059,7 @@ namespace ClockSetup
             {
                 PelmeviaLogger.Log(WtLogLevel.Debug, "DetermineClockType");
 
-                nClockType = WaspTime.Members.m_RemoteObject.DetermineClockType(this.m_SelectedClockInfo.IpAddress, this.m_SelectedClockInfo.Port);
+                nClockType = PelmeviaTime.Members.m_RemoteObject.DetermineClockType(this.m_SelectedClockInfo.IpAddress, this.m_SelectedClockInfo.Port);
 
                 switch (nClockType)
                 {
@@ -1087,7 +1087,7 @@ namespace ClockSetup
             m_bagProperties[WtLanguageStrings.PROP_IPADDRESS]		= "";
             m_bagProperties[WtLanguageStrings.PROP_MACADDRESS]		= "";
 
-            if (WaspTime.Members.IsLORRITOR && this.m_SelectedClockInfo != null)
+            if (PelmeviaTime.Members.IsLORRITOR && this.m_SelectedClockInfo != null)
             {
                 m_bagProperties[WtLanguageStrings.PROP_DESCRIPTION]	= m_SelectedClockInfo.Description;
             }
@@ -1164,11 +1164,11 @@ namespace ClockSetup
             // Set the state of the buttons
             this.SetButtonState();
         }
-        private bool ChangeClockIpAddress (WaspTime.ClockInfo info, string sNewIp)
+        private bool ChangeClockIpAddress (PelmeviaTime.ClockInfo info, string sNewIp)
         {
             // A negative result means the device did not take the new address. info must carry the
             // address the device currently answers on.
-            int nRet = WaspTime.Members.m_RemoteObject.RI_SetIpAddress(info, sNewIp);
+            int nRet = PelmeviaTime.Members.m_RemoteObject.RI_SetIpAddress(info, sNewIp);
 
             // Set the ip address to the clock
             if (nRet < 0)
@@ -1211,7 +1211,7 @@ namespace ClockSetup
                 ClockInfo info = new ClockInfo ();
                 info.IpAddress = tableClock.ClockIpAddress;
                 info.MacAddress = tableClock.ClockAddress;
-                info.Port = WaspTime.ClockUtils.GetDefaultClockPort(tableClock.ClockType);
+                info.Port = PelmeviaTime.ClockUtils.GetDefaultClockPort(tableClock.ClockType);
                 info.ClockType = tableClock.ClockType;
 
                 // Re-addressing happens only when an old address is known and the user changed it.

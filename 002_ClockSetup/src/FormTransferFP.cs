@@ -8,7 +8,7 @@ using Pelmevia.Utility;
 using Wasp.UI;
 using Wasp.Xml;
 using Pelmevia.Generated;
-using WaspTime;
+using PelmeviaTime;
 using PelviRix;
 
 namespace ClockSetup

@@ -1,4 +1,4 @@
-using WaspTime;
+using PelmeviaTime;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -662,7 +662,7 @@ namespace WaspClockSetup
 			return ClockInfoList;
 		}
 
-		public WaspTime.ClockPunchRecord[] GetPunchesFromClock(String sIpAddress, int nTcpPort)
+		public PelmeviaTime.ClockPunchRecord[] GetPunchesFromClock(String sIpAddress, int nTcpPort)
 		{
 			string sRecord = "";
 			ArrayList oPunchList = new ArrayList();
@@ -703,9 +703,9 @@ namespace WaspClockSetup
 							// only the first six characters (HHMMSS) are used. For example
 							// "20240115" becomes "2024/01/15".
 							string[] sTokens = sRecord.Trim().Split(',');
-							WaspTime.ClockPunchRecord oPunchRecord;
+							PelmeviaTime.ClockPunchRecord oPunchRecord;
 
-							oPunchRecord = new WaspTime.ClockPunchRecord();
+							oPunchRecord = new PelmeviaTime.ClockPunchRecord();
 
 							oPunchRecord.RecordNumber	= sTokens[0];
 							oPunchRecord.PunchID		= sTokens[2];
@@ -732,7 +732,7 @@ namespace WaspClockSetup
 						
 					// GetPunchesFromClock returns null when communication cannot be set up or an
 					// exception occurs, and an empty array when the clock has no records.
-					WaspTime.ClockPunchRecord[] oPunches = new ClockPunchRecord[oPunchList.Count];
+					PelmeviaTime.ClockPunchRecord[] oPunches = new ClockPunchRecord[oPunchList.Count];
 					oPunches = (ClockPunchRecord[])oPunchList.ToArray(typeof(ClockPunchRecord));
 					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchesFromClock:End:Punches:" + oPunchList.Count);
 					return oPunches;
@@ -923,23 +923,23 @@ namespace WaspClockSetup
 			return 0;
 		}
 
-		public bool SaveFingerPrints(WaspTime.ClockInfo clockInfo)
+		public bool SaveFingerPrints(PelmeviaTime.ClockInfo clockInfo)
 		{
 			return true;
 		}
 
-		public bool RestoreFingerPrints(WaspTime.ClockInfo clockInfo)
+		public bool RestoreFingerPrints(PelmeviaTime.ClockInfo clockInfo)
 		{
 			return true;
 		}
 
 
-		public int SetTimeFormat(WaspTime.ClockInfo clockInfo, int nNewTimeFormat)
+		public int SetTimeFormat(PelmeviaTime.ClockInfo clockInfo, int nNewTimeFormat)
 		{
 			return -1;
 		}
 		
-		public void ResetClockToDefault(WaspTime.ClockInfo clockInfo, String sIpAddress)
+		public void ResetClockToDefault(PelmeviaTime.ClockInfo clockInfo, String sIpAddress)
 		{
 			//Intentially Empty
 		}

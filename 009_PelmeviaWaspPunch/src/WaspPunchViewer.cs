@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using Pelmevia.WtListGridHelper;
-using WaspTime;
+using PelmeviaTime;
 using PelviRix;
 using Pelmevia.Utility;
 
@@ -77,7 +77,7 @@ namespace Pelmevia.WaspPunch
 
         private int m_nPayPeriodLen;
 
-        private WaspTimeRemoteInterface m_RemoteObject;
+        private PelmeviaTimeRemoteInterface m_RemoteObject;
 
         private string m_sEmployeeName = "";
         private string m_sEmployeeBadgeNumber = "";
@@ -780,7 +780,7 @@ namespace Pelmevia.WaspPunch
                     }
 
                 WaspPunchGlobal global = new WaspPunchGlobal();
-                WaspTimeRemoteInterface remoteObject = global.remoteObject();
+                PelmeviaTimeRemoteInterface remoteObject = global.remoteObject();
                 m_nSys1stDay = remoteObject.GetSys1stDay();
                 // Day names start at the first-day setting, with a negative value treated as
                 // Sunday, and wrap after Saturday.
@@ -876,7 +876,7 @@ namespace Pelmevia.WaspPunch
             try
             {
                 WaspPunchGlobal global = new WaspPunchGlobal();
-                WaspTimeRemoteInterface remoteObject = global.remoteObject();
+                PelmeviaTimeRemoteInterface remoteObject = global.remoteObject();
                 // Replaces the localized label text set by LoadLanguageStrings.
                 lblEmployeeStatus.Text = "Employee: " + EmployeeName;
 
@@ -1026,7 +1026,7 @@ namespace Pelmevia.WaspPunch
             try
             {
                 WaspPunchGlobal global = new WaspPunchGlobal();
-                WaspTimeRemoteInterface remoteObject = global.remoteObject();
+                PelmeviaTimeRemoteInterface remoteObject = global.remoteObject();
                 lblEmployeeStatus.Text = "Employee: " + EmployeeName;
 
                 DataTable dt = new DataTable();

@@ -4,9 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Pelmevia.Utility;
 using PelviRix;
-using Pelmevia.WaspTime;
+using Pelmevia.PelmeviaTime;
 using Wasp.Menus.UI;
-using WaspTime;
+using PelmeviaTime;
 using WtListGrid;
 using WtListGridHelper;
 using PelviRix = PelviRix;
@@ -654,7 +654,7 @@ namespace Pelmevia.WaspPunch
                     try
                     {
                         WaspPunchGlobal punch = new WaspPunchGlobal();
-                        global::WaspTime.WaspTimeRemoteInterface remote = punch.remoteObject();
+                        global::PelmeviaTime.PelmeviaTimeRemoteInterface remote = punch.remoteObject();
                         if (remote != null)
                         {
                             if (remote.IsServiceUp())
@@ -676,7 +676,7 @@ namespace Pelmevia.WaspPunch
                             frmServSet.ShowDialog();
 
                             WaspPunchGlobal wPunch = new WaspPunchGlobal();
-                            global::WaspTime.WaspTimeRemoteInterface remote = wPunch.remoteObject();
+                            global::PelmeviaTime.PelmeviaTimeRemoteInterface remote = wPunch.remoteObject();
                             if (remote != null)
                             {
                                 if (remote.IsServiceUp())
@@ -688,7 +688,7 @@ namespace Pelmevia.WaspPunch
                     if (bServiceSuccess)
                     {
                         PelmeviaLogger.Log(WtLogLevel.Debug, "Connected to Service getting Startup Packet");
-                        Members.m_StartupPacket = (global::WaspTime.StartupPacket)Members.m_RemoteObject.GetStartupPacket();
+                        Members.m_StartupPacket = (global::PelmeviaTime.StartupPacket)Members.m_RemoteObject.GetStartupPacket();
                         // The server's log level replaces the Debug level set above, so only the
                         // start-up lines are always written at Debug.
                         PelmeviaLogger.LogLevel = Members.m_StartupPacket.nLogLevel;
@@ -829,7 +829,7 @@ namespace Pelmevia.WaspPunch
 		private void SetupStatus()
 		{
 			WaspPunchGlobal wPunch = new WaspPunchGlobal();
-			WaspTimeRemoteInterface remote = wPunch.remoteObject();
+			PelmeviaTimeRemoteInterface remote = wPunch.remoteObject();
 			m_nEmp_Key = remote.GetEmployeeKeyFromBadgeNumber(m_sBadgeNumber);
 			this.lblEmployeeV.Text = remote.GetEmployeeName(m_nEmp_Key);
 			int nInOut = remote.GetInOutStatus(m_sBadgeNumber);
@@ -874,7 +874,7 @@ namespace Pelmevia.WaspPunch
 			cboJobs.Items.Add("");
 			cboJobs.Items.Add(PelviRix.WtLanguageStrings.CBO_NO_PROJECT);
 			WaspPunchGlobal wPunch = new WaspPunchGlobal();
-			WaspTimeRemoteInterface remote = wPunch.remoteObject();
+			PelmeviaTimeRemoteInterface remote = wPunch.remoteObject();
 			
 			EmployeeInfo einfo = new EmployeeInfo();
 			einfo = remote.GetEmployeeInfo1(m_sBadgeNumber);
@@ -925,7 +925,7 @@ namespace Pelmevia.WaspPunch
 		private string GetJobName(Top10List tl)
 		{
 			WaspPunchGlobal wPunch = new WaspPunchGlobal();
-			WaspTimeRemoteInterface remote = wPunch.remoteObject();
+			PelmeviaTimeRemoteInterface remote = wPunch.remoteObject();
 			
 			tl.sProjectName = remote.GetProjectName(tl.nProject_ID);
 			tl.sSubProjectName = remote.GetSubProjectName(tl.nProject_ID, tl.nSubProject_ID);
@@ -953,14 +953,14 @@ namespace Pelmevia.WaspPunch
 				if (sJobNumber == PelviRix.WtLanguageStrings.CBO_NO_PROJECT)
 				{
 					WaspPunchGlobal ojbWaspPunch = new WaspPunchGlobal();
-					WaspTimeRemoteInterface ojbRemoteInterface = ojbWaspPunch.remoteObject();
+					PelmeviaTimeRemoteInterface ojbRemoteInterface = ojbWaspPunch.remoteObject();
 					return ojbRemoteInterface.GetNoJobCode();
 				}
 				else if (sJobNumber != "") 
 				{
 					// lookup in the top 10
 					WaspPunchGlobal wPunch = new WaspPunchGlobal();
-					WaspTimeRemoteInterface remote = wPunch.remoteObject();
+					PelmeviaTimeRemoteInterface remote = wPunch.remoteObject();
 					Top10List[] tl = remote.GetTop10List(m_nEmp_Key);
 					foreach (Top10List t in tl)
 					{
@@ -1023,7 +1023,7 @@ namespace Pelmevia.WaspPunch
 					tl.nEmp_key = m_nEmp_Key;
 					tl.dAccessDate = DateTime.Now;
 					WaspPunchGlobal wPunch = new WaspPunchGlobal();
-					WaspTimeRemoteInterface remote = wPunch.remoteObject();
+					PelmeviaTimeRemoteInterface remote = wPunch.remoteObject();
 					remote.SaveTop10List(tl);
 					// Index 2 is the first top-10 entry. It shows the job just saved only if the
 					// server lists the most recent access first.
@@ -1131,7 +1131,7 @@ namespace Pelmevia.WaspPunch
 
 		private void mnuAbout_Click(object sender, System.EventArgs e)
 		{
-			Pelmevia.WaspTime.Shared.DialogAbout abt = new Pelmevia.WaspTime.Shared.DialogAbout(Pelmevia.WaspTime.Shared.DialogAbout.CallingForm.WaspPunch);
+			Pelmevia.PelmeviaTime.Shared.DialogAbout abt = new Pelmevia.PelmeviaTime.Shared.DialogAbout(Pelmevia.PelmeviaTime.Shared.DialogAbout.CallingForm.WaspPunch);
 			abt.StartPosition = FormStartPosition.CenterParent;
 			abt.ShowDialog();
 		}
@@ -1148,7 +1148,7 @@ namespace Pelmevia.WaspPunch
 			if (sOldText != txtBadgeNumber.Text)
 			{
 				WaspPunchGlobal wPunch = new WaspPunchGlobal();
-				WaspTimeRemoteInterface remote = wPunch.remoteObject();
+				PelmeviaTimeRemoteInterface remote = wPunch.remoteObject();
 				this.m_sBadgeNumber = this.txtBadgeNumber.Text;
 				m_nEmp_Key = remote.GetEmployeeKeyFromBadgeNumber(m_sBadgeNumber);
 				SetupProjectList(0);
@@ -1177,7 +1177,7 @@ namespace Pelmevia.WaspPunch
 					this.Cursor = Cursors.WaitCursor;
 					PelmeviaLogger.Log(WtLogLevel.Debug, "Do Punch Getting Remote Object");
 					WaspPunchGlobal wPunch = new WaspPunchGlobal();
-					WaspTimeRemoteInterface remote = wPunch.remoteObject();
+					PelmeviaTimeRemoteInterface remote = wPunch.remoteObject();
 					PelmeviaLogger.Log(WtLogLevel.Debug, "Do Punch Got Remote Object");
 					if (!remote.EmployeeNumberConfirm(this.txtBadgeNumber.Text)) 
 					{

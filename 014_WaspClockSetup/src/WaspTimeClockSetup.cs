@@ -17,7 +17,7 @@ namespace WaspClockSetup
 	/// <summary>
 	/// Defines startup class for Service Control Manager.
 	/// </summary>
-	public class WaspTimeClockSetup : ServiceBase, WaspTime.WaspTimeClockSetupInterface
+	public class WaspTimeClockSetup : ServiceBase, PelmeviaTime.WaspTimeClockSetupInterface
 	{
 		private const int UDP_PORT = 65535;
         private static Pelmevia.Utility.PelmeviaLoggerDelegate m_Logger;
@@ -67,7 +67,7 @@ namespace WaspClockSetup
 					// Each reply is awaited for up to 2 seconds; the first wait that gets no reply
 					// ends discovery through the timeout branch below.
 					clockResponse = UDPClock.Receive(ref ep, 2000);
-					WaspTime.ClockInfo cInfo = new WaspTime.ClockInfo();
+					PelmeviaTime.ClockInfo cInfo = new PelmeviaTime.ClockInfo();
 					String sClockResponse = Encoding.ASCII.GetString(clockResponse);
 					int nIndex = 0;
 
@@ -174,7 +174,7 @@ namespace WaspClockSetup
 		/// </summary>
 		/// <param name="clockInfo">ClockInfo packet returned when calling SearchForClocks or DetermineClockType</param>
 		/// <param name="sIpAddress">IP Address of Wx100 Clock</param>
-		public void ResetClockToDefault(WaspTime.ClockInfo clockInfo, String sIpAddress)
+		public void ResetClockToDefault(PelmeviaTime.ClockInfo clockInfo, String sIpAddress)
 		{
 			WtUdpClient UDPClock = new WtUdpClient();
 			Byte[] SendDatagram;
@@ -446,9 +446,9 @@ namespace WaspClockSetup
 		/// </summary>
 		/// <param name="s">The raw record read from the clock</param>
 		/// <returns>A ClockPunchRecord with the data from the string parsed</returns>
-		private WaspTime.ClockPunchRecord CreatePunchRecord(String s)
+		private PelmeviaTime.ClockPunchRecord CreatePunchRecord(String s)
 		{
-			WaspTime.ClockPunchRecord cpr = null;
+			PelmeviaTime.ClockPunchRecord cpr = null;
 
 			try
 			{
@@ -459,7 +459,7 @@ namespace WaspClockSetup
 				String[] splitData = sTrimmedData.Split(',');
 				if(splitData.Length == 5)
 				{
-					cpr = new WaspTime.ClockPunchRecord();
+					cpr = new PelmeviaTime.ClockPunchRecord();
 					// The first field still carries a leading prefix character after trimming, so
 					// Substring(1) drops it; an empty first field throws and is logged, giving
 					// null.
@@ -485,7 +485,7 @@ namespace WaspClockSetup
 		/// <param name="sIpAddress">The IP Address of the clock</param>
 		/// <param name="nTcpPort">The TCP Port of the clock</param>
 		/// <returns>Array of ClockPunchRecords</returns>
-		public WaspTime.ClockPunchRecord[] GetPunchesFromClock(string sIpAddress, int nTcpPort)
+		public PelmeviaTime.ClockPunchRecord[] GetPunchesFromClock(string sIpAddress, int nTcpPort)
 		{
 			Byte[] readBuf;
 			String sClockResponse;
@@ -553,7 +553,7 @@ namespace WaspClockSetup
 					if(sClockResponse.IndexOf("N06") >= 0)
 						break;
 
-					WaspTime.ClockPunchRecord cpr = CreatePunchRecord(sClockResponse);
+					PelmeviaTime.ClockPunchRecord cpr = CreatePunchRecord(sClockResponse);
 					if(cpr != null)
 					{
 						cpr.IpAddress = sIpAddress;
@@ -568,7 +568,7 @@ namespace WaspClockSetup
 				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Socket Timout Exception: " + se.ToString());
 				throw se;
 			}
-			return (WaspTime.ClockPunchRecord[]) arlPunches.ToArray(typeof(WaspTime.ClockPunchRecord));
+			return (PelmeviaTime.ClockPunchRecord[]) arlPunches.ToArray(typeof(PelmeviaTime.ClockPunchRecord));
 		}
 
 		/// <summary>
@@ -576,7 +576,7 @@ namespace WaspClockSetup
 		/// </summary>
 		/// <param name="clockInfo">The clock information from the clock being queried</param>
 		/// <returns>DateTime object of the current time</returns>
-		public DateTime GetClockTime(WaspTime.ClockInfo clockInfo)
+		public DateTime GetClockTime(PelmeviaTime.ClockInfo clockInfo)
 		{
 			DateTime dtDateTime = new DateTime();
 			NetworkStream ns = null;
@@ -656,7 +656,7 @@ namespace WaspClockSetup
 		/// </summary>
 		/// <param name="clockInfo">The clock information from the clock being queried</param>
 		/// <returns>The firmware version returned by the clock</returns>
-		public String GetFirmwareVersion(WaspTime.ClockInfo clockInfo)
+		public String GetFirmwareVersion(PelmeviaTime.ClockInfo clockInfo)
 		{
 			String sFirmwareVersion = "";
 			NetworkStream ns = null;
@@ -719,7 +719,7 @@ namespace WaspClockSetup
 		/// <param name="clockInfo">The clock information from the clock being queried</param>
 		/// <param name="dtDateTime">DateTime to set the clock to</param>
 		/// <returns>success 0 - error -1</returns>
-		public int SyncClockTime(WaspTime.ClockInfo clockInfo, DateTime dtDateTime)
+		public int SyncClockTime(PelmeviaTime.ClockInfo clockInfo, DateTime dtDateTime)
 		{
 			int nSyncResult = 0;
 			NetworkStream ns = null;
@@ -795,7 +795,7 @@ namespace WaspClockSetup
 		/// <param name="clockInfo">The clock information from the clock being queried</param>
 		/// <param name="sNewIpAddress">Ip Address in string format</param>
 		/// <returns>success 0 - error -1</returns>
-		public int SetIpAddress(WaspTime.ClockInfo clockInfo, String sNewIpAddress)
+		public int SetIpAddress(PelmeviaTime.ClockInfo clockInfo, String sNewIpAddress)
 		{
 			int nResult = 0;
 			WtUdpClient UDPClock = new WtUdpClient();
@@ -824,7 +824,7 @@ namespace WaspClockSetup
 		/// </summary>
 		/// <param name="clockInfo">The clock information from the clock being queried</param>
 		/// <returns>List of users</returns>
-		public ArrayList GetUserList(WaspTime.ClockInfo clockInfo)
+		public ArrayList GetUserList(PelmeviaTime.ClockInfo clockInfo)
 		{
 			return new ArrayList();
 		}
@@ -836,7 +836,7 @@ namespace WaspClockSetup
 		/// <param name="destinationClock">Destination clock</param>
 		/// <param name="userList">A list of uses to transfer</param>
 		/// <returns>success 0 - error -1</returns>
-		public int TransferFingerPrints(WaspTime.ClockInfo sourceClock, WaspTime.ClockInfo destinationClock, ArrayList userList)
+		public int TransferFingerPrints(PelmeviaTime.ClockInfo sourceClock, PelmeviaTime.ClockInfo destinationClock, ArrayList userList)
 		{
 			return 0;
 		}
@@ -846,7 +846,7 @@ namespace WaspClockSetup
 		/// </summary>
 		/// <param name="clockInfo">The clock information from the clock being queried</param>
 		/// <returns>success true - error false</returns>
-		public Boolean SaveFingerPrints(WaspTime.ClockInfo clockInfo)
+		public Boolean SaveFingerPrints(PelmeviaTime.ClockInfo clockInfo)
 		{
 			return true;
 		}
@@ -856,7 +856,7 @@ namespace WaspClockSetup
 		/// </summary>
 		/// <param name="clockInfo">The clock information from the clock being queried</param>
 		/// <returns>success true - error false</returns>
-		public Boolean RestoreFingerPrints(WaspTime.ClockInfo clockInfo)
+		public Boolean RestoreFingerPrints(PelmeviaTime.ClockInfo clockInfo)
 		{
 			return true;
 		}
@@ -953,7 +953,7 @@ namespace WaspClockSetup
 		/// <param name="clockInfo">The clock information from the clock being queried</param>
 		/// <param name="nNewTimeFormat">New time format</param>
 		/// <returns>success 0 - error -1</returns>
-		public int SetTimeFormat(WaspTime.ClockInfo clockInfo, int nNewTimeFormat)
+		public int SetTimeFormat(PelmeviaTime.ClockInfo clockInfo, int nNewTimeFormat)
 		{
 			return -1;
 		}

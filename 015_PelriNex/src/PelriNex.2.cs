@@ -17,12 +17,12 @@ using Wasp;
 using Wasp.Database;
 using Pelmevia.DataAccess;
 using Pelmevia.Generated;
-using WaspTime;
+using PelmeviaTime;
 
 
 namespace PelriNex
 {
-    public partial class PelriNex : ServiceBase, WaspTimeRemoteInterface, WaspTimeDataInterface
+    public partial class PelriNex : ServiceBase, PelmeviaTimeRemoteInterface, PelmeviaTimeDataInterface
     {
         private void RunSchedule()
         {

@@ -8,7 +8,7 @@ using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Remoting;
 
-using WaspTime;
+using PelmeviaTime;
 using Pelmevia.Utility;
 using Wasp.Service;
 using Wasp.Clocks;
@@ -18,7 +18,7 @@ using Pelmevia.Generated;
 
 namespace PelriNex
 {
-	public partial class PelriNex : System.ServiceProcess.ServiceBase, WaspTime.WaspTimeRemoteInterface, WaspTime.WaspTimeDataInterface
+	public partial class PelriNex : System.ServiceProcess.ServiceBase, PelmeviaTime.PelmeviaTimeRemoteInterface, PelmeviaTime.PelmeviaTimeDataInterface
 	{
         /// <summary>
         /// Entry point for a timeout background worker, so it takes and returns object. The
@@ -56,10 +56,10 @@ namespace PelriNex
 
             try
             {
-                WaspTime.ClockInfo clockInfo = new WaspTime.ClockInfo();
+                PelmeviaTime.ClockInfo clockInfo = new PelmeviaTime.ClockInfo();
                 clockInfo.ClockType = clock.ClockType;
                 clockInfo.IpAddress = clock.ClockIpAddress;
-                clockInfo.Port = WaspTime.ClockUtils.GetDefaultClockPort(clock.ClockType);
+                clockInfo.Port = PelmeviaTime.ClockUtils.GetDefaultClockPort(clock.ClockType);
 
                 // get the dict of timezones
                 System.Collections.Generic.IDictionary<string, Pelmevia.Utility.TimeZoneInfo.TimeZoneInformation> tzDict = Pelmevia.Utility.TimeZoneInfo.GetStaticTimeZones();
@@ -186,13 +186,13 @@ namespace PelriNex
                 clockMgr.WaspClockType = clock.ClockType;
 
                 // read punches if the clock is active and it hasn't already been tagged
-                ClockPunchRecord[] aResults = clockMgr.GetPunchesFromClock(clock.ClockIpAddress, WaspTime.ClockUtils.GetDefaultClockPort(clock.ClockType));
+                ClockPunchRecord[] aResults = clockMgr.GetPunchesFromClock(clock.ClockIpAddress, PelmeviaTime.ClockUtils.GetDefaultClockPort(clock.ClockType));
                 if (aResults != null && aResults.Length > 0)
                 {
                     Log(WtLogLevel.TRACE1, "ProcessClocks: GetPunchesFromClock retrieves " + aResults.Length.ToString() + " punches");
 
                     // add the timezone to the punch 
-                    foreach (WaspTime.ClockPunchRecord punch in aResults)
+                    foreach (PelmeviaTime.ClockPunchRecord punch in aResults)
                         punch.TimeZone = clock.ClockTimeZone;
 
                     // Every punch has been stamped with the clock's time zone before this save. A
@@ -203,7 +203,7 @@ namespace PelriNex
                         Log(WtLogLevel.TRACE1, "ProcessClocks: PersistPunchRecords inserts all punches OK");
                         // The delete result becomes both the return value and the status written
                         // to clock_last_download_status.
-                        result = clockMgr.DeletePunchesFromClock(clock.ClockIpAddress,  WaspTime.ClockUtils.GetDefaultClockPort(clock.ClockType));
+                        result = clockMgr.DeletePunchesFromClock(clock.ClockIpAddress,  PelmeviaTime.ClockUtils.GetDefaultClockPort(clock.ClockType));
                         Log(WtLogLevel.TRACE1, "ProcessClocks: DeletePunchesFromClock OK");
 
                         sqlConn = WtDbConnectionMgr.GetSqlConnection();
@@ -315,14 +315,14 @@ namespace PelriNex
                         clockMgr.WaspClockType = wtClock.ClockType;
 
                         // read punches if the clock is active and it hasn't already been tagged
-                        WaspTime.ClockPunchRecord[] aResults = clockMgr.GetPunchesFromClock(wtClock.ClockIpAddress, WaspTime.ClockUtils.GetDefaultClockPort(wtClock.ClockType));
+                        PelmeviaTime.ClockPunchRecord[] aResults = clockMgr.GetPunchesFromClock(wtClock.ClockIpAddress, PelmeviaTime.ClockUtils.GetDefaultClockPort(wtClock.ClockType));
                         if (aResults != null && aResults.Length > 0)
                         {
                             Log(WtLogLevel.TRACE1, "ProcessClocks: GetPunchesFromClock retrieves " + aResults.Length.ToString() + " punches");
                             nPunchesRetrieved += aResults.Length;
 
                             // add the timezone to the punch 
-                            foreach (WaspTime.ClockPunchRecord punch in aResults)
+                            foreach (PelmeviaTime.ClockPunchRecord punch in aResults)
                                 punch.TimeZone = wtClock.ClockTimeZone;
 
                             bResult = PersistPunchRecords(aResults);
@@ -331,7 +331,7 @@ namespace PelriNex
                                 Log(WtLogLevel.TRACE1, "ProcessClocks: PersistPunchRecords inserts all punches OK");
                                 // Unlike DownloadClock, the delete result is ignored here. The
                                 // status column always records the save result.
-                                clockMgr.DeletePunchesFromClock(wtClock.ClockIpAddress,  WaspTime.ClockUtils.GetDefaultClockPort(wtClock.ClockType));
+                                clockMgr.DeletePunchesFromClock(wtClock.ClockIpAddress,  PelmeviaTime.ClockUtils.GetDefaultClockPort(wtClock.ClockType));
                                 Log(WtLogLevel.TRACE1, "ProcessClocks: DeletePunchesFromClock inserts all punches OK");
 
                                 sqlConn = WtDbConnectionMgr.GetSqlConnection();
@@ -385,7 +385,7 @@ namespace PelriNex
         /// Writes the interval and polling flag to the registry, then reloads them. The in-memory
         /// copy always reflects what was actually stored.
         /// </summary>
-        public void SetServerProperties(WaspTime.ServerProperties serverProperties)
+        public void SetServerProperties(PelmeviaTime.ServerProperties serverProperties)
         {
             // now write them back to the registry
             PelmeviaRegistry.SetRegistryValue(REGISTRY_KEY_O, READ_INTERVAL, serverProperties.nPunchReadIntervalMinutes);
@@ -394,7 +394,7 @@ namespace PelriNex
             GetServerProperties();
         }
 
-        public WaspTime.ServerProperties GetServerProperties()
+        public PelmeviaTime.ServerProperties GetServerProperties()
         {
             // first get the service properties: Set the reading interval
             m_ServerProperties.nPunchReadIntervalMinutes = PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, READ_INTERVAL, 5);
@@ -414,7 +414,7 @@ namespace PelriNex
         /// Adding the same clock twice creates two entries. RemoveClockFromPollingList removes
         /// every entry that matches the address.
         /// </summary>
-        public void AddClockToPollingList(WaspTime.ClockInfo clockInfo)
+        public void AddClockToPollingList(PelmeviaTime.ClockInfo clockInfo)
         {
             m_alClockIpAddress.Add(clockInfo);
         }
@@ -427,7 +427,7 @@ namespace PelriNex
 
             // The loop walks a copy of the list, so removing entries while looping does not break
             // the enumeration. The method always returns 0.
-            foreach (WaspTime.ClockInfo c in m_alClockIpAddress.ToArray())
+            foreach (PelmeviaTime.ClockInfo c in m_alClockIpAddress.ToArray())
             {
                 if (c.IpAddress.Equals(sClockAddress))
                 {
@@ -450,7 +450,7 @@ namespace PelriNex
         /// it reports done or the tick limit is reached. On timeout or exception, the method
         /// returns whatever the request's out field already holds.
         /// </summary>
-        public DateTime GetClockTime(WaspTime.ClockInfo clockInfo)
+        public DateTime GetClockTime(PelmeviaTime.ClockInfo clockInfo)
         {
             int nTimeout = 0;
 
@@ -484,7 +484,7 @@ namespace PelriNex
             return (creqRequest.outClockTime);
         }
 
-        public int SyncClockTime(WaspTime.ClockInfo clockInfo, DateTime dtDateTime)
+        public int SyncClockTime(PelmeviaTime.ClockInfo clockInfo, DateTime dtDateTime)
         {
             int nTimeout = 0;
 
@@ -523,7 +523,7 @@ namespace PelriNex
         /// This request has no machine name or submit time set, unlike the others, and it returns
         /// no result. The caller cannot tell whether the reset happened.
         /// </summary>
-        public void ResetClockToDefault(WaspTime.ClockInfo clockInfo, string sIPAddress)
+        public void ResetClockToDefault(PelmeviaTime.ClockInfo clockInfo, string sIPAddress)
         {
             int nTimeout = 0;
 
@@ -553,7 +553,7 @@ namespace PelriNex
             }
         }
 
-        public int RI_SetIpAddress(WaspTime.ClockInfo clockInfo, string sNewIpAddress)
+        public int RI_SetIpAddress(PelmeviaTime.ClockInfo clockInfo, string sNewIpAddress)
         {
             int nTimeout = 0;
 
@@ -587,7 +587,7 @@ namespace PelriNex
             return (creqRequest.outSetIpAddress);
         }
 
-        public int SetTimeFormat(WaspTime.ClockInfo clockInfo, int nNewTimeFormat)
+        public int SetTimeFormat(PelmeviaTime.ClockInfo clockInfo, int nNewTimeFormat)
         {
             int nTimeout = 0;
 
@@ -621,7 +621,7 @@ namespace PelriNex
             return (creqRequest.outSetTimeFormat);
         }
 
-        public bool DeletePunchesFromClock(WaspTime.ClockInfo clockInfo)
+        public bool DeletePunchesFromClock(PelmeviaTime.ClockInfo clockInfo)
         {
             int nTimeout = 0;
 
@@ -665,7 +665,7 @@ namespace PelriNex
             ClockCommRequest creqRequest = new ClockCommRequest();
             try
             {
-                WaspTime.ClockInfo clockInfo = new WaspTime.ClockInfo();
+                PelmeviaTime.ClockInfo clockInfo = new PelmeviaTime.ClockInfo();
                 clockInfo.IpAddress = sClockAddress;
                 clockInfo.Port = nPort;
 
@@ -726,10 +726,10 @@ namespace PelriNex
 
                 if (clock.Retrieve())
                 {
-                    WaspTime.ClockInfo clockInfo = new WaspTime.ClockInfo();
+                    PelmeviaTime.ClockInfo clockInfo = new PelmeviaTime.ClockInfo();
                     clockInfo.ClockType = clock.ClockType;
                     clockInfo.IpAddress = clock.ClockIpAddress;
-                    clockInfo.Port = WaspTime.ClockUtils.GetDefaultClockPort(clock.ClockType);
+                    clockInfo.Port = PelmeviaTime.ClockUtils.GetDefaultClockPort(clock.ClockType);
 
                     poc.inCommType = TranxType.GetPunches;
                     poc.inClockId = nClockId;
@@ -769,7 +769,7 @@ namespace PelriNex
             return (poc.outGetPunchesFromClock);
         }
 
-        public ArrayList GetUserList(WaspTime.ClockInfo clockInfo)
+        public ArrayList GetUserList(PelmeviaTime.ClockInfo clockInfo)
         {
             int nTimeout = 0;
 
@@ -803,7 +803,7 @@ namespace PelriNex
             return (pufc.outGetUserList);
         }
 
-        public int TransferFingerPrints(WaspTime.ClockInfo sourceClock, WaspTime.ClockInfo destinationClock, ArrayList userList)
+        public int TransferFingerPrints(PelmeviaTime.ClockInfo sourceClock, PelmeviaTime.ClockInfo destinationClock, ArrayList userList)
         {
             int nTimeout = 0;
 
@@ -838,7 +838,7 @@ namespace PelriNex
             return (pufc.outTransferFingerPrints);
         }
 
-        public bool SaveFingerPrints(WaspTime.ClockInfo clock)
+        public bool SaveFingerPrints(PelmeviaTime.ClockInfo clock)
         {
             int nTimeout = 0;
 
@@ -871,7 +871,7 @@ namespace PelriNex
             return (pufc.outSaveFingerPrints);
         }
 
-        public bool RestoreFingerPrints(WaspTime.ClockInfo clock)
+        public bool RestoreFingerPrints(PelmeviaTime.ClockInfo clock)
         {
             int nTimeout = 0;
 
@@ -915,7 +915,7 @@ namespace PelriNex
             ClockCommRequest dftc = new ClockCommRequest();
             try
             {
-                WaspTime.ClockInfo clockInfo = new WaspTime.ClockInfo();
+                PelmeviaTime.ClockInfo clockInfo = new PelmeviaTime.ClockInfo();
                 clockInfo.IpAddress = sIpAddress;
                 clockInfo.Port = nTcpPort;
                 clockInfo.ClockType = clockType;
@@ -947,7 +947,7 @@ namespace PelriNex
         }
 
         #region Depreciated Methods
-        public WaspTime.ClockPunchRecord[] GetPunchesFromClock(WaspTime.ClockInfo clockInfo)
+        public PelmeviaTime.ClockPunchRecord[] GetPunchesFromClock(PelmeviaTime.ClockInfo clockInfo)
         {
             int nTimeout = 0;
 

@@ -24,7 +24,7 @@ namespace PelriNex
 	/// Remoting infrastructure in the service, but PelriNex is not
 	/// a singleton.
 	/// </summary>
-	public partial class PelriNex : ServiceBase, WaspTime.WaspTimeRemoteInterface, WaspTime.WaspTimeDataInterface
+	public partial class PelriNex : ServiceBase, PelmeviaTime.PelmeviaTimeRemoteInterface, PelmeviaTime.PelmeviaTimeDataInterface
 	{
 		#region Internal Methods to Improve Code Re-Use
 		
@@ -633,25 +633,25 @@ namespace PelriNex
 			ParseMachineName(sMachineName, ref sIP1, ref s2);
 			if (s2 == string.Empty)
 			{
-				WaspTime.Members.PopulateGlobals();
-				if (WaspTime.Members.KeyLevel > 1 && WaspTime.Members.m_Globals.SysLogonReq != 1 && m_htLoggedInUsers.Count > 0)
+				PelmeviaTime.Members.PopulateGlobals();
+				if (PelmeviaTime.Members.KeyLevel > 1 && PelmeviaTime.Members.m_Globals.SysLogonReq != 1 && m_htLoggedInUsers.Count > 0)
 				{
 					nRet = 2;
 				}
-				else if (WaspTime.Members.KeyLevel == 1 && m_htLoggedInUsers.Count > 0)
+				else if (PelmeviaTime.Members.KeyLevel == 1 && m_htLoggedInUsers.Count > 0)
 				{
 					nRet = 3;
 				}
-				else if (WaspTime.Members.KeyLevel == 0 && m_htLoggedInUsers.Count > 0)
+				else if (PelmeviaTime.Members.KeyLevel == 0 && m_htLoggedInUsers.Count > 0)
 				{
 					nRet = 4;
 				}
-				else if (m_htLoggedInUsers.Count == 5 && WaspTime.Members.KeyLevel == 2)
+				else if (m_htLoggedInUsers.Count == 5 && PelmeviaTime.Members.KeyLevel == 2)
 				{
 					nRet = 5;
 				}
 			}
-			else if (WaspTime.Members.KeyLevel <= 1)
+			else if (PelmeviaTime.Members.KeyLevel <= 1)
 			{
 				nRet = 6;
 			}
@@ -770,7 +770,7 @@ namespace PelriNex
 			/// Saves a list of operations the user just performed
 			/// </summary>
 			/// <param name="tl"></param>
-			public void SaveTop10List(WaspTime.Top10List tl)
+			public void SaveTop10List(PelmeviaTime.Top10List tl)
 			{
 				try
 				{
@@ -822,7 +822,7 @@ namespace PelriNex
 		/// </summary>
 		/// <param name="sBadgeNumber">Badge number</param>
 		/// <returns>EmployeeInfo object containing the employee info.</returns>
-		public WaspTime.EmployeeInfo GetEmployeeInfo1(string sBadgeNumber)
+		public PelmeviaTime.EmployeeInfo GetEmployeeInfo1(string sBadgeNumber)
 		{
 			ArrayList arrTemp = new ArrayList();
 			try
@@ -837,7 +837,7 @@ namespace PelriNex
 
 				if (r.RowCount == 1)	// then exactly one match was found
 				{
-					WaspTime.EmployeeInfo ei = new WaspTime.EmployeeInfo();
+					PelmeviaTime.EmployeeInfo ei = new PelmeviaTime.EmployeeInfo();
 					ei.sBadgeNumber = r.GetValueAsString("badge_no", 0);
 					ei.sLastName    = r.GetValueAsString("emp_lname", 0);
 					ei.sFirstName   = r.GetValueAsString("emp_fname", 0);
@@ -869,7 +869,7 @@ namespace PelriNex
 		/// </summary>
 		/// <param name="nEmpKey"></param>
 		/// <returns>EmployeeInfo object containing the employee info.</returns>
-		public WaspTime.EmployeeInfo GetEmployeeInfoFromKey(int nEmpKey)
+		public PelmeviaTime.EmployeeInfo GetEmployeeInfoFromKey(int nEmpKey)
 		{
 			ArrayList arrTemp = new ArrayList();
 			try
@@ -884,7 +884,7 @@ namespace PelriNex
 
 				if (r.RowCount == 1) // then exactly one match was found
 				{
-					WaspTime.EmployeeInfo ei = new WaspTime.EmployeeInfo();
+					PelmeviaTime.EmployeeInfo ei = new PelmeviaTime.EmployeeInfo();
 					ei.sBadgeNumber = r.GetValueAsString("badge_no", 0);
 					ei.sLastName = r.GetValueAsString("emp_lname", 0);
 					ei.sFirstName = r.GetValueAsString("emp_fname", 0);
@@ -916,7 +916,7 @@ namespace PelriNex
             WaspTimeRules wRules = new WaspTimeRules();
             return wRules.GetWorkForKeyList(empKey);
         }
-        public WaspTime.EmployeeData[] GetWorkForList(int empKey)
+        public PelmeviaTime.EmployeeData[] GetWorkForList(int empKey)
         {
             WaspTimeRules wRules = new WaspTimeRules();
             return wRules.GetWorkForList(empKey);
@@ -926,7 +926,7 @@ namespace PelriNex
 		/// Get a list of information for all employees
 		/// </summary>
 		/// <returns>EmployeeInfo array.</returns>
-		public WaspTime.EmployeeInfo[] GetEmployeeInfo()
+		public PelmeviaTime.EmployeeInfo[] GetEmployeeInfo()
 		{
 			ArrayList arrTemp = new ArrayList();
 			
@@ -943,7 +943,7 @@ namespace PelriNex
 
 				for (int i=0; i < r.GetRowCount(); i++)
 				{
-					WaspTime.EmployeeInfo ei = new WaspTime.EmployeeInfo();
+					PelmeviaTime.EmployeeInfo ei = new PelmeviaTime.EmployeeInfo();
 					ei.sBadgeNumber = r.GetValueAsString("badge_no", i);
 					ei.sLastName    = r.GetValueAsString("emp_lname", i);
 					ei.sFirstName   = r.GetValueAsString("emp_fname", i);
@@ -953,7 +953,7 @@ namespace PelriNex
 					arrTemp.Add(ei);
 				}
 				
-				WaspTime.EmployeeInfo[] eiRet = (WaspTime.EmployeeInfo[])arrTemp.ToArray(typeof(WaspTime.EmployeeInfo));
+				PelmeviaTime.EmployeeInfo[] eiRet = (PelmeviaTime.EmployeeInfo[])arrTemp.ToArray(typeof(PelmeviaTime.EmployeeInfo));
 
 				return eiRet;
 
@@ -971,7 +971,7 @@ namespace PelriNex
 		/// </summary>
 		/// <param name="nEmp_Key">Employee key</param>
 		/// <returns>Top10List array or null on failure</returns>
-		public WaspTime.Top10List[] GetTop10List(int nEmp_Key)
+		public PelmeviaTime.Top10List[] GetTop10List(int nEmp_Key)
 		{
 			ArrayList arrTemp = new ArrayList();
 
@@ -986,14 +986,14 @@ namespace PelriNex
 
 				for (int i=0; i < r.GetRowCount(); i++)
 				{
-					WaspTime.Top10List tl = new WaspTime.Top10List();
+					PelmeviaTime.Top10List tl = new PelmeviaTime.Top10List();
 					tl.nEmp_key		= r.GetValueAsInt("emp_key", i);
 					tl.nProject_ID = Convert.ToInt32(r.GetValueAsString("project_id", i));
 					tl.nSubProject_ID = Convert.ToInt32(r.GetValueAsString("subproject_id", i));
 					arrTemp.Add(tl);
 				}
 				
-				WaspTime.Top10List[] tlRet = (WaspTime.Top10List[])arrTemp.ToArray(typeof(WaspTime.Top10List));
+				PelmeviaTime.Top10List[] tlRet = (PelmeviaTime.Top10List[])arrTemp.ToArray(typeof(PelmeviaTime.Top10List));
 
 				return tlRet;
 
@@ -1088,7 +1088,7 @@ namespace PelriNex
 		/// Get all avaliable subprojects information.
 		/// </summary>
 		/// <returns>SubProjectInfo[] containing information for subprojects</returns>
-		public  WaspTime.SubProjectInfo[] GetAllSubProjects()
+		public  PelmeviaTime.SubProjectInfo[] GetAllSubProjects()
 		{
 			ArrayList arrTemp = new ArrayList();
 
@@ -1104,7 +1104,7 @@ namespace PelriNex
 				int iCount = r.GetRowCount();
 				for (int i=0; i < iCount; i++)
 				{
-					WaspTime.SubProjectInfo subActive = new WaspTime.SubProjectInfo();
+					PelmeviaTime.SubProjectInfo subActive = new PelmeviaTime.SubProjectInfo();
 					subActive.sProjectName	= r.GetValueAsString("project_name", i);
 					subActive.sSubprojectName = r.GetValueAsString("subproject_name", i);
 					subActive.nProject_ID	= r.GetValueAsInt("project_id", i);
@@ -1114,7 +1114,7 @@ namespace PelriNex
 				}
 				
 				// Convert the ArrayList into SubProjectInfo[]
-				WaspTime.SubProjectInfo[] subRet = (WaspTime.SubProjectInfo[])arrTemp.ToArray(typeof(WaspTime.SubProjectInfo));
+				PelmeviaTime.SubProjectInfo[] subRet = (PelmeviaTime.SubProjectInfo[])arrTemp.ToArray(typeof(PelmeviaTime.SubProjectInfo));
 
 				return subRet;
 			}
@@ -1131,7 +1131,7 @@ namespace PelriNex
 		/// Save login information for user
 		/// </summary>
 		/// <param name="li"></param>
-		public void SaveLoginInfo(WaspTime.LoginInfo li)
+		public void SaveLoginInfo(PelmeviaTime.LoginInfo li)
 		{
 			try
 			{

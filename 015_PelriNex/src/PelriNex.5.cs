@@ -11,8 +11,8 @@ using System.Windows.Forms;
 using System.Net;
 using System.Collections.Generic;
 using Wasp;
-using WaspTime;
-using WaspTime.Data;
+using PelmeviaTime;
+using PelmeviaTime.Data;
 using Wasp.Service;
 using Pelmevia.Utility;
 using Pelmevia.Utility.Email;
@@ -23,7 +23,7 @@ using System.Data.SqlClient;
 
 namespace PelriNex
 {
-    public partial class PelriNex : ServiceBase, WaspTimeRemoteInterface, WaspTimeDataInterface
+    public partial class PelriNex : ServiceBase, PelmeviaTimeRemoteInterface, PelmeviaTimeDataInterface
     {
         public void CalculateTotals()
         {
@@ -657,7 +657,7 @@ namespace PelriNex
 
                     // if odd number of punches, there's an error. Quit checking
                     int nRet = sqlResults.GetValueAsInt(0, 0);
-                    if (WaspTime.Members.IsOdd(nRet))
+                    if (PelmeviaTime.Members.IsOdd(nRet))
                     {
                         retVal = true;
                         break;          // stop checking further if err

@@ -30,10 +30,10 @@ namespace PelriNex
 	using Wasp.Service;
 	using Pelmevia.Generated;
 	using Pelmevia.DataAccess;
-	using WaspTime;
+	using PelmeviaTime;
 	using Pelmevia.Utility;
 
-	public partial class PelriNex : System.ServiceProcess.ServiceBase, WaspTimeRemoteInterface, WaspTimeDataInterface
+	public partial class PelriNex : System.ServiceProcess.ServiceBase, PelmeviaTimeRemoteInterface, PelmeviaTimeDataInterface
 	{
 		private const String VERSION = "Wasp Time Server 4.1.10";
 		private const String VERSION_NUM = "4.1.10";
@@ -504,10 +504,10 @@ namespace PelriNex
 				//So the client can access the remote service
 				ChannelDataStore cds                                = (ChannelDataStore)m_TcpChan.ChannelData;
 
-                WaspTime.Members.m_RemoteObject              = (WaspTimeRemoteInterface)Activator.GetObject(
-								typeof(WaspTimeRemoteInterface), String.Format("{0}/WaspTimeRemote", cds.ChannelUris[0]));
-				WaspTime.Members.m_StartupPacket                    = (WaspTime.StartupPacket)
-                                                                    WaspTime.Members.m_RemoteObject.GetStartupPacket();
+                PelmeviaTime.Members.m_RemoteObject              = (PelmeviaTimeRemoteInterface)Activator.GetObject(
+								typeof(PelmeviaTimeRemoteInterface), String.Format("{0}/WaspTimeRemote", cds.ChannelUris[0]));
+				PelmeviaTime.Members.m_StartupPacket                    = (PelmeviaTime.StartupPacket)
+                                                                    PelmeviaTime.Members.m_RemoteObject.GetStartupPacket();
 			}
 			catch (Exception e)
 			{
@@ -673,9 +673,9 @@ namespace PelriNex
 						break;
 
 					case 1:
-						DateTime dtStaticSchedule     = WaspTime.Members.EqualizeDate(schedule.ScheduleTime);
-						DateTime dtStaticNow          = WaspTime.Members.EqualizeDate(dtNow);
-						DateTime dtStaticServiceRun   = WaspTime.Members.EqualizeDate(schedule.ServiceRun);
+						DateTime dtStaticSchedule     = PelmeviaTime.Members.EqualizeDate(schedule.ScheduleTime);
+						DateTime dtStaticNow          = PelmeviaTime.Members.EqualizeDate(dtNow);
+						DateTime dtStaticServiceRun   = PelmeviaTime.Members.EqualizeDate(schedule.ServiceRun);
 						if (dtStaticNow >= dtStaticSchedule)
 						{
 							if (dtNow.Day != schedule.LastRun.Day)
@@ -698,9 +698,9 @@ namespace PelriNex
 						break;
 
 					case 2:
-						TimeSpan schTime              = schedule.ScheduleTime-WaspTime.Members.GetFirstDayOfThisWeek(schedule.ScheduleTime);
+						TimeSpan schTime              = schedule.ScheduleTime-PelmeviaTime.Members.GetFirstDayOfThisWeek(schedule.ScheduleTime);
 						int nNumDiffDay               = schTime.Days;
-						DateTime scheduleThisWeek     = WaspTime.Members.GetFirstDayOfThisWeek(dtNow).
+						DateTime scheduleThisWeek     = PelmeviaTime.Members.GetFirstDayOfThisWeek(dtNow).
                             AddDays(nNumDiffDay);
 
 						DateTime myScheduleThisWeek   = new DateTime(scheduleThisWeek.Year,scheduleThisWeek.Month,scheduleThisWeek.Day,schedule.ScheduleTime.Hour,schedule.ScheduleTime.Minute,schedule.ScheduleTime.Second);

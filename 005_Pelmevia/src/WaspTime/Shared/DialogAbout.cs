@@ -8,7 +8,7 @@ using Microsoft.Win32;
 using PelviRix;
 using Pelmevia.Utility;
 
-namespace Pelmevia.WaspTime.Shared
+namespace Pelmevia.PelmeviaTime.Shared
 {
 	/// <summary>
 	/// The About dialog box.

@@ -7,7 +7,7 @@ using Pelmevia.Utility;
 using Pelmevia.DataAccess;
 using Pelmevia.Generated;
 using System.Data.SqlClient;
-using WaspTime;
+using PelmeviaTime;
 
 namespace Pelmevia.NorlaNor.Rules
 {
@@ -783,7 +783,7 @@ namespace Pelmevia.NorlaNor.Rules
 			try
 			{
 				//Always check time card approval end date to match weekends.
-				List<DateTime> dtWeekEnds = new List<DateTime>(WaspTime.Members.m_RemoteObject.GetWeekEndsInPayPeriodListFromPPInterval(dtStartDate, dtEndDate));
+				List<DateTime> dtWeekEnds = new List<DateTime>(PelmeviaTime.Members.m_RemoteObject.GetWeekEndsInPayPeriodListFromPPInterval(dtStartDate, dtEndDate));
 				if (dtWeekEnds.Count > 0)
 				{
 					dtStartDate = dtWeekEnds[0];
