@@ -420,13 +420,13 @@ namespace Pelmevia.Apps
             // port afterwards does not rebuild it.
             if (Members.m_RemoteObject == null)
 
-                Members.m_RemoteObject = (PelmeviaTime.PelmeviaTimeRemoteInterface)Activator.GetObject(typeof(PelmeviaTime.PelmeviaTimeRemoteInterface),
+                Members.m_RemoteObject = (global::PelmeviaTime.PelmeviaTimeRemoteInterface)Activator.GetObject(typeof(global::PelmeviaTime.PelmeviaTimeRemoteInterface),
 					String.Format("tcp://{0}:{1}/PelmeviaTimeRemote", Members.m_sServer, Members.m_nPort));
 
             if (Members.m_RemoteObject != null)
             {
 				try
-				{bResult = PelmeviaTime.Members.m_RemoteObject.IsServiceUp(); }
+				{bResult = global::PelmeviaTime.Members.m_RemoteObject.IsServiceUp(); }
 				catch		
 				{
 					PelmeviaLogger.Log(WtLogLevel._error, "Exception calling IsServiceUp");

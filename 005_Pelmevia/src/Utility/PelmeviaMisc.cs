@@ -11,7 +11,7 @@ using System.Diagnostics;
 using System.Net;
 using System.Text;
 using Microsoft.Win32;
-using PelmeviaMembers;
+using static Pelmevia.Utility.PelmeviaMembers;
 using System.Runtime.InteropServices;
 using System.Threading;
 
@@ -157,6 +157,11 @@ namespace Pelmevia.Utility
             ArrayList users = null;
             return users;
         }
+
+		public static void HandleException(Exception excp)
+		{
+			HandleException(excp, false);
+		}
 
 		public static void HandleException(Exception excp, bool bTerminate)
 		{

@@ -9,7 +9,6 @@ namespace Pelmevia.JobCosting.UI
 	using Pelmevia.Generated;
 	using Pelmevia.DataAccess;
 	using Pelmevia.DataAdapters;
-	using Pelmevia.ControlLibUtility;
 	using System.Data.SqlClient;
 	using System.Globalization;
 

@@ -6,33 +6,8 @@ using System.Resources;
 using System.Xml.XPath;
 using System.Xml.Xsl;
 
-using Wasp.Application;
-using Wasp.Controls;
-using Wasp.Database;
-using Wasp.Database.CommonDb;
-using Wasp.Database.CommonDb.Collections;
-using Wasp.Database.JobTrackingDb;
-using Wasp.Database.JobTrackingDb.Collections;
-using Wasp.Jobs;
-using Wasp.Remote;
 using PelviRix;
-using Wasp.Schedule;
-using Wasp.Schedule.Collections;
-using Wasp.Schedule.Datasets;
-using Wasp.SecurityGroups;
-using Wasp.SecurityGroups.Collections;
-using Wasp.Schedule.Errands;
-using Wasp.Schedule.Reasons;
-using Wasp.Time;
-using Wasp.Time.Collections;
-using Wasp.Time.Tasks;
-using Wasp.UI;
-using Wasp.UI.Reminders;
-using Wasp.UI.Report;
-using Wasp.UI.Utility;
-using Wasp.UserMessage;
 using Pelmevia.Utility;
-using Wasp.Web;
 
 
 namespace Pelmevia.JobCosting.UI

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Pelmevia.Menus.UI;
 using Pelmevia.DataAccess;
-using Pelmevia.JobCosting.Database;
 using Pelmevia.Generated;
 using PelviRix;
 using Pelmevia.Utility;

@@ -5,7 +5,6 @@ namespace Pelmevia.JobCosting.UI {
     using System.Drawing;
     using System.Windows.Forms;
     using Pelmevia.DataAccess;
-    using Pelmevia.JobCosting.Properties;
     using Pelmevia.JobCostingCommon;
     using PelviRix;
     using Pelmevia.Utility;
@@ -500,7 +499,7 @@ namespace Pelmevia.JobCosting.UI {
                             if (sqltxn != null) {
                                 sqltxn.Rollback();
                             }
-                            PunchDataRules.HandleException(ex);
+                            PelmeviaMisc.HandleException(ex);
                         } finally {
                             if (sqlconn != null) {
                                 sqlconn.Close();

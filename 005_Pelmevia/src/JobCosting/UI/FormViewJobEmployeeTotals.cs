@@ -8,6 +8,7 @@ using System.Globalization;
 using Pelmevia.DataAccess;
 using Pelmevia.Generated;
 using Pelmevia.Utility;
+using Resources = PelviRix;
 
 namespace Pelmevia.JobCosting.UI
 {

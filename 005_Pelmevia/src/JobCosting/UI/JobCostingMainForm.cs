@@ -15,6 +15,7 @@ using Pelmevia.PelmeviaTime;
 using Pelmevia.PelmeviaTime.Shared;
 using Pelmevia.NorlaNor;
 using Pelmevia.XPUIUtility;
+using WtMenu = System.Windows.Forms.MenuItem;
 
 namespace Pelmevia.JobCosting.UI
 {

@@ -4,7 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using PelviRix;
-using Pelmevia.Utility.PelmeviaMisc;
+using static Pelmevia.Utility.PelmeviaMisc;
 using Pelmevia.Utility;
 
 namespace Pelmevia.MobileInventory.UI
