@@ -271,9 +271,9 @@ namespace Pelmevia.JobCosting.UI
             int i = SubProject.SubprojectStatusId;
             switch (i)
             {
-                case (int)WtSubprojects.SubProjectStatus.SubProjectInProgress:
+                case (int)WtSubProjects.SubprojectStatus.SubProjectInProgress:
                     return 2;
-                case (int)WtSubprojects.SubProjectStatus.SubProjectClosed:
+                case (int)WtSubProjects.SubprojectStatus.SubProjectClosed:
                     return 5;
                 default:
                     return 2;

@@ -151,7 +151,7 @@ namespace Pelmevia.NorlaNor.Rules
 					// This block runs even when the employee was not found. In that case
 					// dbEmp.BadgeNo is whatever a fresh WtEmployee holds.
 					WtBioFingerPrints db = new WtBioFingerPrints();
-					db.AddKeyField(dbEmp.BadgeNo);
+					db.AddKeyField("badge_no");
 
 					// Fingerprints are keyed by a numeric badge. A badge that does not convert to
 					// an int throws here, and the fingerprints are skipped without logging. The
@@ -451,7 +451,7 @@ namespace Pelmevia.NorlaNor.Rules
 							// number as it stands now. If the badge was just renumbered, the
 							// lookup uses the new number.
 							WtBioFingerPrints db = new WtBioFingerPrints();
-							db.AddKeyField(UpdateEmployee.BadgeNo);
+							db.AddKeyField("badge_no");
 
 							try
 							{

@@ -1,0 +1,13 @@
+using System;
+
+namespace Pelmevia.Generated
+{
+    /// <summary>A row of table reports.</summary>
+    public class WtReports : WtDbRecord<WtReports>
+    {
+        public WtReports() : base("reports", "report_id,report_filename") { }
+
+        public int ReportId { get { return (int)Get("report_id"); } set { Set("report_id", value); } }
+        public string ReportFilename { get { return (string)Get("report_filename"); } set { Set("report_filename", value); } }
+    }
+}
