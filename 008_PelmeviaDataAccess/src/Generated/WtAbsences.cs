@@ -6,10 +6,9 @@ namespace Pelmevia.Generated
     public class WtAbsences : WtDbRecord<WtAbsences>
     {
         public WtAbsences() : base("absences",
-            "absence_id,emp_key,absence_date,absence_code,absence_time,absence_added_by," +
+            "absence_id:i,emp_key,absence_date,absence_code,absence_time,absence_added_by," +
             "absence_added_on,absence_removed_by,absence_removed_on,record_status") { }
 
-        public int AbsenceId { get { return (int)Get("absence_id"); } set { Set("absence_id", value); } }
         public int EmpKey { get { return (int)Get("emp_key"); } set { Set("emp_key", value); } }
         public DateTime AbsenceDate { get { return (DateTime)Get("absence_date"); } set { Set("absence_date", value); } }
         public int AbsenceCode { get { return (int)Get("absence_code"); } set { Set("absence_code", value); } }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
-using System.Reflection;
 using Pelmevia.DataAccess;
 
 namespace Pelmevia.Generated
@@ -30,7 +29,16 @@ namespace Pelmevia.Generated
         private string m_sIdentityColumn;
         private bool m_bShouldThrowRetrieveError = true;
 
-        /// <summary>sColumns lists the table's columns, separated by commas.</summary>
+        /// <summary>The types of columns without a property, by the letter after the name ("approval_end:t").</summary>
+        private static readonly Dictionary<string, Type> s_htTypes = new Dictionary<string, Type>
+        {
+            { "i", typeof(int) }, { "s", typeof(string) }, { "t", typeof(DateTime) }
+        };
+
+        /// <summary>
+        /// sColumns lists the table's columns, separated by commas. A column's type is its property's;
+        /// a column that callers reach only through SQL has no property and carries its type letter.
+        /// </summary>
         protected WtDbRecord(string sTable, string sColumns)
         {
             if (s_htColumns == null)
@@ -49,9 +57,9 @@ namespace Pelmevia.Generated
             Dictionary<string, int> htColumns = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
             for (int i = 0; i < asColumns.Length; i++)
             {
-                asColumns[i] = asColumns[i].Trim();
-                PropertyInfo pi = typeof(T).GetProperty(PropertyName(asColumns[i]));
-                atTypes[i] = pi.PropertyType;
+                string[] asColumn = asColumns[i].Trim().Split(':');
+                asColumns[i] = asColumn[0];
+                atTypes[i] = asColumn.Length > 1 ? s_htTypes[asColumn[1]] : typeof(T).GetProperty(PropertyName(asColumn[0])).PropertyType;
                 aoDefaults[i] = atTypes[i] == typeof(string) ? "" : atTypes[i] == typeof(DateTime) ? DateTime.MinValue
                     : atTypes[i].IsValueType ? Activator.CreateInstance(atTypes[i]) : null;
                 htColumns[asColumns[i]] = i;

@@ -12,7 +12,7 @@ namespace Pelmevia.Generated
             "grp_ovt4,grp_ovt5,grp_ovt6,grp_ovt7,grp_ov21,grp_ov22,grp_ov23,grp_ov24,grp_ov25,grp_ov26," +
             "grp_ov27,grp_ml_in1,grp_ml_in2,grp_ml_in3,grp_ml_in4,grp_ml_in5,grp_ml_in6,grp_ml_in7," +
             "grp_ovt_day_or_wk,grp_exp_sch_or_act,grp_wkly_ovt_hrs,grp_wkly_ov2_hrs," +
-            "grp_regular_payroll_code_id,grp_ot_payroll_code_id,grp_ot2_payroll_code_id") { }
+            "grp_regular_payroll_code_id:i,grp_ot_payroll_code_id:i,grp_ot2_payroll_code_id:i") { }
 
         public decimal GrpId { get { return (decimal)Get("grp_id"); } set { Set("grp_id", value); } }
         public string GrpName { get { return (string)Get("grp_name"); } set { Set("grp_name", value); } }
@@ -63,8 +63,5 @@ namespace Pelmevia.Generated
         public int GrpExpSchOrAct { get { return (int)Get("grp_exp_sch_or_act"); } set { Set("grp_exp_sch_or_act", value); } }
         public int GrpWklyOvtHrs { get { return (int)Get("grp_wkly_ovt_hrs"); } set { Set("grp_wkly_ovt_hrs", value); } }
         public int GrpWklyOv2Hrs { get { return (int)Get("grp_wkly_ov2_hrs"); } set { Set("grp_wkly_ov2_hrs", value); } }
-        public int GrpRegularPayrollCodeId { get { return (int)Get("grp_regular_payroll_code_id"); } set { Set("grp_regular_payroll_code_id", value); } }
-        public int GrpOtPayrollCodeId { get { return (int)Get("grp_ot_payroll_code_id"); } set { Set("grp_ot_payroll_code_id", value); } }
-        public int GrpOt2PayrollCodeId { get { return (int)Get("grp_ot2_payroll_code_id"); } set { Set("grp_ot2_payroll_code_id", value); } }
     }
 }

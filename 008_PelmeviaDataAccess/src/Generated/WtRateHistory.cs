@@ -5,9 +5,8 @@ namespace Pelmevia.Generated
     /// <summary>A row of table rate_history.</summary>
     public class WtRateHistory : WtDbRecord<WtRateHistory>
     {
-        public WtRateHistory() : base("rate_history", "rate_id,emp_key,rate,rate_effective_date,date_updated,record_status") { }
+        public WtRateHistory() : base("rate_history", "rate_id:i,emp_key,rate,rate_effective_date,date_updated,record_status") { }
 
-        public int RateId { get { return (int)Get("rate_id"); } set { Set("rate_id", value); } }
         public int EmpKey { get { return (int)Get("emp_key"); } set { Set("emp_key", value); } }
         public decimal Rate { get { return (decimal)Get("rate"); } set { Set("rate", value); } }
         public DateTime RateEffectiveDate { get { return (DateTime)Get("rate_effective_date"); } set { Set("rate_effective_date", value); } }

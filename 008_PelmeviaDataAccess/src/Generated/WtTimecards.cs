@@ -6,7 +6,7 @@ namespace Pelmevia.Generated
     public class WtTimecards : WtDbRecord<WtTimecards>
     {
         public WtTimecards() : base("timecards",
-            "tc_emp,tc_date,tc_reg_hrs,tc_ovt_hrs,tc_ovt2_hrs,tc_ovt3_hrs,tc_oth_hrs,tc_other," +
+            "tc_emp,tc_date,tc_reg_hrs,tc_ovt_hrs,tc_ovt2_hrs,tc_ovt3_hrs:i,tc_oth_hrs,tc_other," +
             "tc_other_code,tc_hours,tc_sched_hrs,tc_sched_in,tc_sched_out,tc_ot_override," +
             "tc_ot2_override,tc_changed,tc_errors,tc_dept_id,tc_group,tc_last_changed") { }
 
@@ -15,7 +15,6 @@ namespace Pelmevia.Generated
         public int TcRegHrs { get { return (int)Get("tc_reg_hrs"); } set { Set("tc_reg_hrs", value); } }
         public int TcOvtHrs { get { return (int)Get("tc_ovt_hrs"); } set { Set("tc_ovt_hrs", value); } }
         public int TcOvt2Hrs { get { return (int)Get("tc_ovt2_hrs"); } set { Set("tc_ovt2_hrs", value); } }
-        public int TcOvt3Hrs { get { return (int)Get("tc_ovt3_hrs"); } set { Set("tc_ovt3_hrs", value); } }
         public int TcOthHrs { get { return (int)Get("tc_oth_hrs"); } set { Set("tc_oth_hrs", value); } }
         public DateTime TcOther { get { return (DateTime)Get("tc_other"); } set { Set("tc_other", value); } }
         public int TcOtherCode { get { return (int)Get("tc_other_code"); } set { Set("tc_other_code", value); } }

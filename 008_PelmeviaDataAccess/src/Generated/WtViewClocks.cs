@@ -9,7 +9,7 @@ namespace Pelmevia.Generated
             "clock_id,clock_description,clock_type,clock_address,clock_ip_address,clock_active_ind," +
             "clock_master_ind,clock_auto_poll,clock_time_format,clock_time_zone,clock_last_download," +
             "clock_last_download_status,clock_type_id,clock_type_description,clock_status_id," +
-            "clock_status_description,clock_terminal_id") { }
+            "clock_status_description,clock_terminal_id:i") { }
 
         public int ClockId { get { return (int)Get("clock_id"); } set { Set("clock_id", value); } }
         public string ClockDescription { get { return (string)Get("clock_description"); } set { Set("clock_description", value); } }
@@ -27,6 +27,5 @@ namespace Pelmevia.Generated
         public string ClockTypeDescription { get { return (string)Get("clock_type_description"); } set { Set("clock_type_description", value); } }
         public int ClockStatusId { get { return (int)Get("clock_status_id"); } set { Set("clock_status_id", value); } }
         public string ClockStatusDescription { get { return (string)Get("clock_status_description"); } set { Set("clock_status_description", value); } }
-        public int ClockTerminalId { get { return (int)Get("clock_terminal_id"); } set { Set("clock_terminal_id", value); } }
     }
 }
