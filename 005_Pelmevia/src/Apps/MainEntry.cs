@@ -76,7 +76,7 @@ namespace Pelmevia.Apps
 				// Overrides the log path set in the PelmeviaApps constructor, so the log goes to
 				// JobTracking5.log in the startup folder.
 				PelmeviaLogger.LogFileName = System.Windows.Forms.Application.StartupPath + @"\JobTracking5.log";
-				PelmeviaLogger.LogLevel = WtLogLevel._debug;
+				PelmeviaLogger.LogLevel = (int)WtLogLevel._debug;
 				PelmeviaLogger.Log(WtLogLevel._info, "Starting JobTracking5 #");
 
 				// Load the String Resources

@@ -5,6 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Pelmevia.Utility;
 using Pelmevia.DataAccess;
+using ListViewSorter = Pelmevia.Utility.ListViewSorter;
 using Pelmevia.Generated;
 
 namespace Pelmevia.JobCosting.UI
