@@ -129,6 +129,7 @@ namespace Pelmevia.Apps
 						f.ShowDialog();
 						Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
 						Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+						Members.m_RemoteObject = null;
 						// Application.Exit does not stop this method; the startup packet call
 						// below still runs and will fail on an unusable service.
 						if (!InitializeService())
@@ -195,6 +196,7 @@ namespace Pelmevia.Apps
                     startup.ShowDialog();
                     if (startup.AllowPass == false)
                     {
+                        bShutdown = true;
                         Application.Exit();
                     }
                 }
