@@ -2,14 +2,14 @@ using System;
 
 namespace Pelmevia.Generated
 {
-    /// <summary>A row of table subproject_templates.</summary>
+    /// <summary>A row of table subprojects_templates.</summary>
     public class WtSubprojectTemplates : WtDbRecord<WtSubprojectTemplates>
     {
         public const string FIELD_subproject_template_id = "subproject_template_id";
         public const string FIELD_subproject_template_number = "subproject_template_number";
         public const string FIELD_subproject_flag = "subproject_flag";
 
-        public WtSubprojectTemplates() : base("subproject_templates",
+        public WtSubprojectTemplates() : base("subprojects_templates",
             "subproject_template_id,subproject_template_number,subproject_template_name," +
             "subproject_flag,date_updated,record_status") { }
 
