@@ -8,8 +8,8 @@ namespace Pelmevia.Generated
 {
     /// <summary>
     /// The common base of the generated table classes: one object is one row of its table or view.
-    /// Each column has a property named after it (emp_key is EmpKey); the property's type is the
-    /// column's type, and a bool column holds 'T' or 'F'. Setting a property marks its column dirty.
+    /// A column the callers use has a property named after it (emp_key is EmpKey) and of its type; a
+    /// bool column holds 'T' or 'F'. Setting a property marks its column dirty.
     /// AddKeyField names the columns whose current values select the rows of Retrieve,
     /// RetrieveArray, Update and Delete. Insert writes the dirty columns that hold a value, Update
     /// the dirty columns that are not keys. A NULL reads as "", 0, false or DateTime.MinValue.
