@@ -498,14 +498,14 @@ namespace PelriNex
 
 
 				RemotingConfiguration.RegisterWellKnownServiceType(
-					typeof(PelriNex), "WaspTimeRemote",  WellKnownObjectMode.Singleton
+					typeof(PelriNex), "PelmeviaTimeRemote",  WellKnownObjectMode.Singleton
 				);
 
 				//So the client can access the remote service
 				ChannelDataStore cds                                = (ChannelDataStore)m_TcpChan.ChannelData;
 
                 PelmeviaTime.Members.m_RemoteObject              = (PelmeviaTimeRemoteInterface)Activator.GetObject(
-								typeof(PelmeviaTimeRemoteInterface), String.Format("{0}/WaspTimeRemote", cds.ChannelUris[0]));
+								typeof(PelmeviaTimeRemoteInterface), String.Format("{0}/PelmeviaTimeRemote", cds.ChannelUris[0]));
 				PelmeviaTime.Members.m_StartupPacket                    = (PelmeviaTime.StartupPacket)
                                                                     PelmeviaTime.Members.m_RemoteObject.GetStartupPacket();
 			}

@@ -1347,8 +1347,8 @@ namespace Pelmevia.NorlaNor
             {
                 try
                 {
-                    PelmeviaTime.Members.m_RemoteObject = (PelmeviaTime.PelmeviaTimeRemoteInterface)System.Activator.GetObject(typeof(PelmeviaTime.PelmeviaTimeRemoteInterface), String.Format("tcp://{0}:{1}/CyvaVikRemote", PelmeviaTime.Members.m_sServer.Trim(), PelmeviaTime.Members.m_nPort));
-                    PelmeviaTime.Members.m_RemoteDatabaseObject = (PelmeviaTime.PelmeviaTimeDataInterface)System.Activator.GetObject(typeof(PelmeviaTime.PelmeviaTimeDataInterface), String.Format("tcp://{0}:{1}/CyvaVikRemote", PelmeviaTime.Members.m_sServer.Trim(), PelmeviaTime.Members.m_nPort));
+                    PelmeviaTime.Members.m_RemoteObject = (PelmeviaTime.PelmeviaTimeRemoteInterface)System.Activator.GetObject(typeof(PelmeviaTime.PelmeviaTimeRemoteInterface), String.Format("tcp://{0}:{1}/PelmeviaTimeRemote", PelmeviaTime.Members.m_sServer.Trim(), PelmeviaTime.Members.m_nPort));
+                    PelmeviaTime.Members.m_RemoteDatabaseObject = (PelmeviaTime.PelmeviaTimeDataInterface)System.Activator.GetObject(typeof(PelmeviaTime.PelmeviaTimeDataInterface), String.Format("tcp://{0}:{1}/PelmeviaTimeRemote", PelmeviaTime.Members.m_sServer.Trim(), PelmeviaTime.Members.m_nPort));
                 }
                 catch (Exception ex)
                 {
