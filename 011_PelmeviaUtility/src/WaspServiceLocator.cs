@@ -82,7 +82,7 @@ namespace Pelmevia.Utility
 
                     Trace.WriteLine("Sending broadcast message to poll WaspTime Service");
 
-                    udpClient.Send(sendBytes, sendBytes.Length,"255.255.255.255", 65525); 
+                    udpClient.Send(sendBytes, sendBytes.Length, PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Discovery Address", "255.255.255.255"), 65525); 
 
                     Trace.WriteLine(DateTime.Now.ToString() + "  Waiting for Response.");
 

@@ -13,8 +13,6 @@ using System.Diagnostics;
 using Pelmevia.Utility;
 using Pelmevia.Utility.Email;
 using Microsoft.Win32;
-using Wasp;
-using Wasp.Database;
 using Pelmevia.DataAccess;
 using Pelmevia.Generated;
 using PelmeviaTime;
@@ -196,7 +194,7 @@ namespace PelriNex
                                         Log(WtLogLevel.info, "Process backup request failed: File name blank." + schedule.FileName);
                                     break;
 
-                                case (int)ScheduleTypes.ClockDownload:
+                                case (int)ScheduleTypes.Download:
                                     // The flag is set before the download runs and whether or not
                                     // it succeeds, so RunTheRules runs once after the queue
                                     // empties if any download schedule was dequeued, not once per
@@ -256,7 +254,7 @@ namespace PelriNex
                                     }
                                     break;
 
-                                case (int)ScheduleTypes.ClockSync:
+                                case (int)ScheduleTypes.Sync:
                                     if (bBackupScheduleAndEnabled)
                                     {
 
@@ -301,7 +299,7 @@ namespace PelriNex
                                     }
                                     break;
 
-                                case (int)ScheduleTypes.Report:
+                                case (int)ScheduleTypes.EmailAlert:
 
                                     WtSchedules sched = new WtSchedules();
                                     sched.AddKeyField("schedule_id");
@@ -319,10 +317,10 @@ namespace PelriNex
                                     }
                                     break;
 
-                                case (int)ScheduleTypes.Clock:
+                                case (int)ScheduleTypes.EmailNotification:
                                     {
                                         // For Clock schedules ClockId selects the alert kind from
-                                        // ClockRecord; an unmatched value returns false and is
+                                        // EmailNotificationCodes; an unmatched value returns false and is
                                         // recorded as an error.
                                         bRet = OnEmailNotificationMSG(schedule);
                                         break;
@@ -369,10 +367,10 @@ namespace PelriNex
                                     }
                                     else
                                         objSched2.Trys = 0;
-                                    // MarkActive releases the InProcess marker set before the run,
+                                    // Active releases the InProcess marker set before the run,
                                     // making the schedule eligible again; if this update fails the
                                     // row stays InProcess and later passes skip it.
-                                    objSched2.Active = ((int)ScheduleState.MarkActive);
+                                    objSched2.Active = ((int)ScheduleState.Active);
                                     objSched2.Update(conn2, transaction2);
                                     transaction2.Commit();
                                 }
@@ -779,27 +777,27 @@ namespace PelriNex
             {
                 switch (sch.ClockId)
                 {
-                    case (int)ClockRecord.ScheduleTypesOddPunchesPerDay:
+                    case (int)EmailNotificationCodes.OddPunchersPerDay:
                         {
                             bRet = OnProcessEmailNotification_OddPunchesPerDay(sch);
                             break;
                         }
-                    case (int)ClockRecord.ScheduleTypesTardyFirst:
+                    case (int)EmailNotificationCodes.TardyEmployees:
                         {
                             bRet = OnProcessEmailNotification_TardyEmployees(sch);
                             break;
                         }
-                    case (int)ClockRecord.ScheduleTypesBirthdays:
+                    case (int)EmailNotificationCodes.Birthdays:
                         {
                             bRet = OnProcessEmailNotification_Birthdays(sch);
                             break;
                         }
-                    case (int)ClockRecord.ScheduleTypesAnniversaries:
+                    case (int)EmailNotificationCodes.Anniversaries:
                         {
                             bRet = OnProcessEmailNotification_Anniversaries(sch);
                             break;
                         }
-                    case (int)ClockRecord.ScheduleTypesReviews:
+                    case (int)EmailNotificationCodes.Reviews:
                         {
                             bRet = OnProcessEmailNotification_Reviews(sch);
                             break;
@@ -853,7 +851,7 @@ namespace PelriNex
                 objSchedEmailSettings.ScheduleType = nType;
                 // schedule_code is a key only for Clock type settings; other types are matched by
                 // type alone, so the first row of that type is used.
-                if (nType == (int)ScheduleTypes.Clock)
+                if (nType == (int)ScheduleTypes.EmailNotification)
                 {
                     objSchedEmailSettings.AddKeyField("schedule_code");
                     objSchedEmailSettings.ScheduleCode = nCode;

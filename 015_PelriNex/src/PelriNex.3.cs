@@ -10,8 +10,7 @@ using System.Runtime.Remoting;
 
 using PelmeviaTime;
 using Pelmevia.Utility;
-using Wasp.Service;
-using Wasp.Clocks;
+using Pelmevia.Clocks;
 using Pelmevia.JobCostingCommon;
 using Pelmevia.DataAccess;
 using Pelmevia.Generated;

@@ -12,7 +12,6 @@ using System.Collections;
 using System.Text;
 using System.Windows.Forms;
 using Pelmevia.Utility;
-using Wasp.Service;
 using Pelmevia.DataAccess;
 using Pelmevia.JobCostingCommon;
 

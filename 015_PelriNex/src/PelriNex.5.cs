@@ -10,10 +10,8 @@ using System.Net.Sockets;
 using System.Windows.Forms;
 using System.Net;
 using System.Collections.Generic;
-using Wasp;
 using PelmeviaTime;
 using PelmeviaTime.Data;
-using Wasp.Service;
 using Pelmevia.Utility;
 using Pelmevia.Utility.Email;
 using Pelmevia.DataAccess;
@@ -112,13 +110,13 @@ namespace PelriNex
                         Log(WtLogLevel.wllDebug, "Received a service polling message <" + sMessage + "> from: " + ipep.Address.ToString() + " on port " + ipep.Port.ToString());
 
                         string strWaspTimeServerName = PelmeviaRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, "Time Server Name", "");
-                        int nWaspTimeServerPort = PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Time Server Port", 0);
+                        int nWaspTimeServerPort = PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Service Port", 0);
                         if (strWaspTimeServerName.Length > 0 && nWaspTimeServerPort > 0)
                         {
                             Thread.Sleep(50);
                             WtUdpClient respondToPollRequestUdpClient = new WtUdpClient();
                             Byte[] respondToPollRequest = System.Text.Encoding.ASCII.GetBytes("Response From WaspTime Service|" + strWaspTimeServerName + "|" + nWaspTimeServerPort.ToString());
-                            respondToPollRequestUdpClient.Send(respondToPollRequest, respondToPollRequest.Length, "255.255.255.255", 65526);
+                            respondToPollRequestUdpClient.Send(respondToPollRequest, respondToPollRequest.Length, PelmeviaRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, "Discovery Address", "255.255.255.255"), 65526);
 
                             Log(WtLogLevel.wllDebug, "Repond to service polling message: <Response From WaspTime Service|" + strWaspTimeServerName + "|" + nWaspTimeServerPort.ToString() + ">");
                         }

@@ -23,11 +23,8 @@ using System.Runtime.Remoting;
 using System.Runtime.Remoting.Channels;
 using System.Runtime.Remoting.Channels.Tcp;
 using System.Runtime.Remoting.Services;
-using PantherDevice;
-using Utility;
 using System.Drawing.Drawing2D;
 
-using Pelmevia.Clock;
 
 namespace PelriNex
 {

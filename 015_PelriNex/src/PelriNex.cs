@@ -27,7 +27,6 @@ namespace PelriNex
 	using System.Threading;
 	using System.Data.SqlClient;
 
-	using Wasp.Service;
 	using Pelmevia.Generated;
 	using Pelmevia.DataAccess;
 	using PelmeviaTime;
@@ -43,7 +42,7 @@ namespace PelriNex
 		private const int WASP_CLOCK_TCP_PORT = 1001;
 		private const String READ_INTERVAL = "WaspTime Service Read Interval";
 		private const String START_ON_REBOOT = "WaspTime Service Start On Reboot";
-		private bool m_bMailInitializedOK = false;
+		private static bool m_bMailInitializedOK = false;
 		private Hashtable m_htLoggedInUsers = new Hashtable();
 
 		private TcpChannel m_TcpChan;
@@ -202,7 +201,7 @@ namespace PelriNex
 						case "-p":
 						case "/p":
 							if (args.Length == 2)
-								Pelmevia.Utility.PelmeviaRegistry.SetRegistryValue(REGISTRY_KEY_O, "Time Server Port", int.Parse(args[1]));
+								Pelmevia.Utility.PelmeviaRegistry.SetRegistryValue(REGISTRY_KEY_O, "Service Port", int.Parse(args[1]));
 							else
 							{
 								Log(WtLogLevel.Debug, "Argument 2 Missing : WaspTimeServer /p <port>");
@@ -230,8 +229,8 @@ namespace PelriNex
 							Console.WriteLine("Usage:\n" +
 												"WaspTimeServer /i  // Installs as service\n" +
 								  				"WaspTimeServer /u // Uninstalls Service\n" +
-								  				"WaspLicMgr /c // Run as application\n" +
-								  				"WaspTimeServer /p  // Sets password for signing apps");
+								  				"WaspTimeServer /c // Run as application\n" +
+								  				"WaspTimeServer /p <port> // Sets the service port");
 							bNotRunning            = true;
 							break;
 						default: // If we get here then it is an unknown argument.
@@ -485,7 +484,7 @@ namespace PelriNex
 			{
 				//Create the new TCP Channel with the IP and Port
 				//	Channel connections are identified by port numbers. The Server waits for connection requests on its registered port
-				m_TcpChan                            = new TcpChannel(m_nPort);
+				m_TcpChan                            = CreateChannel(m_nPort);
 
 				//Register the Channel and the Remote Class w/ the 	In the .NET Framework, the ChannelServices class provides static methods for registering and retrieving channels.
 				//  After this method is called, the channel can be used 
