@@ -9,9 +9,9 @@ namespace Pelmevia.Tests.Database
     /// <summary>Mono's SqlClient against the SQL Server stand-in and the schema of db/ (services started by .ci/services).</summary>
     public class SqlServerStandInTests
     {
-        static SqlConnection Open(string cs = DbSettings.Wasptime)
+        static SqlConnection Open(string cs = null)
         {
-            SqlConnection c = new SqlConnection(cs);
+            SqlConnection c = new SqlConnection(cs ?? DbSettings.Wasptime);
             c.Open();
             return c;
         }
