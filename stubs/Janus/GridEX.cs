@@ -804,7 +804,7 @@ namespace Janus.Windows.GridEX
             GridEXRow row = m_Rows[e.RowIndex];
             if (row.RowType == RowType.GroupHeader)
             {
-                // A band without cell borders; RowPostPaint writes the header text over it.
+                // Only the background; RowPostPaint writes the header text across the row.
                 e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
                 e.Handled = true;
                 return;
