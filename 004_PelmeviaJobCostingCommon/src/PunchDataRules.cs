@@ -48,6 +48,32 @@ namespace Pelmevia.JobCostingCommon
         /// <summary>Subproject (task) ids whose totals wait to be calculated; lock it to use it.</summary>
         public static ArrayList QueTaskIDs = new ArrayList();
 
+        /// <summary>Whether a punch's job code is the no-job code NC (surrounding spaces and case aside).</summary>
+        public static bool IsJobCodeString_NC(string sJobCode)
+        {
+            return sJobCode != null && sJobCode.Trim().ToUpper() == JobCode_NC;
+        }
+
+        /// <summary>Whether a punch's job code is the no-job code NJ (surrounding spaces and case aside).</summary>
+        public static bool IsJobCodeString_NJ(string sJobCode)
+        {
+            return sJobCode != null && sJobCode.Trim().ToUpper() == JobCode_NJ;
+        }
+
+        /// <summary>
+        /// An employee's job hours on one day, over all subprojects (stored procedure SpGetEmpDayHours),
+        /// read inside the caller's transaction.
+        /// </summary>
+        public static decimal call_SpGetEmpDayHours(int nEmpKey, DateTime dtDay, SqlConnection sqlConn, SqlTransaction sqlTran)
+        {
+            WtStoredProc sp = new WtStoredProc();
+            sp.ProcName = "SpGetEmpDayHours";
+            sp.AddParm("pEmpKey", nEmpKey);
+            sp.AddParm("pPunchDate", dtDay.Date);
+            WtSqlResults results = sp.ExecuteSql(sqlConn, sqlTran);
+            return results.RowCount > 0 ? results.GetValueAsDecimal(0, 0) : 0m;
+        }
+
         public void ProcessNewPunches()
         {
             WtPunchData query = new WtPunchData();

@@ -25,5 +25,40 @@ namespace Pelmevia.Utility
         {
             return 0;
         }
+
+        public static int GetKeyNumber(string sKey)
+        {
+            return 0;
+        }
+
+        /// <summary>The number of PCs the key licenses: 0 for every key.</summary>
+        public static int GetPCLicenseNo(string sKey)
+        {
+            return 0;
+        }
+
+        /// <summary>Whether a key's lot carries mobility: never (0).</summary>
+        public static int bckey_Lot_bMobility_A(uint nLot)
+        {
+            return 0;
+        }
+
+        /// <summary>Whether a release carries advanced tracking: never (0).</summary>
+        public static int bckey_Rsrv_bAdvancedTracking_A(uint nRelease)
+        {
+            return 0;
+        }
+
+        /// <summary>Whether the key supports a feature: never (0).</summary>
+        public static int bckey_Supports_Feat_A(uint nFlag, uint nFeature, byte[] key)
+        {
+            return 0;
+        }
+
+        /// <summary>Validates a key: never valid (0).</summary>
+        public static int bckey_ValKey_A(uint nFlag, byte[] key)
+        {
+            return 0;
+        }
     }
 }

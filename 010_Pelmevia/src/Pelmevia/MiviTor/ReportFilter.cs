@@ -8,7 +8,6 @@ using CrystalDecisions.Shared;
 using System.Data;
 using Pelmevia.DataAccess;
 using Pelmevia.Generated;
-using WaspTimeDB;
 
 
 namespace Pelmevia.MiviTor
