@@ -235,14 +235,14 @@ namespace Pelmevia.JobCosting.UI
 		}
 
 		/// <summary>
-		/// Shows the view inside the main form's support panel and lists the active employees.
+		/// Fills the view, which the main form shows in panelHost (its support panel): the active
+		/// employees, the first one selected with its rates.
 		/// </summary>
 		public void OnLoadForm(Panel panelHost)
 		{
 			try
 			{
 				LoadLanguageStrings();
-				this.panel1.Size = new Size(this.panel1.Width, Math.Max(panelHost.Height - 20, 200));
 				AddDirtyBitNotifyButton(btnSave);
 				AddDirtyBitNotifyButton(btnCancel);
 				LoadEmployees();
