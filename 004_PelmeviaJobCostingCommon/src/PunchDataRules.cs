@@ -53,8 +53,6 @@ namespace Pelmevia.JobCostingCommon
             WtPunchData query = new WtPunchData();
             query.AddKeyField("job_costing_status");
             query.JobCostingStatus = (int)PunchDataStatus.NEW;
-            query.AddKeyField("has_error");
-            query.HasError = (int)ErrorFlags.NOT_IN_ERROR;
             query.AddKeyField("status");
             query.Status = "1";
             query.AddSortByField("punch_timestamp", SortDirection.Ascending);
@@ -63,6 +61,8 @@ namespace Pelmevia.JobCostingCommon
             List<string> done = new List<string>();
             foreach (WtPunchData punch in query.RetrieveArray())
             {
+                if (!IsNew(punch))
+                    continue;
                 string sDay = punch.BadgeNo + "|" + punch.PunchTimestamp.Date.ToString("yyyyMMdd");
                 if (done.Contains(sDay))
                     continue;
