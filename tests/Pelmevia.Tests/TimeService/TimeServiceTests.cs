@@ -132,8 +132,10 @@ namespace Pelmevia.Tests.TimeService
                 "VALUES (0, 3, 'Test backup', 0, @p0, 1, 0, 0, 'TestResults\\time-server-backup.bkp'); SELECT SCOPE_IDENTITY()", DateTime.Now.AddMinutes(-1)));
             m_Server.Call("EnqueueTheSchedules");
             m_Server.Call("ProcessSchedules");
-            Assert.Equal(0, Convert.ToInt32(TimeServer.Sql("SELECT error FROM schedules WHERE schedule_id = @p0", nId)));
+            // The service's own pass may have taken the schedule off the queue first.
+            TimeServer.Until(() => TimeServer.Sql("SELECT last_run FROM schedules WHERE schedule_id = @p0", nId) is DateTime);
             Assert.True(Convert.ToDateTime(TimeServer.Sql("SELECT last_run FROM schedules WHERE schedule_id = @p0", nId)) > dtBefore);
+            Assert.Equal(0, Convert.ToInt32(TimeServer.Sql("SELECT error FROM schedules WHERE schedule_id = @p0", nId)));
         }
 
         [Fact]
