@@ -51,6 +51,7 @@ namespace Pelmevia.Tests.TimeService
             m_Smtp.OutputDataReceived += (s, e) => { lock (m_SmtpOutput) m_SmtpOutput.AppendLine(e.Data); };
             m_Smtp.BeginOutputReadLine();
 
+            PelmeviaLogger.LogFileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PelriNex.log");
             Service = new PelriNex.PelriNex();
             Call("OnStart", new object[] { new string[0] }, typeof(ServiceBase));
             // Until the service's channel listens, a client call would register a client channel of the same name first.
