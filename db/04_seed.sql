@@ -5,7 +5,7 @@ INSERT INTO clock_type VALUES (1, 'Wx100'), (2, 'Fingerprint'), (3, 'CipherLab')
 INSERT INTO clock_status VALUES (1, 'Active'), (2, 'Inactive');
 INSERT INTO security_level VALUES (1, 'Administrator'), (2, 'Manager'), (3, 'Employee');
 INSERT INTO client_status VALUES (1, 'Active'), (2, 'Inactive');
-INSERT INTO project_status VALUES (1, 'Active'), (2, 'Closed');
+INSERT INTO project_status VALUES (1, 'Active'), (4, 'Closed');
 INSERT INTO subproject_status VALUES (1, 'Active'), (2, 'Closed');
 INSERT INTO report_names (rpt_id, rpt_name, rpt_default_name, rpt_file_name, rpt_type, rpt_display_order, rpt_tool_tips) VALUES
   (1, 'Project Hours', 'Project Hours', 'Project Hours', 1, 1, ''),

@@ -12,8 +12,7 @@ namespace Pelmevia.Tests.DataAccess
         static DataAccessTests()
         {
             // As the programs set it: the catalog is master, the working database is switched to after opening.
-            WtDbConnectionMgr.ConnectionString = "data source=127.0.0.1,14330;initial catalog=master;persist security info=False;" +
-                "workstation id=tests;packet size=4096;user id=sa;pwd=Pelmevia-sa1;Connect Timeout=15";
+            WtDbConnectionMgr.ConnectionString = Database.DbSettings.Master;
             WtDbConnectionMgr.DatabaseName = "wasptime";
         }
 
