@@ -689,7 +689,7 @@ namespace Pelmevia.JobCosting.UI
 				{
 					sql.AddWhereCriteria("emp_key", "=", CurrentEmployee.EmpKey);
 				}
-				sql.AddWhereCriteria("punch_date", "=", CurrentDateTime.ToShortDateString(), true);
+				sql.AddWhereCriteria("punch_date", "=", CurrentDateTime.Date);
 				sql.SetGroupBy("emp_key");
 
 				WtSqlResults results = sql.ExecuteSql();

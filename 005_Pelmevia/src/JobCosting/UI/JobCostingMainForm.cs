@@ -1728,7 +1728,7 @@ namespace Pelmevia.JobCosting.UI
             {
                 string sReportName = reportListBox.SelectedItem.ToString();
                 string sPath = "";
-                int iIndex = Application.ExecutablePath.LastIndexOf('\\');
+                int iIndex = Application.ExecutablePath.LastIndexOf(Path.DirectorySeparatorChar);
                 if (iIndex != -1)
                 {
                     sPath = Application.ExecutablePath.Substring(0, iIndex + 1) + @"Reports\";
