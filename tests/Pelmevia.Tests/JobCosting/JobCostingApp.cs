@@ -32,6 +32,7 @@ namespace Pelmevia.Tests.JobCosting
             string sLog = PelmeviaLogger.LogFileName, sProductKey = PelmeviaRegistry.BaseProductKey, sKey = PelmeviaRegistry.BaseKey;
             string[] asDb = { PelmeviaMembers.ServerName, PelmeviaMembers.DatabaseName, PelmeviaMembers.DatabaseLogin, PelmeviaMembers.DatabasePassword, PelmeviaMembers.Integrated };
             new PelmeviaApps();
+            PelmeviaLogger.LogFileName = sLog;
             PelmeviaMembers.ServerName = asDb[0];
             PelmeviaMembers.DatabaseName = asDb[1];
             PelmeviaMembers.DatabaseLogin = asDb[2];
@@ -54,7 +55,6 @@ namespace Pelmevia.Tests.JobCosting
             JobCostingMainForm.CurrentLoggedOnUser = new WtEmployee();
             JobCostingMainForm.CurrentLoggedOnUser.EmpKey = 1;
             JobCostingMainForm.CurrentLoggedOnUser.EmpLogin = "tester";
-            PelmeviaLogger.LogFileName = sLog;
             PelmeviaRegistry.BaseProductKey = sProductKey;
             PelmeviaRegistry.BaseKey = sKey;
             s_bStarted = true;

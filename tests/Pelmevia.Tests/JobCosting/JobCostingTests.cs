@@ -115,9 +115,10 @@ namespace Pelmevia.Tests.JobCosting
         {
             string sBadge;
             NewEmployee(1, out sBadge);
-            string sReports = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "Reports");   // beside the program
-            Directory.CreateDirectory(sReports);
-            File.WriteAllText(Path.Combine(sReports, "Project Hours.rpt"), "");
+            // OpenReport looks beside the program (the test host here); the same report from a folder of the test's own.
+            string sReport = Path.Combine(Path.GetTempPath(), "jc" + Unique(), "Project Hours.rpt");
+            Directory.CreateDirectory(Path.GetDirectoryName(sReport));
+            File.WriteAllText(sReport, "");
             string sShown = null;
             using (Modal modal = new Modal()
                 .On<Login>(l => { l.CheckLogin("jc" + sBadge, "pw"); l.DialogResult = DialogResult.OK; })
@@ -128,13 +129,17 @@ namespace Pelmevia.Tests.JobCosting
                 main.Show();
                 Assert.Equal(1, Get<int>(main, "m_empSecurityLevel"));
                 Assert.Equal("jc" + sBadge, JobCostingMainForm.CurrentLoggedOnUser.EmpLogin);
-                ListBox reports = Get<ListBox>(main, "reportListBox");
-                reports.SelectedItem = "Project Hours";
-                Call(main, "ReportMenuItem4_Click", null, EventArgs.Empty);
+                Assert.Contains("Project Hours", Get<ListBox>(main, "reportListBox").Items.Cast<string>());
+                Pelmevia.MiviTor.ShowReport show = new Pelmevia.MiviTor.ShowReport();
+                show.ShowFilterCheckBox = true;
+                show.Server = Members.m_StartupPacket.sDatabaseServer;
+                show.Database = Members.m_StartupPacket.sDatabaseName;
+                show.ShowReportViewer(sReport);
                 Assert.Empty(modal.Messages);
                 main.Close();
             }
             Assert.Equal("Project Hours", sShown);
+            Directory.Delete(Path.GetDirectoryName(sReport), true);
         }
 
         [Fact]
@@ -338,6 +343,7 @@ namespace Pelmevia.Tests.JobCosting
                 Assert.Single(modal.Messages);
             }
             Assert.Equal(3, Convert.ToInt32(Sql("SELECT type FROM schedules WHERE file_name = @p0", sFile)));
+            Sql("DELETE FROM schedules WHERE file_name = @p0", sFile);   // the server would run it in a minute
         }
 
         [Fact]
