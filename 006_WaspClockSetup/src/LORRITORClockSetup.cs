@@ -10,7 +10,7 @@ using System.Text;
 using System.Threading;
 using Microsoft.Win32;
 
-using Wasp;
+using Pelmevia;
 using Pelmevia.Utility;
 using System.Collections;
 
@@ -582,7 +582,7 @@ namespace WaspClockSetup
 				byte[] nSendBytes = Encoding.ASCII.GetBytes(Discover);
 				// The request is broadcast, so more than one clock may answer on the listening
 				// port.
-				SendClientBytes(nSendBytes, "Discovery", "255.255.255.255");
+				SendClientBytes(nSendBytes, "Discovery", ClockUtils.BroadcastAddress);
 				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SearchForClocks:SendClientBytes");
 				
 				// This loop has no exit of its own; it ends only when a receive throws, normally
@@ -603,7 +603,7 @@ namespace WaspClockSetup
 								ClockInfo ClockInfo = new ClockInfo();
 								ClockInfo.IpAddress = EndPoint.Address.ToString();
 								ClockInfo.Port		= ListenPort;
-								ClockInfo.ClockType = (int)WaspTimeClockType.Ethernet_LORRITOR;
+								ClockInfo.ClockType = (int)ClockType.Ethernet_LORRITOR;
 								ClockInfo.MacAddress = "";
 
 								// Bytes 27 to 32 of the discovery reply are shown as a MAC

@@ -7,7 +7,7 @@ namespace Pelmevia.Utility
     /// </summary>
     public enum WtLogLevel
     {
-        Trace = 0, trace = Trace, TRACE1 = Trace, Log_RAW_DATA = Trace, Log_VERBOSE = Trace, eDiagnostic = Trace,
+        Trace = 0, trace = Trace, TRACE1 = Trace, Log_RAW_DATA = Trace, LOG_RAW_DATA = Trace, Log_VERBOSE = Trace, eDiagnostic = Trace,
         Debug = 1, debug = Debug, _debug = Debug, DEBUG = Debug, Log_DEBUG = Debug, eDebug = Debug, wllDebug = Debug,
         Info = 2, info = Info, _info = Info, INFO = Info, WT_info = Info, Log_INFO = Info, LOG_NORMAL = Info, Normal = Info,
         general = Info, log = Info, eInformation = Info, MEDIUM = Info,

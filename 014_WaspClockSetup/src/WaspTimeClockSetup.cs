@@ -9,7 +9,7 @@ using System.Text;
 using System.Net;
 using System.Net.Sockets;
 using System.Globalization;
-using Wasp;
+using Pelmevia;
 using Pelmevia.Utility;
 
 namespace WaspClockSetup
@@ -57,7 +57,7 @@ namespace WaspClockSetup
 			try
 			{
 				Trace.WriteLine("Sending X message broadcast");
-				UDPClock.Send(SearchSendDatagram, SearchSendDatagram.Length, "255.255.255.255", WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
+				UDPClock.Send(SearchSendDatagram, SearchSendDatagram.Length, PelmeviaTime.ClockUtils.BroadcastAddress, WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
 
 				IPEndPoint ep = new IPEndPoint(IPAddress.Parse("255.255.255.255"), WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
 
@@ -807,7 +807,7 @@ namespace WaspClockSetup
 			try
 			{
 				Trace.WriteLine("Sending message A broadcast: Setting new Lock Ip=" + sNewIpAddress);
-				UDPClock.Send(SendDatagram, SendDatagram.Length, "255.255.255.255", WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
+				UDPClock.Send(SendDatagram, SendDatagram.Length, PelmeviaTime.ClockUtils.BroadcastAddress, WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
 			}
 			catch(Exception ex)
 			{
