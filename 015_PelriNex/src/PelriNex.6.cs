@@ -207,6 +207,10 @@ namespace PelriNex
                                 lock (OutQue) { OutQue.Add(ClockCommReq); }
 
                                 break;
+                            case TranxType.DeletePunches:
+                                DeletePunchesFromClock(ClockCommReq);
+                                lock (OutQue) { OutQue.Add(ClockCommReq); }
+                                break;
                             case TranxType.SyncClockTime:
                                 SyncClockTime(ClockCommReq);
                                 lock (OutQue) { OutQue.Add(ClockCommReq); }
