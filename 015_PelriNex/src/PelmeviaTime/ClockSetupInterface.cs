@@ -38,15 +38,29 @@ namespace PelmeviaTime
         GetPunches = 5
     }
 
+    /// <summary>
+    /// Clock settings that the time server and its clients share, kept with the time server's
+    /// options in the registry.
+    /// </summary>
     public class ClockUtils
     {
+        private const string REGISTRY_KEY_O = "Software\\Wasp Technologies\\WaspTime5\\Options\\";
+
         /// <summary>
-        /// The port a clock of the type listens on: the setting "Clock Port &lt;type&gt;" under
-        /// Options, else 1001.
+        /// The port a clock of the type listens on: the setting "Clock Port &lt;type&gt;", else 1001.
         /// </summary>
         public static int GetDefaultClockPort(int nClockType)
         {
-            return PelmeviaRegistry.GetRegistryValueAsInt("Options", "Clock Port " + nClockType, 1001);
+            return PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Clock Port " + nClockType, 1001);
+        }
+
+        /// <summary>
+        /// Where the plug-ins send a clock search or a new IP address: the setting "Clock Broadcast
+        /// Address", else the broadcast address.
+        /// </summary>
+        public static string BroadcastAddress
+        {
+            get { return PelmeviaRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, "Clock Broadcast Address", "255.255.255.255"); }
         }
     }
 }
