@@ -144,10 +144,9 @@ namespace WaspClockSetup
                 pr.PunchID = "0";
                 pr.PunchEvent = "0";
 
-                // The ID and job code keep their padding, because only the blank check trims. An
-                // all-blank job code becomes "00000".
-                pr.PunchID = s.Substring(0, 30);
-                pr.JobCode = s.Substring(30, 30);
+                // The ID and job code lose their padding. An all-blank job code becomes "00000".
+                pr.PunchID = s.Substring(0, 30).Trim();
+                pr.JobCode = s.Substring(30, 30).Trim();
                 if (pr.JobCode.Trim().Length == 0)
                     pr.JobCode = "00000";
 
