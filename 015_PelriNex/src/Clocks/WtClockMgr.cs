@@ -181,10 +181,21 @@ namespace Pelmevia.Clocks
             return clock == null ? false : clock.IsPropertySupported(nPropIndex);
         }
 
+        /// <summary>
+        /// With no plug-in for the clock type (the remote call gives none), the first plug-in that
+        /// starts a collection.
+        /// </summary>
         public bool StartRealtimePunchCollection(string sIpAddress, int nPort)
         {
             WaspTimeClockSetupInterface clock = GetClock(m_nClockType);
-            return clock == null ? false : clock.StartRealtimePunchCollection(sIpAddress, nPort);
+            if (clock != null)
+                return clock.StartRealtimePunchCollection(sIpAddress, nPort);
+            foreach (int nClockType in m_ClockTypes)
+            {
+                if (GetClock(nClockType).StartRealtimePunchCollection(sIpAddress, nPort))
+                    return true;
+            }
+            return false;
         }
     }
 }
