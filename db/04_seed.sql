@@ -12,3 +12,5 @@ INSERT INTO report_names (rpt_id, rpt_name, rpt_default_name, rpt_file_name, rpt
   (2, 'Employee Hours', 'Employee Hours', 'Employee Hours', 1, 2, '');
 -- FormImportData picks the import by position: clients, task templates, projects.
 INSERT INTO import_tables VALUES ('clients'), ('subprojects_templates'), ('projects');
+-- The error codes the job-costing rules give a punch (PunchDataRules.ErrorCodes), shown by Discrepancies.
+INSERT INTO punch_data_errors VALUES (1, 'UNKNOWN_BADGE'), (2, 'UNKNOWN_JOB');
