@@ -20,8 +20,8 @@ namespace Pelmevia.Tests.TimeService
     /// </summary>
     public class TimeServer : IDisposable
     {
-        public const int Port = 10112;
-        public const int SmtpPort = 10125;
+        public static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("PELMEVIA_TIME_PORT") ?? "10112");
+        public static readonly int SmtpPort = Port + 13;
         public const string Options = @"Software\Wasp Technologies\WaspTime5\Options\";
 
         public readonly PelriNex.PelriNex Service;
