@@ -9,8 +9,8 @@ namespace Pelmevia.Tests.Clocks
 {
     /// <summary>
     /// The server's clock members against the clock stand-ins (stubs/Clocks) on 127.0.0.1, each through
-    /// its plug-in: 1 = Wx100 (TCP port 10131, UDP 65535), 3 = CipherLab (TCP 10133), 4 = LORRITOR
-    /// (UDP 59005, replies to 59094).
+    /// its plug-in: 1 = Wx100 (TCP port TimeServer.Port + 19, UDP 65535), 3 = CipherLab (TCP
+    /// TimeServer.Port + 21), 4 = LORRITOR (UDP 59005, replies to 59094).
     /// </summary>
     [Collection("TimeServer")]
     public class ClockTests
@@ -21,8 +21,8 @@ namespace Pelmevia.Tests.Clocks
         {
             m_Server = server;
             PelmeviaRegistry.SetRegistryValue(TimeServer.Options, "Clock Broadcast Address", "127.0.0.1");
-            PelmeviaRegistry.SetRegistryValue(TimeServer.Options, "Clock Port 1", 10131);
-            PelmeviaRegistry.SetRegistryValue(TimeServer.Options, "Clock Port 3", 10133);
+            PelmeviaRegistry.SetRegistryValue(TimeServer.Options, "Clock Port 1", TimeServer.Port + 19);
+            PelmeviaRegistry.SetRegistryValue(TimeServer.Options, "Clock Port 3", TimeServer.Port + 21);
             PelmeviaRegistry.SetRegistryValue(TimeServer.Options, "Clock Port 4", 59005);
         }
 
