@@ -127,9 +127,9 @@ namespace PelriNex
 					return true;
 				}
 				string sBase = Path.GetFullPath(strDir);
-				if (!sBase.EndsWith(@"\"))
+				if (!sBase.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				{
-					sBase += @"\";
+					sBase += Path.DirectorySeparatorChar;
 				}
 				string sFull = Path.GetFullPath(strDir + strFileName);
 				return sFull.StartsWith(sBase, StringComparison.OrdinalIgnoreCase) && sFull.Length > sBase.Length;

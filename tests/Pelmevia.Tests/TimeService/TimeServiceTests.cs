@@ -128,14 +128,17 @@ namespace Pelmevia.Tests.TimeService
         public void DueBackupScheduleRuns()
         {
             DateTime dtBefore = DateTime.Now.AddSeconds(-1);
+            // The backup folder (globals.databasebackup), a folder the server and the database stand-in both reach.
+            TimeServer.Sql("UPDATE globals SET databasebackup = @p0", System.IO.Path.GetTempPath());
             int nId = Convert.ToInt32(TimeServer.Sql("INSERT INTO schedules (clock_id, type, description, frequency, schedule_time, active, error, trys, file_name) " +
-                "VALUES (0, 3, 'Test backup', 0, @p0, 1, 0, 0, 'TestResults\\time-server-backup.bkp'); SELECT SCOPE_IDENTITY()", DateTime.Now.AddMinutes(-1)));
+                "VALUES (0, 3, 'Test backup', 0, @p0, 1, 0, 0, 'time-server-backup.bkp'); SELECT SCOPE_IDENTITY()", DateTime.Now.AddMinutes(-1)));
             m_Server.Call("EnqueueTheSchedules");
             m_Server.Call("ProcessSchedules");
             // The service's own pass may have taken the schedule off the queue first.
             TimeServer.Until(() => TimeServer.Sql("SELECT last_run FROM schedules WHERE schedule_id = @p0", nId) is DateTime);
             Assert.True(Convert.ToDateTime(TimeServer.Sql("SELECT last_run FROM schedules WHERE schedule_id = @p0", nId)) > dtBefore);
             Assert.Equal(0, Convert.ToInt32(TimeServer.Sql("SELECT error FROM schedules WHERE schedule_id = @p0", nId)));
+            TimeServer.Sql("UPDATE globals SET databasebackup = ''");
         }
 
         [Fact]

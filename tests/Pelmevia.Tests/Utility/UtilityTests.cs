@@ -11,6 +11,7 @@ namespace Pelmevia.Tests.Utility
         public void RegistryKeysAreRelativeToTheProductKeyUnlessAbsolute()
         {
             string sProduct = "Software\\PelmeviaTests\\" + Guid.NewGuid().ToString("N") + "\\";
+            string sOldProduct = PelmeviaRegistry.BaseProductKey;
             PelmeviaRegistry.BaseProductKey = sProduct;
 
             PelmeviaRegistry.SetRegistryValue("Options", "Service Port", 10002);
@@ -24,6 +25,7 @@ namespace Pelmevia.Tests.Utility
             Assert.Equal(10003, PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0));
             Assert.Equal(0, PelmeviaRegistry.GetRegistryValueAsInt("Options", "Time Server Port", 0));
             Assert.Equal("none", PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Missing", "Value", "none"));
+            PelmeviaRegistry.BaseProductKey = sOldProduct;
         }
 
         [Fact]
