@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using Pelmevia.Utility;
 using PelviRix;
 using Pelmevia.PelmeviaTime;
-using Wasp.Menus.UI;
+using Pelmevia.Menus.UI;
 using PelmeviaTime;
 using WtListGrid;
-using WtListGridHelper;
-using PelviRix = PelviRix;
+using Pelmevia.WtListGridHelper;
+using ClockSetup;
 
 namespace Pelmevia.WaspPunch
 {
@@ -193,7 +193,7 @@ namespace Pelmevia.WaspPunch
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.lblPrompt = new System.Windows.Forms.Label();
             this.imageMenu = new System.Windows.Forms.ImageList(this.components);
-            this.m_wtMenu = new Wasp.Menus.UI.WtMenuImage(this.components);
+            this.m_wtMenu = new Pelmevia.Menus.UI.WtMenuImage(this.components);
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.groupBox1.SuspendLayout();
             this.groupBox2.SuspendLayout();
