@@ -618,7 +618,7 @@ namespace Pelmevia.WaspPunch
 				sLocalPath = sLocalPath + @"\PCPunch.log";
 				PelmeviaLogger.LogFileName = sLocalPath;
 				PelmeviaLogger.LogMachineInfo = false;
-				PelmeviaLogger.LogLevel = WtLogLevel.Debug;
+				PelmeviaLogger.LogLevel = (int)WtLogLevel.Debug;
 				PelmeviaLogger.Log(WtLogLevel.Info, "*********************");
 				PelmeviaLogger.Log(WtLogLevel.Info, "* Starting PCPunch *");
 				PelmeviaLogger.Log(WtLogLevel.Info, "*********************");
