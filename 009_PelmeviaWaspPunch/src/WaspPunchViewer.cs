@@ -768,9 +768,9 @@ namespace Pelmevia.WaspPunch
         {
             try
             {
-                // m_nStartIndex changes only when the DayOfWeek name equals one of the m_sWeekDays
-                // entries, and it then holds that Sunday-based index.
-                string dayOfWeek = m_dtDayOfWeek.DayOfWeek.ToString();
+                // m_nStartIndex becomes the Sunday-based index of the selected day, found by its
+                // localized name.
+                string dayOfWeek = m_sWeekDays[(int)m_dtDayOfWeek.DayOfWeek];
 
                 for(int i=0; i < 7; i++)
                     if(dayOfWeek == m_sWeekDays[i])
@@ -915,7 +915,7 @@ namespace Pelmevia.WaspPunch
                     }
                 }
 
-                nrows = n_counter;
+                nrows = n_counter + 1;
 
                 // The grid always shows at least 21 rows, with blanks where a day has fewer
                 // entries.
@@ -1001,7 +1001,7 @@ namespace Pelmevia.WaspPunch
                 else
                     lblTotalHoursWeek.Text = string.Format("{0:0.00}", 0);
 
-                EmployeeHours[] ppHours = remoteObject.GetEmployeePayPeriodTotals(m_sEmployeeBadgeNumber, dtWeekStart, dtWeekEnd);
+                EmployeeHours[] ppHours = remoteObject.GetEmployeePayPeriodTotals(m_sEmployeeBadgeNumber, m_dtPayPeriodStart, m_dtPayPeriodEnds);
 
                 if(ppHours != null && ppHours.Length >0)
                 {
@@ -1064,7 +1064,7 @@ namespace Pelmevia.WaspPunch
                     }
                 }
 
-                nrows = n_counter;
+                nrows = n_counter + 1;
 
                 if(nrows<21)
                     nrows = 21;

@@ -20,8 +20,8 @@ namespace Pelmevia.Tests.TimeService
     /// </summary>
     public class TimeServer : IDisposable
     {
-        public const int Port = 10112;
-        public const int SmtpPort = 10125;
+        public static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("PELMEVIA_TIME_PORT") ?? "10112");
+        public static readonly int SmtpPort = int.Parse(Environment.GetEnvironmentVariable("PELMEVIA_SMTP_PORT") ?? "10125");
         public const string Options = @"Software\Wasp Technologies\WaspTime5\Options\";
 
         public readonly PelriNex.PelriNex Service;
@@ -35,7 +35,7 @@ namespace Pelmevia.Tests.TimeService
             {
                 { "Wait", 0 }, { "Service Port", Port }, { "Service Bind Address", "127.0.0.1" },
                 { "Time Server Name", "127.0.0.1" }, { "Discovery Address", "127.0.0.1" },
-                { "Server", "127.0.0.1,14330" }, { "Database", "wasptime" }, { "DatabaseLogin", "sa" },
+                { "Server", "127.0.0.1," + Database.DbSettings.Port }, { "Database", "wasptime" }, { "DatabaseLogin", "sa" },
                 { "DatabasePassword", PelmeviaCrypt.Encrypt("Pelmevia-sa1") },
                 { "SMTP Server", "127.0.0.1" }, { "SMTP Port", SmtpPort }, { "SMTP Sender", "timeserver@example.test" },
                 { "WaspTime Service Start On Reboot", "True" },

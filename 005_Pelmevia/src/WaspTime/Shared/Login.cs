@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Pelmevia.DataAccess;
 using Pelmevia.Generated;
 using Pelmevia.Utility;
 using PelviRix;
@@ -173,6 +174,7 @@ namespace Pelmevia.PelmeviaTime
 				this.btnCancel.Text = WtLanguageStrings.BUTTON_CANCEL;
 
 				ConnectService();
+				ConnectDatabase();
 
 				if (!AnyEmployeeLogin())
 				{
@@ -206,6 +208,28 @@ namespace Pelmevia.PelmeviaTime
 			global::PelmeviaTime.Members.m_RemoteObject = (global::PelmeviaTime.PelmeviaTimeRemoteInterface)Activator.GetObject(
 				typeof(global::PelmeviaTime.PelmeviaTimeRemoteInterface),
 				String.Format("tcp://{0}:{1}/PelmeviaTimeRemote", global::PelmeviaTime.Members.m_sServer, global::PelmeviaTime.Members.m_nPort));
+		}
+
+		/// <summary>
+		/// A program without database settings of its own (the PC punch) reaches the employees in the
+		/// database the time server names in its startup packet, as the fingerprint utility does.
+		/// </summary>
+		private static void ConnectDatabase()
+		{
+			global::PelmeviaTime.StartupPacket sp = global::PelmeviaTime.Members.m_StartupPacket;
+			if (WtDbConnectionMgr.ConnectionString.Length > 0 || sp == null)
+				return;
+			string sConnection = "data source=" + sp.sDatabaseServer + ";initial catalog=master;persist security info=False;workstation id=Pelmevia Technologies;packet size=4096;";
+			if (sp.sIntegrated == "YES")
+				sConnection += "Integrated Security=SSPI;";
+			else
+				sConnection += "user id=" + sp.sDatabaseUser + ";pwd=" + sp.sDatbasePassword + ";";
+			if (sp.nTimeout >= 15 && sp.nTimeout <= 150)
+				sConnection += "Connect Timeout=" + sp.nTimeout.ToString();
+			WtDbConnectionMgr.ConnectionString = sConnection;
+			if (sp.sDatabaseName.Length > 0)
+				WtDbConnectionMgr.DatabaseName = sp.sDatabaseName;
+			WtDbConnectionMgr.SetAnsiWarningOn = sp.bAnsiWarning;
 		}
 
 		/// <summary>
