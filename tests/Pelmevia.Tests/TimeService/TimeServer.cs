@@ -21,7 +21,7 @@ namespace Pelmevia.Tests.TimeService
     public class TimeServer : IDisposable
     {
         public static readonly int Port = int.Parse(Environment.GetEnvironmentVariable("PELMEVIA_TIME_PORT") ?? "10112");
-        public static readonly int SmtpPort = int.Parse(Environment.GetEnvironmentVariable("PELMEVIA_SMTP_PORT") ?? "10125");
+        public static readonly int SmtpPort = Port + 13;
         public const string Options = @"Software\Wasp Technologies\WaspTime5\Options\";
 
         public readonly PelriNex.PelriNex Service;
