@@ -76,7 +76,7 @@ namespace Pelmevia.Apps
 				// Overrides the log path set in the PelmeviaApps constructor, so the log goes to
 				// JobTracking5.log in the startup folder.
 				PelmeviaLogger.LogFileName = System.Windows.Forms.Application.StartupPath + @"\JobTracking5.log";
-				PelmeviaLogger.LogLevel = WtLogLevel._debug;
+				PelmeviaLogger.LogLevel = (int)WtLogLevel._debug;
 				PelmeviaLogger.Log(WtLogLevel._info, "Starting JobTracking5 #");
 
 				// Load the String Resources
@@ -129,6 +129,7 @@ namespace Pelmevia.Apps
 						f.ShowDialog();
 						Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
 						Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+						Members.m_RemoteObject = null;
 						// Application.Exit does not stop this method; the startup packet call
 						// below still runs and will fail on an unusable service.
 						if (!InitializeService())
@@ -195,6 +196,7 @@ namespace Pelmevia.Apps
                     startup.ShowDialog();
                     if (startup.AllowPass == false)
                     {
+                        bShutdown = true;
                         Application.Exit();
                     }
                 }
@@ -420,13 +422,13 @@ namespace Pelmevia.Apps
             // port afterwards does not rebuild it.
             if (Members.m_RemoteObject == null)
 
-                Members.m_RemoteObject = (PelmeviaTime.PelmeviaTimeRemoteInterface)Activator.GetObject(typeof(PelmeviaTime.PelmeviaTimeRemoteInterface),
+                Members.m_RemoteObject = (global::PelmeviaTime.PelmeviaTimeRemoteInterface)Activator.GetObject(typeof(global::PelmeviaTime.PelmeviaTimeRemoteInterface),
 					String.Format("tcp://{0}:{1}/PelmeviaTimeRemote", Members.m_sServer, Members.m_nPort));
 
             if (Members.m_RemoteObject != null)
             {
 				try
-				{bResult = PelmeviaTime.Members.m_RemoteObject.IsServiceUp(); }
+				{bResult = global::PelmeviaTime.Members.m_RemoteObject.IsServiceUp(); }
 				catch		
 				{
 					PelmeviaLogger.Log(WtLogLevel._error, "Exception calling IsServiceUp");
