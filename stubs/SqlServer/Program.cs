@@ -164,10 +164,12 @@ namespace SqlServerStandIn
 
 		string Backend(string database)
 		{
+			// NoBackslashEscapes: MariaDB runs with NO_BACKSLASH_ESCAPES, so inlined values must not be backslash-escaped.
 			return new MySqlConnectionStringBuilder
 			{
 				Server = m_host, Port = (uint)m_port, UserID = m_user, Password = m_password, Database = database,
-				AllowUserVariables = true, Pooling = false, ConvertZeroDateTime = true, DefaultCommandTimeout = 0
+				AllowUserVariables = true, Pooling = false, ConvertZeroDateTime = true, DefaultCommandTimeout = 0,
+				NoBackslashEscapes = true
 			}.ConnectionString;
 		}
 
