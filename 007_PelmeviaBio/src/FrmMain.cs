@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
 using Pelmevia.Utility;
-using Pelmevia.Utility.PelmeviaMembers;
+using static Pelmevia.Utility.PelmeviaMembers;
 using Pelmevia.Generated;
 using Pelmevia.DataAccess;
 using PelmeviaTime;
@@ -1242,6 +1242,7 @@ namespace Pelmevia.Bio
                     {
                         MessageBox.Show("The Time Server is either not running or not available. The program can not run without the Time Server so it will exit. Run the PelmeviaTime client to find the Time Server or change the Server settings.", "Time Server Not Found");
                         Application.Exit();
+                        return;
                     }
                 }
                 catch (Exception ex)
@@ -1249,6 +1250,7 @@ namespace Pelmevia.Bio
                     PelmeviaLogger.Log(WtLogLevel.Critical, "Exception connecting to the service: " + ex.Message);
                     MessageBox.Show("Failed to connect to the Time Server. The program can not run without the Time Server so it will exit. Check the log file for more details.", "Time Server Not Found");
                     Application.Exit();
+                    return;
                 }
 
                 // Database credentials and the server version come from this packet, so it must be
@@ -1273,6 +1275,7 @@ namespace Pelmevia.Bio
                 {
                     MessageBox.Show("Failed to initialize the database. The program can not run without a connecton to the PelmeviaTime database so it will exit.", "Database Not Found");
                     Application.Exit();
+                    return;
                 }
 
                 toolStripButtonAddUser.Image = WtImages.overtime;
