@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+
 using PelmeviaTime;
 using Pelmevia.Utility;
 using Pelmevia.Clocks;
@@ -9,170 +10,142 @@ namespace PelriNex
     public partial class PelriNex
     {
         /// <summary>
-        /// The clock thread's queues and the requests it answers. A remote member queues a request in
-        /// ReqInQue and polls ProcDone; Run hands the request to the handler of its kind, which asks
-        /// the clock's plug-in (WtClockMgr) and fills the request's out fields, and posts it to OutQue.
+        /// The clock request queue: remote calls add a ClockCommRequest to ReqInQue and wait for
+        /// ProcDone; Run hands each request to one handler below, which asks the clock manager and
+        /// fills the request's out fields, then posts the request to OutQue.
         /// </summary>
         public partial class ClockComm
         {
             public ArrayList ReqInQue = new ArrayList();
             public ArrayList OutQue = new ArrayList();
+            // true from the start, so a Run thread started before the flag is set does not end at once
             public bool m_bRunning = true;
 
-            /// <summary>True once the request has been answered; it is then taken off OutQue.</summary>
+            /// <summary>
+            /// True once Run has posted the request; it is then taken off OutQue.
+            /// </summary>
             public bool ProcDone(ref ClockCommRequest request)
             {
                 lock (OutQue)
                 {
-                    if (!OutQue.Contains(request))
+                    int nIndex = OutQue.IndexOf(request);
+                    if (nIndex < 0)
                         return false;
-                    OutQue.Remove(request);
+                    request = (ClockCommRequest)OutQue[nIndex];
+                    OutQue.RemoveAt(nIndex);
                     return true;
                 }
             }
 
-            /// <summary>The plug-in of the request's clock, or null (logged) when its type has none.</summary>
-            private static WaspTimeClockSetupInterface Clock(ClockCommRequest request)
+            private delegate void ClockCall(WtClockMgr clockMgr);
+
+            /// <summary>
+            /// Runs one request on a clock manager set to the request's clock type. A failure is
+            /// logged and leaves the request's out fields at their failure values.
+            /// </summary>
+            private static void Handle(ClockCommRequest request, ClockCall call)
             {
-                WaspTimeClockSetupInterface clock = request.inSourceClock == null ? null : WtClockMgr.GetClock(request.inSourceClock.ClockType);
-                if (clock == null)
-                    PelriNex.Log(WtLogLevel.Error, request.inCommType + ": no clock plug-in for the clock");
-                return clock;
+                try
+                {
+                    WtClockMgr clockMgr = new WtClockMgr();
+                    if (request.inSourceClock != null)
+                        clockMgr.WaspClockType = request.inSourceClock.ClockType;
+                    call(clockMgr);
+                }
+                catch (Exception ex)
+                {
+                    PelriNex.Log(WtLogLevel.Error, "ClockComm " + request.inCommType + ": " + ex.ToString());
+                }
             }
 
             private void GetClockTime(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    request.outClockTime = clock.GetClockTime(request.inSourceClock);
+                Handle(request, m => request.outClockTime = m.GetClockTime(request.inSourceClock));
             }
 
             /// <summary>
-            /// Reads the clock's punches. Asked by clock id, the punches are stored (in the clock's
-            /// time zone) and deleted from the clock, and the answer is their number.
+            /// A request for a clock of the database (inClockId) stores the punches, stamped with
+            /// the clock's time zone, and answers their number; the punches stay on the clock.
             /// </summary>
             private void GetPunchesFromClock(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock == null)
-                    return;
-                ClockPunchRecord[] aPunches = clock.GetPunchesFromClock(request.inSourceClock.IpAddress, request.inSourceClock.Port);
-                if (request.inClockId == 0)
+                Handle(request, m =>
                 {
-                    request.outClockPunchRecord = aPunches;
-                    return;
-                }
-                if (aPunches == null)
-                    return;
-                foreach (ClockPunchRecord punch in aPunches)
-                    punch.TimeZone = request.inClockTimeZone;
-                if (PersistPunchRecords(aPunches))
-                {
-                    clock.DeletePunchesFromClock(request.inSourceClock.IpAddress, request.inSourceClock.Port);
-                    request.outGetPunchesFromClock = aPunches.Length;
-                }
+                    ClockPunchRecord[] punches = m.GetPunchesFromClock(request.inSourceClock.IpAddress, request.inSourceClock.Port);
+                    request.outClockPunchRecord = punches;
+                    if (request.inClockId > 0 && punches != null)
+                    {
+                        foreach (ClockPunchRecord punch in punches)
+                            punch.TimeZone = request.inClockTimeZone;
+                        if (PersistPunchRecords(punches))
+                            request.outGetPunchesFromClock = punches.Length;
+                    }
+                });
+            }
+
+            private void DeletePunchesFromClock(ClockCommRequest request)
+            {
+                Handle(request, m => request.outDeletePunchesFromClock = m.DeletePunchesFromClock(request.inSourceClock.IpAddress, request.inSourceClock.Port));
             }
 
             private void SyncClockTime(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    request.outSyncClockTime = clock.SyncClockTime(request.inSourceClock, request.inNewDateTime);
+                Handle(request, m => request.outSyncClockTime = m.SyncClockTime(request.inSourceClock, request.inNewDateTime));
             }
 
             private void SetIpAddress(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    request.outSetIpAddress = clock.SetIpAddress(request.inSourceClock, request.inNewIPAddress);
+                Handle(request, m => request.outSetIpAddress = m.SetIpAddress(request.inSourceClock, request.inNewIPAddress));
             }
 
             private void SetTimeFormat(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    request.outSetTimeFormat = clock.SetTimeFormat(request.inSourceClock, request.inNewTimeFormat);
+                Handle(request, m => request.outSetTimeFormat = m.SetTimeFormat(request.inSourceClock, request.inNewTimeFormat));
             }
 
-            /// <summary>The type the first plug-in that knows the clock answers.</summary>
             private void DetermineClockType(ClockCommRequest request)
             {
-                foreach (WaspTimeClockSetupInterface clock in WtClockMgr.Clocks.Values)
-                {
-                    int nType = clock.DetermineClockType(request.inSourceClock.IpAddress, request.inSourceClock.Port);
-                    if (nType > 0)
-                    {
-                        request.outDetermineClockType = nType;
-                        return;
-                    }
-                }
+                Handle(request, m => request.outDetermineClockType = m.DetermineClockType(request.inSourceClock.IpAddress, request.inSourceClock.Port));
             }
 
             private void GetUserList(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    request.outGetUserList = clock.GetUserList(request.inSourceClock);
+                Handle(request, m => request.outGetUserList = m.GetUserList(request.inSourceClock));
             }
 
             private void TransferFingerPrints(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    request.outTransferFingerPrints = clock.TransferFingerPrints(request.inSourceClock, request.inDestClock, request.inUserList);
+                Handle(request, m => request.outTransferFingerPrints = m.TransferFingerPrints(request.inSourceClock, request.inDestClock, request.inUserList));
             }
 
             private void IsPropertySupported(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    request.outPropertySupported = clock.IsPropertySupported(request.inPropertySupported);
+                Handle(request, m => request.outPropertySupported = m.IsPropertySupported(request.inPropertySupported));
             }
 
-            /// <summary>The clocks every plug-in finds.</summary>
             private void SearchForClocks(ClockCommRequest request)
             {
-                request.outClockList = new ArrayList();
-                foreach (WaspTimeClockSetupInterface clock in WtClockMgr.Clocks.Values)
-                {
-                    ArrayList found = clock.SearchForClocks();
-                    if (found != null)
-                        request.outClockList.AddRange(found);
-                }
+                Handle(request, m => request.outClockList = m.SearchForClocks());
             }
 
             private void SaveFingerPrints(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    request.outSaveFingerPrints = clock.SaveFingerPrints(request.inSourceClock);
+                Handle(request, m => request.outSaveFingerPrints = m.SaveFingerPrints(request.inSourceClock));
             }
 
             private void RestoreFingerPrints(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    request.outRestoreFingerPrints = clock.RestoreFingerPrints(request.inSourceClock);
+                Handle(request, m => request.outRestoreFingerPrints = m.RestoreFingerPrints(request.inSourceClock));
             }
 
             private void ResetClockToDefault(ClockCommRequest request)
             {
-                WaspTimeClockSetupInterface clock = Clock(request);
-                if (clock != null)
-                    clock.ResetClockToDefault(request.inSourceClock, request.inNewIPAddress);
+                Handle(request, m => m.ResetClockToDefault(request.inSourceClock, request.inNewIPAddress));
             }
 
-            /// <summary>Started by the first plug-in that can collect the clock's punches as they happen.</summary>
             private void StartRealtimePunchCollection(ClockCommRequest request)
             {
-                foreach (WaspTimeClockSetupInterface clock in WtClockMgr.Clocks.Values)
-                {
-                    if (clock.StartRealtimePunchCollection(request.inSourceClock.IpAddress, request.inSourceClock.Port))
-                    {
-                        request.outStartRealtimePunchCollection = true;
-                        return;
-                    }
-                }
+                Handle(request, m => request.outStartRealtimePunchCollection = m.StartRealtimePunchCollection(request.inSourceClock.IpAddress, request.inSourceClock.Port));
             }
         }
     }
