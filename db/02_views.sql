@@ -2,7 +2,7 @@
 
 -- A job number is the project number followed by the subproject template number (digits only: it is read as a decimal).
 CREATE VIEW vSubprojects AS
-SELECT s.*, CONCAT(CAST(p.project_number AS CHAR), CAST(t.subproject_template_number AS CHAR)) AS job_number,
+SELECT s.*, CONCAT(CAST(p.project_number AS CHAR), LPAD(t.subproject_template_number, 4, '0')) AS job_number,
        t.subproject_template_name AS subproject_name, t.subproject_template_number
 FROM subprojects s JOIN projects p ON p.project_id = s.project_id
 LEFT JOIN subprojects_templates t ON t.subproject_template_id = s.subproject_template_id;
@@ -41,7 +41,11 @@ FROM subprojects WHERE record_status = 1 GROUP BY project_id;
 CREATE VIEW vSubprojectTotalHoursDate AS
 SELECT jp.emp_key, v.project_id, p.project_name, v.job_number, v.subproject_name, jp.punch_date, jp.total_hours
 FROM job_punches jp JOIN vSubprojects v ON v.subproject_id = jp.subproject_id JOIN projects p ON p.project_id = v.project_id;
-CREATE VIEW vSubTotalCalcHours AS SELECT * FROM vSubprojectTotalHoursDate;
+-- The calculated hours only (job_punches.punch_type 0), without the manual changes (punch_type 1).
+CREATE VIEW vSubTotalCalcHours AS
+SELECT jp.emp_key, v.project_id, p.project_name, v.job_number, v.subproject_name, jp.punch_date, jp.total_hours
+FROM job_punches jp JOIN vSubprojects v ON v.subproject_id = jp.subproject_id JOIN projects p ON p.project_id = v.project_id
+WHERE jp.punch_type = 0;
 CREATE VIEW vProjectTotalHoursDate AS SELECT * FROM vSubprojectTotalHoursDate;
 
 CREATE VIEW vExportData AS

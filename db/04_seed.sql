@@ -14,3 +14,5 @@ INSERT INTO report_names (rpt_id, rpt_name, rpt_default_name, rpt_file_name, rpt
 INSERT INTO import_tables VALUES ('clients'), ('subprojects_templates'), ('projects');
 -- The error codes the job-costing rules give a punch (PunchDataRules.ErrorCodes), shown by Discrepancies.
 INSERT INTO punch_data_errors VALUES (1, 'UNKNOWN_BADGE'), (2, 'UNKNOWN_JOB');
+-- Template number 0: the one task of a project without tasks (job number = project number + "0000").
+INSERT INTO subprojects_templates (subproject_template_number, subproject_template_name, subproject_flag, record_status) VALUES (0, '', 0, 1);

@@ -29,10 +29,10 @@ namespace Pelmevia.Tests.Punch
             TimeServer.Sql("INSERT INTO employee (badge_no, emp_fname, emp_lname, emp_pcpunch_view, status, record_status) VALUES (@p0, 'Pat', 'Punch', 1, 'A', 1)", sBadge);
             int nEmpKey = Convert.ToInt32(TimeServer.Sql("SELECT emp_key FROM employee WHERE badge_no = @p0", sBadge));
             TimeServer.Sql("INSERT INTO projects (project_number, project_name, project_status_id, record_status) VALUES (@p0, 'Punch', 1, 1)", nEmpKey);
-            TimeServer.Sql("INSERT INTO subprojects_templates (subproject_template_number, subproject_template_name) VALUES (9, 'Work')");
+            TimeServer.Sql("INSERT INTO subprojects_templates (subproject_template_number, subproject_template_name) VALUES (9009, 'Work')");
             TimeServer.Sql("INSERT INTO subprojects (project_id, subproject_template_id, subproject_status_id, record_status) " +
                 "SELECT max(p.project_id), max(t.subproject_template_id), 1, 1 FROM projects p, subprojects_templates t");
-            return new string[] { sBadge, nEmpKey + "9" };
+            return new string[] { sBadge, nEmpKey + "9009" };
         }
 
         private static object Member(object form, string sName, params object[] args)
