@@ -14,10 +14,11 @@ SELECT v.project_id, v.subproject_id, v.job_number, p.project_name, v.subproject
 FROM vSubprojects v JOIN projects p ON p.project_id = v.project_id
 WHERE v.record_status = 1 AND v.subproject_status_id = 1 AND p.record_status = 1 AND p.project_status_id = 1;
 
+-- A clock's status (clock_status) is the value the programs store in clock_active_ind.
 CREATE VIEW vClocks AS
 SELECT c.*, t.clock_type_id, t.clock_type_description, s.clock_status_description
 FROM clock c LEFT JOIN clock_type t ON t.clock_type_id = c.clock_type
-LEFT JOIN clock_status s ON s.clock_status_id = c.clock_status_id;
+LEFT JOIN clock_status s ON s.clock_status_id = c.clock_active_ind;
 
 -- Job hours with their cost at the employee's job rate in force on the day.
 CREATE VIEW vJobPunchCost AS

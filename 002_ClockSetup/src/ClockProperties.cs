@@ -4,15 +4,13 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Pelmevia.Utility;
-using Wasp.PropertyBag;
-using Wasp.PropertyBag.UI;
+using Pelmevia.PropertyBag;
+using Pelmevia.PropertyBag.UI;
 using Pelmevia.Generated;
 using PelviRix;
 using System.Data.Common;
-using Wasp.Net;
-using Wasp.Ports;
+using Pelmevia.Net;
 using PelmeviaTime;
-using PelmeviaTime.ClockManager;
 
 
 namespace ClockSetup
@@ -33,13 +31,13 @@ namespace ClockSetup
 		/// </summary>
 		public System.Collections.ArrayList alClockIPList = new System.Collections.ArrayList();
 
-		private Wasp.PropertyBag.UI.PropertyTable m_bagProperties = new Wasp.PropertyBag.UI.PropertyTable();
+		private Pelmevia.PropertyBag.UI.PropertyTable m_bagProperties = new Pelmevia.PropertyBag.UI.PropertyTable();
 		private System.Windows.Forms.PropertyGrid propertyGrid1;
 		private System.Windows.Forms.GroupBox WtSeparator;
 		private System.Windows.Forms.Button btnOK;
 		private System.Windows.Forms.Button btnCancel;
 		private System.Windows.Forms.Button btnHelp;
-		private Wasp.Net.Ping pinger;
+		private Pelmevia.Net.Ping pinger;
 		private System.ComponentModel.IContainer components;
 
 		public ClockProperties(int nClockId)
@@ -68,7 +66,7 @@ namespace ClockSetup
 			this.btnOK = new System.Windows.Forms.Button();
 			this.btnCancel = new System.Windows.Forms.Button();
 			this.btnHelp = new System.Windows.Forms.Button();
-			this.pinger = new Wasp.Net.Ping(this.components);
+			this.pinger = new Pelmevia.Net.Ping(this.components);
 			this.SuspendLayout();
 			// 
 			// propertyGrid1
@@ -138,8 +136,8 @@ namespace ClockSetup
 			// pinger
 			// 
 			this.pinger.PingTimeout = 5000;
-			this.pinger.PingError += new Wasp.Net.PingErrorEventHandler(this.pinger_PingError);
-			this.pinger.PingCompleted += new Wasp.Net.PingCompletedEventHandler(this.pinger_PingCompleted);
+			this.pinger.PingError += new Pelmevia.Net.PingErrorEventHandler(this.pinger_PingError);
+			this.pinger.PingCompleted += new Pelmevia.Net.PingCompletedEventHandler(this.pinger_PingCompleted);
 			// 
 			// ClockProperties
 			// 
@@ -192,7 +190,7 @@ namespace ClockSetup
 		private void ClockProperties_Load(object sender, EventArgs e)
 		{
 			LoadStrings();
-			m_bagProperties = new Wasp.PropertyBag.UI.PropertyTable();
+			m_bagProperties = new Pelmevia.PropertyBag.UI.PropertyTable();
 
 			PopulateClockObject();
 
@@ -230,7 +228,7 @@ namespace ClockSetup
 			m_bagProperties[WtLanguageStrings.PROP_STATUS] = m_clockView.ClockStatusDescription;
 			m_bagProperties[WtLanguageStrings.PROP_TIME_FORMAT] = m_clockView.ClockTimeFormat.Equals(0)?WtLanguageStrings.PROP_12_HOUR_FORMAT:WtLanguageStrings.PROP_24_HOUR_FORMAT;
 
-			DateTime dtClockTime = Pelmevia.Utility.WaspDateTime.GetNullDate();
+			DateTime dtClockTime = Pelmevia.Utility.PelmeviaDateTime.GetNullDate();
 			try
 			{
 				dtClockTime = PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);
@@ -241,7 +239,7 @@ namespace ClockSetup
 			}
 
 			// Covers both a thrown error and a clock that returned the null date.
-			if (Pelmevia.Utility.WaspDateTime.IsNullDate(dtClockTime))
+			if (Pelmevia.Utility.PelmeviaDateTime.IsNullDate(dtClockTime))
 			{
 				// Reset before each ping. pinger_PingError sets it on a FAILED result, and the
 				// code reads it right after PingHost returns.
@@ -376,11 +374,11 @@ namespace ClockSetup
 				IDictionary<String, Pelmevia.Utility.TimeZoneInfo.TimeZoneInformation> timeZones = Pelmevia.Utility.TimeZoneInfo.GetStaticTimeZones();
 				m_clock.ClockTimeZone = Pelmevia.Utility.TimeZoneInfo.LocalTimeZoneKey;
 
-				foreach (Pelmevia.Utility.TimeZoneInfo.TimeZoneInformation info in timeZones.Values)
+				foreach (Pelmevia.Utility.TimeZoneInfo.TimeZoneInformation tzInfo in timeZones.Values)
 				{
-					if (timeZoneDisplayName == Pelmevia.Utility.TimeZoneInfo.GetTimeZoneDisplayName(info.Key))
+					if (timeZoneDisplayName == Pelmevia.Utility.TimeZoneInfo.GetTimeZoneDisplayName(tzInfo.Key))
 					{
-						m_clock.ClockTimeZone = info.Key;
+						m_clock.ClockTimeZone = tzInfo.Key;
 						break;
 					}
 				}
@@ -501,7 +499,7 @@ namespace ClockSetup
 			}
 		}
 
-		private void pinger_PingError(object sender, Wasp.Net.PingErrorEventArgs e)
+		private void pinger_PingError(object sender, Pelmevia.Net.PingErrorEventArgs e)
 		{
 			System.Console.WriteLine(e.ToString());
 			if (e.ErrorType == PingResponseType.FAILED)
@@ -510,14 +508,14 @@ namespace ClockSetup
 			}
 		}
 
-		private void pinger_PingCompleted(object sender, Wasp.Net.PingCompletedEventArgs e)
+		private void pinger_PingCompleted(object sender, Pelmevia.Net.PingCompletedEventArgs e)
 		{
 			e.PingResponse.ToString();
 		}
 
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
-			PelmeviaHelp.ShowHelpTopic(HELPTOPIC.HELPTOPIC_MODIFY_CLOCK);
+			PelmeviaHelp.ShowHelpTopic(PelmeviaHelp.HelpTopics.HELPTOPIC_MODIFY_CLOCK);
 
 		}
 

@@ -8,7 +8,7 @@ using Pelmevia.Generated;
 using Pelmevia.PropertyBag.UI;
 using PelviRix;
 using Pelmevia.Utility;
-using Pelmevia.Utility.PelmeviaMembers;
+using static Pelmevia.Utility.PelmeviaMembers;
 using TimeZoneInfo = Pelmevia.Utility.TimeZoneInfo;
 
 namespace ClockSetup
@@ -291,7 +291,7 @@ namespace ClockSetup
 			propSpec = new PropertySpec(WtLanguageStrings.PROP_CLOCK_TIME, "System.DateTime",
 				WtLanguageStrings.CLOCK_SETTINGS, 
                 WtLanguageStrings.PROP_CLOCK_TIME_DESC,
-				"12:00:00", typeof (XPUIUtility.PropertyBag.UI.PelmeviaTimeEditor), (string)null);
+				"12:00:00", typeof (PelmeviaTimeEditor), (string)null);
 
 			bagProperties.Properties.Add(propSpec);
 			

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using System.Threading;
 using Janus.Windows.GridEX;
-using Wasp;
+using Pelmevia;
 using Pelmevia.Utility;
 using Pelmevia.Utility.ListViewSorter;
 using PelviRix;
@@ -16,7 +16,7 @@ using Pelmevia.PelmeviaTime.Shared;
 using Pelmevia.PelmeviaTime;
 using PelmeviaTime;
 using Pelmevia.Generated;
-using Wasp.Menus.UI;
+using Pelmevia.Menus.UI;
 using System.Data.SqlClient;
 
 namespace ClockSetup
@@ -26,7 +26,7 @@ namespace ClockSetup
 		public const string REGISTRY_KEY					= "Software\\LanroRix\\WaspTime5\\";
 		public const string REGISTRY_KEY_O					= "Software\\LanroRix\\WaspTime5\\Options\\";
 		public static Mutex MutApp							= null;
-		private ListViewColumnSorter m_lvsSorter			= new ListViewColumnSorter();
+		private WtListViewColumnSorter m_lvsSorter		= new WtListViewColumnSorter();
 		/// <summary>
 		/// When true, the process is killed after an unhandled UI exception is reported.
 		/// </summary>
@@ -1195,7 +1195,7 @@ namespace ClockSetup
 			bState							= (this.gridEX1.SelectedItems.Count == 1 );
 			toolStripButton_ClockSettings.Enabled		= bState;
 			//Now do the biometric stuff
-			int nBioCount					= 1;
+			int nBioCount					= 0;
 			// One database retrieve runs per record row on every selection change.
 			for( int i = 0 ; i < this.gridEX1.RowCount ; i ++)
 			{
@@ -1317,7 +1317,7 @@ namespace ClockSetup
                                 PelmeviaLogger.Log(WtLogLevel.ERROR, ex.ToString());
                             }
                             PelmeviaLogger.Log(WtLogLevel.DEBUG, "Verify Clocks - GetClockTime - Start");
-                            DateTime ct = WaspDateTime.GetNullDate();
+                            DateTime ct = PelmeviaDateTime.GetNullDate();
                             try
                             {
                                 ct = PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);
@@ -1327,7 +1327,7 @@ namespace ClockSetup
                                 MessageBox.Show(ex.ToString(), WtLanguageStrings.TITLE_CLOCK_SETUP, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                                 PelmeviaLogger.Log(WtLogLevel.ERROR, ex.ToString());
                             }
-                            if (WaspDateTime.IsNullDate(ct))
+                            if (PelmeviaDateTime.IsNullDate(ct))
                             {
                                 //clock did not answer
                                 this.SetRowImage(i, this.imageListClockStates.Images[1]);
@@ -1572,7 +1572,7 @@ namespace ClockSetup
 						WtViewClocks gridClock	= GetRowObjectTag(i);
 						if(gridClock.ClockId == findClock.ClockId)
 						{
-							if(WaspDateTime.IsNullDate(findClock.ClockLastDownload))
+							if(PelmeviaDateTime.IsNullDate(findClock.ClockLastDownload))
 								this.gridEX1.GetRow(i).Cells["clock_last_download"].Text = "";
 							else
 								this.gridEX1.GetRow(i).Cells["clock_last_download"].Text = findClock.ClockLastDownload.ToString();
@@ -1665,13 +1665,13 @@ namespace ClockSetup
 								info.MacAddress			= refClock.ClockAddress;
 								info.Port				= ClockUtils.GetDefaultClockPort(refClock.ClockType);
 								info.ClockType			= refClock.ClockType;
-                                DateTime ct				= WaspDateTime.GetNullDate();
+                                DateTime ct				= PelmeviaDateTime.GetNullDate();
                                 // Only active type 2 clocks that return a time are collected. A
                                 // time query that throws leaves the null date and excludes the
                                 // clock.
                                 try{ct					= PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);}catch(Exception){}
                                
-								if(!WaspDateTime.IsNullDate(ct))
+								if(!PelmeviaDateTime.IsNullDate(ct))
 								{
 									aClocks.Add( refClock );
 								}
@@ -1685,6 +1685,7 @@ namespace ClockSetup
 					}
 				}
 				this.Cursor			= Cursors.Default;
+				new FormTransferFP( aClocks ).ShowDialog( this );
 			}
 		}
 
@@ -1724,11 +1725,11 @@ namespace ClockSetup
 						info.MacAddress		= myClock.ClockAddress;
 						info.Port			= ClockUtils.GetDefaultClockPort(myClock.ClockType);
 						info.ClockType		= myClock.ClockType;
-						DateTime ct			= WaspDateTime.GetNullDate();
+						DateTime ct			= PelmeviaDateTime.GetNullDate();
 						// A failed time query is swallowed, and the null date left behind is what
 						// reports the clock as unavailable.
 						try{ct				= PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);}catch(Exception){}
-						if(WaspDateTime.IsNullDate(ct))
+						if(PelmeviaDateTime.IsNullDate(ct))
 						{
 							MessageBox.Show( WtLanguageStrings.MSG_NO_MASTER_BIO_CLOCK , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 							this.Cursor		= Cursors.Default;
@@ -1784,9 +1785,9 @@ namespace ClockSetup
 						info.MacAddress		= myClock.ClockAddress;
 						info.Port			= ClockUtils.GetDefaultClockPort(myClock.ClockType);
 						info.ClockType		= myClock.ClockType;
-						DateTime ct			= WaspDateTime.GetNullDate();
+						DateTime ct			= PelmeviaDateTime.GetNullDate();
 						try{ct				= PelmeviaTime.Members.m_RemoteObject.GetClockTime(info);}catch(Exception){}
-						if(WaspDateTime.IsNullDate(ct))
+						if(PelmeviaDateTime.IsNullDate(ct))
 						{
 							MessageBox.Show( WtLanguageStrings.MSG_NO_MASTER_BIO_CLOCK , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 							this.Cursor		= Cursors.Default;

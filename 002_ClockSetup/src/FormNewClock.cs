@@ -7,11 +7,11 @@ using System.Net.Sockets;
 using System.Threading;
 
 using PelmeviaTime;
-using Wasp.PropertyBag.UI;
+using Pelmevia.PropertyBag.UI;
 using PelviRix;
 using Pelmevia.Utility;
 using Pelmevia.Generated;
-using Wasp.Net;
+using Pelmevia.Net;
 using ClockSetup;
 
 namespace ClockSetup
@@ -88,7 +88,7 @@ namespace ClockSetup
             this.btnCancel = new System.Windows.Forms.Button();
             this.WtSeparator = new System.Windows.Forms.GroupBox();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.pinger = new Wasp.Net.Ping(this.components);
+            this.pinger = new Pelmevia.Net.Ping(this.components);
             this.pnlStep1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.pnlStep2.SuspendLayout();
@@ -305,8 +305,8 @@ namespace ClockSetup
             // pinger
             // 
             this.pinger.PingTimeout = 5000;
-            this.pinger.PingCompleted += new Wasp.Net.PingCompletedEventHandler(this.pinger_PingCompleted);
-            this.pinger.PingError += new Wasp.Net.PingErrorEventHandler(this.pinger_PingError);
+            this.pinger.PingCompleted += new Pelmevia.Net.PingCompletedEventHandler(this.pinger_PingCompleted);
+            this.pinger.PingError += new Pelmevia.Net.PingErrorEventHandler(this.pinger_PingError);
             // 
             // FormNewClock
             // 
@@ -361,7 +361,7 @@ namespace ClockSetup
 		private DialogResult			m_nThreadRet = DialogResult.No;
 		private string					m_sOldIpAddress = "";
 		private DateTime				m_dtOldTime = DateTime.Now;
-		private Wasp.Net.Ping			pinger;
+		private Pelmevia.Net.Ping			pinger;
 		private bool					m_bPingTimedOut = false;
 
 		public ArrayList				alClockIPList = new ArrayList();
@@ -825,7 +825,7 @@ namespace ClockSetup
                         // The empty old address of the manual path skips the reachability check.
                         if (!info.IpAddress.Equals(string.Empty))
                         {
-                            dt = WaspDateTime.GetNullDate();
+                            dt = PelmeviaDateTime.GetNullDate();
                             try
                             {
                                 // A failed read is swallowed and leaves the null date. The ping
@@ -835,7 +835,7 @@ namespace ClockSetup
                             }
                             catch {}
                             
-                            if (WaspDateTime.IsNullDate(dt))
+                            if (PelmeviaDateTime.IsNullDate(dt))
                             {
                                 // Cleared before the ping so a timeout from an earlier ping does
                                 // not carry over.
@@ -1201,7 +1201,7 @@ namespace ClockSetup
                 // The bag holds a bool, whose ToString gives "True" or "False", stored as 1 or 0.
                 tableClock.ClockAutoPoll		= m_bagProperties[WtLanguageStrings.PROP_AUTO_DOWNLOAD].ToString().Equals("True") ? 1 : 0;
                 // Any value other than the 12-hour label is stored as 24-hour.
-                tableClock.ClockTimeFormat		= m_bagProperties[WtLanguageStrings.PROP_TIME_FORMAT].ToString().Equals(WtLanguageStrings.PROP_12_HOUR_FORMAT) ? (int)TimeFormat.TwelveHour : (int)TimeFormat.TwentyFourHour;
+                tableClock.ClockTimeFormat		= m_bagProperties[WtLanguageStrings.PROP_TIME_FORMAT].ToString().Equals(WtLanguageStrings.PROP_12_HOUR_FORMAT) ? (int)ClockTimeFormat.TwelveHour : (int)ClockTimeFormat.TwentyFourHour;
 
                 // The literal key must match the one written in EditClockRecord_Unsafe.
                 string strTimeZone				= (string)m_bagProperties["Time Zone"];
@@ -1293,7 +1293,7 @@ namespace ClockSetup
         }	// End CheckForExistingIpAddressOnNetwork
         private void btnHelp_Click(object sender, System.EventArgs e)
         {
-            PelmeviaHelp.ShowHelpTopic(WtHelpMapID.SetupClock_ConnectClock_Form);
+            PelmeviaHelp.ShowHelpTopic(PelmeviaHelp.HelpTopics.SetupClock_ConnectClock_Form);
 
         }	// End btnHelp_Click
         /// <summary>

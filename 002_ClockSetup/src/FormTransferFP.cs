@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using System.Drawing;
 using System.Collections;
 
-using Wasp;
+using Pelmevia;
 using Pelmevia.Utility;
-using Wasp.UI;
-using Wasp.Xml;
 using Pelmevia.Generated;
 using PelmeviaTime;
 using PelviRix;
@@ -51,7 +49,7 @@ namespace ClockSetup
 		private int m_nPanel;
 		private ArrayList m_DestinationClocks = new ArrayList();
 		private ArrayList m_UserList = new ArrayList();
-		private Wasp.PropertyBag.UI.PropertyTable m_bagProperties = new Wasp.PropertyBag.UI.PropertyTable();
+		private Pelmevia.PropertyBag.UI.PropertyTable m_bagProperties = new Pelmevia.PropertyBag.UI.PropertyTable();
 
 		public FormTransferFP(ArrayList alBioClockList)
 		{
@@ -746,7 +744,7 @@ namespace ClockSetup
 		#region Help
 		private void btnHelp_Click(object sender, System.EventArgs e)
 		{
-			PelmeviaHelp.ShowHelpTopic(eHelpTopic.TransferFingerPrints);
+			PelmeviaHelp.ShowHelpTopic(PelmeviaHelp.HelpTopics.TransferFingerPrints);
 		}
 		#endregion
 

@@ -18,7 +18,10 @@ namespace Pelmevia.Utility
         {
             CreatingTimeSyncTask = 30,
             CreatingDownloadTask = 31,
-            CreateABackupTask = 32
+            CreateABackupTask = 32,
+            HELPTOPIC_MODIFY_CLOCK = 33,
+            SetupClock_ConnectClock_Form = 34,
+            TransferFingerPrints = 35
         }
 
         public enum WTHelpTopics

@@ -16,4 +16,17 @@ namespace PelmeviaTime
         // plug-in 006 (LORRITORClockSetup)
         Flash_LORRITOR = 4, WASP_DTR930_CLOCK = Flash_LORRITOR, Ethernet_LORRITOR = Flash_LORRITOR
     }
+
+    /// <summary>A clock's status (table clock_status), stored in clock.clock_active_ind.</summary>
+    public enum ClockStatus
+    {
+        Active = 1, ACTIVE = Active
+    }
+
+    /// <summary>A clock's time format (clock.clock_time_format); only the CipherLab plug-in sets it on the clock.</summary>
+    public enum ClockTimeFormat
+    {
+        TIME_FORMAT_12_HOUR = 0, TwelveHour = TIME_FORMAT_12_HOUR,
+        TIME_FORMAT_24_HOUR = 1, TwentyFourHour = TIME_FORMAT_24_HOUR
+    }
 }
