@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Text;
 using Pelmevia.Utility;
-using Pelmevia.Utility.PelmeviaMembers;
+using static Pelmevia.Utility.PelmeviaMembers;
 using Pelmevia.Generated;
 using Pelmevia.DataAccess;
 using PelmeviaTime;
@@ -1233,8 +1233,8 @@ namespace Pelmevia.Bio
                 Z_LastError();
 
                 PelmeviaRegistry.BaseProductKey = "Software\\Pelmevia Technologies\\PelmeviaTime5\\";
-                PelmeviaTime.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
-                PelmeviaTime.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+                global::PelmeviaTime.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
+                global::PelmeviaTime.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
 
                 try
                 {
@@ -1242,6 +1242,7 @@ namespace Pelmevia.Bio
                     {
                         MessageBox.Show("The Time Server is either not running or not available. The program can not run without the Time Server so it will exit. Run the PelmeviaTime client to find the Time Server or change the Server settings.", "Time Server Not Found");
                         Application.Exit();
+                        return;
                     }
                 }
                 catch (Exception ex)
@@ -1249,22 +1250,23 @@ namespace Pelmevia.Bio
                     PelmeviaLogger.Log(WtLogLevel.Critical, "Exception connecting to the service: " + ex.Message);
                     MessageBox.Show("Failed to connect to the Time Server. The program can not run without the Time Server so it will exit. Check the log file for more details.", "Time Server Not Found");
                     Application.Exit();
+                    return;
                 }
 
                 // Database credentials and the server version come from this packet, so it must be
                 // fetched before the version check and InitializeDatabase.
-                PelmeviaTime.Members.m_StartupPacket = (StartupPacket)PelmeviaTime.Members.m_RemoteObject.GetStartupPacket();
+                global::PelmeviaTime.Members.m_StartupPacket = (StartupPacket)global::PelmeviaTime.Members.m_RemoteObject.GetStartupPacket();
                 WtDbConnectionMgr.SetLogger(new PelmeviaLoggerDelegate(PelmeviaLogger.Log));
 
-                string sVersion = PelmeviaTime.Members.m_StartupPacket.sServerVersion;
+                string sVersion = global::PelmeviaTime.Members.m_StartupPacket.sServerVersion;
                 // Only the first three characters are compared, so "4.1.5" is accepted. A version
                 // string shorter than three characters makes Substring throw and lands in the
                 // outer catch, which also exits.
                 sVersion = sVersion.Substring(0, 3);
                 if (sVersion != "4.1")
                 {
-                    PelmeviaLogger.Log(WtLogLevel.Critical, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + PelmeviaTime.Members.m_StartupPacket.sServerVersion);
-                    MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting 4.1. The program can not run without the Time Server so it will exit. Current Time Server Version: " + PelmeviaTime.Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
+                    PelmeviaLogger.Log(WtLogLevel.Critical, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion);
+                    MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting 4.1. The program can not run without the Time Server so it will exit. Current Time Server Version: " + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
                     Application.Exit();
                     return;
                 }
@@ -1273,6 +1275,7 @@ namespace Pelmevia.Bio
                 {
                     MessageBox.Show("Failed to initialize the database. The program can not run without a connecton to the PelmeviaTime database so it will exit.", "Database Not Found");
                     Application.Exit();
+                    return;
                 }
 
                 toolStripButtonAddUser.Image = WtImages.overtime;
@@ -1476,15 +1479,15 @@ namespace Pelmevia.Bio
         private bool InitializeDatabase()
         {
             bool bResult = false;
-            string sDatabaseName = PelmeviaTime.Members.m_StartupPacket.sDatabaseName;
-            string sUser = PelmeviaTime.Members.m_StartupPacket.sDatabaseUser;
-            string sPassword = PelmeviaTime.Members.m_StartupPacket.sDatbasePassword;
-            string sServer = PelmeviaTime.Members.m_StartupPacket.sDatabaseServer;
-            string sIntegrated = PelmeviaTime.Members.m_StartupPacket.sIntegrated;
-            int nTimeout = PelmeviaTime.Members.m_StartupPacket.nTimeout;
-            bool bAnsiWarning = PelmeviaTime.Members.m_StartupPacket.bAnsiWarning;
+            string sDatabaseName = global::PelmeviaTime.Members.m_StartupPacket.sDatabaseName;
+            string sUser = global::PelmeviaTime.Members.m_StartupPacket.sDatabaseUser;
+            string sPassword = global::PelmeviaTime.Members.m_StartupPacket.sDatbasePassword;
+            string sServer = global::PelmeviaTime.Members.m_StartupPacket.sDatabaseServer;
+            string sIntegrated = global::PelmeviaTime.Members.m_StartupPacket.sIntegrated;
+            int nTimeout = global::PelmeviaTime.Members.m_StartupPacket.nTimeout;
+            bool bAnsiWarning = global::PelmeviaTime.Members.m_StartupPacket.bAnsiWarning;
 
-            string sTimeout = "Connect Timeout=" + PelmeviaTime.Members.m_StartupPacket.nTimeout.ToString();
+            string sTimeout = "Connect Timeout=" + global::PelmeviaTime.Members.m_StartupPacket.nTimeout.ToString();
             string sIntegratedSecurity = "Integrated Security=SSPI;";
             // The catalog here is master. WtDbConnectionMgr.DatabaseName picks the working
             // database below and keeps its current value when the packet gives an empty name.
@@ -1582,33 +1585,33 @@ namespace Pelmevia.Bio
         {
             bool bResult = false;
             PelmeviaLogger.Log(WtLogLevel.Debug, "** InitializeService **");
-            PelmeviaLogger.Log(WtLogLevel.Debug, "Service Server: " + PelmeviaTime.Members.m_sServer);
-            PelmeviaLogger.Log(WtLogLevel.Debug, "Service Port: " + PelmeviaTime.Members.m_nPort.ToString());
+            PelmeviaLogger.Log(WtLogLevel.Debug, "Service Server: " + global::PelmeviaTime.Members.m_sServer);
+            PelmeviaLogger.Log(WtLogLevel.Debug, "Service Port: " + global::PelmeviaTime.Members.m_nPort.ToString());
 
-            if (PelmeviaTime.Members.m_RemoteObject == null)
+            if (global::PelmeviaTime.Members.m_RemoteObject == null)
             {
                 try
                 {
-                    PelmeviaTime.Members.m_RemoteObject = (PelmeviaTimeRemoteInterface)Activator.GetObject(typeof(PelmeviaTimeRemoteInterface),
-                        string.Format("tcp://{0}:{1}/PelmeviaTimeRemote", PelmeviaTime.Members.m_sServer.Trim(), PelmeviaTime.Members.m_nPort));
+                    global::PelmeviaTime.Members.m_RemoteObject = (PelmeviaTimeRemoteInterface)Activator.GetObject(typeof(PelmeviaTimeRemoteInterface),
+                        string.Format("tcp://{0}:{1}/PelmeviaTimeRemote", global::PelmeviaTime.Members.m_sServer.Trim(), global::PelmeviaTime.Members.m_nPort));
                 }
                 catch
                 {
-                    PelmeviaTime.Members.m_RemoteObject = null;
+                    global::PelmeviaTime.Members.m_RemoteObject = null;
                     PelmeviaLogger.Log(WtLogLevel.Error, "Exception Connecting to RemoteObject");
                 }
             }
 
-            if (PelmeviaTime.Members.m_RemoteObject != null)
+            if (global::PelmeviaTime.Members.m_RemoteObject != null)
             {
                 try
                 {
-                    bResult = PelmeviaTime.Members.m_RemoteObject.IsServiceUp();
+                    bResult = global::PelmeviaTime.Members.m_RemoteObject.IsServiceUp();
                 }
                 catch
                 {
                     // A failed call drops the cached proxy so the next call builds a new one.
-                    PelmeviaTime.Members.m_RemoteObject = null;
+                    global::PelmeviaTime.Members.m_RemoteObject = null;
                     PelmeviaLogger.Log(WtLogLevel.Error, "Exception calling IsServiceUp");
                 }
             }
