@@ -200,7 +200,7 @@ namespace Pelmevia.Tests.ClockSetup
         }
 
         [Fact]
-        public void ClockSettingsSaveTheClockAndTurnServerPollingOn()
+        public void ClockSettingsOfASilentClockSaveItAndTurnServerPollingOn()
         {
             int nClock = NewClock(3);
             ServerProperties props = Members.m_RemoteObject.GetServerProperties();
@@ -209,21 +209,17 @@ namespace Pelmevia.Tests.ClockSetup
             Members.m_RemoteObject.SetServerProperties(props);
             try
             {
-                using (CipherLab())
+                Open();
+                Row(nClock, true);
+                m_Dialogs.On("ClockProperties", delegate(Form dialog)
                 {
-                    Open();
-                    Row(nClock, true);
-                    m_Dialogs.On("ClockProperties", delegate(Form dialog)
-                    {
-                        Assert.Equal("Active", Dialogs.Get<object>(dialog, "m_bagProperties").GetType().GetProperty("Item").GetValue(
-                            Dialogs.Get<object>(dialog, "m_bagProperties"), new object[] { PelviRix.WtLanguageStrings.PROP_STATUS }));
-                        SetProperty(dialog, PelviRix.WtLanguageStrings.PROP_DESCRIPTION, "Gate");
-                        SetProperty(dialog, PelviRix.WtLanguageStrings.PROP_AUTO_DOWNLOAD, true);
-                        Dialogs.Click(dialog, "btnOK");
-                    });
-                    Dialogs.Click(m_Form, "toolStripButton_ClockSettings");
-                }
-                Assert.Equal(new[] { "MSG_AUTO_POLL_CHANGED" }, m_Dialogs.Messages);
+                    SetProperty(dialog, PelviRix.WtLanguageStrings.PROP_DESCRIPTION, "Gate");
+                    SetProperty(dialog, PelviRix.WtLanguageStrings.PROP_AUTO_DOWNLOAD, true);
+                    Dialogs.Click(dialog, "btnOK");
+                });
+                Dialogs.Click(m_Form, "toolStripButton_ClockSettings");
+                // No clock answers at the address, but a ping of it (127.0.0.1) does.
+                Assert.Equal(new[] { "MSG_NO_TIME_PING_OK", "MSG_AUTO_POLL_CHANGED" }, m_Dialogs.Messages);
                 Assert.True(Members.m_RemoteObject.GetServerProperties().bPollingClocks);
                 Assert.Equal(1, Convert.ToInt32(TimeServer.Sql("SELECT COUNT(*) FROM clock WHERE clock_id = @p0 AND clock_description = 'Gate' AND clock_auto_poll = 1 AND clock_active_ind = 1", nClock)));
                 Assert.Equal("Gate", Row(nClock).Cells["clock_description"].Value);

@@ -36,19 +36,25 @@ namespace Pelmevia.Tests.ClockSetup
 
         private void Look()
         {
+            // A form's Load may wait on a message box; scripts start only once no message box is open.
+            bool bMessage = false;
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (m_Seen.Contains(form) || !form.Visible)
-                    continue;
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                Action<Form> script;
-                if (text != null)
+                if (text != null && !m_Seen.Contains(form))
                 {
                     m_Seen.Add(form);
                     Messages.Add((string)text.GetValue(form));
                     form.DialogResult = Answer;
                 }
-                else if (m_Scripts.TryGetValue(form.GetType().Name, out script))
+                bMessage |= text != null;
+            }
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            {
+                if (bMessage || m_Seen.Contains(form) || !form.Visible)
+                    continue;
+                Action<Form> script;
+                if (m_Scripts.TryGetValue(form.GetType().Name, out script))
                 {
                     m_Seen.Add(form);
                     m_Scripts.Remove(form.GetType().Name);
