@@ -8,6 +8,11 @@ namespace Pelmevia.Utility
         ABOUT = 1
     }
 
+    public enum WTHELP_TOPICS
+    {
+        LICENSE_KEY = 2
+    }
+
     /// <summary>
     /// The program's help file: set once by Initialize, then opened at a topic, its contents, its
     /// index or its search page.
@@ -18,7 +23,10 @@ namespace Pelmevia.Utility
         {
             CreatingTimeSyncTask = 30,
             CreatingDownloadTask = 31,
-            CreateABackupTask = 32
+            CreateABackupTask = 32,
+            HELPTOPIC_MODIFY_CLOCK = 33,
+            SetupClock_ConnectClock_Form = 34,
+            TransferFingerPrints = 35
         }
 
         public enum WTHelpTopics

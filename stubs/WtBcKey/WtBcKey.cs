@@ -8,6 +8,9 @@ namespace Pelmevia.Utility
         /// <summary>Always on: without a valid key the programs are demos.</summary>
         public static bool WtDemoMode = true;
 
+        /// <summary>The types of key the callers tell apart (a PC key counts PCs; 20 as the key list reads it).</summary>
+        public enum KEY_TYPE { PC_KEY = 20, NVD_KEY = 21 }
+
         /// <summary>Whether the stored key licenses the product (7 time server, 5 clock setup): never.</summary>
         public static bool ValidateKey(int nProduct)
         {
