@@ -91,10 +91,10 @@ namespace Pelmevia.Tests.TimeService
             string sBadge = NewBadge();
             int nEmpKey = NewEmployee(sBadge);
             TimeServer.Sql("INSERT INTO projects (project_number, project_name, project_status_id, record_status) VALUES (@p0, 'Test', 1, 1)", nEmpKey);
-            TimeServer.Sql("INSERT INTO subprojects_templates (subproject_template_number, subproject_template_name) VALUES (5, 'Task')");
+            TimeServer.Sql("INSERT INTO subprojects_templates (subproject_template_number, subproject_template_name) VALUES (5005, 'Task')");
             TimeServer.Sql("INSERT INTO subprojects (project_id, subproject_template_id, subproject_status_id, record_status) " +
                 "SELECT max(p.project_id), max(t.subproject_template_id), 1, 1 FROM projects p, subprojects_templates t");
-            string sJob = nEmpKey + "5";
+            string sJob = nEmpKey + "5005";
             DateTime dtDay = DateTime.Today.AddDays(-1);
             foreach (string sTime in new string[] { "08:00:00", "12:30:00" })
             {
