@@ -385,9 +385,9 @@ namespace Pelmevia.NorlaNor
 
 		private void BreakMealTypeChangedNoValueReset(
 			int nType, 
-			Wasp.Controls.WtTime wtTimeDuration, 
+			WtTime wtTimeDuration, 
 			CheckBox cbAuto, 
-			Wasp.Controls.WtTime wtTimeRequired,
+			WtTime wtTimeRequired,
 			RadioButton rbPrior,
 			RadioButton rbDaily)
 		{
@@ -434,9 +434,9 @@ namespace Pelmevia.NorlaNor
 		}
 		private void BreakMealTypeChanged(
 				int nType, 
-				Wasp.Controls.WtTime wtTimeDuration, 
+				WtTime wtTimeDuration, 
 				CheckBox cbAuto, 
-				Wasp.Controls.WtTime wtTimeRequired,
+				WtTime wtTimeRequired,
 				RadioButton rbPrior,
 				RadioButton rbDaily)
 		{
@@ -515,9 +515,9 @@ namespace Pelmevia.NorlaNor
 		private void BreakMealInfoChanged(
 					Label lblInfo,
 					int nType, 
-					Wasp.Controls.WtTime wtTimeDuration, 
+					WtTime wtTimeDuration, 
 					CheckBox cbAuto, 
-					Wasp.Controls.WtTime wtTimeRequired,
+					WtTime wtTimeRequired,
 					RadioButton rbPrior,
 					RadioButton rbDaily,
 					bool bMeal)

@@ -3,14 +3,8 @@ using Pelmevia.NorlaNor.Rules; //GroupRules and TimecardRules
 using System.ComponentModel;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Pelmevia.Database;
-using Pelmevia.Database.Rules;
-using Pelmevia.Database.StoredProcedures;
 using System.Data.SqlClient;
-using Pelmevia.UI;
 using Pelmevia.Utility;
-using Pelmevia.Database.Databaseclasses;
-using Pelmevia.NorlaNor.Properties;
 using PelmeviaTime;
 
 #region Groups Code

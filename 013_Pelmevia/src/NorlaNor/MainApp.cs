@@ -731,8 +731,8 @@ namespace Pelmevia.NorlaNor
                 PelmeviaMembers.AppIcon = WtIcons.App;
                 PelmeviaRegistry.BaseProductKey = "Software\\LanroRix\\CyvaVik5\\";
 
-                PelmeviaTime.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
-                PelmeviaTime.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+                global::PelmeviaTime.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
+                global::PelmeviaTime.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
 
 
                 try
@@ -741,8 +741,8 @@ namespace Pelmevia.NorlaNor
                     {
                             PollForService();
                             // the server may have changed if the poll was successful so check again. If it fails again then give up....
-                            PelmeviaTime.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
-                            PelmeviaTime.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+                            global::PelmeviaTime.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
+                            global::PelmeviaTime.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
 
                             if (!InitializeService())
                             {
@@ -753,8 +753,8 @@ namespace Pelmevia.NorlaNor
                                     fss.StartPosition = FormStartPosition.CenterScreen;
                                     fss.TopMost = true;
                                     fss.ShowDialog();
-                                    PelmeviaTime.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
-                                    PelmeviaTime.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+                                    global::PelmeviaTime.Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
+                                    global::PelmeviaTime.Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
                                 }
 
                                 if (!InitializeService())
@@ -772,32 +772,32 @@ namespace Pelmevia.NorlaNor
                     Application.Exit();
                 }
 
-                PelmeviaTime.Members.m_StartupPacket = (PelmeviaTime.StartupPacket)PelmeviaTime.Members.m_RemoteObject.GetStartupPacket();
-                PelmeviaLogger.LogLevel = PelmeviaTime.Members.m_StartupPacket.nLogLevel;
+                global::PelmeviaTime.Members.m_StartupPacket = (global::PelmeviaTime.StartupPacket)global::PelmeviaTime.Members.m_RemoteObject.GetStartupPacket();
+                PelmeviaLogger.LogLevel = global::PelmeviaTime.Members.m_StartupPacket.nLogLevel;
 
-                PelmeviaTime.Members.LoggedInEmployee = 0;
-                PelmeviaTime.Members.m_PrinterSettings = new System.Drawing.Printing.PrinterSettings();
-                PelmeviaTime.Members.m_PageSettings = new System.Drawing.Printing.PageSettings();
+                global::PelmeviaTime.Members.LoggedInEmployee = 0;
+                global::PelmeviaTime.Members.m_PrinterSettings = new System.Drawing.Printing.PrinterSettings();
+                global::PelmeviaTime.Members.m_PageSettings = new System.Drawing.Printing.PageSettings();
 
-                PelmeviaTime.Members.m_sAppVersion = "6.1.14";
-                PelmeviaTime.Members.m_sBuild = "07.14.11";
-                PelmeviaTime.Members.m_sServerVersion = PelmeviaTime.Members.m_StartupPacket.sServerVersion;
-                PelmeviaTime.Members.IsLORRITOR = PelmeviaTime.Members.m_StartupPacket.bIsLORRITOR;
-                PelmeviaLogger.Log(WtLogLevel.eInformation, "Is LORRITOR:" + PelmeviaTime.Members.IsLORRITOR.ToString());
-                PelmeviaTime.Members.UseDemographics = PelmeviaTime.Members.m_StartupPacket.bUseDemographics;
-                PelmeviaTime.Members.KeyLevel = PelmeviaTime.Members.m_StartupPacket.nKeyLevel;
-                PelmeviaTime.Members.Military = false;
+                global::PelmeviaTime.Members.m_sAppVersion = "6.1.14";
+                global::PelmeviaTime.Members.m_sBuild = "07.14.11";
+                global::PelmeviaTime.Members.m_sServerVersion = global::PelmeviaTime.Members.m_StartupPacket.sServerVersion;
+                global::PelmeviaTime.Members.IsLORRITOR = global::PelmeviaTime.Members.m_StartupPacket.bIsLORRITOR;
+                PelmeviaLogger.Log(WtLogLevel.eInformation, "Is LORRITOR:" + global::PelmeviaTime.Members.IsLORRITOR.ToString());
+                global::PelmeviaTime.Members.UseDemographics = global::PelmeviaTime.Members.m_StartupPacket.bUseDemographics;
+                global::PelmeviaTime.Members.KeyLevel = global::PelmeviaTime.Members.m_StartupPacket.nKeyLevel;
+                global::PelmeviaTime.Members.Military = false;
                 if(PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Military", 0) == 1)
                 {
-                    PelmeviaTime.Members.Military = true;
+                    global::PelmeviaTime.Members.Military = true;
                 }
 
-                string sSvrVer = PelmeviaTime.Members.m_StartupPacket.sServerVersion;
+                string sSvrVer = global::PelmeviaTime.Members.m_StartupPacket.sServerVersion;
                 sSvrVer = sSvrVer.Substring(0, 3);
                 if (sSvrVer != m_sServerVersion)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.eCritical, "Error connecting to the service: The Service is the wrong version. Expecting " + m_sServerVersion + " Server Is:" + PelmeviaTime.Members.m_StartupPacket.sServerVersion);
-                    System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting " + m_sServerVersion + ". The program can not run without the Time Server so it will exit. Current Time Server Version: " + PelmeviaTime.Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
+                    PelmeviaLogger.Log(WtLogLevel.eCritical, "Error connecting to the service: The Service is the wrong version. Expecting " + m_sServerVersion + " Server Is:" + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion);
+                    System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting " + m_sServerVersion + ". The program can not run without the Time Server so it will exit. Current Time Server Version: " + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
                     Application.Exit();
                 }
 
@@ -828,7 +828,7 @@ namespace Pelmevia.NorlaNor
       {
           // approvals are only available to administrators who have a standard version
           menuApproval.Visible = false;
-          if(PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 && PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
+          if(global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 && global::PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
           {
               menuApproval.Visible = true;
           }
@@ -837,7 +837,7 @@ namespace Pelmevia.NorlaNor
           // email alerts are only available to administrators who have a standard version
           menuItemSetupEmailAlerts.Visible = false;
           menuSeperator2.Visible = false;
-          if (PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 && PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
+          if (global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 && global::PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
           {
               menuItemSetupEmailAlerts.Visible = true;
               menuSeperator2.Visible = true;
@@ -853,8 +853,8 @@ namespace Pelmevia.NorlaNor
 
           menuItemSetupEmailAlerts.Enabled = false;
           menuSeperator2.Enabled = false;
-          PelmeviaTime.Members.m_RemoteObject.GetSMTPConfiguration(ref sSmtpServer, ref sSenderName, ref nPort, ref sServerKey, ref bUseSc, ref bLoginReq);
-          if (sSmtpServer.Length > 0 && PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 && PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
+          global::PelmeviaTime.Members.m_RemoteObject.GetSMTPConfiguration(ref sSmtpServer, ref sSenderName, ref nPort, ref sServerKey, ref bUseSc, ref bLoginReq);
+          if (sSmtpServer.Length > 0 && global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 && global::PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
           {
               menuItemSetupEmailAlerts.Enabled = true;
               menuSeperator2.Enabled = true;
@@ -880,7 +880,7 @@ namespace Pelmevia.NorlaNor
                 toolLists.Image = WtImages.Options;
                 toolLists.Image = WtImages.Lists_Forms;
 
-                if (PelmeviaTime.Members.IsLORRITOR)
+                if (global::PelmeviaTime.Members.IsLORRITOR)
                 {
                     // find and load the background image
                     pbBackground.Image = WtImages.timeline_splash_screen;
@@ -897,7 +897,7 @@ namespace Pelmevia.NorlaNor
 
                 WtLabels.Initialize(WtLabels.WtEnumLanguages.English);
 
-                if (PelmeviaTime.Members.IsLORRITOR)
+                if (global::PelmeviaTime.Members.IsLORRITOR)
                 {
                     PelmeviaHelp.Initialize(Application.StartupPath + "\\LORRITORCyvaVik.chm");
                 }
@@ -906,9 +906,9 @@ namespace Pelmevia.NorlaNor
                     PelmeviaHelp.Initialize(Application.StartupPath + "\\CyvaVik_v6.chm");
                 }
 
-                PelmeviaTime.Members.PopulateGlobals();
+                global::PelmeviaTime.Members.PopulateGlobals();
 
-                if(PelmeviaTime.Members.m_StartupPacket.nPassID != -1)
+                if(global::PelmeviaTime.Members.m_StartupPacket.nPassID != -1)
                 {
                     // user must run activation
                     FormActivateLicense fal = new FormActivateLicense();
@@ -923,7 +923,7 @@ namespace Pelmevia.NorlaNor
 
                 InitializeClock();
 
-                if (!PelmeviaTime.Members.IsLORRITOR)
+                if (!global::PelmeviaTime.Members.IsLORRITOR)
                 {
                     m_clockenizer = new WtClockenizer();
                     m_clockenizer.Start(pbBackground);
@@ -945,7 +945,7 @@ namespace Pelmevia.NorlaNor
 
                 // show the setup assistant (first time setup) if this is the first time the program is run
                 if(PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Assistant", 0) == 0 &&
-                   PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 ) // if the logged in user is not admin do not try to show this form.
+                   global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 ) // if the logged in user is not admin do not try to show this form.
                 {
                     SystemSetup ss = new SystemSetup();
                     ss.ShowDialog();
@@ -955,32 +955,32 @@ namespace Pelmevia.NorlaNor
                 if(PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "AutoCheck", 0) == 0)
                 {
                     // do auto updates
-                    PelmeviaTime.Members.DoNotMsgIfAlreadyCurrentVersion = true;
+                    global::PelmeviaTime.Members.DoNotMsgIfAlreadyCurrentVersion = true;
                     BackgroundWorker thr = new BackgroundWorker();
                     thr.DoWork += new DoWorkEventHandler(thr_DoWork);
                     thr.RunWorkerAsync();
                 }
 
                 // instantiate a new WtListGrid PrintSettings  Object
-                WtListGrid.PrintSettings psCyvaVik = new  Wasp.WtListGrid.PrintSettings();
+                WtListGrid.PrintSettings psCyvaVik = new  WtListGrid.PrintSettings();
                 psCyvaVik.RegKey = "CyvaVik5";
 
                 // set this instance as a global application variable
                 m_frmMain = this;
 
                 int totalDecimals = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "TotalsDecimal", 0);
-                PelmeviaTime.Members.m_bTotalsDecimal = false;
+                global::PelmeviaTime.Members.m_bTotalsDecimal = false;
                 if(totalDecimals == 1)
                 {
-                    PelmeviaTime.Members.m_bTotalsDecimal = true;
+                    global::PelmeviaTime.Members.m_bTotalsDecimal = true;
                 }
 
-                while(PelmeviaTime.Members.m_Globals.SysServerTimeZone.Length <= 0)
+                while(global::PelmeviaTime.Members.m_Globals.SysServerTimeZone.Length <= 0)
                 {
                     // there is no time zone set, alert user and give them a chance to set the tiem zone
                     // if they are not an administrator show an alery and close the program because it cannot run without a time zone
 
-                    if(PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1) // only administrators can login without a time zone
+                    if(global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1) // only administrators can login without a time zone
                     {
                         System.Windows.Forms.MessageBox.Show("This version of CyvaVik requires the server to have a time zone set. Please set the server time zone using the following window.", "Initial Server Time Zone Setup");
                         ServerTimeZone frmSTZ = new ServerTimeZone();
@@ -992,7 +992,7 @@ namespace Pelmevia.NorlaNor
                         }
                         else
                         {
-                            PelmeviaTime.Members.PopulateGlobals();
+                            global::PelmeviaTime.Members.PopulateGlobals();
                         }
                     }
                     else
@@ -1029,9 +1029,9 @@ namespace Pelmevia.NorlaNor
             IDictionary<String, Pelmevia.Utility.TimeZoneInfo.TimeZoneInformation> TimeZones;
             TimeZones = Pelmevia.Utility.TimeZoneInfo.GetStaticTimeZones();
 
-            PelmeviaTime.Members.PopulateGlobals();
+            global::PelmeviaTime.Members.PopulateGlobals();
             m_LocalTimeZone = TimeZones[Pelmevia.Utility.TimeZoneInfo.LocalTimeZoneKey];
-            m_ServerTimeZone = TimeZones[PelmeviaTime.Members.m_Globals.SysServerTimeZone];
+            m_ServerTimeZone = TimeZones[global::PelmeviaTime.Members.m_Globals.SysServerTimeZone];
 
             m_tsServerBiasOffset = Pelmevia.Utility.TimeZoneInfo.GetUtcOffsetFromLocal(DateTime.Now, m_ServerTimeZone);
             m_bServerIsDST = Pelmevia.Utility.TimeZoneInfo.GetIsDalightSavingsFromLocal(DateTime.Now, m_ServerTimeZone);
@@ -1071,7 +1071,7 @@ namespace Pelmevia.NorlaNor
                 if (resComputeDate.RowCount > 0)
                 {
                     string sTCDate = resComputeDate.GetValueAsString("tc_date",0);
-                    dtFirstTc = PelmeviaTime.Members.TcDateToDateTime(sTCDate);
+                    dtFirstTc = global::PelmeviaTime.Members.TcDateToDateTime(sTCDate);
                 }
                  
                 // there are no totals yet but there are timecards
@@ -1094,7 +1094,7 @@ namespace Pelmevia.NorlaNor
                     }
                     
                     // calculate weekly totals for every active employee
-                    WaspProgress processing = new WaspProgress();
+                    PelmeviaProgress processing = new PelmeviaProgress();
                     processing.ProgressTitle = "Updating Employee Data";
                     processing.ProgressOfText = "of";
                     
@@ -1113,7 +1113,7 @@ namespace Pelmevia.NorlaNor
                         Application.DoEvents();
 
                         int nEmpKey = resEmps.GetValueAsInt("emp_key",i);
-                        PelmeviaTime.Members.m_RemoteObject.SetWeeklyTotals(nEmpKey);
+                        global::PelmeviaTime.Members.m_RemoteObject.SetWeeklyTotals(nEmpKey);
                     }
                 }
             }
@@ -1210,15 +1210,15 @@ namespace Pelmevia.NorlaNor
         {
             bool bSuccess = false;
 
-            string sDatabaseName = PelmeviaTime.Members.m_StartupPacket.sDatabaseName;
-            string sDatabaseUser = PelmeviaTime.Members.m_StartupPacket.sDatabaseUser;
-            string sDatabasePassword = PelmeviaTime.Members.m_StartupPacket.sDatbasePassword;
-            string sDatabaseServer = PelmeviaTime.Members.m_StartupPacket.sDatabaseServer;
-            string sIntegrated = PelmeviaTime.Members.m_StartupPacket.sIntegrated;
-            int nTimeout = PelmeviaTime.Members.m_StartupPacket.nTimeout;
-            bool bAnsiWarning = PelmeviaTime.Members.m_StartupPacket.bAnsiWarning;
+            string sDatabaseName = global::PelmeviaTime.Members.m_StartupPacket.sDatabaseName;
+            string sDatabaseUser = global::PelmeviaTime.Members.m_StartupPacket.sDatabaseUser;
+            string sDatabasePassword = global::PelmeviaTime.Members.m_StartupPacket.sDatbasePassword;
+            string sDatabaseServer = global::PelmeviaTime.Members.m_StartupPacket.sDatabaseServer;
+            string sIntegrated = global::PelmeviaTime.Members.m_StartupPacket.sIntegrated;
+            int nTimeout = global::PelmeviaTime.Members.m_StartupPacket.nTimeout;
+            bool bAnsiWarning = global::PelmeviaTime.Members.m_StartupPacket.bAnsiWarning;
 
-            string sTimeout = "Connect Timeout=" + PelmeviaTime.Members.m_StartupPacket.nTimeout.ToString();
+            string sTimeout = "Connect Timeout=" + global::PelmeviaTime.Members.m_StartupPacket.nTimeout.ToString();
 
 
             string sIntegratedSecurity = "Integrated Security=SSPI;";
@@ -1339,34 +1339,34 @@ namespace Pelmevia.NorlaNor
         {
             bool bConnected = false;
             PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "** InitializeService **");
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Service Server: " + PelmeviaTime.Members.m_sServer);
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Service Port: " + PelmeviaTime.Members.m_nPort.ToString());
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Service Server: " + global::PelmeviaTime.Members.m_sServer);
+            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Service Port: " + global::PelmeviaTime.Members.m_nPort.ToString());
             
             // try to connect to the service.
-            if (PelmeviaTime.Members.m_RemoteObject == null)
+            if (global::PelmeviaTime.Members.m_RemoteObject == null)
             {
                 try
                 {
-                    PelmeviaTime.Members.m_RemoteObject = (PelmeviaTime.PelmeviaTimeRemoteInterface)System.Activator.GetObject(typeof(PelmeviaTime.PelmeviaTimeRemoteInterface), String.Format("tcp://{0}:{1}/PelmeviaTimeRemote", PelmeviaTime.Members.m_sServer.Trim(), PelmeviaTime.Members.m_nPort));
-                    PelmeviaTime.Members.m_RemoteDatabaseObject = (PelmeviaTime.PelmeviaTimeDataInterface)System.Activator.GetObject(typeof(PelmeviaTime.PelmeviaTimeDataInterface), String.Format("tcp://{0}:{1}/PelmeviaTimeRemote", PelmeviaTime.Members.m_sServer.Trim(), PelmeviaTime.Members.m_nPort));
+                    global::PelmeviaTime.Members.m_RemoteObject = (global::PelmeviaTime.PelmeviaTimeRemoteInterface)System.Activator.GetObject(typeof(global::PelmeviaTime.PelmeviaTimeRemoteInterface), String.Format("tcp://{0}:{1}/PelmeviaTimeRemote", global::PelmeviaTime.Members.m_sServer.Trim(), global::PelmeviaTime.Members.m_nPort));
+                    global::PelmeviaTime.Members.m_RemoteDatabaseObject = (global::PelmeviaTime.PelmeviaTimeDataInterface)System.Activator.GetObject(typeof(global::PelmeviaTime.PelmeviaTimeDataInterface), String.Format("tcp://{0}:{1}/PelmeviaTimeRemote", global::PelmeviaTime.Members.m_sServer.Trim(), global::PelmeviaTime.Members.m_nPort));
                 }
                 catch (Exception ex)
                 {
-                    PelmeviaTime.Members.m_RemoteObject = null;
+                    global::PelmeviaTime.Members.m_RemoteObject = null;
                     PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception Connecting to RemoteObject: " + ex.Message);
                 }
             }
 
-            if (PelmeviaTime.Members.m_RemoteObject != null)
+            if (global::PelmeviaTime.Members.m_RemoteObject != null)
             {
                 try
                 {
-                    bConnected = (PelmeviaTime.Members.m_RemoteObject.IsServiceUp());
+                    bConnected = (global::PelmeviaTime.Members.m_RemoteObject.IsServiceUp());
                 }
                 catch (Exception ex)
                 {
 		        
-                    PelmeviaTime.Members.m_RemoteObject = null;
+                    global::PelmeviaTime.Members.m_RemoteObject = null;
                     PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception calling IsServiceUp: " + ex.Message);
                 }
             }
@@ -1392,19 +1392,19 @@ namespace Pelmevia.NorlaNor
             PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Login");
             
             // if we need to logon based on the globals or we were forced to do so....
-            if (PelmeviaTime.Members.m_Globals.SysLogonReq == 1 || nForceDialog == 1)
+            if (global::PelmeviaTime.Members.m_Globals.SysLogonReq == 1 || nForceDialog == 1)
             {
                 Logon();
             }
             else
             {
                 // set up the default user.
-                PelmeviaTime.Members.LoggedInEmployee = 0;
-                PelmeviaTime.Members.m_LoggedInEmployee = new WtEmployee();
-                PelmeviaTime.Members.m_LoggedInEmployee.EmpKey = 0;
-                PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel = 1;
+                global::PelmeviaTime.Members.LoggedInEmployee = 0;
+                global::PelmeviaTime.Members.m_LoggedInEmployee = new WtEmployee();
+                global::PelmeviaTime.Members.m_LoggedInEmployee.EmpKey = 0;
+                global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel = 1;
                 
-                if (PelmeviaTime.Members.IsLORRITOR)
+                if (global::PelmeviaTime.Members.IsLORRITOR)
                 {
                     this.Text = "LORRITOR TimeLine ";
                 }
@@ -1422,9 +1422,9 @@ namespace Pelmevia.NorlaNor
 
             if (sHostIpAddress.Length > 0)
             {
-                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Attempting to login: " + PelmeviaTime.Members.LoggedInEmployee + " - " + sHostIpAddress);
+                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Attempting to login: " + global::PelmeviaTime.Members.LoggedInEmployee + " - " + sHostIpAddress);
 
-                int nResult = PelmeviaTime.Members.m_RemoteObject.UserLoggedIn(PelmeviaTime.Members.LoggedInEmployee, sHostIpAddress);
+                int nResult = global::PelmeviaTime.Members.m_RemoteObject.UserLoggedIn(global::PelmeviaTime.Members.LoggedInEmployee, sHostIpAddress);
                 
                 if (nResult > 0)
                 {
@@ -1473,13 +1473,13 @@ namespace Pelmevia.NorlaNor
             if (m_frmMain != null)
             {
                 m_frmMain.Text = "CyvaVik ";
-                String sCurrEmpKey = PelmeviaTime.Members.GetEmployeeName(PelmeviaTime.Members.LoggedInEmployee);
+                String sCurrEmpKey = global::PelmeviaTime.Members.GetEmployeeName(global::PelmeviaTime.Members.LoggedInEmployee);
 
                 if ("Error Loading Employee Name" != sCurrEmpKey)
                 {
                     m_frmMain.Text += " (" + sCurrEmpKey + ")";
 
-                    if(PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1)
+                    if(global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1)
                     {
                         m_frmMain.Text += " - Administrator";
                     }
@@ -1502,7 +1502,7 @@ namespace Pelmevia.NorlaNor
                 WtLogin loginForm = new WtLogin();
                 while (!bSuccess)
                 {
-                    if (PelmeviaTime.Members.IsLORRITOR)
+                    if (global::PelmeviaTime.Members.IsLORRITOR)
                     {
                         this.Text = "LORRITOR TimeLine ";
                     }
@@ -1528,14 +1528,14 @@ namespace Pelmevia.NorlaNor
 
                             if (employee.Retrieve())
                             {
-                                PelmeviaTime.Members.LoggedInEmployee = employee.EmpKey;
+                                global::PelmeviaTime.Members.LoggedInEmployee = employee.EmpKey;
 
                                 string sEmployeeName = employee.EmpLname + ", ";
                                 sEmployeeName += employee.EmpFname;
                                 if (employee.EmpMname.Length > 0)
                                     sEmployeeName += " " + employee.EmpMname;
 
-                                PelmeviaTime.Members.m_LoggedInEmployeeName = sEmployeeName;
+                                global::PelmeviaTime.Members.m_LoggedInEmployeeName = sEmployeeName;
                                 this.Text += "(" + sEmployeeName + ")";
 
                                 // make sure they have admin or manager security level, else, they cannot login
@@ -1555,7 +1555,7 @@ namespace Pelmevia.NorlaNor
                                     }
 
                                     bSuccess = true;
-                                    PelmeviaTime.Members.m_LoggedInEmployee = employee.Clone();
+                                    global::PelmeviaTime.Members.m_LoggedInEmployee = employee.Clone();
                                 }
                             }
                             else
@@ -1572,10 +1572,10 @@ namespace Pelmevia.NorlaNor
                             else
                             {
                                 bSuccess = true;
-                                PelmeviaTime.Members.LoggedInEmployee = 0;
-                                PelmeviaTime.Members.m_LoggedInEmployee.ClearKeys();
-                                PelmeviaTime.Members.m_LoggedInEmployeeName = "su";
-                                this.Text += "(" + PelmeviaTime.Members.m_LoggedInEmployeeName + ")";
+                                global::PelmeviaTime.Members.LoggedInEmployee = 0;
+                                global::PelmeviaTime.Members.m_LoggedInEmployee.ClearKeys();
+                                global::PelmeviaTime.Members.m_LoggedInEmployeeName = "su";
+                                this.Text += "(" + global::PelmeviaTime.Members.m_LoggedInEmployeeName + ")";
                             }
                         }
                     }
@@ -1613,7 +1613,7 @@ namespace Pelmevia.NorlaNor
             this.menuServerTimeZone.Visible = true;
             this.menuDST.Visible = true;
             // if the NUMBER is 2, it is the way it shoudl be set for end users
-            if (PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 2)
+            if (global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 2)
             {
                 menuAssistant.Visible = false;
                 menuUtilities.Visible = false;
@@ -1657,11 +1657,11 @@ namespace Pelmevia.NorlaNor
 
                 if (sHostIpAddress.Length > 0)
                 {
-                    if (PelmeviaTime.Members.m_RemoteObject != null)
+                    if (global::PelmeviaTime.Members.m_RemoteObject != null)
                     {
 				
                             PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Logging out: " + sHostIpAddress);
-                            PelmeviaTime.Members.m_RemoteObject.UserLoggingOut(PelmeviaTime.Members.LoggedInEmployee, sHostIpAddress);
+                            global::PelmeviaTime.Members.m_RemoteObject.UserLoggingOut(global::PelmeviaTime.Members.LoggedInEmployee, sHostIpAddress);
                             m_bLoggedIn = false;
                     }
                     else
@@ -1697,8 +1697,8 @@ namespace Pelmevia.NorlaNor
                 psCyvaVik.RegKey = "CyvaVik5";
 
                 // load the current print settings
-                pageSetupDialog.PageSettings = PelmeviaTime.Members.m_PageSettings;
-                pageSetupDialog.PrinterSettings = PelmeviaTime.Members.m_PrinterSettings;
+                pageSetupDialog.PageSettings = global::PelmeviaTime.Members.m_PageSettings;
+                pageSetupDialog.PrinterSettings = global::PelmeviaTime.Members.m_PrinterSettings;
 
                 try
                 {
@@ -1723,8 +1723,8 @@ namespace Pelmevia.NorlaNor
                 // save the settings if the user accepted them
                 if (result == DialogResult.OK)
                 {
-                    PelmeviaTime.Members.m_PrinterSettings = pageSetupDialog.PrinterSettings;
-                    PelmeviaTime.Members.m_PageSettings = pageSetupDialog.PageSettings;
+                    global::PelmeviaTime.Members.m_PrinterSettings = pageSetupDialog.PrinterSettings;
+                    global::PelmeviaTime.Members.m_PageSettings = pageSetupDialog.PageSettings;
 
                     try
                     {
@@ -1757,7 +1757,7 @@ namespace Pelmevia.NorlaNor
         {
             ServerTimeZone stzForm = new ServerTimeZone();
 			stzForm.ShowDialog();
-            PelmeviaTime.Members.PopulateGlobals();
+            global::PelmeviaTime.Members.PopulateGlobals();
             UpdateTimeZones();
         }
 
@@ -1781,7 +1781,7 @@ namespace Pelmevia.NorlaNor
             {
                 string sHostIpAddress = Dns.GetHostEntry("").AddressList[0].ToString();
 
-                PelmeviaTime.Members.m_RemoteObject.UserLoggingOut(PelmeviaTime.Members.LoggedInEmployee, sHostIpAddress);
+                global::PelmeviaTime.Members.m_RemoteObject.UserLoggingOut(global::PelmeviaTime.Members.LoggedInEmployee, sHostIpAddress);
                 m_bLoggedIn = false;
             }
 
@@ -1919,8 +1919,8 @@ namespace Pelmevia.NorlaNor
 
             menuItemSetupEmailAlerts.Enabled = false;
             menuSeperator2.Enabled = false;
-            PelmeviaTime.Members.m_RemoteObject.GetSMTPConfiguration(ref sSmtpServer, ref sSenderName, ref nPort, ref sServerKey, ref bUseSc, ref bLoginReq);
-            if (sSmtpServer.Length > 0 && PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 && PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
+            global::PelmeviaTime.Members.m_RemoteObject.GetSMTPConfiguration(ref sSmtpServer, ref sSenderName, ref nPort, ref sServerKey, ref bUseSc, ref bLoginReq);
+            if (sSmtpServer.Length > 0 && global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1 && global::PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
             {
                 menuItemSetupEmailAlerts.Enabled = true;
                 menuSeperator2.Enabled = true;
@@ -1967,7 +1967,7 @@ namespace Pelmevia.NorlaNor
         private void menuCheckForUpdates_Click(object sender, System.EventArgs e)
         {
             // do auto updates
-            PelmeviaTime.Members.DoNotMsgIfAlreadyCurrentVersion = false;
+            global::PelmeviaTime.Members.DoNotMsgIfAlreadyCurrentVersion = false;
             BackgroundWorker thr = new BackgroundWorker();
             thr.DoWork += new DoWorkEventHandler(thr_DoWork);
             thr.RunWorkerAsync();
@@ -2022,7 +2022,7 @@ namespace Pelmevia.NorlaNor
         private void toolClocks_Click(object sender, System.EventArgs e)
         {
 	    ClockSetup.FormClockSetup clockSetup = new ClockSetup.FormClockSetup();
-        clockSetup.SupportsLORRITOR = PelmeviaTime.Members.IsLORRITOR;
+        clockSetup.SupportsLORRITOR = global::PelmeviaTime.Members.IsLORRITOR;
         clockSetup.ShowDialog();
         }
 
@@ -2052,8 +2052,8 @@ namespace Pelmevia.NorlaNor
         #region Update Timer
         private void InitializeClock()
         {
-            PelmeviaTime.Members.m_ServerTime = PelmeviaTime.Members.GetServerTime();
-            PelmeviaTime.Members.m_LastLocalTime = DateTime.Now;
+            global::PelmeviaTime.Members.m_ServerTime = global::PelmeviaTime.Members.GetServerTime();
+            global::PelmeviaTime.Members.m_LastLocalTime = DateTime.Now;
 
             // start the clock timer.
             ClockTimer.Start();
@@ -2066,15 +2066,15 @@ namespace Pelmevia.NorlaNor
 
         private void UpdateClock()
         {
-            if (PelmeviaTime.Members.m_ServerTime > PelmeviaTime.Members.m_LastLocalTime.AddMinutes(1))
+            if (global::PelmeviaTime.Members.m_ServerTime > global::PelmeviaTime.Members.m_LastLocalTime.AddMinutes(1))
             {
-                PelmeviaTime.Members.m_ServerTime = PelmeviaTime.Members.GetServerTime();
-                PelmeviaTime.Members.m_LastLocalTime = PelmeviaTime.Members.GetServerTime();
+                global::PelmeviaTime.Members.m_ServerTime = global::PelmeviaTime.Members.GetServerTime();
+                global::PelmeviaTime.Members.m_LastLocalTime = global::PelmeviaTime.Members.GetServerTime();
             }
-            else if (PelmeviaTime.Members.m_ServerTime > PelmeviaTime.Members.m_HeartbeatTime.AddMinutes(5) && m_bLoggedIn)
+            else if (global::PelmeviaTime.Members.m_ServerTime > global::PelmeviaTime.Members.m_HeartbeatTime.AddMinutes(5) && m_bLoggedIn)
             {
                 // this is intended to let the server or other things know we were here just by logging a time in now and again...the way real users do....
-                if (PelmeviaTime.Members.m_RemoteObject != null)
+                if (global::PelmeviaTime.Members.m_RemoteObject != null)
                 {
                     // Get the node name and the default ip address
                     string sAddress = "";
@@ -2083,14 +2083,14 @@ namespace Pelmevia.NorlaNor
                     // send it back to the user to login
                     if (sAddress.Length > 0)
                     {
-                        PelmeviaTime.Members.m_RemoteObject.UserTouch(PelmeviaTime.Members.m_LoggedInEmployee.EmpKey, sAddress);
+                        global::PelmeviaTime.Members.m_RemoteObject.UserTouch(global::PelmeviaTime.Members.m_LoggedInEmployee.EmpKey, sAddress);
                     }
                 }
 
-                PelmeviaTime.Members.m_HeartbeatTime = PelmeviaTime.Members.GetServerTime();
+                global::PelmeviaTime.Members.m_HeartbeatTime = global::PelmeviaTime.Members.GetServerTime();
             }
             else
-                PelmeviaTime.Members.m_ServerTime = PelmeviaTime.Members.m_ServerTime.AddSeconds(1);
+                global::PelmeviaTime.Members.m_ServerTime = global::PelmeviaTime.Members.m_ServerTime.AddSeconds(1);
 
             // Now add any bias information to the date and time
             string time_message = "Local Time: ";
@@ -2099,11 +2099,11 @@ namespace Pelmevia.NorlaNor
 
             if (m_bLocalIsDST)
             {
-                tbTime.Text = time_message + (PelmeviaTime.Members.m_ServerTime.Subtract(m_tsServerBiasOffset)).ToLongDateString() + " " + (PelmeviaTime.Members.m_ServerTime.Subtract(m_tsServerBiasOffset)).ToLongTimeString() + " " + m_LocalTimeZone.DaylightName;
+                tbTime.Text = time_message + (global::PelmeviaTime.Members.m_ServerTime.Subtract(m_tsServerBiasOffset)).ToLongDateString() + " " + (global::PelmeviaTime.Members.m_ServerTime.Subtract(m_tsServerBiasOffset)).ToLongTimeString() + " " + m_LocalTimeZone.DaylightName;
             }
             else
             {
-                tbTime.Text = time_message + (PelmeviaTime.Members.m_ServerTime.Subtract(m_tsServerBiasOffset)).ToLongDateString() + " " + (PelmeviaTime.Members.m_ServerTime.Subtract(m_tsServerBiasOffset)).ToLongTimeString() + " " + m_LocalTimeZone.StandardName;
+                tbTime.Text = time_message + (global::PelmeviaTime.Members.m_ServerTime.Subtract(m_tsServerBiasOffset)).ToLongDateString() + " " + (global::PelmeviaTime.Members.m_ServerTime.Subtract(m_tsServerBiasOffset)).ToLongTimeString() + " " + m_LocalTimeZone.StandardName;
             }
 
             if ((m_tsServerBiasOffset.Hours * 60) + m_tsServerBiasOffset.Minutes == 0)
@@ -2112,11 +2112,11 @@ namespace Pelmevia.NorlaNor
             }
             else if (m_bServerIsDST)
             {
-                tbServerTime.Text = "Server Time: " + PelmeviaTime.Members.m_ServerTime.ToLongDateString() + " " + PelmeviaTime.Members.m_ServerTime.ToLongTimeString() + " " + m_ServerTimeZone.DaylightName;
+                tbServerTime.Text = "Server Time: " + global::PelmeviaTime.Members.m_ServerTime.ToLongDateString() + " " + global::PelmeviaTime.Members.m_ServerTime.ToLongTimeString() + " " + m_ServerTimeZone.DaylightName;
             }
             else
             {
-                tbServerTime.Text = "Server Time: " + PelmeviaTime.Members.m_ServerTime.ToLongDateString() + " " + PelmeviaTime.Members.m_ServerTime.ToLongTimeString() + " " + m_ServerTimeZone.StandardName;
+                tbServerTime.Text = "Server Time: " + global::PelmeviaTime.Members.m_ServerTime.ToLongDateString() + " " + global::PelmeviaTime.Members.m_ServerTime.ToLongTimeString() + " " + m_ServerTimeZone.StandardName;
             }
         }
         #endregion
@@ -2129,15 +2129,15 @@ namespace Pelmevia.NorlaNor
                 // 3 = cyvavik, non-portable, standard setup for non-LORRITOR version.
                 int nClientTypeID = 3;
                 string sDownloadUserURL = "http://updates.example/auto_updates";
-                if (PelmeviaTime.Members.IsLORRITOR)
+                if (global::PelmeviaTime.Members.IsLORRITOR)
                 {
                     nClientTypeID = 9;
                 }
 
                 // check for newer version
-                int rtnVal = WebUpdates.CheckForUpdateByVersion(nClientTypeID, 0, "EN", PelmeviaTime.Members.m_sAppVersion, ref sDownloadUserURL);
+                int rtnVal = WebUpdates.CheckForUpdateByVersion(nClientTypeID, 0, "EN", global::PelmeviaTime.Members.m_sAppVersion, ref sDownloadUserURL);
                 CheckVersionMsg cvm = new CheckVersionMsg();
-                if (PelmeviaTime.Members.IsLORRITOR)
+                if (global::PelmeviaTime.Members.IsLORRITOR)
                 {
                     sDownloadUserURL = "http://partner-updates.example/auto/timeline";
                 }
@@ -2145,7 +2145,7 @@ namespace Pelmevia.NorlaNor
                 switch (rtnVal)
                 {
                     case 0: // already current
-                        if (PelmeviaTime.Members.DoNotMsgIfAlreadyCurrentVersion)
+                        if (global::PelmeviaTime.Members.DoNotMsgIfAlreadyCurrentVersion)
                             return;
 
                         int nMSG_ALREADY_CURRENT_VERSION = 0x8168;
@@ -2170,7 +2170,7 @@ namespace Pelmevia.NorlaNor
                         cvm.ShowDialog();
                         break;
                 }
-                PelmeviaTime.Members.DoNotMsgIfAlreadyCurrentVersion = true;
+                global::PelmeviaTime.Members.DoNotMsgIfAlreadyCurrentVersion = true;
             }
             catch (Exception e)
             {

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections;
 
 using Pelmevia.Utility;
-using Wasp.Database;
 using Pelmevia.DataAccess;
 using Pelmevia.Generated;
 using Pelmevia.NorlaNor.Rules;
@@ -34,7 +33,7 @@ namespace Pelmevia.NorlaNor
 				dtFrom = DateTime.MinValue;
 				dtTo = DateTime.MinValue;
 				
-				PelmeviaTime.Members.GetPayPeriod( nPayPeriodSpec, ref dtFrom,ref dtTo );
+				global::PelmeviaTime.Members.GetPayPeriod( nPayPeriodSpec, ref dtFrom,ref dtTo );
 				
 			}
 			catch(Exception e )
@@ -402,7 +401,7 @@ namespace Pelmevia.NorlaNor
                     // DayOfWeek counts Sunday as 0. The system's first weekday is subtracted to
                     // get the schedule slot 1 to 7. A result that matches no case leaves the day
                     // at zero.
-                    int nDayOfWeek = (((int)day.DayOfWeek) - PelmeviaTime.Members.m_Globals.Sys1stDay);
+                    int nDayOfWeek = (((int)day.DayOfWeek) - global::PelmeviaTime.Members.m_Globals.Sys1stDay);
                     TimeSpan dayTimePeriod = new TimeSpan(0);
                     switch (nDayOfWeek)
                     {
@@ -482,8 +481,8 @@ namespace Pelmevia.NorlaNor
             DateTime schedEnd = sGrpEnd1 != "" ? Convert.ToDateTime(sGrpEnd1) : new DateTime(1900, 1, 1);
             if (schedStart.Year != 1900 && schedEnd.Year != 1900)
             {
-                DateTime nSchedStart = PelmeviaTime.Members.EqualizeDate(schedStart);
-                DateTime nSchedEnd = PelmeviaTime.Members.EqualizeDate(schedEnd);
+                DateTime nSchedStart = global::PelmeviaTime.Members.EqualizeDate(schedStart);
+                DateTime nSchedEnd = global::PelmeviaTime.Members.EqualizeDate(schedEnd);
 
                 // Both times have been passed through EqualizeDate, so this comparison looks only
                 // at the times the method gives back. A start later than the end is treated as an
@@ -529,7 +528,7 @@ namespace Pelmevia.NorlaNor
 				if ( grpSched.Retrieve() )
 				{
 
-					int nDayOfWeek = (((int)day.DayOfWeek) - PelmeviaTime.Members.m_Globals.Sys1stDay);
+					int nDayOfWeek = (((int)day.DayOfWeek) - global::PelmeviaTime.Members.m_Globals.Sys1stDay);
 
 					TimeSpan dayTimePeriod = new TimeSpan(0);
 					switch ( nDayOfWeek )
@@ -623,7 +622,7 @@ namespace Pelmevia.NorlaNor
                     // so a 14-day period with 8 h on ten days gives 4800.
                     for (DateTime dtDays = dateFrom.Date; dtDays <= dateTo.Date; dtDays = dtDays.AddDays(1))
                     {
-                        int nDayOfWeek = (((int)dtDays.DayOfWeek) - PelmeviaTime.Members.m_Globals.Sys1stDay);
+                        int nDayOfWeek = (((int)dtDays.DayOfWeek) - global::PelmeviaTime.Members.m_Globals.Sys1stDay);
 
                         TimeSpan dayTimePeriod = new TimeSpan(0);
                         string sGrpStart1, sGrpEnd1, sGrpStart2, sGrpEnd2, sGrpStart3, sGrpEnd3, sGrpStart4, sGrpEnd4, sGrpStart5, sGrpEnd5, sGrpStart6, sGrpEnd6, sGrpStart7, sGrpEnd7;
@@ -1078,8 +1077,8 @@ namespace Pelmevia.NorlaNor
                 sel.AddSelectColumn("tc_oth_hrs");
                 sel.AddSelectColumn("tc_other_code");
                 sel.AddWhereCriteria("tc_emp", "=", empkey);
-                sel.AddWhereCriteria("tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
-                sel.AddWhereCriteria("tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
+                sel.AddWhereCriteria("tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
+                sel.AddWhereCriteria("tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
 
                 WtSqlResults res= sel.ExecuteSql();
 
@@ -1136,7 +1135,7 @@ namespace Pelmevia.NorlaNor
                     absences.AddSelectColumn("absence_code");
                     absences.AddWhereCriteria("emp_key", "=", empkey);
                     absences.AddWhereCriteria("record_status", "=", "1");
-                    absences.AddWhereCriteria("absence_date", "=", PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
+                    absences.AddWhereCriteria("absence_date", "=", global::PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
                     absences.SetOrderBy("absence_date");
 
                     WtSqlResults minusAbs = absences.ExecuteSql();
@@ -1269,8 +1268,8 @@ namespace Pelmevia.NorlaNor
                 sel.AddSelectColumn("tc_oth_hrs");
                 sel.AddSelectColumn("tc_other_code");
                 sel.AddWhereCriteria("tc_emp", "=", empkey);
-                sel.AddWhereCriteria("tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
-                sel.AddWhereCriteria("tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
+                sel.AddWhereCriteria("tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
+                sel.AddWhereCriteria("tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
                 
                 WtSqlResults res = sel.ExecuteSql();
 
@@ -1290,7 +1289,7 @@ namespace Pelmevia.NorlaNor
 						{
 							htCodes.Enqueue(sCodeForRegularHours);
 							htHours.Enqueue(tcRegHrsMinusAbs);
-                            htDates.Enqueue(PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
+                            htDates.Enqueue(global::PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
 						}
 					}
 					string sOtHrs = res.GetValueAsString("tc_ovt_hrs", i);
@@ -1299,7 +1298,7 @@ namespace Pelmevia.NorlaNor
 					{
 						htCodes.Enqueue(sCodeForOt1);
 						htHours.Enqueue(nOtHrs);
-                        htDates.Enqueue(PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
+                        htDates.Enqueue(global::PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
 					}
 					string sOtHrs2 = res.GetValueAsString("tc_ovt2_hrs", i);
 					int nOtHrs2 = sOtHrs2 != "" ? Convert.ToInt32(sOtHrs2) : 0;
@@ -1307,7 +1306,7 @@ namespace Pelmevia.NorlaNor
 					{
 						htCodes.Enqueue(sCodeForOt2);
 						htHours.Enqueue(nOtHrs2);
-                        htDates.Enqueue(PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
+                        htDates.Enqueue(global::PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
 					}
 					// Retrieve absences for the employee
                     WtSqlSelect absences = new WtSqlSelect();
@@ -1318,7 +1317,7 @@ namespace Pelmevia.NorlaNor
                     absences.AddSelectColumn("absence_code");
                     absences.AddWhereCriteria("emp_key", "=", empkey);
                     absences.AddWhereCriteria("record_status", "=", "1");
-						absences.AddWhereCriteria("absence_date","=", PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date",i)));
+						absences.AddWhereCriteria("absence_date","=", global::PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date",i)));
 					absences.SetOrderBy("absence_date");
 	
 					WtSqlResults absTable = absences.ExecuteSql();
@@ -1351,7 +1350,7 @@ namespace Pelmevia.NorlaNor
 									{
 										htCodes.Enqueue(sPC);
 										htHours.Enqueue(nMinutes);
-                                        htDates.Enqueue(PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
+                                        htDates.Enqueue(global::PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
 									}
 								}
 							}
@@ -1402,8 +1401,8 @@ namespace Pelmevia.NorlaNor
                 sel.AddSelectColumn("regular");
                 sel.AddSelectColumn("first_day");
                 sel.AddWhereCriteria("emp_key", "=", empkey);
-                sel.AddWhereCriteria("first_day", ">=", PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
-                sel.AddWhereCriteria("first_day", "<=", PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
+                sel.AddWhereCriteria("first_day", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
+                sel.AddWhereCriteria("first_day", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
                 sel.AddWhereCriteria("record_status", "=", 1);
 
                 WtSqlResults res = sel.ExecuteSql();
@@ -1573,7 +1572,7 @@ namespace Pelmevia.NorlaNor
                 sel.AddSelectColumn("tc_date");
                 sel.AddSelectColumn("tc_other_code");
                 sel.AddWhereCriteria("tc_emp", "=", empKey);
-                sel.AddWhereCriteria("tc_date", "=", PelmeviaTime.Members.DateTimeToTcDate(dtDay), true);
+                sel.AddWhereCriteria("tc_date", "=", global::PelmeviaTime.Members.DateTimeToTcDate(dtDay), true);
 
                 WtSqlResults res = sel.ExecuteSql();
 
@@ -1788,7 +1787,7 @@ namespace Pelmevia.NorlaNor
                 tc.AddKeyField("tc_emp");
                 tc.TcEmp = empKey;
                 tc.AddKeyField("tc_date");
-                tc.TcDate = PelmeviaTime.Members.DateTimeToTcDate(dtDay);
+                tc.TcDate = global::PelmeviaTime.Members.DateTimeToTcDate(dtDay);
                 if ( tc.Retrieve() )
 				{
 					hr_reg = tc.TcRegHrs;
@@ -1834,7 +1833,7 @@ namespace Pelmevia.NorlaNor
                 sel.AddSelectColumn("tc_ovt2_hrs");
                 sel.AddSelectColumn("tc_oth_hrs");
                 sel.AddWhereCriteria("tc_emp", "=", empKey);
-                sel.AddWhereCriteria("tc_date", "=", PelmeviaTime.Members.DateTimeToTcDate(dtDay), true);
+                sel.AddWhereCriteria("tc_date", "=", global::PelmeviaTime.Members.DateTimeToTcDate(dtDay), true);
 
                 WtSqlResults res= sel.ExecuteSql();
 
@@ -2104,15 +2103,15 @@ namespace Pelmevia.NorlaNor
                 sel.AddSelectColumn("tc_oth_hrs");
                 sel.AddSelectColumn("tc_other_code");
                 sel.AddWhereCriteria("tc_emp", "=", empKey);
-                sel.AddWhereCriteria("tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
-                sel.AddWhereCriteria("tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
+                sel.AddWhereCriteria("tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
+                sel.AddWhereCriteria("tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
 
                 WtSqlResults resTc = sel.ExecuteSql();
 
 				// This is the number of whole weeks in the pay period. One more week is added when
 				// dtTo reaches past them. Example: a 16-day period gives 2 weeks, and dtTo on day
 				// 15 or later adds a third week.
-				int nDays = PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtFrom)/7;
+				int nDays = global::PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtFrom)/7;
 				if ( dtTo.Date >= dtFrom.AddDays(nDays*7).Date )
 					nDays++;
 				for ( int i = 0; i < nDays; i++ )
@@ -2306,7 +2305,7 @@ namespace Pelmevia.NorlaNor
 				
 				tEntry.IsBillable = false;
                 // The note carries the server date of the export, not the date of the entry.
-                tEntry.Notes = "WaspTime 6 Payroll Export " + PelmeviaTime.Members.GetServerTime().ToShortDateString();
+                tEntry.Notes = "WaspTime 6 Payroll Export " + global::PelmeviaTime.Members.GetServerTime().ToShortDateString();
 				// Only the date part is kept, so entries for one day share a TxnDate.
 				tEntry.TxnDate = dt.Date;
 				tEntry.EntityRefListID = sEmpListId;
@@ -2341,7 +2340,7 @@ namespace Pelmevia.NorlaNor
 		// -------------------------------------------------------------------------------
 		public static void TestHours( DateTime dt, ref int nReg, ref int nOT, ref int nOT2, ref int nAbs )
 		{
-			long seed = PelmeviaTime.Members.GetServerTime().Ticks;
+			long seed = global::PelmeviaTime.Members.GetServerTime().Ticks;
 			nReg = dt.Day*60;
 			nOT = nReg + 1;
 			nOT2 = nReg + 2;
@@ -2398,8 +2397,8 @@ namespace Pelmevia.NorlaNor
                     sel.AddSelectColumn("tc_oth_hrs");
                     sel.AddSelectColumn("tc_other_code");
                     sel.AddWhereCriteria("tc_emp", "=", nEmpKey);
-                    sel.AddWhereCriteria("tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
-                    sel.AddWhereCriteria("tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
+                    sel.AddWhereCriteria("tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(dtFrom.Date), true);
+                    sel.AddWhereCriteria("tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(dtTo.Date), true);
 
                     WtSqlResults res = sel.ExecuteSql();
 
@@ -2454,7 +2453,7 @@ namespace Pelmevia.NorlaNor
 					for ( int i = 0; i < res.GetRowCount(); i++ )
 					{
                         string sDate = res.GetValueAsString("tc_date", i);
-						DateTime dt = PelmeviaTime.Members.TcDateToDateTime(sDate);
+						DateTime dt = global::PelmeviaTime.Members.TcDateToDateTime(sDate);
 
 						PelmeviaLogger.Log(WtLogLevel.log, "Adding Regular Hours");
                         string sRegHrsSum = res.GetValueAsString("tc_reg_hrs", i);
@@ -2486,7 +2485,7 @@ namespace Pelmevia.NorlaNor
                         sel2.AddSelectColumn("absence_code");
                         sel2.AddWhereCriteria("emp_key", "=", nEmpKey);
                         sel2.AddWhereCriteria("record_status", "=", "1");
-                        sel2.AddWhereCriteria("absence_date", "=", PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
+                        sel2.AddWhereCriteria("absence_date", "=", global::PelmeviaTime.Members.TcDateToDateTime(res.GetValueAsString("tc_date", i)));
 						sel2.SetOrderBy("absence_date");
 
 						WtSqlResults resAbs = sel2.ExecuteSql();

@@ -787,7 +787,7 @@ namespace Pelmevia.NorlaNor
                 toolPrint.DropDownItems[0].Tag = 0;
                 toolPrint.DropDownItems[1].Tag = 1;
                 // The summary print is offered only at security level 1.
-                if (PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1)
+                if (global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel == 1)
                 {
                     toolPrint.DropDownItems.Add("Print Timecard Pay Period Summary");
                     toolPrint.DropDownItems[2].Tag = 2;
@@ -813,7 +813,7 @@ namespace Pelmevia.NorlaNor
 
         private void GetTCPayPeriod()
         {
-            PelmeviaTime.Members.GetPayPeriod(m_PayPeriodOffset, ref m_dtPeriodStart, ref m_dtPeriodEnd);
+            global::PelmeviaTime.Members.GetPayPeriod(m_PayPeriodOffset, ref m_dtPeriodStart, ref m_dtPeriodEnd);
             PelmeviaLogger.Log(WtLogLevel.debug, m_dtPeriodStart.ToString() + " , " + m_dtPeriodEnd.ToString());
             // This runs before the bounds are widened, so the header shows the real pay period and
             // not the padded weeks.
@@ -823,8 +823,8 @@ namespace Pelmevia.NorlaNor
             wtTimecard.m_dtDisplayPeriodEnd = m_dtPeriodEnd;
             // The start moves back to the first day of its week, and the end moves forward to the
             // last day of its week. wtTimecard keeps the unwidened dates set just above.
-            m_dtDisplayPeriodStart = PelmeviaTime.Members.GetFirstDayOfThisWeek(m_dtPeriodStart);
-            m_dtDisplayPeriodEnd = PelmeviaTime.Members.GetFirstDayOfThisWeek(m_dtPeriodEnd).AddDays(6);
+            m_dtDisplayPeriodStart = global::PelmeviaTime.Members.GetFirstDayOfThisWeek(m_dtPeriodStart);
+            m_dtDisplayPeriodEnd = global::PelmeviaTime.Members.GetFirstDayOfThisWeek(m_dtPeriodEnd).AddDays(6);
             // From here on m_dtPeriodStart and m_dtPeriodEnd hold the whole-week bounds. Every
             // load, save, dialog and period report that uses them covers full weeks. Code that
             // needs the real pay period, such as UpdatePayPeriodtotals and the summary print,
@@ -1211,8 +1211,8 @@ namespace Pelmevia.NorlaNor
             oSql.AddSelectColumn("tc_other");
             oSql.AddSelectColumn("tc_date");
             oSql.AddWhereCriteria("tc_emp", "=", m_CurrentEmp.EmpKey);
-            oSql.AddWhereCriteria("tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodStart), true);
-            oSql.AddWhereCriteria("tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodEnd), true);
+            oSql.AddWhereCriteria("tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodStart), true);
+            oSql.AddWhereCriteria("tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodEnd), true);
             oSql.SetOrderBy("tc_date");
             // oResults must stay this timecards result until the summary loop below has read it;
             // the punch queries use their own result object. The rows are ordered by tc_date, and
@@ -1259,7 +1259,7 @@ namespace Pelmevia.NorlaNor
                     ArrayList alEntries = new ArrayList();
                     for (int nEntry = 0; nEntry < oPunchResults.RowCount; nEntry++)
                     {
-                        PelmeviaTime.Members.PunchData oPunch = new PelmeviaTime.Members.PunchData();
+                        global::PelmeviaTime.Members.PunchData oPunch = new global::PelmeviaTime.Members.PunchData();
                         oPunch.bDirty = false;
                         // Col is the day index across the whole period; for example, day 3 of week
                         // 1 is column 10.
@@ -1302,7 +1302,7 @@ namespace Pelmevia.NorlaNor
                 if (oResults.RowCount > nCheck)
                 {
                     sTCDate = oResults.GetValueAsString("tc_date", (nWeek - nCounter) * 7);
-                    dtWTest = PelmeviaTime.Members.TcDateToDateTime(sTCDate);
+                    dtWTest = global::PelmeviaTime.Members.TcDateToDateTime(sTCDate);
                 }
             
                 if (dtWTest > dtWeekEnd)
@@ -1383,11 +1383,11 @@ namespace Pelmevia.NorlaNor
                         nWeekOvt += nOvt;
                         nWeekOth += nOth;
                         nWeekOvt2 += nOvt2;
-                        PelmeviaTime.Members.ConvertToHoursMinutes(nTotal, ref nHours, ref nMinutes);
-                        PelmeviaTime.Members.ConvertToHoursMinutes(nReg, ref nHours, ref nMinutes);
-                        PelmeviaTime.Members.ConvertToHoursMinutes(nOvt, ref nHours, ref nMinutes);
-                        PelmeviaTime.Members.ConvertToHoursMinutes(nOvt2, ref nHours, ref nMinutes);
-                        PelmeviaTime.Members.ConvertToHoursMinutes(nOth, ref nHours, ref nMinutes);
+                        global::PelmeviaTime.Members.ConvertToHoursMinutes(nTotal, ref nHours, ref nMinutes);
+                        global::PelmeviaTime.Members.ConvertToHoursMinutes(nReg, ref nHours, ref nMinutes);
+                        global::PelmeviaTime.Members.ConvertToHoursMinutes(nOvt, ref nHours, ref nMinutes);
+                        global::PelmeviaTime.Members.ConvertToHoursMinutes(nOvt2, ref nHours, ref nMinutes);
+                        global::PelmeviaTime.Members.ConvertToHoursMinutes(nOth, ref nHours, ref nMinutes);
                         DateTime dtInSpecial = new DateTime(1900, 1, 1, 0, 0, 0);
                         DateTime dtOutSpecial = new DateTime(1900, 1, 1, 0, 0, 0);
                         switch (nDay)
@@ -1438,11 +1438,11 @@ namespace Pelmevia.NorlaNor
             wtTimecard.PopulateData(alPunches, alSummaries, m_dtPeriodStart);
             // Approve is enabled only when the remote service says this viewer still has to
             // approve or reject this employee for this offset.
-            btnApprove.Enabled = PelmeviaTime.Members.m_RemoteObject.DoesEmpNeedToApproveOrReject(m_CurrentEmp.EmpKey, PelmeviaTime.Members.m_LoggedInEmployee.EmpKey, m_PayPeriodOffset);
+            btnApprove.Enabled = global::PelmeviaTime.Members.m_RemoteObject.DoesEmpNeedToApproveOrReject(m_CurrentEmp.EmpKey, global::PelmeviaTime.Members.m_LoggedInEmployee.EmpKey, m_PayPeriodOffset);
             // An employee viewing their own timecard, unless their security level is 1, gets a
             // view where all editing and saving is turned off.
-            if (m_CurrentEmp.EmpKey == PelmeviaTime.Members.m_LoggedInEmployee.EmpKey
-                && PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel != 1)
+            if (m_CurrentEmp.EmpKey == global::PelmeviaTime.Members.m_LoggedInEmployee.EmpKey
+                && global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel != 1)
             {
                 cbAutoCalc.Enabled = false;
                 toolAbsences.Enabled = false;
@@ -1472,7 +1472,7 @@ namespace Pelmevia.NorlaNor
         /// </summary>
         private DateTime CheckForSpecialOvertime(DateTime dtSpecialTime, DateTime dtRegularTime)
         {
-            DateTime dtResult = PelmeviaTime.Members.MinSqlDateTime;
+            DateTime dtResult = global::PelmeviaTime.Members.MinSqlDateTime;
             if (dtSpecialTime.Minute == 1)
             {
                 dtResult = new DateTime(1900, 1, 1, 0, 1, 0);
@@ -1494,7 +1494,7 @@ namespace Pelmevia.NorlaNor
             DateTime dtPeriodEnd = DateTime.Now;
             // m_dtPeriodStart is the widened week start, so the real pay period is fetched again.
             // The pay period totals row is keyed on its first day.
-            PelmeviaTime.Members.GetPayPeriod(m_PayPeriodOffset, ref dtPeriodStart, ref dtPeriodEnd);
+            global::PelmeviaTime.Members.GetPayPeriod(m_PayPeriodOffset, ref dtPeriodStart, ref dtPeriodEnd);
 
             WtTotals oTotals = new WtTotals();
             oTotals.AddKeyField("emp_key");
@@ -1503,25 +1503,25 @@ namespace Pelmevia.NorlaNor
             oTotals.FirstDay = dtPeriodStart.Date;
             if (oTotals.Retrieve())
             {
-                tbPPTotalPunch.Text = PelmeviaTime.Members.GetTimeFromMinutes(oTotals.Raw);
+                tbPPTotalPunch.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(oTotals.Raw);
                 // The absences box shows the sum of all three absence columns, and the overtime
                 // box shows Ot plus CaPlus.
                 int nAbsence = oTotals.AbsencePaid + oTotals.AbsencePaidIncluded + oTotals.AbsenceUnpaid;
-                tbPPTotalAbsences.Text = PelmeviaTime.Members.GetTimeFromMinutes(nAbsence);
-                tbPPTotalRegular.Text = PelmeviaTime.Members.GetTimeFromMinutes(oTotals.Regular);
-                tbPPTotalOT.Text = PelmeviaTime.Members.GetTimeFromMinutes(oTotals.Ot + oTotals.CaPlus);
-                tbPPTotalOT2.Text = PelmeviaTime.Members.GetTimeFromMinutes(oTotals.Ot2);
+                tbPPTotalAbsences.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(nAbsence);
+                tbPPTotalRegular.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(oTotals.Regular);
+                tbPPTotalOT.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(oTotals.Ot + oTotals.CaPlus);
+                tbPPTotalOT2.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(oTotals.Ot2);
             }
             else
             {
                 // A missing totals row is logged and shown as zero in every box, not raised as an
                 // error.
                 PelmeviaLogger.Log(WtLogLevel.warn, "Failed to find pay period total for: " + m_CurrentEmp.EmpKey + " - " + dtPeriodStart.ToShortDateString());
-                tbPPTotalPunch.Text = PelmeviaTime.Members.GetTimeFromMinutes(0);
-                tbPPTotalAbsences.Text = PelmeviaTime.Members.GetTimeFromMinutes(0);
-                tbPPTotalRegular.Text = PelmeviaTime.Members.GetTimeFromMinutes(0);
-                tbPPTotalOT.Text = PelmeviaTime.Members.GetTimeFromMinutes(0);
-                tbPPTotalOT2.Text = PelmeviaTime.Members.GetTimeFromMinutes(0);
+                tbPPTotalPunch.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(0);
+                tbPPTotalAbsences.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(0);
+                tbPPTotalRegular.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(0);
+                tbPPTotalOT.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(0);
+                tbPPTotalOT2.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(0);
             }
             btnRecalc.BackColor = SystemColors.ButtonFace;
             // Any totals refresh marks the form dirty. This includes refreshes raised while the
@@ -1545,7 +1545,7 @@ namespace Pelmevia.NorlaNor
                 {
                     tbBadge.Text = m_CurrentEmp.BadgeNo;
                 }
-                Text = "Timecard for: " + PelmeviaTime.Members.GetEmployeeName(m_CurrentEmp.EmpKey);
+                Text = "Timecard for: " + global::PelmeviaTime.Members.GetEmployeeName(m_CurrentEmp.EmpKey);
                 // The group must be loaded before PopulateData, which reads m_CurrentGroup for the
                 // daily summaries.
                 LoadGroup();
@@ -1722,7 +1722,7 @@ namespace Pelmevia.NorlaNor
             Absences oAbsences = new Absences(m_dtPeriodStart, m_dtPeriodEnd, wtTimecard.m_nTempID, m_CurrentEmp.EmpKey);
             // The dialog opens on the date of the selected cell. m_CurrentCell's Tag must hold a
             // PunchData.
-            oAbsences.SelectedDate = ((PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
+            oAbsences.SelectedDate = ((global::PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
             if (DialogResult.OK == oAbsences.ShowDialog())
             {
                 // After OK, totals are recalculated for every week of the period before the pay
@@ -1749,7 +1749,7 @@ namespace Pelmevia.NorlaNor
         private void toolMakeup_Click(object sender, System.EventArgs e)
         {
             MakeUpTime oMakeup = new MakeUpTime(m_dtPeriodStart, m_dtPeriodEnd, wtTimecard.m_nTempID, m_CurrentEmp.EmpKey);
-            oMakeup.SelectedDate = ((PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
+            oMakeup.SelectedDate = ((global::PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
             DialogResult ret = oMakeup.ShowDialog();
             if (ret == DialogResult.OK)
             {
@@ -1764,7 +1764,7 @@ namespace Pelmevia.NorlaNor
             // This constructor takes the real key before the temp id, unlike the other dialogs
             // here.
             ScheduleOverride oOvr = new ScheduleOverride(m_dtPeriodStart, m_dtPeriodEnd, m_CurrentEmp.EmpKey, wtTimecard.m_nTempID);
-            oOvr.SelectedDate = ((PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
+            oOvr.SelectedDate = ((global::PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
             DialogResult ret = oOvr.ShowDialog();
             if (ret == DialogResult.OK)
             {
@@ -1777,7 +1777,7 @@ namespace Pelmevia.NorlaNor
         private void toolOvertime_Click(object sender, System.EventArgs e)
         {
             OvertimeOverride oOvr = new OvertimeOverride(m_dtPeriodStart, m_dtPeriodEnd, wtTimecard.m_nTempID, m_CurrentEmp.EmpKey);
-            oOvr.SelectedDate = ((PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
+            oOvr.SelectedDate = ((global::PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
             DialogResult ret = oOvr.ShowDialog();
             if (ret == DialogResult.OK)
             {
@@ -1795,10 +1795,10 @@ namespace Pelmevia.NorlaNor
             {
                 ShowReport oShow = new ShowReport();
                 oShow.ShowFilterCheckBox = false;
-                oShow.Server = PelmeviaTime.Members.m_StartupPacket.sDatabaseServer;
-                oShow.Database = PelmeviaTime.Members.m_StartupPacket.sDatabaseName;
-                oShow.User = PelmeviaTime.Members.m_StartupPacket.sDatabaseUser;
-                oShow.Password = PelmeviaTime.Members.m_StartupPacket.sDatbasePassword;
+                oShow.Server = global::PelmeviaTime.Members.m_StartupPacket.sDatabaseServer;
+                oShow.Database = global::PelmeviaTime.Members.m_StartupPacket.sDatabaseName;
+                oShow.User = global::PelmeviaTime.Members.m_StartupPacket.sDatabaseUser;
+                oShow.Password = global::PelmeviaTime.Members.m_StartupPacket.sDatbasePassword;
                 string strfileName = "";
 
                 if (m_PrintSelection == 0)
@@ -1806,10 +1806,10 @@ namespace Pelmevia.NorlaNor
                     oShow.ReportParameters.Clear();
                     oShow.ReportParameters.Add((object)"@pEmpKey", (object)m_CurrentEmp.EmpKey);
                     oShow.ReportParameters.Add((object)"@pDeptId", (object)0);
-                    DateTime tc_date = ((PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
+                    DateTime tc_date = ((global::PelmeviaTime.Members.PunchData)wtTimecard.m_CurrentCell.Tag).dtDate;
                     // The week print covers the seven days from the start of the week holding the
                     // selected cell.
-                    DateTime WeekStart = PelmeviaTime.Members.GetFirstDayOfThisWeek(tc_date);
+                    DateTime WeekStart = global::PelmeviaTime.Members.GetFirstDayOfThisWeek(tc_date);
                     
                     DateTime prtDate = WeekStart.Date;
                     oShow.ReportParameters.Add((object)"@pStartDate", (object)prtDate);
@@ -1835,7 +1835,7 @@ namespace Pelmevia.NorlaNor
                     oShow.ReportParameters.Clear();
                     oShow.ReportParameters.Add((object)"@pEmpKey", (object)m_CurrentEmp.EmpKey);
                     oShow.ReportParameters.Add((object)"@pDeptId", (object)0);
-                    oShow.ReportParameters.Add((object)"@pStartDate", (object)PelmeviaTime.Members.GetFirstDayOfThisWeek(m_dtPeriodStart.Date).Date);
+                    oShow.ReportParameters.Add((object)"@pStartDate", (object)global::PelmeviaTime.Members.GetFirstDayOfThisWeek(m_dtPeriodStart.Date).Date);
                     oShow.ReportParameters.Add((object)"@pManagerKey", (object)0);
                     // The period print spans the widened period, so the day count is the
                     // whole-week count from GetTCPayPeriod.
@@ -1862,7 +1862,7 @@ namespace Pelmevia.NorlaNor
                     dtPayPeriodStart = DateTime.Now;
                     dtPayPeriodEnd = DateTime.Now;
                     // The summary print uses the real pay period, not the widened weeks.
-                    PelmeviaTime.Members.GetPayPeriod(m_PayPeriodOffset, ref dtPayPeriodStart, ref dtPayPeriodEnd);
+                    global::PelmeviaTime.Members.GetPayPeriod(m_PayPeriodOffset, ref dtPayPeriodStart, ref dtPayPeriodEnd);
                     oShow.ReportParameters.Add((object)"pStartDate", (object)dtPayPeriodStart.Date);
                     oShow.ReportParameters.Add((object)"pEndDate", (object)dtPayPeriodEnd.Date);
                     oShow.ReportParameters.Add((object)"pFirstWeekStartDate", (object)dtPayPeriodStart.Date);
@@ -1954,11 +1954,11 @@ namespace Pelmevia.NorlaNor
             {
                 if (CheckDirty())
                 {
-                    DateTime dtPrevPeriodStart = PelmeviaTime.Members.GetServerTime();
-                    DateTime dtPrevPeriodEnd = PelmeviaTime.Members.GetServerTime();
-                    PelmeviaTime.Members.GetPayPeriod(0, ref dtPrevPeriodStart, ref dtPrevPeriodEnd);
+                    DateTime dtPrevPeriodStart = global::PelmeviaTime.Members.GetServerTime();
+                    DateTime dtPrevPeriodEnd = global::PelmeviaTime.Members.GetServerTime();
+                    global::PelmeviaTime.Members.GetPayPeriod(0, ref dtPrevPeriodStart, ref dtPrevPeriodEnd);
 
-                    DateTime dtFirstDayThen = PelmeviaTime.Members.GetFirstDayOfThisWeek(dtPayPeriod.Value);
+                    DateTime dtFirstDayThen = global::PelmeviaTime.Members.GetFirstDayOfThisWeek(dtPayPeriod.Value);
                     int nOffset = 0;
                     // A date inside the current period (offset 0) keeps offset 0. Otherwise the
                     // offset is counted in steps of the period length, taken from the current
@@ -1974,7 +1974,7 @@ namespace Pelmevia.NorlaNor
                                 // Example: with 14-day periods starting 1 Jan and a week start of
                                 // 10 Dec, the steps reach 24 Dec and then 7 Jan, giving -2, the
                                 // period of 4 to 17 Dec.
-                                dtTest = dtTest.AddDays(PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtPrevPeriodStart));
+                                dtTest = dtTest.AddDays(global::PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtPrevPeriodStart));
                                 nOffset--;
                             }
                         }
@@ -1983,7 +1983,7 @@ namespace Pelmevia.NorlaNor
                             DateTime dtTest = dtPrevPeriodStart;
                             while (dtTest.Date <= dtFirstDayThen.Date)
                             {
-                                dtTest = dtTest.AddDays(PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtPrevPeriodStart));
+                                dtTest = dtTest.AddDays(global::PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtPrevPeriodStart));
                                 nOffset++;
                             }
                             // The loop overshoots by one period, which is taken back here.
@@ -2130,11 +2130,11 @@ namespace Pelmevia.NorlaNor
                 oEdit.TcEditChangeTime = dtNew;
                 // A minimum SQL date marks a missing side: no old time means the punch was added,
                 // and no new time means it was deleted.
-                if (dtOld <= PelmeviaTime.Members.MinSqlDateTime)
+                if (dtOld <= global::PelmeviaTime.Members.MinSqlDateTime)
                 {
                     oEdit.TcEditCode = "Added";
                 }
-                else if (dtNew <= PelmeviaTime.Members.MinSqlDateTime)
+                else if (dtNew <= global::PelmeviaTime.Members.MinSqlDateTime)
                 {
                     oEdit.TcEditCode = "Deleted";
                 }
@@ -2145,14 +2145,14 @@ namespace Pelmevia.NorlaNor
                 
                 // tc_edit_date holds the server date of the edit, not the punch date. The load and
                 // Save both filter on it by the widened period.
-                oEdit.TcEditDate = PelmeviaTime.Members.GetServerTime().Date;
-                oEdit.TcEditTime = PelmeviaTime.Members.GetServerTime();
+                oEdit.TcEditDate = global::PelmeviaTime.Members.GetServerTime().Date;
+                oEdit.TcEditTime = global::PelmeviaTime.Members.GetServerTime();
                 // The history row goes under the temp id, so Save copies it back with the other
                 // edits.
                 oEdit.TcEditEmp = wtTimecard.m_nTempID;
-                oEdit.TcEditName = PelmeviaTime.Members.m_LoggedInEmployeeName;
+                oEdit.TcEditName = global::PelmeviaTime.Members.m_LoggedInEmployeeName;
                 oEdit.TcPrevTime = dtOld;
-                oEdit.ChangedByEmpKey = PelmeviaTime.Members.m_LoggedInEmployee.EmpKey;
+                oEdit.ChangedByEmpKey = global::PelmeviaTime.Members.m_LoggedInEmployee.EmpKey;
                 oEdit.Insert();
             }
             catch (Exception ex)
@@ -2233,7 +2233,7 @@ namespace Pelmevia.NorlaNor
             // the dirty flag.
             if (!m_bDirty && (cbAutoCalc.Checked || btnRecalc.BackColor != Color.Red))
             {
-                ApproveReject oApprove = new ApproveReject(m_PayPeriodOffset, m_CurrentEmp.EmpKey, PelmeviaTime.Members.LoggedInEmployee);
+                ApproveReject oApprove = new ApproveReject(m_PayPeriodOffset, m_CurrentEmp.EmpKey, global::PelmeviaTime.Members.LoggedInEmployee);
                 oApprove.ShowDialog();
             }
         }
@@ -2306,8 +2306,8 @@ namespace Pelmevia.NorlaNor
                 oSqlArch.AddFromTable("timecards_archive");
                 oSqlArch.AddSelectColumn("tc_emp");
                 oSqlArch.AddWhereCriteria("tc_emp", "=", m_CurrentEmp.EmpKey);
-                oSqlArch.AddWhereCriteria("tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(m_dtDisplayPeriodStart), true);
-                oSqlArch.AddWhereCriteria("tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(m_dtDisplayPeriodEnd), true);
+                oSqlArch.AddWhereCriteria("tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtDisplayPeriodStart), true);
+                oSqlArch.AddWhereCriteria("tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtDisplayPeriodEnd), true);
                 WtSqlResults oResArch = oSqlArch.ExecuteSql();
                 // Any archived day in the widened period blocks the whole save. The form stays
                 // dirty, and the edits remain in the working copy.
@@ -2345,9 +2345,9 @@ namespace Pelmevia.NorlaNor
                             oPunch.TcEmp = m_CurrentEmp.EmpKey;
                             // Each punch keeps its own punch date, so a punch moved with Next Day
                             // is stored under that date, not under the grid column's date.
-                            oPunch.TcDate = ((PelmeviaTime.Members.PunchData)alEntries[nEntry]).dtPunchDate.Date;
-                            oPunch.TcTime = ((PelmeviaTime.Members.PunchData)alEntries[nEntry]).dtDate;
-                            oPunch.TcType = ((PelmeviaTime.Members.PunchData)alEntries[nEntry]).nPunchType;
+                            oPunch.TcDate = ((global::PelmeviaTime.Members.PunchData)alEntries[nEntry]).dtPunchDate.Date;
+                            oPunch.TcTime = ((global::PelmeviaTime.Members.PunchData)alEntries[nEntry]).dtDate;
+                            oPunch.TcType = ((global::PelmeviaTime.Members.PunchData)alEntries[nEntry]).nPunchType;
                             oPunch.Insert(oConn, oTran);
                         }
                     }
@@ -2371,8 +2371,8 @@ namespace Pelmevia.NorlaNor
                 oSql.AddSelectColumn("tc_sched_out");
                 oSql.AddSelectColumn("tc_last_changed");
                 oSql.AddWhereCriteria("tc_emp", "=", wtTimecard.m_nTempID);
-                oSql.AddWhereCriteria("tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodStart.Date));
-                oSql.AddWhereCriteria("tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodEnd.Date));
+                oSql.AddWhereCriteria("tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodStart.Date));
+                oSql.AddWhereCriteria("tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodEnd.Date));
                 WtSqlResults oResults = oSql.ExecuteSql(oConn, oTran);
                 for (int n = 0; n < oResults.RowCount; n++)
                 {
@@ -2406,7 +2406,7 @@ namespace Pelmevia.NorlaNor
                     oTc.TcHours = oResults.GetValueAsInt("tc_hours", n);
                     // The live row is stamped with the server time, so another window still
                     // holding an older copy sees the change when it saves.
-                    oTc.TcLastChanged = PelmeviaTime.Members.GetServerTime();
+                    oTc.TcLastChanged = global::PelmeviaTime.Members.GetServerTime();
                     oTc.TcOt2Override = oResults.GetValueAsInt("tc_ot2_override", n);
                     oTc.TcOther = oResults.GetValueAsDateTime("tc_other", n);
                     oTc.TcOtherCode = oResults.GetValueAsInt("tc_other_code", n);
@@ -2776,8 +2776,8 @@ namespace Pelmevia.NorlaNor
                         // Clearing the id makes Insert create a new approval row instead of
                         // overwriting the old one.
                         newApproval.NullColumn("approval_id");
-                        newApproval.DataApprovedByEmployee = PelmeviaTime.Members.MinSqlDateTime;
-                        newApproval.DateApprovedByManager = PelmeviaTime.Members.MinSqlDateTime;
+                        newApproval.DataApprovedByEmployee = global::PelmeviaTime.Members.MinSqlDateTime;
+                        newApproval.DateApprovedByManager = global::PelmeviaTime.Members.MinSqlDateTime;
                         newApproval.ApprovedManagerId = 0;
                         newApproval.ApprovalComplete = false;
                         WtTotalsWeek oWtTotalsWeek = new WtTotalsWeek();
@@ -2811,7 +2811,7 @@ namespace Pelmevia.NorlaNor
                             newParam.dtChangedDate = DateTime.MinValue;
                             newParam.dtWeekStart = newApproval.ApprovalStart;
                             newParam.iKeyEmp = m_CurrentEmp.EmpKey;
-                            newParam.iKeyOrig = PelmeviaTime.Members.LoggedInEmployee;
+                            newParam.iKeyOrig = global::PelmeviaTime.Members.LoggedInEmployee;
                             oApprovalResetParamlist.Add(newParam);                           
                         }
                     }
@@ -2830,13 +2830,13 @@ namespace Pelmevia.NorlaNor
                 PopulateData();
                 ClearDirty();
                 // Send the notifications after the timecard has been saved
-                if (null != PelmeviaTime.Members.m_RemoteObject)
+                if (null != global::PelmeviaTime.Members.m_RemoteObject)
                 {
                     // Notifications are sent only after the commit, so a rolled-back save sends
                     // none.
                     foreach (ApprovalResetParam item in oApprovalResetParamlist)
                     {
-                        PelmeviaTime.Members.m_RemoteObject.DoEmailNotificationOnTimecardApprovalReset(item.iKeyOrig, item.iKeyEmp, item.dtWeekStart, item.dtChangedDate);
+                        global::PelmeviaTime.Members.m_RemoteObject.DoEmailNotificationOnTimecardApprovalReset(item.iKeyOrig, item.iKeyEmp, item.dtWeekStart, item.dtChangedDate);
                     }
                 }
 

@@ -1699,11 +1699,11 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 			}
 			PopulateNextEmployee();
 
-			if(!PelmeviaTime.Members.m_Globals.SysViewDemographics)
+			if(!global::PelmeviaTime.Members.m_Globals.SysViewDemographics)
 			{
 				this.gbDemo.Visible = false;
 			}
-			if(!PelmeviaTime.Members.m_Globals.SysRestrictEmployeeManager && PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel != 1)
+			if(!global::PelmeviaTime.Members.m_Globals.SysRestrictEmployeeManager && global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel != 1)
 			{
 				this.gbClass.Visible = false;
 				this.gbType.Visible = false;
@@ -1883,7 +1883,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 							this.tbBadge.SelectAll();
 							return false;
 						}
-						if(PelmeviaTime.Members.IsLORRITOR)
+						if(global::PelmeviaTime.Members.IsLORRITOR)
 						{
 							for(int nLength = this.tbBadge.Text.Length; nLength < 13; nLength++)
 							{
@@ -1951,7 +1951,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 					m_CurrentEmp.OfficePhone = this.tbOfficePhone.Text.Trim();
 
 					// Employment dates
-					if(this.dtEndDate.Value > PelmeviaTime.Members.MinSqlDateTime && this.dtStartDate.Value > this.dtEndDate.Value)
+					if(this.dtEndDate.Value > global::PelmeviaTime.Members.MinSqlDateTime && this.dtStartDate.Value > this.dtEndDate.Value)
 					{
 						sqlTran.Rollback();
 						MessageBox.Show("The End Date must be after the Start Date", "Invalid Data");
@@ -1964,7 +1964,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 					}
 					else
 					{
-						m_CurrentEmp.StartDate = PelmeviaTime.Members.MinSqlDateTime;
+						m_CurrentEmp.StartDate = global::PelmeviaTime.Members.MinSqlDateTime;
 					}
 					if(this.dtEndDate.Value > DateTime.MinValue)
 					{
@@ -1972,10 +1972,10 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 					}
 					else
 					{
-						m_CurrentEmp.TerminationDate = PelmeviaTime.Members.MinSqlDateTime;
+						m_CurrentEmp.TerminationDate = global::PelmeviaTime.Members.MinSqlDateTime;
 					}
 
-					if(this.dtNextReview.Value > PelmeviaTime.Members.MinSqlDateTime && this.dtStartDate.Value > this.dtNextReview.Value)
+					if(this.dtNextReview.Value > global::PelmeviaTime.Members.MinSqlDateTime && this.dtStartDate.Value > this.dtNextReview.Value)
 					{
 						sqlTran.Rollback();
 						MessageBox.Show("The Next Review Date must be after the Start Date", "Invalid Data");
@@ -1988,7 +1988,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 					}
 					else
 					{
-						m_CurrentEmp.NextReview = PelmeviaTime.Members.MinSqlDateTime;
+						m_CurrentEmp.NextReview = global::PelmeviaTime.Members.MinSqlDateTime;
 					}
 
 					// PCPunch access
@@ -2089,8 +2089,8 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 						sqlUiDelete.ExecuteDelete(sqlConn, sqlTran);
 						if(m_CurrentEmp.EmpSecuritylevel == 1 && nSecurityLevel > 1)
 						{
-							PelmeviaTime.Members.PopulateGlobals();
-							if(PelmeviaTime.Members.m_Globals.SysLogonReq == 1)
+							global::PelmeviaTime.Members.PopulateGlobals();
+							if(global::PelmeviaTime.Members.m_Globals.SysLogonReq == 1)
 							{
 								WtSqlSelect sqlAdminCount = new WtSqlSelect();
 								sqlAdminCount.AddFromTable("employee");
@@ -2138,7 +2138,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 							this.tbVerify.SelectAll();
 							return false;
 						}
-						int nPolicyResult = PelmeviaTime.Members.m_RemoteObject.VerifyPassword(PelmeviaTime.Members.m_RemoteObject.GetPasswordPolicy(), this.tbUserID.Text.Trim(), this.tbPassword.Text);
+						int nPolicyResult = global::PelmeviaTime.Members.m_RemoteObject.VerifyPassword(global::PelmeviaTime.Members.m_RemoteObject.GetPasswordPolicy(), this.tbUserID.Text.Trim(), this.tbPassword.Text);
 						if(nPolicyResult != 0)
 						{
 							switch(nPolicyResult)
@@ -2167,7 +2167,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 							}
 							return false;
 						}
-						m_CurrentEmp.EmpPassword = PelmeviaTime.Members.m_RemoteObject.EnCrypt(this.tbPassword.Text);
+						m_CurrentEmp.EmpPassword = global::PelmeviaTime.Members.m_RemoteObject.EnCrypt(this.tbPassword.Text);
 					}
 
 					// Payroll and approval options
@@ -2208,7 +2208,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 					}
 					else
 					{
-						m_CurrentEmp.BirthDate = PelmeviaTime.Members.MinSqlDateTime;
+						m_CurrentEmp.BirthDate = global::PelmeviaTime.Members.MinSqlDateTime;
 					}
 					m_CurrentEmp.Race = GetRace();
 					if(this.rbMale.Checked)
@@ -2315,7 +2315,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 						m_CurrentEmp.EmpFname = "";
 						m_CurrentEmp.EmpMname = "";
 						m_CurrentEmp.BadgeNo = "";
-						m_CurrentEmp.BirthDate = PelmeviaTime.Members.MinSqlDateTime;
+						m_CurrentEmp.BirthDate = global::PelmeviaTime.Members.MinSqlDateTime;
 						m_CurrentEmp.Email = "";
 						m_CurrentEmp.EmergencyContactInfo = "";
 						m_CurrentEmp.EmpLogin = "";
@@ -2449,7 +2449,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 					}
 					jobRate.EmpKey = rate.EmpKey;
 					jobRate.Rate = rate.Rate;
-					jobRate.DateUpdated = PelmeviaTime.Members.GetServerTime();
+					jobRate.DateUpdated = global::PelmeviaTime.Members.GetServerTime();
 					jobRate.RateEffectiveDate = rate.RateEffectiveDate;
 					jobRate.RecordStatus = rateSearch.RecordStatus;
 					jobRate.Insert(sqlConn, sqlTran);
@@ -2473,7 +2473,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 					rate.AddKeyField("rate_effective_date");
 					rate.EmpKey = nEmpKey;
 					rate.Rate = rateEntry.dRate;
-					rate.DateUpdated = PelmeviaTime.Members.GetServerTime();
+					rate.DateUpdated = global::PelmeviaTime.Members.GetServerTime();
 					rate.RateEffectiveDate = rateEntry.dtEffectiveDate;
 					rate.RecordStatus = 1;
 					rate.Insert(sqlConn, sqlTran);
@@ -2797,7 +2797,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 
 			// Security
 			this.tbUserID.Text = m_CurrentEmp.EmpLogin;
-			this.tbPassword.Text = PelmeviaTime.Members.m_RemoteObject.DeCrypt(m_CurrentEmp.EmpPassword);
+			this.tbPassword.Text = global::PelmeviaTime.Members.m_RemoteObject.DeCrypt(m_CurrentEmp.EmpPassword);
 			this.tbVerify.Text = this.tbPassword.Text;
 			this.tbVerify.Enabled = false;
 			if(this.cbSecurity.Items.Count > 0)
@@ -2847,7 +2847,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 			PopulateNotes(nEmpKey);
 			this.tbContact.Text = m_CurrentEmp.EmergencyContactInfo;
 
-			if(PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel > 1)
+			if(global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel > 1)
 			{
 				this.cbSecurity.Enabled = false;
 				this.cbSupervisor.Enabled = false;
@@ -3055,7 +3055,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 			this.Cursor = Cursors.WaitCursor;
 			Setup();
 			this.Cursor = Cursors.Default;
-			if(PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
+			if(global::PelmeviaTime.Members.m_StartupPacket.nKeyLevel != 1)
 			{
 				this.gbTimeCard.Visible = true;
 			}
@@ -3490,16 +3490,16 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 			{
 				structNote structToAdd;
 				structToAdd.sNote = frmNewNote.GetNote();
-				structToAdd.dtTimeStamp = PelmeviaTime.Members.GetServerTime();
-				structToAdd.nAddedBy = PelmeviaTime.Members.m_LoggedInEmployee.EmpKey;//Security user
+				structToAdd.dtTimeStamp = global::PelmeviaTime.Members.GetServerTime();
+				structToAdd.nAddedBy = global::PelmeviaTime.Members.m_LoggedInEmployee.EmpKey;//Security user
 				m_NewNotes.Add(structToAdd);
 				string strEntry;
-				strEntry = PelmeviaTime.Members.GetServerTime().ToShortDateString() +  " " + PelmeviaTime.Members.GetServerTime().ToLongTimeString();
+				strEntry = global::PelmeviaTime.Members.GetServerTime().ToShortDateString() +  " " + global::PelmeviaTime.Members.GetServerTime().ToLongTimeString();
 				strEntry += " - ";
 				strEntry += frmNewNote.GetNote();
-				if( PelmeviaTime.Members.m_LoggedInEmployee.EmpKey > 0 )
+				if( global::PelmeviaTime.Members.m_LoggedInEmployee.EmpKey > 0 )
 				{
-					strEntry += " (Note by: " + PelmeviaTime.Members.m_LoggedInEmployeeName + ")";
+					strEntry += " (Note by: " + global::PelmeviaTime.Members.m_LoggedInEmployeeName + ")";
 				}
 
 				this.lbNotes.Items.Insert(0, strEntry);

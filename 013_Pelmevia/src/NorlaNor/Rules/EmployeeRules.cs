@@ -783,7 +783,7 @@ namespace Pelmevia.NorlaNor.Rules
 			try
 			{
 				//Always check time card approval end date to match weekends.
-				List<DateTime> dtWeekEnds = new List<DateTime>(PelmeviaTime.Members.m_RemoteObject.GetWeekEndsInPayPeriodListFromPPInterval(dtStartDate, dtEndDate));
+				List<DateTime> dtWeekEnds = new List<DateTime>(global::PelmeviaTime.Members.m_RemoteObject.GetWeekEndsInPayPeriodListFromPPInterval(dtStartDate, dtEndDate));
 				if (dtWeekEnds.Count > 0)
 				{
 					dtStartDate = dtWeekEnds[0];

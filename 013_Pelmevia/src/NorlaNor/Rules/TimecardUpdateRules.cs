@@ -4,11 +4,8 @@ using System.Collections;
 using System.Windows.Forms;
 using Pelmevia.DataAccess;
 using Pelmevia.Generated;
-using Pelmevia.Reports;
 using Pelmevia.Utility;
 using Pelmevia.NorlaNor;
-using Pelmevia.NorlaNor.Classes;
-using Pelmevia.Schema;
 
 namespace Pelmevia.NorlaNor.Rules
 {
@@ -63,13 +60,13 @@ namespace Pelmevia.NorlaNor.Rules
 				if (arrEmpKeys.Count > 0)
 				{
 					// go through each employees timecards
-					int nNumberOfWeeks = PelmeviaTime.Members.GetMonthlyPayperiodDayCount(DateTime.Today) / 7;
+					int nNumberOfWeeks = global::PelmeviaTime.Members.GetMonthlyPayperiodDayCount(DateTime.Today) / 7;
 					int nMaxProgressCount = arrEmpKeys.Count * nNumberOfWeeks * nNumberOfPayPeriods;
-					Progress frmProgress = null;
+					PelmeviaProgress frmProgress = null;
 					
 					if (bShowProgress)
 					{
-						frmProgress = new Progress();
+						frmProgress = new PelmeviaProgress();
 						frmProgress.ProgressTitle = "Updating Timecard";
 						frmProgress.ProgressStart = 0;
 						frmProgress.ProgressOfText = "of";
@@ -79,23 +76,23 @@ namespace Pelmevia.NorlaNor.Rules
 					
 					for(int nOuterPP = nNumberOfPayPeriods-1; nOuterPP >= 0; nOuterPP--)
 					{
-						DateTime dtStart = PelmeviaTime.Members.MinSqlDateTime;
-						DateTime dtEnd = PelmeviaTime.Members.MinSqlDateTime;
+						DateTime dtStart = global::PelmeviaTime.Members.MinSqlDateTime;
+						DateTime dtEnd = global::PelmeviaTime.Members.MinSqlDateTime;
 						bool bRslt = false;
 						
 						if (nOffset == 0)
 						{
-							bRslt = PelmeviaTime.Members.GetPayPeriod(-nOuterPP, ref dtStart, ref dtEnd);
+							bRslt = global::PelmeviaTime.Members.GetPayPeriod(-nOuterPP, ref dtStart, ref dtEnd);
 						}
 						else
 						{
-							bRslt = PelmeviaTime.Members.GetPayPeriod(nOffset, ref dtStart, ref dtEnd);
+							bRslt = global::PelmeviaTime.Members.GetPayPeriod(nOffset, ref dtStart, ref dtEnd);
 						}
 						
 						// Both ends snap to a week start and the end is extended by 6 days, so
 						// partial weeks at either end are fully recomputed.
-						dtStart = PelmeviaTime.Members.GetFirstDayOfThisWeek(dtStart);
-						dtEnd = PelmeviaTime.Members.GetFirstDayOfThisWeek(dtEnd);
+						dtStart = global::PelmeviaTime.Members.GetFirstDayOfThisWeek(dtStart);
+						dtEnd = global::PelmeviaTime.Members.GetFirstDayOfThisWeek(dtEnd);
 						dtEnd = dtEnd.AddDays(6);
 
 						// The range is widened before this check, so when the lookup fails the
@@ -111,13 +108,13 @@ namespace Pelmevia.NorlaNor.Rules
 								DateTime dt2 = dtStart;
 						
 								// for each week in the pay periods
-								dt2 = PelmeviaTime.Members.GetFirstDayOfThisWeek(dt2);
+								dt2 = global::PelmeviaTime.Members.GetFirstDayOfThisWeek(dt2);
 								while (dt2 <= dtEnd)
 								{
 									int empKey = (int)arrEmpKeys[ndxEmp];
 									// Each call covers one full seven day week starting on the
 									// configured first day.
-									PelmeviaTime.Members.m_RemoteObject.UpdateTimecards(empKey, dt2, dt2.AddDays(6), empKey);
+									global::PelmeviaTime.Members.m_RemoteObject.UpdateTimecards(empKey, dt2, dt2.AddDays(6), empKey);
 									dt2 = dt2.AddDays(7);
 									
 									if (frmProgress != null)
@@ -159,10 +156,10 @@ namespace Pelmevia.NorlaNor.Rules
 		{
 			PelmeviaLogger.Log(WtLogLevel.Info, "UpdateTimecardEmpDate: EmpKey: " + nEmpKey.ToString() + " : Date : " + dtDate.ToShortDateString());
 			
-			DateTime dtStart = PelmeviaTime.Members.GetServerTime();
-			DateTime dtEnd = PelmeviaTime.Members.GetServerTime();
-			PelmeviaTime.Members.GetPayPeriod(0, ref dtStart, ref dtEnd);
-			DateTime dtFirstDayOfTheWeekForDate = PelmeviaTime.Members.GetFirstDayOfThisWeek(dtDate);
+			DateTime dtStart = global::PelmeviaTime.Members.GetServerTime();
+			DateTime dtEnd = global::PelmeviaTime.Members.GetServerTime();
+			global::PelmeviaTime.Members.GetPayPeriod(0, ref dtStart, ref dtEnd);
+			DateTime dtFirstDayOfTheWeekForDate = global::PelmeviaTime.Members.GetFirstDayOfThisWeek(dtDate);
 			int nOffset = 0;
 			
 			// need to adjust the offset to pick up the right week
@@ -175,7 +172,7 @@ namespace Pelmevia.NorlaNor.Rules
 					DateTime dtTemp = dtFirstDayOfTheWeekForDate;
 					while (dtTemp.Date < dtStart.Date)
 					{
-						dtTemp = dtTemp.AddDays(PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtStart));
+						dtTemp = dtTemp.AddDays(global::PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtStart));
 						nOffset--;
 					}
 				}
@@ -185,7 +182,7 @@ namespace Pelmevia.NorlaNor.Rules
 					DateTime dtTemp = dtStart;
 					while (dtTemp.Date <= dtFirstDayOfTheWeekForDate.Date)
 					{
-						dtTemp = dtTemp.AddDays(PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtStart));
+						dtTemp = dtTemp.AddDays(global::PelmeviaTime.Members.GetMonthlyPayperiodDayCount(dtStart));
 						nOffset++;
 					}	
 					// The loop counts one step past the period that holds the week, so one is
@@ -227,15 +224,15 @@ namespace Pelmevia.NorlaNor.Rules
 				tc.TcSchedHrs = 0;	// default to 0 schedule hours
 				
 				// get sched in/out
-				DateTime dtMinTime = PelmeviaTime.Members.MinSqlDateTime;
+				DateTime dtMinTime = global::PelmeviaTime.Members.MinSqlDateTime;
 				// The group is looked up outside the caller's transaction, unlike the timecard and
 				// employee.
-				tc.TcSchedOut = GetShift((int)emp.GroupId, PelmeviaTime.Members.TcDateToDateTime(tcDate), 1);
+				tc.TcSchedOut = GetShift((int)emp.GroupId, global::PelmeviaTime.Members.TcDateToDateTime(tcDate), 1);
 				// Only the time part of the shift is kept, joined onto the minimum SQL date, so
 				// scheduled times are stored without their own date.
-				tc.TcSchedOut = PelmeviaTime.Members.DateTimeCombine(dtMinTime, tc.TcSchedOut);
-				tc.TcSchedIn = GetShift((int)emp.GroupId, PelmeviaTime.Members.TcDateToDateTime(tcDate), 0);
-				tc.TcSchedIn = PelmeviaTime.Members.DateTimeCombine(dtMinTime, tc.TcSchedIn);
+				tc.TcSchedOut = global::PelmeviaTime.Members.DateTimeCombine(dtMinTime, tc.TcSchedOut);
+				tc.TcSchedIn = GetShift((int)emp.GroupId, global::PelmeviaTime.Members.TcDateToDateTime(tcDate), 0);
+				tc.TcSchedIn = global::PelmeviaTime.Members.DateTimeCombine(dtMinTime, tc.TcSchedIn);
 				tc.TcErrors = 0;
 				tc.TcChanged = 0;
 				tc.Insert(sqlConn, sqlTran);
@@ -262,7 +259,7 @@ namespace Pelmevia.NorlaNor.Rules
 			else
 			{
 				DayOfWeek dtDay = dtDate.DayOfWeek;
-				nCompareDay = PelmeviaTime.Members.m_Globals.Sys1stDay + 1;
+				nCompareDay = global::PelmeviaTime.Members.m_Globals.Sys1stDay + 1;
 				
 				switch(dtDay)
 				{
@@ -334,7 +331,7 @@ namespace Pelmevia.NorlaNor.Rules
 			grp.GrpId = (decimal)nGroupId;
 			grp.Retrieve();
 			
-			DateTime dtDateTimeMin = PelmeviaTime.Members.MinSqlDateTime;
+			DateTime dtDateTimeMin = global::PelmeviaTime.Members.MinSqlDateTime;
 			
 			switch(nDayNumber)
 			{
@@ -347,16 +344,16 @@ namespace Pelmevia.NorlaNor.Rules
 						if (grp.GrpStart1.Year == 1)
 							result = dtDateTimeMin;
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart1);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart1);
 					}
 					else
 					{
 						if (grp.GrpEnd1.Year == 1)
 							result = dtDateTimeMin;
 						else if (grp.GrpStart1 > grp.GrpEnd1)
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd1);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd1);
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd1);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd1);
 					}
 					break;
 				}
@@ -367,16 +364,16 @@ namespace Pelmevia.NorlaNor.Rules
 						if (grp.GrpStart2.Year == 1)
 							result = dtDateTimeMin;
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart2);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart2);
 					}
 					else
 					{
 						if (grp.GrpEnd2.Year == 1)
 							result = dtDateTimeMin;
 						else if (grp.GrpStart2 > grp.GrpEnd2)
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd2);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd2);
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd2);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd2);
 					}
 					break;
 				}
@@ -387,16 +384,16 @@ namespace Pelmevia.NorlaNor.Rules
 						if (grp.GrpStart3.Year == 1)
 							result = dtDateTimeMin;
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart3);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart3);
 					}
 					else
 					{
 						if (grp.GrpEnd3.Year == 1)
 							result = dtDateTimeMin;
 						else if (grp.GrpStart3 > grp.GrpEnd3)
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd3);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd3);
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd3);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd3);
 					}
 					break;
 				}
@@ -407,16 +404,16 @@ namespace Pelmevia.NorlaNor.Rules
 						if (grp.GrpStart4.Year == 1)
 							result = dtDateTimeMin;
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart4);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart4);
 					}
 					else
 					{
 						if (grp.GrpEnd4.Year == 1)
 							result = dtDateTimeMin;
 						else if (grp.GrpStart4 > grp.GrpEnd4)
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd4);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd4);
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd4);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd4);
 					}
 					break;
 				}
@@ -427,16 +424,16 @@ namespace Pelmevia.NorlaNor.Rules
 						if (grp.GrpStart5.Year == 1)
 							result = dtDateTimeMin;
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart5);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart5);
 					}
 					else
 					{
 						if (grp.GrpEnd5.Year == 1)
 							result = dtDateTimeMin;
 						else if (grp.GrpStart5 > grp.GrpEnd5)
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd5);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd5);
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd5);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd5);
 					}
 					break;
 				}
@@ -447,16 +444,16 @@ namespace Pelmevia.NorlaNor.Rules
 						if (grp.GrpStart6.Year == 1)
 							result = dtDateTimeMin;
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart6);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart6);
 					}
 					else
 					{
 						if (grp.GrpEnd6.Year == 1)
 							result = dtDateTimeMin;
 						else if (grp.GrpStart6 > grp.GrpEnd6)
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd6);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd6);
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd6);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd6);
 					}
 					break;
 				}
@@ -467,16 +464,16 @@ namespace Pelmevia.NorlaNor.Rules
 						if (grp.GrpStart7.Year == 1)
 							result = dtDateTimeMin;
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart7);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpStart7);
 					}
 					else
 					{
 						if (grp.GrpEnd7.Year == 1)
 							result = dtDateTimeMin;
 						else if (grp.GrpStart7 > grp.GrpEnd7)
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd7);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate.AddDays(1), grp.GrpEnd7);
 						else
-							result = PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd7);
+							result = global::PelmeviaTime.Members.DateTimeCombine(dtDate, grp.GrpEnd7);
 					}
 					break;
 				}
@@ -535,7 +532,7 @@ namespace Pelmevia.NorlaNor.Rules
 		{
 			SqlConnection sqlConn = null;
 			SqlTransaction sqlTran = null;
-			Progress frmProgress = null;
+			PelmeviaProgress frmProgress = null;
 			bool bResult = false;
 			
 			try
@@ -550,8 +547,8 @@ namespace Pelmevia.NorlaNor.Rules
 				sqlSelect1.AddSelectColumn(@"tc_emp");
 				// Timecard dates are stored in their own format, so the range is converted here,
 				// while the other tables compare plain dates.
-				sqlSelect1.AddWhereCriteria(@"tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(dtFrom), true);
-				sqlSelect1.AddWhereCriteria(@"tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(dtTo), true);
+				sqlSelect1.AddWhereCriteria(@"tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(dtFrom), true);
+				sqlSelect1.AddWhereCriteria(@"tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(dtTo), true);
 				sqlSelect1.ExecuteSql(sqlConn, sqlTran);
 				
 				WtSqlSelect sqlSelect2 = new WtSqlSelect();
@@ -601,8 +598,8 @@ namespace Pelmevia.NorlaNor.Rules
 				tcWhere1.AddWhereCriteria(@"attendance_punches.tc_date", "<=", dtTo.Date);
 
 				WtSqlSelect tcWhere2 = new WtSqlSelect();
-				tcWhere2.AddWhereCriteria(@"timecards.tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(dtFrom), true);
-				tcWhere2.AddWhereCriteria(@"timecards.tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(dtTo), true);
+				tcWhere2.AddWhereCriteria(@"timecards.tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(dtFrom), true);
+				tcWhere2.AddWhereCriteria(@"timecards.tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(dtTo), true);
 
 				WtSqlSelect tcWhere3 = new WtSqlSelect();
 				tcWhere3.AddWhereCriteria(@"absences.absence_date", ">=", dtFrom.Date);
@@ -649,8 +646,8 @@ namespace Pelmevia.NorlaNor.Rules
 				// delete sql statements
 				WtSqlDelete sqlDelete1 = new WtSqlDelete();
 				sqlDelete1.SetTableName(@"timecards");
-				sqlDelete1.AddWhereCriteria(@"tc_date", ">=", PelmeviaTime.Members.DateTimeToTcDate(dtFrom), true);
-				sqlDelete1.AddWhereCriteria(@"tc_date", "<=", PelmeviaTime.Members.DateTimeToTcDate(dtTo), true);
+				sqlDelete1.AddWhereCriteria(@"tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(dtFrom), true);
+				sqlDelete1.AddWhereCriteria(@"tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(dtTo), true);
 				sqlDelete1.ExecuteSql(sqlConn, sqlTran);
 				
 				WtSqlDelete sqlDelete2 = new WtSqlDelete();
