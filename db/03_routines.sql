@@ -22,22 +22,21 @@ BEGIN
   SELECT last_id AS next_id FROM next_ids WHERE object_type = pObjectType;
 END//
 
--- Recalculates a subproject's calculated job hours (punch_type 0) from the punches of its job number: each
--- punch with that job code counts until the employee's next punch of the same day. Manual changes
--- (punch_type 1, DialogJobTimeChange) stay as they are.
+-- Recalculates a subproject's calculated job hours (punch_type 0) from the punches of its job number as
+-- PunchDataRules.BookJobTime books them: a day's punches pair up in and out, and each pair's time goes to the
+-- job of its in-punch, one row per pair. Manual changes (punch_type 1, DialogJobTimeChange) stay as they are.
 CREATE PROCEDURE SpCalcTotals(IN pTaskID INT)
 BEGIN
   DECLARE vJob VARCHAR(60);
   SELECT job_number INTO vJob FROM vSubprojects WHERE subproject_id = pTaskID LIMIT 1;
   DELETE FROM job_punches WHERE subproject_id = pTaskID AND punch_type = 0;
   INSERT INTO job_punches (punch_key, emp_key, subproject_id, job_number, punch_date, punch_type, job_start, total_hours, source, date_updated)
-  SELECT MIN(x.punch_key), e.emp_key, pTaskID, vJob, DATE(x.punch_timestamp), 0, MIN(x.punch_timestamp),
-         SUM(TIMESTAMPDIFF(SECOND, x.punch_timestamp, x.next_ts)) / 3600, 'calc', NOW(3)
-  FROM (SELECT pd.*, LEAD(pd.punch_timestamp) OVER (PARTITION BY pd.badge_no, DATE(pd.punch_timestamp) ORDER BY pd.punch_timestamp) AS next_ts
-        FROM punch_data pd) x
-  JOIN employee e ON e.badge_no = x.badge_no
-  WHERE x.job_code = vJob AND x.next_ts IS NOT NULL
-  GROUP BY e.emp_key, DATE(x.punch_timestamp);
+  SELECT x.punch_key, e.emp_key, pTaskID, vJob, DATE(x.punch_timestamp), 0, x.punch_timestamp,
+         ROUND(TIMESTAMPDIFF(SECOND, x.punch_timestamp, x.next_ts) / 3600, 2), x.source, NOW(3)
+  FROM (SELECT pd.*, LEAD(pd.punch_timestamp) OVER w AS next_ts, ROW_NUMBER() OVER w AS n FROM punch_data pd WHERE pd.status = '1'
+        WINDOW w AS (PARTITION BY pd.badge_no, DATE(pd.punch_timestamp) ORDER BY pd.punch_timestamp)) x
+  JOIN employee e ON e.badge_no = x.badge_no AND e.record_status = 1
+  WHERE x.job_code = vJob AND x.next_ts IS NOT NULL AND x.n % 2 = 1;
 END//
 
 -- An employee's job hours on one day (all subprojects), read by DialogJobTimeChange before a change.

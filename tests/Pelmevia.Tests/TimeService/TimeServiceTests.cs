@@ -2,6 +2,7 @@ using System;
 using System.Net;
 using System.Text;
 using PelmeviaTime;
+using Pelmevia.JobCostingCommon;
 using Pelmevia.Utility;
 using Xunit;
 
@@ -96,7 +97,7 @@ namespace Pelmevia.Tests.TimeService
                 "SELECT max(p.project_id), max(t.subproject_template_id), 1, 1 FROM projects p, subprojects_templates t");
             string sJob = nEmpKey + "5005";
             DateTime dtDay = DateTime.Today.AddDays(-1);
-            foreach (string sTime in new string[] { "08:00:00", "12:30:00" })
+            foreach (string sTime in new string[] { "06:00:00", "08:30:00", "22:14:00" })
             {
                 ClockPunchRecord punch = new ClockPunchRecord();
                 punch.IpAddress = "PC PUNCH";
@@ -106,8 +107,10 @@ namespace Pelmevia.Tests.TimeService
                 punch.PunchTime = sTime;
                 m_Server.Remote.DoManualPunch(punch);
             }
-            Assert.Equal(270, Convert.ToInt32(TimeServer.Sql("SELECT tc_hours FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, dtDay.ToString("yyyyMMdd"))));
-            Assert.Equal(4.5m, Convert.ToDecimal(TimeServer.Sql("SELECT total_hours FROM job_punches WHERE emp_key = @p0", nEmpKey)));
+            Assert.Equal(150, Convert.ToInt32(TimeServer.Sql("SELECT tc_hours FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, dtDay.ToString("yyyyMMdd"))));
+            // The totals thread recalculates the task: the in-punch left open at 22:14 books nothing.
+            TimeServer.Until(() => { lock (PunchDataRules.QueTaskIDs) return PunchDataRules.QueTaskIDs.Count == 0; });
+            Assert.Equal(2.5m, Convert.ToDecimal(TimeServer.Sql("SELECT total_hours FROM job_punches WHERE emp_key = @p0", nEmpKey)));
         }
 
         [Fact]
