@@ -22,10 +22,14 @@ namespace Pelmevia.DataAccess
         /// <summary>The work a caller runs on one connection, its own or the one it was handed.</summary>
         internal delegate object ConnectionWork(SqlConnection sqlConn, SqlTransaction sqlTran);
 
+        /// <summary>
+        /// Kept without pooling: a connection the code closes is closed at the server, so master..sp_who
+        /// (the restore checks) lists only the connections in use.
+        /// </summary>
         public static string ConnectionString
         {
             get { return m_sConnectionString; }
-            set { m_sConnectionString = value ?? ""; }
+            set { m_sConnectionString = new SqlConnectionStringBuilder(value ?? "") { Pooling = false }.ConnectionString; }
         }
 
         public static string DatabaseName

@@ -1,4 +1,5 @@
 using System;
+using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -323,12 +324,33 @@ namespace Pelmevia.Tests.JobCosting
         [Fact]
         public void RestoreIsRefusedWhileOthersAreConnected()
         {
+            using (SqlConnection other = new SqlConnection(Tests.Database.DbSettings.Wasptime))
             using (Modal modal = new Modal())
             using (JobCostingMainForm main = new JobCostingMainForm())
             {
+                other.Open();
                 Call(main, "OnClickRestoreDatabase", null, EventArgs.Empty);
                 Assert.Equal(PelviRix.WtLanguageStrings.MESSAGE_RESTORE_NOT_ALLOWED_MULTIPLEUSERSCONNECTED, Assert.Single(modal.Messages));
             }
+        }
+
+        [Fact]
+        public void RestoreUndoesTheChangeMadeSinceTheBackup()
+        {
+            string sFile = "jc" + Unique() + ".bkp";
+            Sql("UPDATE globals SET databasebackup = @p0", Path.GetTempPath());
+            Assert.True(Members.m_RemoteObject.BackUp(sFile));
+            int nProject = Unique();
+            Sql("INSERT INTO projects (project_number, project_name, project_status_id, record_status) VALUES (@p0, 'After backup', 1, 1)", nProject);
+            using (Modal modal = new Modal().On<BackupDlg>(dlg => { Get<TextBox>(dlg, "tbLocation").Text = sFile; Click(dlg, "WtOkButton"); dlg.Close(); }))
+            using (JobCostingMainForm main = new JobCostingMainForm())
+            {
+                Call(main, "OnClickRestoreDatabase", null, EventArgs.Empty);
+                Assert.Empty(modal.Messages);
+            }
+            Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM projects WHERE project_number = @p0", nProject)));
+            Sql("UPDATE globals SET databasebackup = ''");
+            File.Delete(Path.Combine(Path.GetTempPath(), sFile));
         }
 
         [Fact]
