@@ -1896,11 +1896,11 @@ namespace ClockSetup
                 // form does not wait for it to exit.
                 exePath = System.Windows.Forms.Application.ExecutablePath;
                 //strip the end
-                int lastBackslash = exePath.LastIndexOf(@"\");
+                int lastBackslash = exePath.LastIndexOf(System.IO.Path.DirectorySeparatorChar);
                 if (lastBackslash > 0)
                 {
                     exePath = exePath.Substring(0, lastBackslash);
-                    exePath += @"\WaspBioUtility.exe";
+                    exePath += System.IO.Path.DirectorySeparatorChar + "PelmeviaBioUtility.exe";
                 }
                 System.Diagnostics.Process g = new System.Diagnostics.Process();
                 g.StartInfo.FileName = exePath;
