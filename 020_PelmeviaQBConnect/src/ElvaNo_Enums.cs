@@ -2,49 +2,49 @@ namespace Pelmevia.QBConnect
 {
 	/// <summary>
 	/// Members take implicit values from 0 upward, so each value is the column position. Inserting,
-	/// removing or reordering a member shifts every later column; for example, NAME is 0 and LISTID
+	/// removing or reordering a member shifts every later column; for example, C_Customer_Name is 0 and C_Customer_ListID
 	/// is 37, giving 38 columns.
 	/// </summary>
 	public enum WtEnumQbCustomerColumns
 	{
-		NAME,
-		IS_ACTIVE,
+		C_Customer_Name,
+		C_IsActive,
 		FULL_NAME,
-		COMPANY_NAME,
-		SALUTATION,
-		FIRST_NAME,
-		MIDDLE_NAME,
-		LAST_NAME,
-		SUFFIX,
-		BILL_ADDR_ADDR1,
-		BILL_ADDR_ADDR2,
-		BILL_ADDR_ADDR3,
-		BILL_ADDR_ADDR4,
-		BILL_ADDR_CITY,
-		BILL_ADDR_STATE,
-		BILL_ADDR_POSTAL_CODE,
-		BILL_ADDR_COUNTRY,
-		SHIP_ADDR_ADDR1,
-		SHIP_ADDR_ADDR2,
-		SHIP_ADDR_ADDR3,
-		SHIP_ADDR_ADDR4,
-		SHIP_ADDR_CITY,
-		SHIP_ADDR_STATE,
-		SHIP_ADDR_POSTAL_CODE,
-		SHIP_ADDR_COUNTRY,
-		PHONE,
-		MOBILE,
-		PAGER,
-		ALT_PHONE,
-		FAX,
-		EMAIL,
-		CONTACT,
-		ALT_CONTACT,
-		NOTES,
-		ACCOUNT_NUMBER,
-		CREDIT_LIMIT,
-		BALANCE,
-		LISTID
+		C_Customer_CompanyName,
+		C_Customer_Salutation,
+		C_Customer_FirstName,
+		C_Customer_MiddleName,
+		C_Customer_LastName,
+		C_Customer_Suffix,
+		C_Customer_BillAddress1,
+		C_Customer_BillAddress2,
+		C_Customer_BillAddress3,
+		C_Customer_BillAddress4,
+		C_Customer_BillCity,
+		C_Customer_BillState,
+		C_Customer_BillPostalCode,
+		C_Customer_BillCountry,
+		C_Customer_ShipAddress1,
+		C_Customer_ShipAddress2,
+		C_Customer_ShipAddress3,
+		C_Customer_ShipAddress4,
+		C_Customer_ShipCity,
+		C_Customer_ShipState,
+		C_Customer_ShipPostalCode,
+		C_Customer_ShipCountry,
+		C_Customer_Phone,
+		C_Customer_Mobile,
+		C_Customer_Pager,
+		C_Customer_AltPhone,
+		C_Customer_Fax,
+		C_Customer_Email,
+		C_Customer_Contact,
+		C_Customer_AltContact,
+		C_Customer_Notes,
+		C_Customer_AccountNumber,
+		C_Customer_CreditLimit,
+		C_Customer_Balance,
+		C_Customer_ListID
 	}
 
 	/// <summary>
@@ -58,14 +58,14 @@ namespace Pelmevia.QBConnect
 		ALTPHONE,
 		BIRTHDATE,
 		EMAIL,
-		EMPLOYEEADDRESS_ADDR1,
-		EMPLOYEEADDRESS_ADDR2,
-		EMPLOYEEADDRESS_ADDR3,
-		EMPLOYEEADDRESS_ADDR4,
-		EMPLOYEEADDRESS_ADDR_CITY,
-		EMPLOYEEADDRESS_ADDR_STATE,
-		EMPLOYEEADDRESS_ADDR_POSTALCODE,
-		EMPLOYEEADDRESS_ADDR_COUNTRY,
+		ADDRESS,
+		ADDRESS2,
+		ADDRESS3,
+		ADDRESS4,
+		CITY,
+		STATE,
+		ZIP,
+		COUNTRY,
 		EMPLOYEETYPE,
 		FAX,
 		FIRSTNAME,
@@ -86,8 +86,8 @@ namespace Pelmevia.QBConnect
 		SUFFIX,
 		TIMECREATED,
 		TIMEMODIFIED,
-		ENTITYREFLISTID,
-		USETIMEDATATOCREATEPAYCHECKS
+		EMPLOYEEID,
+		ISUSINGTIMEDATA
 	}
 	/// <summary>
 	/// LINE_ITEM_COUNT is the last column, at 32. New header columns added in front of it change
@@ -142,31 +142,32 @@ namespace Pelmevia.QBConnect
 		, DESC
 		, QUANTITY
 		, AMOUNT
+		, RATE
 	}
 
 	/// <summary>
-	/// The column order begins with the purchase fields rather than NAME. NAME is at 7 and LISTID
+	/// The column order begins with the purchase fields rather than C_Item_Name. C_Item_Name is at 7 and C_Item_ListID
 	/// at 14.
 	/// </summary>
 	public enum WtEnumQbItemColumns
 	{
-		  PURCHASE_DESC
-		, PURCHASE_COST
-		, QUANTITY_ON_HAND
-		, AVERAGE_COST
-		, REORDER_POINT
-		, QUANTITY_ON_ORDER
-		, QUANTITY_ON_SALES_ORDER
-		, NAME
-		, FULL_NAME
-		, ISACTIVE
-		, SALES_DESC
-		, SALES_PRICE
-		, PREF_VENDOR_LIST_ID
-		, PREF_VENDOR_FULL_NAME
-		, LISTID
-		, BARCODE
-		, COGS_LISTID // LISTID of the COGS item.
+		  C_Item_PurchaseDesc
+		, C_Item_PurchaseCost
+		, C_Item_QuantityOnHand
+		, C_Item_AverageCost
+		, C_Item_ReorderPoint
+		, C_Item_QuantityOnOrder
+		, C_Item_QuantityOnSalesOrder
+		, C_Item_Name
+		, C_Item_FullName
+		, C_Item_IsActive
+		, C_Item_SalesDesc
+		, C_Item_SalesPrice
+		, C_Item_PrefVendorRef_ListID
+		, C_Item_PrefVendorRef_FullName
+		, C_Item_ListID
+		, C_Item_Barcode
+		, C_Item_COGSAccountRef_ListId // LISTID of the COGS item.
 	}
 
 	/// <summary>
@@ -175,49 +176,49 @@ namespace Pelmevia.QBConnect
 	/// </summary>
 	public enum WtEnumQbPurchaseOrderColumns
 	{
-		  TXN_ID
-		, TIME_CREATED
-		, TIME_MODIFIED
-		, EDIT_SEQUENCE
-		, TXN_NUMBER
-		, VENDOR_LIST_ID
+		  TxnID
+		, TimeCreated
+		, TimeModified
+		, EditSequence
+		, TxnNumber
+		, Vendor_ListID
 		, VENDOR_FULL_NAME
 		, TXN_DATE
-		, REF_NUMBER
-		, VENDOR_ADDR_ADDR1
-		, VENDOR_ADDR_ADDR2
-		, VENDOR_ADDR_ADDR3
-		, VENDOR_ADDR_ADDR4
-		, VENDOR_ADDR_CITY
-		, VENDOR_ADDR_STATE
-		, VENDOR_ADDR_POSTAL_CODE
-		, VENDOR_ADDR_COUNTRY
-		, SHIP_ADDR_ADDR1
-		, SHIP_ADDR_ADDR2
-		, SHIP_ADDR_ADDR3
-		, SHIP_ADDR_ADDR4
-		, SHIP_ADDR_CITY
-		, SHIP_ADDR_STATE
-		, SHIP_ADDR_POSTAL_CODE
-		, SHIP_ADDR_COUNTRY
-		, DUE_DATE
+		, RefNum
+		, VendorAddr_Addr1
+		, VendorAddr_Addr2
+		, VendorAddr_Addr3
+		, VendorAddr_Addr4
+		, VendorAddr_City
+		, VendorAddr_State
+		, VendorAddr_PostalCode
+		, VendorAddr_Country
+		, ShipAddr_Addr1
+		, ShipAddr_Addr2
+		, ShipAddr_Addr3
+		, ShipAddr_Addr4
+		, ShipAddr_City
+		, ShipAddr_State
+		, ShipAddr_PostalCode
+		, ShipAddr_Country
+		, DueDate
 		, FOB
-		, EXPECTED_DATE
+		, ExpectedDate
 		, IS_PAID
-		, IS_TO_BE_PRINTED
-		, IS_FULLY_RECEIVED
-		, LINE_ITEM_COUNT
+		, IsToBePrinted
+		, Purchase_Order_Fully_Received
+		, LineItems_Count
 	}
 
 	public enum WtEnumQbPurchaseOrderItemColumns
 	{
-		  TXN_LINE_ID
-		, ITEM_LIST_ID
-		, ITEM_FULL_NAME
-		, DESC
-		, QUANTITY
-		, QUANTITY_RECEIVED
-		, IS_MANUALLY_CLOSED
+		  TxnLineID
+		, Item_ListID
+		, Item_FullName
+		, Description
+		, Quantity
+		, ReceivedQuantity
+		, ManuallyClosed
 	}
 	/// <summary>
 	/// The members are alphabetical, and that order fixes the positions, starting with CLASSREF at
@@ -245,45 +246,61 @@ namespace Pelmevia.QBConnect
 
 	public enum WtEnumQbVendorColumns
 	{
-		  NAME
-		, IS_ACTIVE
-		, COMPANY_NAME
-		, SALUTATION
-		, FIRST_NAME
-		, MIDDLE_NAME
-		, LAST_NAME
-		, SUFFIX
-		, ADDR_ADDR1
-		, ADDR_ADDR2
-		, ADDR_ADDR3
-		, ADDR_ADDR4
-		, ADDR_CITY
-		, ADDR_STATE
-		, ADDR_POSTAL_CODE
-		, ADDR_COUNTRY
-		, PHONE
-		, MOBILE
-		, PAGER
-		, ALT_PHONE
-		, FAX
-		, EMAIL
-		, CONTACT
-		, ALT_CONTACT
-		, NAME_ON_CHECK
-		, NOTES
-		, ACCOUNT_NUMBER
-		, CREDIT_LIMIT
-		, IS_VENDOR_ELIGIBLE_FOR_1099
-		, BALANCE
-		, LISTID
+		  C_Vendor_Name
+		, C_IsActive
+		, C_CompanyName
+		, C_Vendor_Salutation
+		, C_Vendor_FirstName
+		, C_Vendor_MiddleName
+		, C_Vendor_LastName
+		, C_Vendor_Suffix
+		, C_Vendor_BillAddress1
+		, C_Vendor_BillAddress2
+		, C_Vendor_BillAddress3
+		, C_Vendor_BillAddress4
+		, C_Vendor_BillCity
+		, C_Vendor_BillState
+		, C_Vendor_BillPostalCode
+		, C_Vendor_BillCountry
+		, C_Vendor_Phone
+		, C_Vendor_Mobile
+		, C_Vendor_Pager
+		, C_Vendor_AltPhone
+		, C_Vendor_Fax
+		, C_Vendor_Email
+		, C_Vendor_Contact
+		, C_Vendor_AltContact
+		, C_Vendor_NameOnCheck
+		, C_Vendor_Notes
+		, C_Vendor_AccountNumber
+		, C_Vendor_CreditLimit
+		, C_Vendor_IsVendorEligibleFor1099
+		, C_Vendor_Balance
+		, C_Vendor_ListID
 	}
 
-	public enum WtEnumQbWagePayrollItemColumns
+	public enum WtEnumQbPayrollItemColumns
 	{
-		  NAME
-		, ISACTIVE
-		, LISTID
-		, TIMECREATED
-		, TIMEMODIFIED
+		  C_PayrollItem_Name
+		, C_IsActive
+		, C_PayrollItem_ListID
+		, C_PayrollItem_TimeCreated
+		, C_PayrollItem_TimeModified
+	}
+
+	/// <summary>The results table's errors, as WtQbException numbers.</summary>
+	public enum EnumWtQb
+	{
+		  INDEX_OUT_OF_BOUNDS = WtQbException.WT_QBERROR_INVALID_COLUMN
+		, ROW_OUT_OF_BOUNDS = WtQbException.WT_QBERROR_INVALID_ROW
+		, GENERIC_ERROR = WtQbException.WT_QBERROR_QB_PROBLEM
+	}
+
+	/// <summary>The connection's errors, as WtQbException numbers.</summary>
+	public enum WtEnumQbExceptions
+	{
+		  BadQuickbooksVersion = WtQbException.WT_QBERROR_UNSUPPORTED_QB
+		, BadQuickbooksVersionAction = WtQbException.WT_QBERROR_WRONG_SDK
+		, NotConnected = WtQbException.WT_QBERROR_NO_CONNECTION
 	}
 }

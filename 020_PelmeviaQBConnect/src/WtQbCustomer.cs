@@ -34,7 +34,7 @@ namespace Pelmevia.QBConnect
 			WtQbResults results=GetNewResultsObject();
 			QBFC5Lib.ICustomerQuery customersRq=m_msgSetRequest.AppendCustomerQueryRq();
 			// Only customers changed since DateModified are asked for unless it equals NullDate.
-			if (this.DateModified.CompareTo(WtQbBaseObject.NullDate)!=0)
+			if (this.DateModified.CompareTo(this.NullDate)!=0)
 			{
 				customersRq.ORCustomerListQuery.CustomerListFilter.FromModifiedDate.SetValue(this.DateModified,false);
 			}

@@ -76,7 +76,7 @@ namespace Pelmevia.QBConnect
                 // bSuccess reflects only that no exception was thrown. The status of this modify
                 // response is not read.
                 msgSetResponse = ElvaNoion.DoRequest(m_msgSetRequest);
-                PelmeviaLogger.Log(WtLogLevel.Trace, "Set Use Time Data End for: "+EmployeeModRq.LastName.GetValue());
+                PelmeviaLogger.Log(WtLogLevel.Trace, "Set Use Time Data End for: "+employee.LastName.GetValue());
             }
             catch (Exception e)
             {

@@ -40,6 +40,15 @@ namespace Pelmevia.QBConnect
         {
         }
 
+        public WtQbException(EnumWtQb nError) : base((int)nError)
+        {
+        }
+
+        public WtQbException(EnumWtQb nError, String message, Exception innerException)
+            : this((int)nError, message, innerException)
+        {
+        }
+
         /// <summary>
         /// Only the column, row and unsupported-version codes get fixed text here; every other
         /// code, including 1999, returns Message as given at construction.

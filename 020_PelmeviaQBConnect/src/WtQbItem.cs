@@ -100,7 +100,7 @@ namespace Pelmevia.QBConnect
         {
             QBFC5Lib.IItemQuery itemsRq = m_msgSetRequest.AppendItemQueryRq();
             itemsRq.ORListQuery.ListFilter.ActiveStatus.SetValue(ENActiveStatus.asAll);
-            if (this.DateModified.CompareTo(WtQbBaseObject.NullDate) != 0)
+            if (this.DateModified.CompareTo(this.NullDate) != 0)
             {
                 itemsRq.ORListQuery.ListFilter.FromModifiedDate.SetValue(DateModified, false);
             }

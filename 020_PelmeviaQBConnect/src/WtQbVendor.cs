@@ -41,7 +41,7 @@ namespace Pelmevia.QBConnect
 			QBFC5Lib.IVendorQuery vendorsRq=m_msgSetRequest.AppendVendorQueryRq();
 			// NullDate means no filter; any other DateModified limits the query to vendors changed
 			// since then.
-			if (this.DateModified.CompareTo(WtQbBaseObject.NullDate)!=0)
+			if (this.DateModified.CompareTo(this.NullDate)!=0)
 			{
 				vendorsRq.ORVendorListQuery.VendorListFilter.FromModifiedDate.SetValue(this.DateModified,false);
 			}

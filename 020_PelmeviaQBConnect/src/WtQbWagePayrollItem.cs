@@ -62,7 +62,7 @@ namespace Pelmevia.QBConnect
 				QBFC5Lib.IPayrollItemWageQuery employeeRq=m_msgSetRequest.AppendPayrollItemWageQueryRq();
 				// DateModified limits results to items changed since then unless it equals
 				// NullDate.
-				if (this.DateModified.CompareTo(WtQbBaseObject.NullDate)!=0)
+				if (this.DateModified.CompareTo(this.NullDate)!=0)
 				{
                     employeeRq.ORListQuery.ListFilter.FromModifiedDate.SetValue(this.DateModified, false);
 				}
