@@ -39,6 +39,7 @@ CREATE TABLE department (dept_id INT NOT NULL PRIMARY KEY, dept_name VARCHAR(50)
 CREATE TABLE security_level (security_level_id INT NOT NULL PRIMARY KEY, security_level_desc VARCHAR(50));
 CREATE TABLE payroll_codes (paycd_id INT NOT NULL PRIMARY KEY, paycd_payroll_cd VARCHAR(50), qb_entityref_listid VARCHAR(50), record_status INT DEFAULT 1);
 CREATE TABLE absent_codes (abs_code INT NOT NULL PRIMARY KEY, abs_pay_code INT, abs_paid INT, abs_overtime INT);
+CREATE TABLE holidays (holiday_id INT AUTO_INCREMENT PRIMARY KEY, holiday_name VARCHAR(40), holiday_date DATETIME(3));
 
 CREATE TABLE timecards (
   tc_emp INT NOT NULL, tc_date CHAR(8) NOT NULL, tc_reg_hrs INT, tc_ovt_hrs INT, tc_ovt2_hrs INT, tc_ovt3_hrs INT,
