@@ -5,7 +5,11 @@
 CREATE TABLE globals (
   sys_id INT NOT NULL PRIMARY KEY, sys_db_version VARCHAR(20), databasebackup VARCHAR(255),
   sys_1st_day INT DEFAULT 0, sys_logon_req INT DEFAULT 0, sys_server_time_zone VARCHAR(100),
-  sys_view_demographics CHAR(1) DEFAULT 'T', sys_restrict_employee_manager CHAR(1) DEFAULT 'F'
+  sys_view_demographics CHAR(1) DEFAULT 'T', sys_restrict_employee_manager CHAR(1) DEFAULT 'F',
+  sys_company_name VARCHAR(50), sys_company_address1 VARCHAR(50), sys_company_address2 VARCHAR(50), sys_company_city VARCHAR(50),
+  sys_company_state VARCHAR(10), sys_company_zip VARCHAR(15), sys_company_phone VARCHAR(15),
+  sys_pay_period INT DEFAULT 0, sys_pay_period_start DATETIME(3), sys_pay_period_day1 INT DEFAULT 1, sys_pay_period_day2 INT DEFAULT 16,
+  sys_payroll_export VARCHAR(20), sys_payroll_file VARCHAR(255), sys_payroll_company_id VARCHAR(50), sys_ignore_repeat INT DEFAULT 0
 );
 
 CREATE TABLE employee (
@@ -37,8 +41,8 @@ CREATE TABLE `groups` (
 
 CREATE TABLE department (dept_id INT NOT NULL PRIMARY KEY, dept_name VARCHAR(50), dept_ext_code VARCHAR(50), record_status INT DEFAULT 1);
 CREATE TABLE security_level (security_level_id INT NOT NULL PRIMARY KEY, security_level_desc VARCHAR(50));
-CREATE TABLE payroll_codes (paycd_id INT NOT NULL PRIMARY KEY, paycd_payroll_cd VARCHAR(50), qb_entityref_listid VARCHAR(50), record_status INT DEFAULT 1);
-CREATE TABLE absent_codes (abs_code INT NOT NULL PRIMARY KEY, abs_pay_code INT, abs_paid INT, abs_overtime INT);
+CREATE TABLE payroll_codes (paycd_id INT NOT NULL PRIMARY KEY, paycd_payroll_cd VARCHAR(50), paycd_desc VARCHAR(40), qb_entityref_listid VARCHAR(50), record_status INT DEFAULT 1);
+CREATE TABLE absent_codes (abs_code INT NOT NULL PRIMARY KEY, abs_desc VARCHAR(40), abs_pay_code INT, abs_paid INT, abs_overtime INT);
 CREATE TABLE holidays (holiday_id INT AUTO_INCREMENT PRIMARY KEY, holiday_name VARCHAR(40), holiday_date DATETIME(3));
 
 CREATE TABLE timecards (
