@@ -60,6 +60,7 @@ namespace Pelmevia.Tests.TimeAttendance
         private static string ImportFile(ImportExportWizard f, string sFile)
         {
             Click(f, "WtNextButton");
+            Click(f, "WtNextButton");
             Get<TextBox>(f, "tbImportFile").Text = sFile;
             Get<CheckBox>(f, "chkFirstRowHeaders").Checked = true;
             Click(f, "WtNextButton");
@@ -104,13 +105,14 @@ namespace Pelmevia.Tests.TimeAttendance
             List<string> messages = RunWizard(f =>
             {
                 Click(f, "WtNextButton");
+                Click(f, "WtNextButton");
                 Get<TextBox>(f, "tbImportFile").Text = Path.Combine(Path.GetTempPath(), "missing" + Unique() + ".csv");
                 Click(f, "WtNextButton");
                 nStep = Get<TabControl>(f, "WtTabControl").SelectedIndex + 1;
             });
 
             Assert.Equal(new[] { WtLanguageStrings.IMPEXP_IMPORTFILEDOESNOTEXIST }, messages);
-            Assert.Equal(2, nStep);
+            Assert.Equal(3, nStep);
         }
 
         [Fact]
@@ -150,6 +152,7 @@ namespace Pelmevia.Tests.TimeAttendance
             string sErrors = null;
             RunWizard(f =>
             {
+                Click(f, "WtNextButton");
                 Get<RadioButton>(f, "radioButton2").Checked = true;
                 Click(f, "WtNextButton");
                 CheckedListBox employees = Get<CheckedListBox>(f, "clbEmployees");

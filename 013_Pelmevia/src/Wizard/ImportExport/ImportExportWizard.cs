@@ -18,9 +18,9 @@ namespace Pelmevia.Wizard.ImportExport
 {
 	/// <summary>
 	/// Imports employees from a delimited file, or employees and wage payroll items from the
-	/// accounting package. One step a tab: 1 the source, 2 the file (delimiter, first-row headers),
-	/// 3 the file's columns mapped to employee columns, 4 the package's employees and 5 its wage
-	/// items to import, 6 the import (on m_tProcess) and its result. An employee is inserted as
+	/// accounting package. One step a tab: 1 the introduction, 2 the source, 3 the file (delimiter,
+	/// first-row headers), 4 the file's columns mapped to employee columns, 5 the package's
+	/// employees and 6 its wage items to import, 7 the import (on m_tProcess) and its result. An employee is inserted as
 	/// EmployeeRules.New() starts it and as the employee form saves one; a row that can't be
 	/// imported is listed and the rest go on. The package's employees and wage items are linked to
 	/// theirs by qb_entityref_listid, so the payroll export can send their hours back.
@@ -53,6 +53,7 @@ namespace Pelmevia.Wizard.ImportExport
 		private System.Windows.Forms.Label lblImportFromFileFinished;
 		private System.Windows.Forms.Label lblImportFromQuickBooksFinished;
 		private System.Windows.Forms.TextBox tbErrors;
+		private System.Windows.Forms.Label lblStepIndicator7;
 		#endregion
 
 		#region                 __________fields
@@ -62,7 +63,7 @@ namespace Pelmevia.Wizard.ImportExport
 		/// <summary>The delimiters in the order of cbDelimiter's items; none keeps a line whole.</summary>
 		private static readonly char[] m_acDelimiters = { '\0', ' ', '\t', ',', '-', '/', ';' };
 
-		private const int kStepSource = 1, kStepFile = 2, kStepMapping = 3, kStepEmployees = 4, kStepPayrollItems = 5, kStepImport = 6;
+		private const int kStepIntroduction = 1, kStepSource = 2, kStepFile = 3, kStepMapping = 4, kStepEmployees = 5, kStepPayrollItems = 6, kStepImport = 7;
 
 		// the file as step 2 read it: its columns (the headers, else their numbers) and, per field, its column or -1
 		private string m_sFile;
@@ -121,6 +122,7 @@ namespace Pelmevia.Wizard.ImportExport
 			this.lblImportFromFileFinished = new System.Windows.Forms.Label();
 			this.lblImportFromQuickBooksFinished = new System.Windows.Forms.Label();
 			this.tbErrors = new System.Windows.Forms.TextBox();
+			this.lblStepIndicator7 = new System.Windows.Forms.Label();
 			this.groupBox1.SuspendLayout();
 			this.SuspendLayout();
 			// 
@@ -128,7 +130,7 @@ namespace Pelmevia.Wizard.ImportExport
 			// 
 			this.groupBox1.Controls.Add(this.radioButton1);
 			this.groupBox1.Controls.Add(this.radioButton2);
-			this.groupBox1.Location = new System.Drawing.Point(16, 96);
+			this.groupBox1.Location = new System.Drawing.Point(16, 176);
 			this.groupBox1.Name = "groupBox1";
 			this.groupBox1.Size = new System.Drawing.Size(424, 88);
 			this.groupBox1.TabIndex = 0;
@@ -316,15 +318,25 @@ namespace Pelmevia.Wizard.ImportExport
 			this.tbErrors.TabIndex = 6;
 			this.tbErrors.WordWrap = false;
 			// 
-			// WtTabPage1 .. WtTabPage6
+			// lblStepIndicator7
 			// 
-			this.WtTabPage1.Controls.Add(this.groupBox1);
-			this.WtTabPage2.Controls.AddRange(new System.Windows.Forms.Control[] { this.label5, this.tbImportFile, this.linkLabel1, this.label6, this.cbDelimiter, this.chkFirstRowHeaders });
-			this.WtTabPage3.Controls.AddRange(new System.Windows.Forms.Control[] { this.label13, this.lvMapping, this.label11, this.cbFileColumn, this.btnAutoMap });
-			this.WtTabPage4.Controls.Add(this.clbEmployees);
-			this.WtTabPage5.Controls.Add(this.clbPayrollItems);
-			this.WtTabPage6.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblPerformingImport, this.lblPerformingImportFromQuickBooks, this.lblPleaseWait,
-				this.progressBar1, this.lblImportFromFileFinished, this.lblImportFromQuickBooksFinished, this.tbErrors });
+			this.lblStepIndicator7.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.lblStepIndicator7.Location = new System.Drawing.Point(16, 296);
+			this.lblStepIndicator7.Name = "lblStepIndicator7";
+			this.lblStepIndicator7.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
+			this.lblStepIndicator7.Size = new System.Drawing.Size(424, 16);
+			this.lblStepIndicator7.TabIndex = 7;
+			// 
+			// WtTabPage2 .. WtTabPage7 (page 1 introduces the wizard)
+			// 
+			this.WtTabPage2.Controls.Add(this.groupBox1);
+			this.WtTabPage3.Controls.AddRange(new System.Windows.Forms.Control[] { this.label5, this.tbImportFile, this.linkLabel1, this.label6, this.cbDelimiter, this.chkFirstRowHeaders });
+			this.WtTabPage4.Controls.AddRange(new System.Windows.Forms.Control[] { this.label13, this.lvMapping, this.label11, this.cbFileColumn, this.btnAutoMap });
+			this.WtTabPage5.Controls.Add(this.clbEmployees);
+			this.WtTabPage6.Controls.Add(this.clbPayrollItems);
+			this.WtTabPage7.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblPerformingImport, this.lblPerformingImportFromQuickBooks, this.lblPleaseWait,
+				this.progressBar1, this.lblImportFromFileFinished, this.lblImportFromQuickBooksFinished, this.tbErrors, this.lblStepIndicator7 });
+			this.WtTabPage7.Controls.SetChildIndex(this.lblStepIndicator7, 0);
 			this.WtTabControl.Selecting += new System.Windows.Forms.TabControlCancelEventHandler(this.WtTabControl_Selecting);
 			this.WtNextButton.Click += new System.EventHandler(this.WtNextButton_Click);
 			this.WtBackButton.Click += new System.EventHandler(this.WtBackButton_Click);
@@ -349,7 +361,7 @@ namespace Pelmevia.Wizard.ImportExport
 			cbDelimiter.SelectedIndex = Array.IndexOf(m_acDelimiters, ',');
 			chField.Text = label13.Text;
 			chColumn.Text = label11.Text;
-			GoToStep(kStepSource);
+			GoToStep(kStepIntroduction);
 		}
 
 		/// <summary>Turns to the step's tab; the tabs turn only here, not by their headers.</summary>
@@ -359,7 +371,7 @@ namespace Pelmevia.Wizard.ImportExport
 			m_bTurning = true;
 			TurnToTabPage(FindWhichTabIamOn(nStep));
 			m_bTurning = false;
-			WtBackButton.Enabled = nStep > kStepSource && nStep < kStepImport;
+			WtBackButton.Enabled = nStep > kStepIntroduction && nStep < kStepImport;
 			WtNextButton.Enabled = nStep < kStepImport;
 		}
 
@@ -372,6 +384,9 @@ namespace Pelmevia.Wizard.ImportExport
 		{
 			switch (CurrentStep)
 			{
+				case kStepIntroduction:
+					GoToStep(kStepSource);
+					break;
 				case kStepSource:
 					if (radioButton1.Checked)
 					{
