@@ -15,9 +15,35 @@ namespace Pelmevia.Utility
         private bool bIsNull;
         bool m_bInsideFocus = false;
 
+        /// <summary>The handler of ValueChanged: the picker whose date changed.</summary>
+        public delegate void ChangedHandler(object sender);
+
+        /// <summary>
+        /// Raised after DateTimePicker's own ValueChanged (an EventHandler, still reached through
+        /// the base type) whenever the date changes.
+        /// </summary>
+        public new event ChangedHandler ValueChanged;
+
+        /// <summary>Raised once, when the picker's window is created.</summary>
+        public event EventHandler Load;
+
         public WtDateTimePicker()
             : base()
         {
+        }
+
+        protected override void OnValueChanged(EventArgs eventargs)
+        {
+            base.OnValueChanged(eventargs);
+            if (ValueChanged != null)
+                ValueChanged(this);
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (Load != null)
+                Load(this, EventArgs.Empty);
         }
 
         public new DateTime Value

@@ -459,7 +459,7 @@ namespace Pelmevia.JobCosting.UI
 			this.dateTime.Name = "dateTime";
 			this.dateTime.TabIndex = 11;
 			this.dateTime.Value = new System.DateTime(2005, 8, 2, 0, 0, 0, 0);
-			this.dateTime.ValueChanged += new System.EventHandler(this.dateTime_ValueChanged);
+			((DateTimePicker)this.dateTime).ValueChanged += new System.EventHandler(this.dateTime_ValueChanged);
 			// 
 			// cboEmployees
 			// 
