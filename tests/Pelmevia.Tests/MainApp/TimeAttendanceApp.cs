@@ -23,11 +23,14 @@ namespace Pelmevia.Tests.TimeAttendance
         {
             WtResourceInternal.InitializeResources();
             PelmeviaMembers.AppIcon = WtIcons.App;
+            // The server runs in the same process and reads its settings under its own product key: given back below.
+            string sProductKey = PelmeviaRegistry.BaseProductKey;
             PelmeviaRegistry.BaseProductKey = "Software\\LanroRix\\CyvaVik5\\";
             PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Name", "127.0.0.1");
             PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Port", TimeServer.Port);
             Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
             Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+            PelmeviaRegistry.BaseProductKey = sProductKey;
             string sUri = "tcp://" + Members.m_sServer + ":" + Members.m_nPort + "/PelmeviaTimeRemote";
             Members.m_RemoteObject = (PelmeviaTimeRemoteInterface)Activator.GetObject(typeof(PelmeviaTimeRemoteInterface), sUri);
             Members.m_RemoteDatabaseObject = (PelmeviaTimeDataInterface)Activator.GetObject(typeof(PelmeviaTimeDataInterface), sUri);

@@ -528,11 +528,10 @@ namespace Pelmevia.NorlaNor.Rules
 				iMaxId = results.GetValueAsDecimal("Max", 0);
 			}
 
-			// The value is incremented twice on this path. For example, a current max of 41 gives
-			// 42 in the test and then 43 as the assigned EmpId.
+			// The new id is one above the largest: a current max of 41 gives 42.
 			if (++iMaxId > 0)
 			{
-				dbNew.EmpId = ++iMaxId;
+				dbNew.EmpId = iMaxId;
 			}
 			else
 			{
