@@ -110,6 +110,7 @@ namespace Pelmevia.Tests.TimeAttendance
         public void NewEmployeeIsSavedWithItsRateAndNote()
         {
             string sBadge = Unique().ToString();
+            decimal dMaxId = Convert.ToDecimal(Sql("SELECT MAX(emp_id) FROM employee"));
             using (Modal modal = SaveEmployee(f =>
             {
                 Get<TextBox>(f, "tbFirstName").Text = "Nia";
@@ -128,8 +129,9 @@ namespace Pelmevia.Tests.TimeAttendance
                 Assert.Equal(new[] { WtLanguageStrings.SUCCESS_EMPLOYEE_SAVED }, modal.Messages);
                 Assert.Contains(Grid(list).GetRows(), r => (string)r.Cells["badge_no"].Value == sBadge);
             }
-            int nEmp = Convert.ToInt32(Sql("SELECT emp_key FROM employee WHERE badge_no = @p0 AND emp_fname = 'Nia' AND dept_id = @p1 AND group_id = @p2 AND record_status = 1",
-                sBadge, s_nDept, s_nGroup));
+            // The form proposes the next employee id (EmployeeRules.New).
+            int nEmp = Convert.ToInt32(Sql("SELECT emp_key FROM employee WHERE badge_no = @p0 AND emp_fname = 'Nia' AND dept_id = @p1 AND group_id = @p2 AND record_status = 1 AND emp_id = @p3",
+                sBadge, s_nDept, s_nGroup, dMaxId + 1));
             Assert.Equal(17.25m, Convert.ToDecimal(Sql("SELECT rate FROM rate_history WHERE emp_key = @p0 AND rate_effective_date = @p1", nEmp, new DateTime(2024, 3, 1))));
             Assert.Equal("Hired " + sBadge, Sql("SELECT note_desc FROM notes WHERE note_form_id = 100 AND note_item_id = @p0", nEmp));
         }
