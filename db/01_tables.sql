@@ -31,8 +31,19 @@ CREATE TABLE `groups` (
   grp_ovt1 DATETIME(3), grp_ovt2 DATETIME(3), grp_ovt3 DATETIME(3), grp_ovt4 DATETIME(3), grp_ovt5 DATETIME(3), grp_ovt6 DATETIME(3), grp_ovt7 DATETIME(3),
   grp_ov21 DATETIME(3), grp_ov22 DATETIME(3), grp_ov23 DATETIME(3), grp_ov24 DATETIME(3), grp_ov25 DATETIME(3), grp_ov26 DATETIME(3), grp_ov27 DATETIME(3),
   grp_ml_in1 DATETIME(3), grp_ml_in2 DATETIME(3), grp_ml_in3 DATETIME(3), grp_ml_in4 DATETIME(3), grp_ml_in5 DATETIME(3), grp_ml_in6 DATETIME(3), grp_ml_in7 DATETIME(3),
-  grp_ovt_day_or_wk INT, grp_exp_sch_or_act INT, grp_wkly_ovt_hrs INT, grp_wkly_ov2_hrs INT,
-  grp_regular_payroll_code_id INT, grp_ot_payroll_code_id INT, grp_ot2_payroll_code_id INT
+  grp_ovt_day_or_wk INT DEFAULT 1, grp_exp_sch_or_act INT, grp_wkly_ovt_hrs INT, grp_wkly_ov2_hrs INT,
+  grp_regular_payroll_code_id INT, grp_ot_payroll_code_id INT, grp_ot2_payroll_code_id INT,
+  -- the group form's other settings: flags 0/1, minutes; early in / late out default to paying the punches
+  grp_in_out_only INT, grp_report_tardy INT, grp_ot_california INT,
+  grp_in_grace INT, grp_in_penalty INT, grp_in_round_to INT, grp_in_round_after INT, grp_in_round_sched INT,
+  grp_early_in INT DEFAULT 1, grp_in_buffer INT, grp_prelim INT,
+  grp_out_grace INT, grp_out_penalty INT, grp_out_round_to INT, grp_out_round_after INT, grp_out_round_sched INT,
+  grp_late_out INT DEFAULT 1, grp_out_buffer INT, grp_conclude INT,
+  grp_brk1 INT, grp_brk1_type INT, grp_brk1_dur INT, grp_brk1_auto INT, grp_brk1_req INT, grp_brk1_daily INT,
+  grp_brk2 INT, grp_brk2_type INT, grp_brk2_dur INT, grp_brk2_auto INT, grp_brk2_req INT, grp_brk2_daily INT,
+  grp_meal1 INT, grp_meal1_type INT, grp_meal1_dur INT, grp_meal1_auto INT, grp_meal1_req INT, grp_meal1_daily INT,
+  grp_meal2 INT, grp_meal2_type INT, grp_meal2_dur INT, grp_meal2_auto INT, grp_meal2_req INT, grp_meal2_daily INT,
+  grp_brk_round_to INT, grp_brk_round_after INT, grp_meal_round_to INT, grp_meal_round_after INT
 );
 
 CREATE TABLE department (dept_id INT NOT NULL PRIMARY KEY, dept_name VARCHAR(50), dept_ext_code VARCHAR(50), record_status INT DEFAULT 1);

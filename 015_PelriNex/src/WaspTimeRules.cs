@@ -86,7 +86,12 @@ namespace PelriNex
                 UpdateTimecards(kv.Key, kv.Value[0], kv.Value[1], kv.Key);
         }
 
-        /// <summary>Recomputes the timecards of nTcEmp for every week from dtFrom to dtTo, with nEmpKey's department and group.</summary>
+        /// <summary>
+        /// Recomputes the timecards of nTcEmp for every week from dtFrom to dtTo, with nEmpKey's
+        /// department and group. The group's settings give each day its minutes (grace, rounding,
+        /// early in and late out against the day's schedule, breaks and meals) and split the days
+        /// of a week into regular, overtime and overtime 2 by its overtime method.
+        /// </summary>
         public void UpdateTimecards(int nTcEmp, DateTime dtFrom, DateTime dtTo, int nEmpKey)
         {
             WtEmployee emp = Members.GetEmployeeRecord(nEmpKey);
@@ -95,37 +100,59 @@ namespace PelriNex
             WtGroups grp = new WtGroups();
             grp.AddKeyField("grp_id");
             grp.GrpId = emp.GroupId;
-            bool bGroup = grp.Retrieve();
-            int nOtAfter = bGroup && grp.GrpWklyOvtHrs > 0 ? grp.GrpWklyOvtHrs * 60 : int.MaxValue;
-            int nOt2After = bGroup && grp.GrpWklyOv2Hrs > 0 ? grp.GrpWklyOv2Hrs * 60 : int.MaxValue;
+            if (!grp.Retrieve())
+                grp = null;
 
             for (DateTime dtWeek = Members.GetFirstDayOfThisWeek(dtFrom); dtWeek <= dtTo.Date; dtWeek = dtWeek.AddDays(7))
             {
-                int nWeekMinutes = 0;
-                for (DateTime dtDay = dtWeek; dtDay < dtWeek.AddDays(7); dtDay = dtDay.AddDays(1))
+                WtTimecards[] atc = new WtTimecards[7];
+                bool[] abExists = new bool[7];
+                int[] anMinutes = new int[7], anSched = new int[7];
+                for (int nDay = 0; nDay < 7; nDay++)
                 {
-                    int nPunches = 0;
-                    int nMinutes = DayMinutes(nTcEmp, dtDay, ref nPunches);
+                    DateTime dtDay = dtWeek.AddDays(nDay);
+                    List<DateTime> punches = DayPunches(nTcEmp, dtDay);
 
                     WtTimecards tc = new WtTimecards();
                     tc.AddKeyField("tc_emp");
                     tc.AddKeyField("tc_date");
                     tc.TcEmp = nTcEmp;
                     tc.TcDate = Members.DateTimeToTcDate(dtDay);
-                    bool bExists = tc.Retrieve();
-                    if (!bExists && nPunches == 0)
+                    abExists[nDay] = tc.Retrieve();
+                    if (!abExists[nDay] && punches.Count == 0)
                         continue;
+                    if (!abExists[nDay])
+                    {
+                        tc.TcSchedIn = GroupTime(grp, nDay, true);
+                        tc.TcSchedOut = GroupTime(grp, nDay, false);
+                    }
+                    DateTime dtIn = Members.MinSqlDateTime, dtOut = Members.MinSqlDateTime;
+                    if (grp != null && grp.GrpInOutOnly == 0 && tc.TcSchedIn.TimeOfDay > TimeSpan.Zero && tc.TcSchedOut.TimeOfDay > TimeSpan.Zero)
+                    {
+                        dtIn = Members.DateTimeCombine(dtDay, tc.TcSchedIn);
+                        dtOut = Members.DateTimeCombine(dtDay, tc.TcSchedOut);
+                        if (dtOut <= dtIn)
+                            dtOut = dtOut.AddDays(1);
+                        anSched[nDay] = (int)(dtOut - dtIn).TotalMinutes;
+                    }
+                    anMinutes[nDay] = DayMinutes(grp, punches, dtIn, dtOut);
+                    tc.TcErrors = Members.IsOdd(punches.Count) ? 1 : 0;
+                    atc[nDay] = tc;
+                }
 
-                    int nRegular = Math.Max(0, Math.Min(nMinutes, nOtAfter - nWeekMinutes));
-                    int nOt2 = Math.Max(0, Math.Min(nMinutes - nRegular, nWeekMinutes + nMinutes - nOt2After));
-                    tc.TcHours = nMinutes;
-                    tc.TcRegHrs = nRegular;
-                    tc.TcOvtHrs = nMinutes - nRegular - nOt2;
-                    tc.TcOvt2Hrs = nOt2;
-                    tc.TcErrors = Members.IsOdd(nPunches) ? 1 : 0;
+                int[] anReg = new int[7], anOt = new int[7], anOt2 = new int[7];
+                SplitWeek(grp, anMinutes, anSched, anReg, anOt, anOt2);
+                for (int nDay = 0; nDay < 7; nDay++)
+                {
+                    WtTimecards tc = atc[nDay];
+                    if (tc == null)
+                        continue;
+                    tc.TcHours = anMinutes[nDay];
+                    tc.TcRegHrs = anReg[nDay];
+                    tc.TcOvtHrs = anOt[nDay];
+                    tc.TcOvt2Hrs = anOt2[nDay];
                     tc.TcLastChanged = DateTime.Now;
-                    nWeekMinutes += nMinutes;
-                    if (bExists)
+                    if (abExists[nDay])
                     {
                         tc.Update();
                     }
@@ -133,9 +160,7 @@ namespace PelriNex
                     {
                         tc.TcDeptId = emp.DeptId;
                         tc.TcGroup = emp.GroupId;
-                        tc.TcSchedHrs = 0;
-                        tc.TcSchedIn = Members.MinSqlDateTime;
-                        tc.TcSchedOut = Members.MinSqlDateTime;
+                        tc.TcSchedHrs = anSched[nDay];
                         tc.TcChanged = 0;
                         tc.Insert();
                     }
@@ -144,8 +169,18 @@ namespace PelriNex
             }
         }
 
-        /// <summary>The minutes between the day's attendance punches taken in pairs; nPunches gets their number.</summary>
-        private static int DayMinutes(int nTcEmp, DateTime dtDay, ref int nPunches)
+        /// <summary>The group's scheduled in (or out) of day nDay (0 the week's first day) on MinSqlDateTime; MinSqlDateTime without one.</summary>
+        private static DateTime GroupTime(WtGroups grp, int nDay, bool bIn)
+        {
+            if (grp == null)
+                return Members.MinSqlDateTime;
+            DateTime[] adt = bIn ? new DateTime[] { grp.GrpStart1, grp.GrpStart2, grp.GrpStart3, grp.GrpStart4, grp.GrpStart5, grp.GrpStart6, grp.GrpStart7 }
+                : new DateTime[] { grp.GrpEnd1, grp.GrpEnd2, grp.GrpEnd3, grp.GrpEnd4, grp.GrpEnd5, grp.GrpEnd6, grp.GrpEnd7 };
+            return adt[nDay].Year > 1 ? Members.EqualizeDate(adt[nDay]) : Members.MinSqlDateTime;
+        }
+
+        /// <summary>The day's attendance punches, in time order.</summary>
+        private static List<DateTime> DayPunches(int nTcEmp, DateTime dtDay)
         {
             WtSqlSelect select = new WtSqlSelect();
             select.AddFromTable("attendance_punches");
@@ -154,11 +189,257 @@ namespace PelriNex
             select.AddWhereCriteria("tc_date", "=", dtDay.Date);
             select.SetOrderBy("tc_time");
             WtSqlResults results = select.ExecuteSql();
-            nPunches = results.RowCount;
+            List<DateTime> punches = new List<DateTime>();
+            for (int i = 0; i < results.RowCount; i++)
+                punches.Add(results.GetValueAsDateTime("tc_time", i));
+            return punches;
+        }
+
+        /// <summary>
+        /// The minutes between the day's punches taken in pairs, in and out. With a group: the
+        /// first in and the last out go by the schedule (dtIn/dtOut, none when MinSqlDateTime) as
+        /// the group's grace or penalty, early in (or its preliminary period) and late out (or its
+        /// concluding period) say; punches the schedule leaves as they are are rounded (only the
+        /// first in and last out when rounding is by schedule); then the gaps between pairs are
+        /// the breaks and meals, in the order break 1, meal 1, break 2, meal 2.
+        /// </summary>
+        private static int DayMinutes(WtGroups grp, List<DateTime> punches, DateTime dtIn, DateTime dtOut)
+        {
+            int nPairs = punches.Count / 2;
+            DateTime[] adt = punches.ToArray();
+            if (grp != null && nPairs > 0)
+            {
+                int nLast = nPairs * 2 - 1;
+                for (int i = 0; i <= nLast; i++)
+                {
+                    bool bIn = i % 2 == 0;
+                    bool bSched = dtIn > Members.MinSqlDateTime && (i == 0 || i == nLast);
+                    DateTime dtAdjusted = !bSched ? adt[i] : bIn ? AdjustIn(grp, adt[i], dtIn) : AdjustOut(grp, adt[i], dtOut);
+                    bool bRoundSched = bIn ? grp.GrpInRoundSched != 0 : grp.GrpOutRoundSched != 0;
+                    if (dtAdjusted == adt[i] && (i == 0 || i == nLast || !bRoundSched))
+                        dtAdjusted = bIn ? Round(adt[i], grp.GrpInRoundTo, grp.GrpInRoundAfter) : Round(adt[i], grp.GrpOutRoundTo, grp.GrpOutRoundAfter);
+                    adt[i] = dtAdjusted;
+                }
+            }
+
             int nMinutes = 0;
-            for (int i = 0; i + 1 < results.RowCount; i += 2)
-                nMinutes += (int)(results.GetValueAsDateTime("tc_time", i + 1) - results.GetValueAsDateTime("tc_time", i)).TotalMinutes;
-            return nMinutes;
+            List<int> alWorkedBefore = new List<int>(), alGaps = new List<int>();
+            for (int i = 0; i + 1 < adt.Length; i += 2)
+            {
+                if (i > 0)
+                {
+                    alWorkedBefore.Add(nMinutes);
+                    alGaps.Add(Math.Max(0, (int)(adt[i] - adt[i - 1]).TotalMinutes));
+                }
+                nMinutes += Math.Max(0, (int)(adt[i + 1] - adt[i]).TotalMinutes);
+            }
+            if (grp == null || grp.GrpInOutOnly != 0 || nPairs == 0)
+                return nMinutes;
+
+            int[,] anBreaks =
+            {
+                { grp.GrpBrk1, grp.GrpBrk1Type, grp.GrpBrk1Dur, grp.GrpBrk1Auto, grp.GrpBrk1Req, grp.GrpBrk1Daily, grp.GrpBrkRoundTo, grp.GrpBrkRoundAfter },
+                { grp.GrpMeal1, grp.GrpMeal1Type, grp.GrpMeal1Dur, grp.GrpMeal1Auto, grp.GrpMeal1Req, grp.GrpMeal1Daily, grp.GrpMealRoundTo, grp.GrpMealRoundAfter },
+                { grp.GrpBrk2, grp.GrpBrk2Type, grp.GrpBrk2Dur, grp.GrpBrk2Auto, grp.GrpBrk2Req, grp.GrpBrk2Daily, grp.GrpBrkRoundTo, grp.GrpBrkRoundAfter },
+                { grp.GrpMeal2, grp.GrpMeal2Type, grp.GrpMeal2Dur, grp.GrpMeal2Auto, grp.GrpMeal2Req, grp.GrpMeal2Daily, grp.GrpMealRoundTo, grp.GrpMealRoundAfter },
+            };
+            int nWorked = nMinutes, nGap = 0;
+            for (int b = 0; b < 4; b++)
+            {
+                if (anBreaks[b, 0] == 0)
+                    continue;
+                int nRecorded = 0, nPrior = nWorked;
+                if (nGap < alGaps.Count)
+                {
+                    nRecorded = RoundMinutes(alGaps[nGap], anBreaks[b, 6], anBreaks[b, 7]);
+                    nPrior = alWorkedBefore[nGap];
+                    nGap++;
+                }
+                int nType = anBreaks[b, 1], nDuration = anBreaks[b, 2], nRequired = anBreaks[b, 4];
+                bool bAuto = anBreaks[b, 3] != 0;
+                bool bEligible = nRequired <= 0 || (anBreaks[b, 5] != 0 ? nWorked : nPrior) >= nRequired;
+                switch (nType)
+                {
+                    case 0:     // paid: the time recorded is paid
+                        if (bEligible)
+                            nMinutes += nRecorded;
+                        break;
+                    case 1:     // unpaid limited: with automatic deduction, the duration when none is recorded
+                        if (bAuto && nRecorded == 0 && bEligible)
+                            nMinutes -= nDuration;
+                        break;
+                    case 2:     // paid limited: up to the duration recorded is paid
+                        if (bEligible)
+                            nMinutes += Math.Min(nRecorded, nDuration);
+                        break;
+                    case 3:     // paid in: at least the duration is unpaid
+                        if ((bAuto && bEligible) || nRecorded > 0)
+                            nMinutes -= Math.Max(0, nDuration - nRecorded);
+                        break;
+                    case 4:     // paid: at least the duration is unpaid, unless eligibility is met and it is paid
+                        if (nRequired > 0 && bEligible)
+                            nMinutes += nRecorded;
+                        else if (bAuto || nRecorded > 0)
+                            nMinutes -= Math.Max(0, nDuration - nRecorded);
+                        break;
+                }
+            }
+            return Math.Max(0, nMinutes);
+        }
+
+        /// <summary>
+        /// The first in against the scheduled in: late within the grace minutes counts as the
+        /// scheduled in (penalty: as scheduled in plus grace); early counts from the scheduled in,
+        /// or from the punch within the preliminary period, unless early in is paid (then a punch
+        /// within the preliminary buffer counts from the scheduled in).
+        /// </summary>
+        private static DateTime AdjustIn(WtGroups grp, DateTime dtPunch, DateTime dtSched)
+        {
+            if (dtPunch > dtSched)
+            {
+                if (dtPunch < dtSched.AddMinutes(grp.GrpInGrace))
+                    return grp.GrpInPenalty != 0 ? dtSched.AddMinutes(grp.GrpInGrace) : dtSched;
+            }
+            else if (dtPunch < dtSched)
+            {
+                if (grp.GrpEarlyIn == 0)
+                    return dtPunch < dtSched.AddMinutes(-grp.GrpPrelim) ? dtSched.AddMinutes(-grp.GrpPrelim) : dtPunch;
+                if (grp.GrpInBuffer != 0 && dtPunch >= dtSched.AddMinutes(-grp.GrpPrelim))
+                    return dtSched;
+            }
+            return dtPunch;
+        }
+
+        /// <summary>The last out against the scheduled out, as AdjustIn with grace before and the concluding period after it.</summary>
+        private static DateTime AdjustOut(WtGroups grp, DateTime dtPunch, DateTime dtSched)
+        {
+            if (dtPunch < dtSched)
+            {
+                if (dtPunch > dtSched.AddMinutes(-grp.GrpOutGrace))
+                    return grp.GrpOutPenalty != 0 ? dtSched.AddMinutes(-grp.GrpOutGrace) : dtSched;
+            }
+            else if (dtPunch > dtSched)
+            {
+                if (grp.GrpLateOut == 0)
+                    return dtPunch > dtSched.AddMinutes(grp.GrpConclude) ? dtSched.AddMinutes(grp.GrpConclude) : dtPunch;
+                if (grp.GrpOutBuffer != 0 && dtPunch <= dtSched.AddMinutes(grp.GrpConclude))
+                    return dtSched;
+            }
+            return dtPunch;
+        }
+
+        /// <summary>The punch rounded to a multiple of nTo minutes of its hour: down up to nAfter minutes past one, else up.</summary>
+        private static DateTime Round(DateTime dtPunch, int nTo, int nAfter)
+        {
+            DateTime dt = dtPunch.AddSeconds(-dtPunch.Second).AddMilliseconds(-dtPunch.Millisecond);
+            return nTo > 1 ? dt.AddMinutes(RoundMinutes(dt.Minute, nTo, nAfter) - dt.Minute) : dtPunch;
+        }
+
+        /// <summary>Minutes rounded to a multiple of nTo: down when at most nAfter past one, else up (no rounding with nTo 0).</summary>
+        private static int RoundMinutes(int nMinutes, int nTo, int nAfter)
+        {
+            if (nTo <= 0)
+                return nMinutes;
+            int nPast = nMinutes % nTo;
+            return nPast > nAfter ? nMinutes - nPast + nTo : nMinutes - nPast;
+        }
+
+        /// <summary>
+        /// Splits a week's day minutes into regular, overtime and overtime 2 by the group's method
+        /// (grp_ovt_day_or_wk): 0 daily only, 1 weekly only (also without a group), 2 best (the
+        /// split that pays more, overtime at 1.5 and overtime 2 at 2), 3 daily and weekly as
+        /// California has it (TimecardUpdateRules.CheckCaliforniaAndMethod), 4 none.
+        /// </summary>
+        private static void SplitWeek(WtGroups grp, int[] anMinutes, int[] anSched, int[] anReg, int[] anOt, int[] anOt2)
+        {
+            int nMethod = grp == null ? 1 : grp.GrpOvtDayOrWk;
+            int nOtAfter = grp != null && grp.GrpWklyOvtHrs > 0 ? grp.GrpWklyOvtHrs * 60 : int.MaxValue;
+            int nOt2After = grp != null && grp.GrpWklyOv2Hrs > 0 ? grp.GrpWklyOv2Hrs * 60 : int.MaxValue;
+            int[] anWReg = new int[7], anWOt = new int[7], anWOt2 = new int[7];
+            int nWeekMinutes = 0;
+            for (int nDay = 0; nDay < 7; nDay++)
+            {
+                int nMinutes = anMinutes[nDay];
+                anWReg[nDay] = Math.Max(0, Math.Min(nMinutes, nOtAfter - nWeekMinutes));
+                anWOt2[nDay] = (int)Math.Max(0, Math.Min(nMinutes - anWReg[nDay], (long)nWeekMinutes + nMinutes - nOt2After));
+                anWOt[nDay] = nMinutes - anWReg[nDay] - anWOt2[nDay];
+                nWeekMinutes += nMinutes;
+                if (nMethod == 0 || nMethod == 2 || nMethod == 3)
+                    SplitDay(grp, nDay, nMinutes, anSched[nDay], ref anReg[nDay], ref anOt[nDay], ref anOt2[nDay]);
+                else
+                    anReg[nDay] = nMinutes;
+            }
+
+            if (nMethod == 1 || (nMethod == 2 && Pay(anWOt, anWOt2) > Pay(anOt, anOt2)))
+            {
+                Array.Copy(anWReg, anReg, 7);
+                Array.Copy(anWOt, anOt, 7);
+                Array.Copy(anWOt2, anOt2, 7);
+            }
+            else if (nMethod == 3 && nOtAfter < int.MaxValue)
+            {
+                // Regular time past the weekly total becomes overtime; when it does and there is a
+                // weekly overtime 2 total, overtime past the point (that total less the weekly
+                // total) becomes overtime 2.
+                int nWeekReg = 0, nWeekOt = 0;
+                for (int nDay = 0; nDay < 7; nDay++)
+                    nWeekReg += anReg[nDay];
+                bool bDouble = nWeekReg > nOtAfter && grp.GrpWklyOv2Hrs > 0;
+                int nDblOtPoint = (grp.GrpWklyOv2Hrs - grp.GrpWklyOvtHrs) * 60;
+                nWeekReg = 0;
+                for (int nDay = 0; nDay < 7; nDay++)
+                {
+                    int nMove = Math.Max(0, Math.Min(anReg[nDay], nWeekReg + anReg[nDay] - nOtAfter));
+                    nWeekReg += anReg[nDay];
+                    anReg[nDay] -= nMove;
+                    anOt[nDay] += nMove;
+                    if (bDouble)
+                    {
+                        nMove = Math.Max(0, Math.Min(anOt[nDay], nWeekOt + anOt[nDay] - nDblOtPoint));
+                        nWeekOt += anOt[nDay];
+                        anOt[nDay] -= nMove;
+                        anOt2[nDay] += nMove;
+                    }
+                }
+            }
+        }
+
+        private static int Pay(int[] anOt, int[] anOt2)
+        {
+            int nPay = 0;
+            for (int i = 0; i < 7; i++)
+                nPay += 3 * anOt[i] + 4 * anOt2[i];
+            return nPay;
+        }
+
+        /// <summary>
+        /// A day's minutes by its daily overtime: regular up to its overtime after time, overtime
+        /// 2 past its overtime 2 after time. The option kept as 1 minute (grp_ml_inN, grp_ov2N)
+        /// makes every minute of the day overtime (overtime 2); 2 makes it the minutes past the
+        /// day's schedule.
+        /// </summary>
+        private static void SplitDay(WtGroups grp, int nDay, int nMinutes, int nSched, ref int nReg, ref int nOt, ref int nOt2)
+        {
+            DateTime[] adtReg = { grp.GrpReg1, grp.GrpReg2, grp.GrpReg3, grp.GrpReg4, grp.GrpReg5, grp.GrpReg6, grp.GrpReg7 };
+            DateTime[] adtRegOption = { grp.GrpMlIn1, grp.GrpMlIn2, grp.GrpMlIn3, grp.GrpMlIn4, grp.GrpMlIn5, grp.GrpMlIn6, grp.GrpMlIn7 };
+            DateTime[] adtOt = { grp.GrpOvt1, grp.GrpOvt2, grp.GrpOvt3, grp.GrpOvt4, grp.GrpOvt5, grp.GrpOvt6, grp.GrpOvt7 };
+            DateTime[] adtOtOption = { grp.GrpOv21, grp.GrpOv22, grp.GrpOv23, grp.GrpOv24, grp.GrpOv25, grp.GrpOv26, grp.GrpOv27 };
+            int nRegAfter = DailyLimit(adtReg[nDay], adtRegOption[nDay], nSched);
+            int nOt2After = DailyLimit(adtOt[nDay], adtOtOption[nDay], nSched);
+            nOt2 = Math.Max(0, nMinutes - nOt2After);
+            nReg = Math.Min(nMinutes - nOt2, nRegAfter);
+            nOt = nMinutes - nReg - nOt2;
+        }
+
+        private static int DailyLimit(DateTime dtAfter, DateTime dtOption, int nSched)
+        {
+            int nOption = dtOption.Year > 1 ? dtOption.Minute : 0;
+            if (nOption == 1)
+                return 0;
+            if (nOption == 2)
+                return nSched > 0 ? nSched : int.MaxValue;
+            int nAfter = dtAfter.Year > 1 ? (int)dtAfter.TimeOfDay.TotalMinutes : 0;
+            return nAfter > 0 ? nAfter : int.MaxValue;
         }
 
         /// <summary>Writes the totals of the week starting on dtWeek (totalsweek) and of the pay periods it falls in (totals).</summary>

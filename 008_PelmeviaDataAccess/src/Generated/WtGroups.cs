@@ -12,7 +12,16 @@ namespace Pelmevia.Generated
             "grp_ovt4,grp_ovt5,grp_ovt6,grp_ovt7,grp_ov21,grp_ov22,grp_ov23,grp_ov24,grp_ov25,grp_ov26," +
             "grp_ov27,grp_ml_in1,grp_ml_in2,grp_ml_in3,grp_ml_in4,grp_ml_in5,grp_ml_in6,grp_ml_in7," +
             "grp_ovt_day_or_wk,grp_exp_sch_or_act,grp_wkly_ovt_hrs,grp_wkly_ov2_hrs," +
-            "grp_regular_payroll_code_id:i,grp_ot_payroll_code_id:i,grp_ot2_payroll_code_id:i") { }
+            "grp_regular_payroll_code_id,grp_ot_payroll_code_id,grp_ot2_payroll_code_id," +
+            "grp_in_out_only,grp_report_tardy,grp_ot_california,grp_in_grace,grp_in_penalty," +
+            "grp_in_round_to,grp_in_round_after,grp_in_round_sched,grp_early_in,grp_in_buffer," +
+            "grp_prelim,grp_out_grace,grp_out_penalty,grp_out_round_to,grp_out_round_after," +
+            "grp_out_round_sched,grp_late_out,grp_out_buffer,grp_conclude,grp_brk1,grp_brk1_type," +
+            "grp_brk1_dur,grp_brk1_auto,grp_brk1_req,grp_brk1_daily,grp_brk2,grp_brk2_type,grp_brk2_dur," +
+            "grp_brk2_auto,grp_brk2_req,grp_brk2_daily,grp_meal1,grp_meal1_type,grp_meal1_dur," +
+            "grp_meal1_auto,grp_meal1_req,grp_meal1_daily,grp_meal2,grp_meal2_type,grp_meal2_dur," +
+            "grp_meal2_auto,grp_meal2_req,grp_meal2_daily,grp_brk_round_to,grp_brk_round_after," +
+            "grp_meal_round_to,grp_meal_round_after") { }
 
         public decimal GrpId { get { return (decimal)Get("grp_id"); } set { Set("grp_id", value); } }
         public string GrpName { get { return (string)Get("grp_name"); } set { Set("grp_name", value); } }
@@ -63,5 +72,55 @@ namespace Pelmevia.Generated
         public int GrpExpSchOrAct { get { return (int)Get("grp_exp_sch_or_act"); } set { Set("grp_exp_sch_or_act", value); } }
         public int GrpWklyOvtHrs { get { return (int)Get("grp_wkly_ovt_hrs"); } set { Set("grp_wkly_ovt_hrs", value); } }
         public int GrpWklyOv2Hrs { get { return (int)Get("grp_wkly_ov2_hrs"); } set { Set("grp_wkly_ov2_hrs", value); } }
+        public int GrpRegularPayrollCodeId { get { return (int)Get("grp_regular_payroll_code_id"); } set { Set("grp_regular_payroll_code_id", value); } }
+        public int GrpOtPayrollCodeId { get { return (int)Get("grp_ot_payroll_code_id"); } set { Set("grp_ot_payroll_code_id", value); } }
+        public int GrpOt2PayrollCodeId { get { return (int)Get("grp_ot2_payroll_code_id"); } set { Set("grp_ot2_payroll_code_id", value); } }
+        public int GrpInOutOnly { get { return (int)Get("grp_in_out_only"); } set { Set("grp_in_out_only", value); } }
+        public int GrpReportTardy { get { return (int)Get("grp_report_tardy"); } set { Set("grp_report_tardy", value); } }
+        public int GrpOtCalifornia { get { return (int)Get("grp_ot_california"); } set { Set("grp_ot_california", value); } }
+        public int GrpInGrace { get { return (int)Get("grp_in_grace"); } set { Set("grp_in_grace", value); } }
+        public int GrpInPenalty { get { return (int)Get("grp_in_penalty"); } set { Set("grp_in_penalty", value); } }
+        public int GrpInRoundTo { get { return (int)Get("grp_in_round_to"); } set { Set("grp_in_round_to", value); } }
+        public int GrpInRoundAfter { get { return (int)Get("grp_in_round_after"); } set { Set("grp_in_round_after", value); } }
+        public int GrpInRoundSched { get { return (int)Get("grp_in_round_sched"); } set { Set("grp_in_round_sched", value); } }
+        public int GrpEarlyIn { get { return (int)Get("grp_early_in"); } set { Set("grp_early_in", value); } }
+        public int GrpInBuffer { get { return (int)Get("grp_in_buffer"); } set { Set("grp_in_buffer", value); } }
+        public int GrpPrelim { get { return (int)Get("grp_prelim"); } set { Set("grp_prelim", value); } }
+        public int GrpOutGrace { get { return (int)Get("grp_out_grace"); } set { Set("grp_out_grace", value); } }
+        public int GrpOutPenalty { get { return (int)Get("grp_out_penalty"); } set { Set("grp_out_penalty", value); } }
+        public int GrpOutRoundTo { get { return (int)Get("grp_out_round_to"); } set { Set("grp_out_round_to", value); } }
+        public int GrpOutRoundAfter { get { return (int)Get("grp_out_round_after"); } set { Set("grp_out_round_after", value); } }
+        public int GrpOutRoundSched { get { return (int)Get("grp_out_round_sched"); } set { Set("grp_out_round_sched", value); } }
+        public int GrpLateOut { get { return (int)Get("grp_late_out"); } set { Set("grp_late_out", value); } }
+        public int GrpOutBuffer { get { return (int)Get("grp_out_buffer"); } set { Set("grp_out_buffer", value); } }
+        public int GrpConclude { get { return (int)Get("grp_conclude"); } set { Set("grp_conclude", value); } }
+        public int GrpBrk1 { get { return (int)Get("grp_brk1"); } set { Set("grp_brk1", value); } }
+        public int GrpBrk1Type { get { return (int)Get("grp_brk1_type"); } set { Set("grp_brk1_type", value); } }
+        public int GrpBrk1Dur { get { return (int)Get("grp_brk1_dur"); } set { Set("grp_brk1_dur", value); } }
+        public int GrpBrk1Auto { get { return (int)Get("grp_brk1_auto"); } set { Set("grp_brk1_auto", value); } }
+        public int GrpBrk1Req { get { return (int)Get("grp_brk1_req"); } set { Set("grp_brk1_req", value); } }
+        public int GrpBrk1Daily { get { return (int)Get("grp_brk1_daily"); } set { Set("grp_brk1_daily", value); } }
+        public int GrpBrk2 { get { return (int)Get("grp_brk2"); } set { Set("grp_brk2", value); } }
+        public int GrpBrk2Type { get { return (int)Get("grp_brk2_type"); } set { Set("grp_brk2_type", value); } }
+        public int GrpBrk2Dur { get { return (int)Get("grp_brk2_dur"); } set { Set("grp_brk2_dur", value); } }
+        public int GrpBrk2Auto { get { return (int)Get("grp_brk2_auto"); } set { Set("grp_brk2_auto", value); } }
+        public int GrpBrk2Req { get { return (int)Get("grp_brk2_req"); } set { Set("grp_brk2_req", value); } }
+        public int GrpBrk2Daily { get { return (int)Get("grp_brk2_daily"); } set { Set("grp_brk2_daily", value); } }
+        public int GrpMeal1 { get { return (int)Get("grp_meal1"); } set { Set("grp_meal1", value); } }
+        public int GrpMeal1Type { get { return (int)Get("grp_meal1_type"); } set { Set("grp_meal1_type", value); } }
+        public int GrpMeal1Dur { get { return (int)Get("grp_meal1_dur"); } set { Set("grp_meal1_dur", value); } }
+        public int GrpMeal1Auto { get { return (int)Get("grp_meal1_auto"); } set { Set("grp_meal1_auto", value); } }
+        public int GrpMeal1Req { get { return (int)Get("grp_meal1_req"); } set { Set("grp_meal1_req", value); } }
+        public int GrpMeal1Daily { get { return (int)Get("grp_meal1_daily"); } set { Set("grp_meal1_daily", value); } }
+        public int GrpMeal2 { get { return (int)Get("grp_meal2"); } set { Set("grp_meal2", value); } }
+        public int GrpMeal2Type { get { return (int)Get("grp_meal2_type"); } set { Set("grp_meal2_type", value); } }
+        public int GrpMeal2Dur { get { return (int)Get("grp_meal2_dur"); } set { Set("grp_meal2_dur", value); } }
+        public int GrpMeal2Auto { get { return (int)Get("grp_meal2_auto"); } set { Set("grp_meal2_auto", value); } }
+        public int GrpMeal2Req { get { return (int)Get("grp_meal2_req"); } set { Set("grp_meal2_req", value); } }
+        public int GrpMeal2Daily { get { return (int)Get("grp_meal2_daily"); } set { Set("grp_meal2_daily", value); } }
+        public int GrpBrkRoundTo { get { return (int)Get("grp_brk_round_to"); } set { Set("grp_brk_round_to", value); } }
+        public int GrpBrkRoundAfter { get { return (int)Get("grp_brk_round_after"); } set { Set("grp_brk_round_after", value); } }
+        public int GrpMealRoundTo { get { return (int)Get("grp_meal_round_to"); } set { Set("grp_meal_round_to", value); } }
+        public int GrpMealRoundAfter { get { return (int)Get("grp_meal_round_after"); } set { Set("grp_meal_round_after", value); } }
     }
 }

@@ -13,6 +13,7 @@ namespace Pelmevia.NorlaNor
 	{
 		private bool m_bMilitary;
 		private bool m_bHours;
+		private DateTime m_dtDate = new DateTime(1900, 1, 1);
 
 		public WtTimeEdit()
 		{
@@ -37,14 +38,23 @@ namespace Pelmevia.NorlaNor
 			get { return ReadMinutes(Text); }
 		}
 
-		/// <summary>The time on the first day SQL Server stores (1900-01-01).</summary>
+		/// <summary>
+		/// The time on the day last set (at first the first day SQL Server stores, 1900-01-01);
+		/// DateTime.MinValue while the text is empty (cleared, or set from a date before 1900).
+		/// </summary>
 		public DateTime ToDateTime()
 		{
-			return new DateTime(1900, 1, 1).AddMinutes(GetMinutes);
+			return Text.Length == 0 ? DateTime.MinValue : m_dtDate.AddMinutes(GetMinutes);
 		}
 
 		public void SetFromDateTime(DateTime dt)
 		{
+			if (dt.Year < 1900)
+			{
+				Text = "";
+				return;
+			}
+			m_dtDate = dt.Date;
 			SetMinutes(dt.Hour * 60 + dt.Minute);
 		}
 
