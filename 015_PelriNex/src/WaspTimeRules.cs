@@ -11,10 +11,10 @@ namespace PelriNex
     /// <summary>
     /// The time-and-attendance rules of the server. A new punch (punch_data, wasptime_status 0) of a
     /// known badge becomes an attendance punch, and the timecards of its week are recomputed: within
-    /// a day the punches pair up in and out, the minutes between them are the day's hours, an odd
-    /// count marks the day in error; the minutes of a week beyond the group's weekly overtime hours
-    /// are overtime, beyond its weekly overtime-2 hours overtime 2. The week's and the pay period's
-    /// totals are summed from the timecards.
+    /// a day the punches pair up in and out, the minutes between them are the day's hours (as the
+    /// employee's group counts them), an odd count marks the day in error; the days' minutes are
+    /// split into regular, overtime and overtime 2 by the group's overtime method. The week's and
+    /// the pay period's totals are summed from the timecards.
     /// </summary>
     public class WaspTimeRules
     {
