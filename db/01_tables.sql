@@ -133,7 +133,8 @@ CREATE TABLE report_names (
   rpt_id INT AUTO_INCREMENT PRIMARY KEY, rpt_name VARCHAR(100), rpt_default_name VARCHAR(100), rpt_file_name VARCHAR(100),
   rpt_type INT, rpt_display_order INT, rpt_filter CHAR(1) DEFAULT 'F', rpt_show_dialog CHAR(1) DEFAULT 'T', rpt_tool_tips VARCHAR(255)
 );
-CREATE TABLE reports (report_id INT NOT NULL PRIMARY KEY, report_filename VARCHAR(255));
+-- The main program's report list (FormViewReports) shows report_name under report_group.
+CREATE TABLE reports (report_id INT NOT NULL PRIMARY KEY, report_filename VARCHAR(255), report_name VARCHAR(100), report_group VARCHAR(100));
 CREATE TABLE report_labels (rpt_id INT, form_id INT, field VARCHAR(100), db_field VARCHAR(100), db_field_report VARCHAR(100), rpt_label VARCHAR(100), rpt_label2 VARCHAR(100));
 CREATE TABLE report_filters (rpt_id INT, rpt_filter_index INT, rpt_filter_name VARCHAR(255), rpt_filter_name_show VARCHAR(255));
 CREATE TABLE report_hidden_fields (rpt_id INT, hidden_fields TEXT);

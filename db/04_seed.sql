@@ -10,6 +10,10 @@ INSERT INTO subproject_status VALUES (1, 'Active'), (2, 'Closed');
 INSERT INTO report_names (rpt_id, rpt_name, rpt_default_name, rpt_file_name, rpt_type, rpt_display_order, rpt_tool_tips) VALUES
   (1, 'Project Hours', 'Project Hours', 'Project Hours', 1, 1, ''),
   (2, 'Employee Hours', 'Employee Hours', 'Employee Hours', 1, 2, '');
+-- The main program's reports: the timecard prints 1 (week), 299 (pay period) and 4 (summary); the report list shows them all.
+INSERT INTO reports (report_id, report_filename, report_name, report_group) VALUES
+  (1, 'Timecard.rpt', 'Timecard', 'Timecards'), (299, 'Timecard Pay Period.rpt', 'Timecard Pay Period', 'Timecards'),
+  (4, 'Pay Period Summary.rpt', 'Pay Period Summary', 'Totals');
 -- FormImportData picks the import by position: clients, task templates, projects.
 INSERT INTO import_tables VALUES ('clients'), ('subprojects_templates'), ('projects');
 -- The error codes the job-costing rules give a punch (PunchDataRules.ErrorCodes), shown by Discrepancies.
