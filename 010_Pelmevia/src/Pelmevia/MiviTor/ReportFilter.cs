@@ -928,6 +928,9 @@ namespace Pelmevia.MiviTor
 				sqlSelectLabels.AddFromTable("report_labels");
 				sqlSelectLabels.AddSelectColumn("rpt_label");
 				sqlSelectLabels.AddSelectColumn("db_field_report");
+				sqlSelectLabels.AddSelectColumn("field");
+				sqlSelectLabels.AddSelectColumn("db_field");
+				sqlSelectLabels.AddSelectColumn("rpt_label2");
 				sqlSelectLabels.AddWhereCriteria("rpt_id", "=", m_nReportID);
 				m_sqlResultLabelList = sqlSelectLabels.ExecuteSql();
 				// A report with no labels yet is seeded from the fields it uses, then queried
@@ -939,6 +942,9 @@ namespace Pelmevia.MiviTor
 					sqlSelectLabels.AddFromTable("report_labels");
 					sqlSelectLabels.AddSelectColumn("rpt_label");
 					sqlSelectLabels.AddSelectColumn("db_field_report");
+					sqlSelectLabels.AddSelectColumn("field");
+					sqlSelectLabels.AddSelectColumn("db_field");
+					sqlSelectLabels.AddSelectColumn("rpt_label2");
 					sqlSelectLabels.AddWhereCriteria("rpt_id", "=", m_nReportID);
 					m_sqlResultLabelList = sqlSelectLabels.ExecuteSql();
 				}
@@ -2374,7 +2380,7 @@ namespace Pelmevia.MiviTor
 			openFileDialog.DefaultExt = ".rpt";
 			openFileDialog.InitialDirectory = @"C:\Dev\Products\Job Costing\Reports";
 			openFileDialog.FileName = GetReportFileName(m_sReportName);
-			openFileDialog.Filter = "Filter";
+			openFileDialog.Filter = PelviRix.WtLanguageStrings.DIALOG_REPORTS_FILTER;
 			openFileDialog.Title = "Browse";
 
 			DialogResult  dlgResult;

@@ -252,7 +252,7 @@ namespace Pelmevia.MiviTor
                     fileDlg.CheckFileExists = true;
                     fileDlg.CheckPathExists = true;
                     fileDlg.DefaultExt = ".rpt";
-                    fileDlg.Filter = "Filter";
+                    fileDlg.Filter = PelviRix.WtLanguageStrings.DIALOG_REPORTS_FILTER;
                     fileDlg.Title = "Browse";
                     
                     DialogResult dr = fileDlg.ShowDialog();
