@@ -50,11 +50,13 @@ namespace Pelmevia.NorlaNor
             // lvReports
             // 
             this.lvReports.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] { this.colReportName });
-            this.lvReports.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lvReports.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.lvReports.Location = new System.Drawing.Point(8, 20);
             this.lvReports.FullRowSelect = true;
             this.lvReports.HideSelection = false;
             this.lvReports.MultiSelect = false;
             this.lvReports.Name = "lvReports";
+            this.lvReports.Size = new System.Drawing.Size(360, 292);
             this.lvReports.TabIndex = 0;
             this.lvReports.View = System.Windows.Forms.View.Details;
             this.lvReports.DoubleClick += new System.EventHandler(this.btnViewReport_Click);
