@@ -14,6 +14,8 @@ namespace Pelmevia.Utility
             public string Key;
             public string DisplayName;
             public System.TimeZoneInfo Zone;
+            public string StandardName;
+            public string DaylightName;
         }
 
         public static IDictionary<string, TimeZoneInformation> m_TimeZones = LoadTimeZones();
@@ -26,7 +28,7 @@ namespace Pelmevia.Utility
             foreach (System.TimeZoneInfo zone in all)
             {
                 if (!zones.ContainsKey(zone.Id))
-                    zones.Add(zone.Id, new TimeZoneInformation { Key = zone.Id, DisplayName = zone.DisplayName, Zone = zone });
+                    zones.Add(zone.Id, new TimeZoneInformation { Key = zone.Id, DisplayName = zone.DisplayName, Zone = zone, StandardName = zone.StandardName, DaylightName = zone.DaylightName });
             }
             return zones;
         }
