@@ -111,7 +111,8 @@ namespace Pelmevia.Updates
 			try
 			{
 				WebClient webClient = new WebClient();
-				webClient.DownloadFile(WebUpdates.VERSION_CHECK_PAGE,sVersionInfoSaveToFile);
+				// the address may be set in the program's options (current user), e.g. to a version file on 127.0.0.1
+				webClient.DownloadFile(PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Version Check Address", WebUpdates.VERSION_CHECK_PAGE),sVersionInfoSaveToFile);
 			}
 			catch(Exception)
 			{
