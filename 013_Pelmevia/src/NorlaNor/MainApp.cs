@@ -669,8 +669,8 @@ namespace Pelmevia.NorlaNor
                     // the global setup must run....
                     try
                     {
-                        AppSetup();
-                        PECommandLine.ParseCommandLine(args);
+                        if (AppSetup())
+                            PECommandLine.ParseCommandLine(args);
                     }
                     catch(Exception ex)
                     {
@@ -688,7 +688,7 @@ namespace Pelmevia.NorlaNor
         }
 
 
-        private static void AppSetup()
+        private static bool AppSetup()
         {
             try
             {
@@ -761,6 +761,7 @@ namespace Pelmevia.NorlaNor
                                 {
                                     System.Windows.Forms.MessageBox.Show("The Time Server is either not running or not available. The program can not run without the Time Server so it will exit.", "Time Server Not Found");
                                     Application.Exit();
+                                    return false;
                                 }
                             }                        
                     }
@@ -770,6 +771,7 @@ namespace Pelmevia.NorlaNor
                     PelmeviaLogger.Log(WtLogLevel.eCritical, "Exception connecting to the service: " + ex.Message);
                     System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server. The program can not run without the Time Server so it will exit. Check the log file for more details.", "Time Server Not Found");
                     Application.Exit();
+                    return false;
                 }
 
                 global::PelmeviaTime.Members.m_StartupPacket = (global::PelmeviaTime.StartupPacket)global::PelmeviaTime.Members.m_RemoteObject.GetStartupPacket();
@@ -799,6 +801,7 @@ namespace Pelmevia.NorlaNor
                     PelmeviaLogger.Log(WtLogLevel.eCritical, "Error connecting to the service: The Service is the wrong version. Expecting " + m_sServerVersion + " Server Is:" + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion);
                     System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting " + m_sServerVersion + ". The program can not run without the Time Server so it will exit. Current Time Server Version: " + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
                     Application.Exit();
+                    return false;
                 }
 
                 if (!InitializeDatabase())
@@ -806,6 +809,7 @@ namespace Pelmevia.NorlaNor
                     System.Console.WriteLine("Failed to initialize the database");
                     PelmeviaLogger.Log(WtLogLevel.eCritical, "Failed to initialize the database.");
                     Application.Exit();
+                    return false;
                 }
 
                 // setup the QuickBooks Connection Class to correctly log information....
@@ -821,7 +825,9 @@ namespace Pelmevia.NorlaNor
             {
                 System.Windows.Forms.MessageBox.Show("Exception during application setup: " + ex.Message, "Fatal Error");
                 Application.Exit();
+                return false;
             }
+            return true;
       }
 
       private void EnableDisableUIFeatures()
@@ -865,7 +871,8 @@ namespace Pelmevia.NorlaNor
         {
             try
             {
-                AppSetup();
+                if (!AppSetup())
+                    return;
                 UIHelpers.SetFlatStyleToSystem(Controls);
 
 
@@ -917,6 +924,7 @@ namespace Pelmevia.NorlaNor
                     {
                         Close();
                         Application.Exit();
+                        return;
                     }
                 }
 
@@ -930,6 +938,8 @@ namespace Pelmevia.NorlaNor
                 }
 
                 DoLogin(0);
+                if (!m_bLoggedIn)
+                    return;
 
                 // obtain the x, y, w and h measurements
                 int left_ = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppX", 0);
@@ -988,7 +998,7 @@ namespace Pelmevia.NorlaNor
                         {
                             Close();
                             Application.Exit();
-                            break;
+                            return;
                         }
                         else
                         {
@@ -1000,7 +1010,7 @@ namespace Pelmevia.NorlaNor
                         System.Windows.Forms.MessageBox.Show("The server time zone is not set. Only a CyvaVik administrator can set the server time zone. Please ask your CyvaVik administrator to set the time zone and you will be able to log in.", "Server Time Zone Not Set");
                         Close();
                         Application.Exit();
-                        break;
+                        return;
                     }
                 }
 
@@ -1394,7 +1404,8 @@ namespace Pelmevia.NorlaNor
             // if we need to logon based on the globals or we were forced to do so....
             if (global::PelmeviaTime.Members.m_Globals.SysLogonReq == 1 || nForceDialog == 1)
             {
-                Logon();
+                if (!Logon())
+                    return;
             }
             else
             {
@@ -1573,7 +1584,8 @@ namespace Pelmevia.NorlaNor
                             {
                                 bSuccess = true;
                                 global::PelmeviaTime.Members.LoggedInEmployee = 0;
-                                global::PelmeviaTime.Members.m_LoggedInEmployee.ClearKeys();
+                                global::PelmeviaTime.Members.m_LoggedInEmployee = new WtEmployee();
+                                global::PelmeviaTime.Members.m_LoggedInEmployee.EmpSecuritylevel = 1;
                                 global::PelmeviaTime.Members.m_LoggedInEmployeeName = "su";
                                 this.Text += "(" + global::PelmeviaTime.Members.m_LoggedInEmployeeName + ")";
                             }
@@ -1777,9 +1789,9 @@ namespace Pelmevia.NorlaNor
         {
             this.Visible = false;
 
-            if (System.Net.Dns.GetHostEntry("").AddressList.Length > 0)
+            if (System.Net.Dns.GetHostByName(Dns.GetHostName()).AddressList.Length > 0)
             {
-                string sHostIpAddress = Dns.GetHostEntry("").AddressList[0].ToString();
+                string sHostIpAddress = Dns.GetHostByName(Dns.GetHostName()).AddressList[0].ToString();
 
                 global::PelmeviaTime.Members.m_RemoteObject.UserLoggingOut(global::PelmeviaTime.Members.LoggedInEmployee, sHostIpAddress);
                 m_bLoggedIn = false;
@@ -2078,7 +2090,7 @@ namespace Pelmevia.NorlaNor
                 {
                     // Get the node name and the default ip address
                     string sAddress = "";
-                    sAddress = Dns.GetHostEntry("").AddressList[0].ToString();
+                    sAddress = Dns.GetHostByName(Dns.GetHostName()).AddressList[0].ToString();
 
                     // send it back to the user to login
                     if (sAddress.Length > 0)
@@ -2149,7 +2161,7 @@ namespace Pelmevia.NorlaNor
                             return;
 
                         int nMSG_ALREADY_CURRENT_VERSION = 0x8168;
-                        WaspIniFile.PostMessage(Process.GetCurrentProcess().MainWindowHandle, nMSG_ALREADY_CURRENT_VERSION, 0, 0);
+                        BeginInvoke(new MethodInvoker(delegate { Message m = Message.Create(Handle, nMSG_ALREADY_CURRENT_VERSION, IntPtr.Zero, IntPtr.Zero); WndProc(ref m); }));
                         break;
                     case 2: // update required
                         cvm.MessageToDisplay = WtLanguageStrings.NEWER_VERSION_READY_MANDATORY;
