@@ -26,8 +26,6 @@ namespace Pelmevia.Tests.TimeAttendance
             string sProductKey = PelmeviaRegistry.BaseProductKey;
             WtResourceInternal.InitializeResources();
             PelmeviaMembers.AppIcon = WtIcons.App;
-            // The server runs in the same process and reads its settings under its own product key: given back below.
-            string sProductKey = PelmeviaRegistry.BaseProductKey;
             PelmeviaRegistry.BaseProductKey = "Software\\LanroRix\\CyvaVik5\\";
             PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Name", "127.0.0.1");
             PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Port", TimeServer.Port);
@@ -56,7 +54,6 @@ namespace Pelmevia.Tests.TimeAttendance
             Members.m_LoggedInEmployee.EmpKey = 0;
             Members.m_LoggedInEmployee.EmpSecuritylevel = 1;
             Members.LoggedInEmployee = 0;
-            PelmeviaRegistry.BaseProductKey = sProductKey;
         }
     }
 }
