@@ -894,7 +894,7 @@ namespace Pelmevia.NorlaNor
                 }
                 else
                 {
-                    pbBackground.Image = WtImages.cyvavik_splash_screen;
+                    pbBackground.Image = WtImages.wasptime_splash_screen;
                 }
 
         
