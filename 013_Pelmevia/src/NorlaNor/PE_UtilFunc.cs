@@ -398,10 +398,9 @@ namespace Pelmevia.NorlaNor
                 WtSqlResults res= sel.ExecuteSql();
                 if (res.GetRowCount() > 0)
                 {
-                    // DayOfWeek counts Sunday as 0. The system's first weekday is subtracted to
-                    // get the schedule slot 1 to 7. A result that matches no case leaves the day
-                    // at zero.
-                    int nDayOfWeek = (((int)day.DayOfWeek) - global::PelmeviaTime.Members.m_Globals.Sys1stDay);
+                    // DayOfWeek counts Sunday as 0. The system's first weekday is subtracted
+                    // (round the week) to get the schedule slot 1 to 7.
+                    int nDayOfWeek = (((int)day.DayOfWeek) - global::PelmeviaTime.Members.m_Globals.Sys1stDay + 7) % 7;
                     TimeSpan dayTimePeriod = new TimeSpan(0);
                     switch (nDayOfWeek)
                     {
@@ -622,7 +621,7 @@ namespace Pelmevia.NorlaNor
                     // so a 14-day period with 8 h on ten days gives 4800.
                     for (DateTime dtDays = dateFrom.Date; dtDays <= dateTo.Date; dtDays = dtDays.AddDays(1))
                     {
-                        int nDayOfWeek = (((int)dtDays.DayOfWeek) - global::PelmeviaTime.Members.m_Globals.Sys1stDay);
+                        int nDayOfWeek = (((int)dtDays.DayOfWeek) - global::PelmeviaTime.Members.m_Globals.Sys1stDay + 7) % 7;
 
                         TimeSpan dayTimePeriod = new TimeSpan(0);
                         string sGrpStart1, sGrpEnd1, sGrpStart2, sGrpEnd2, sGrpStart3, sGrpEnd3, sGrpStart4, sGrpEnd4, sGrpStart5, sGrpEnd5, sGrpStart6, sGrpEnd6, sGrpStart7, sGrpEnd7;
@@ -1380,7 +1379,7 @@ namespace Pelmevia.NorlaNor
 		{
             // Unlike the other collectors, this one reports decimal hours (minutes / 60). It
             // always enqueues the regular, OT and OT2 entries, even when they are zero. It returns
-            // false on every path.
+            // whether the period has totals.
             bool bHasData = false;
             try
             {
@@ -1406,7 +1405,7 @@ namespace Pelmevia.NorlaNor
                 sel.AddWhereCriteria("record_status", "=", 1);
 
                 WtSqlResults res = sel.ExecuteSql();
-
+                bHasData = res.GetRowCount() > 0;
 
                 int hoursReg_BaseVal = 0, hoursOT_BaseVal = 0, hoursOT2_BaseVal = 0, hoursAbs_BaseVal = 0;
                 for (int i = 0; i < res.GetRowCount(); i++)
@@ -2495,6 +2494,7 @@ namespace Pelmevia.NorlaNor
 							nAbsTime = sMinutes != "" ? Convert.ToInt32(sMinutes) : 0;
 							string sCode = resAbs.GetValueAsString("absence_code", j);
 							int nCode = sCode != "" ? Convert.ToInt32(sCode) : 0;
+							nAbsPayrollCodeId = 0;
 				
 							WtAbsentCodes absCode = new WtAbsentCodes();
 							absCode.AddKeyField("abs_code");
