@@ -41,6 +41,8 @@ namespace Janus.Windows.UI.Tab
     {
         private readonly UITabPageCollection m_Pages;
         private TabStripAlignment m_Alignment = TabStripAlignment.Top;
+        private int m_nBefore = -1;
+        private int m_nLeaving = -1;
 
         public event TabEventHandler SelectedTabChanged;
         public event TabCancelEventHandler ChangingSelectedTab;
@@ -77,13 +79,41 @@ namespace Janus.Windows.UI.Tab
         {
         }
 
+        /// <summary>The page shown; while ChangingSelectedTab runs, still the page being left.</summary>
+        public new UITabPage SelectedTab
+        {
+            get { return (m_nLeaving >= 0 ? base.TabPages[m_nLeaving] : base.SelectedTab) as UITabPage; }
+            set { base.SelectedTab = value; }
+        }
+
+        public new int SelectedIndex
+        {
+            get { return m_nLeaving >= 0 ? m_nLeaving : base.SelectedIndex; }
+            set { base.SelectedIndex = value; }
+        }
+
+        protected override void OnDeselecting(TabControlCancelEventArgs e)
+        {
+            base.OnDeselecting(e);
+            m_nBefore = base.SelectedIndex;
+        }
+
+        /// <summary>ChangingSelectedTab comes before the change: the page asked for is its Page, SelectedTab the page shown.</summary>
         protected override void OnSelecting(TabControlCancelEventArgs e)
         {
             base.OnSelecting(e);
             if (ChangingSelectedTab != null && !e.Cancel)
             {
                 TabCancelEventArgs args = new TabCancelEventArgs(e.TabPage as UITabPage);
-                ChangingSelectedTab(this, args);
+                m_nLeaving = m_nBefore;
+                try
+                {
+                    ChangingSelectedTab(this, args);
+                }
+                finally
+                {
+                    m_nLeaving = -1;
+                }
                 e.Cancel = args.Cancel;
             }
         }
