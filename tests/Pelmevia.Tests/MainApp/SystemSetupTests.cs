@@ -121,6 +121,27 @@ namespace Pelmevia.Tests.TimeAttendance
         }
 
         [Fact]
+        public void PasswordPolicyIsWhatTheServerChecks()
+        {
+            try
+            {
+                using (Modal modal = new Modal())
+                using (Form policy = Open("PasswordPolicyDlg"))
+                {
+                    Get<NumericUpDown>(policy, "numMinLength").Value = 8;
+                    Click(policy, "btnOK");
+                }
+                PasswordPolicy rules = Members.m_RemoteObject.GetPasswordPolicy();
+                Assert.Equal(8, rules.nMinLength);
+                Assert.Equal(1, Members.m_RemoteObject.VerifyPassword(rules, "user", "short1"));
+            }
+            finally
+            {
+                PelmeviaRegistry.SetRegistryValue(TimeServer.Options, "Password Min Length", 0);
+            }
+        }
+
+        [Fact]
         public void ListsAddDeleteAndRefuseADepartmentInUse()
         {
             int n = Unique();
