@@ -21,6 +21,9 @@ namespace Pelmevia.Tests.TimeAttendance
     {
         public static void Start()
         {
+            // The time server runs in the same process and reads its settings under the same key
+            // member (a backup, its database name): the key is given back at the end.
+            string sProductKey = PelmeviaRegistry.BaseProductKey;
             WtResourceInternal.InitializeResources();
             PelmeviaMembers.AppIcon = WtIcons.App;
             PelmeviaRegistry.BaseProductKey = "Software\\LanroRix\\CyvaVik5\\";
@@ -50,6 +53,7 @@ namespace Pelmevia.Tests.TimeAttendance
             Members.m_LoggedInEmployee.EmpKey = 0;
             Members.m_LoggedInEmployee.EmpSecuritylevel = 1;
             Members.LoggedInEmployee = 0;
+            PelmeviaRegistry.BaseProductKey = sProductKey;
         }
     }
 }
