@@ -54,6 +54,7 @@ namespace Pelmevia.Tests.TimeAttendance
             Members.m_LoggedInEmployee.EmpKey = 0;
             Members.m_LoggedInEmployee.EmpSecuritylevel = 1;
             Members.LoggedInEmployee = 0;
+            PelmeviaRegistry.BaseProductKey = sProductKey;
         }
     }
 }
