@@ -21,6 +21,9 @@ namespace Pelmevia.Tests.TimeAttendance
     {
         public static void Start()
         {
+            // The time server runs in the same process and reads its settings under the same key
+            // member (a backup, its database name): the key is given back at the end.
+            string sProductKey = PelmeviaRegistry.BaseProductKey;
             WtResourceInternal.InitializeResources();
             PelmeviaMembers.AppIcon = WtIcons.App;
             PelmeviaRegistry.BaseProductKey = "Software\\LanroRix\\CyvaVik5\\";
@@ -28,6 +31,7 @@ namespace Pelmevia.Tests.TimeAttendance
             PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Port", TimeServer.Port);
             Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
             Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+            PelmeviaRegistry.BaseProductKey = sProductKey;
             string sUri = "tcp://" + Members.m_sServer + ":" + Members.m_nPort + "/PelmeviaTimeRemote";
             Members.m_RemoteObject = (PelmeviaTimeRemoteInterface)Activator.GetObject(typeof(PelmeviaTimeRemoteInterface), sUri);
             Members.m_RemoteDatabaseObject = (PelmeviaTimeDataInterface)Activator.GetObject(typeof(PelmeviaTimeDataInterface), sUri);
@@ -50,6 +54,7 @@ namespace Pelmevia.Tests.TimeAttendance
             Members.m_LoggedInEmployee.EmpKey = 0;
             Members.m_LoggedInEmployee.EmpSecuritylevel = 1;
             Members.LoggedInEmployee = 0;
+            PelmeviaRegistry.BaseProductKey = sProductKey;
         }
     }
 }
