@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using Pelmevia.NorlaNor;
 using Pelmevia.QuickBooks;
 using Pelmevia.Tests.TimeService;
 using Pelmevia.Wizard.ImportExport;
@@ -164,10 +165,12 @@ namespace Pelmevia.Tests.TimeAttendance
                 sErrors = WaitForImport(f);
             });
 
+            // the links the payroll export sends the hours by
             Assert.Equal("", sErrors);
-            Assert.Equal("Quin", Sql("SELECT emp_fname FROM employee WHERE qb_entityref_listid = @p0 AND record_status = 1", "E" + n));
-            Assert.Equal("Rue", Sql("SELECT emp_fname FROM employee WHERE qb_entityref_listid = @p0 AND record_status = 1", "F" + n));
-            Assert.Equal("W" + n, Sql("SELECT qb_entityref_listid FROM payroll_codes WHERE paycd_payroll_cd = @p0 AND record_status = 1", "Wage " + n));
+            int nQuin = Convert.ToInt32(Sql("SELECT emp_key FROM employee WHERE emp_fname = 'Quin' AND emp_lname = @p0", "Books" + n));
+            Assert.Equal("E" + n, PE_UtilFunc.PE_QB_EntityRefListId(nQuin));
+            Assert.Equal("F" + n, Sql("SELECT qb_entityref_listid FROM employee WHERE emp_fname = 'Rue' AND emp_lname = @p0", "Books" + n));
+            Assert.Equal("W" + n, PE_UtilFunc.PE_QB_PayrollCodeEntityRefListID("Wage " + n));
         }
     }
 }
