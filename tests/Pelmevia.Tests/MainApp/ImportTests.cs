@@ -91,6 +91,7 @@ namespace Pelmevia.Tests.TimeAttendance
                 nAda + "," + nAda + ",Ada,Import", nBo + "," + nBo + ",\"Bo, Jr\",Import", nCy + "," + nCy + ",Cy,");
             string sErrors = null;
             List<string> messages = RunWizard(f => sErrors = ImportFile(f, sFile));
+            File.Delete(sFile);
 
             Assert.Contains(WtLanguageStrings.IMPEXP_SOMEDATABASEFIELDSNOTMAPPED, messages);
             Assert.Equal("Ada Import 3", Sql("SELECT CONCAT(emp_fname, ' ', emp_lname, ' ', emp_securitylevel) FROM employee WHERE emp_id = @p0 AND badge_no = @p1", nAda, nAda.ToString()));
@@ -132,6 +133,7 @@ namespace Pelmevia.Tests.TimeAttendance
             finally
             {
                 Members.m_StartupPacket.nAllowedUsers = 1000;
+                File.Delete(sFile);
             }
 
             Assert.Null(Sql("SELECT emp_key FROM employee WHERE badge_no = @p0", nBadge.ToString()));
@@ -164,6 +166,7 @@ namespace Pelmevia.Tests.TimeAttendance
                 Click(f, "WtNextButton");
                 sErrors = WaitForImport(f);
             });
+            File.Delete(sCompany);
 
             // the links the payroll export sends the hours by
             Assert.Equal("", sErrors);
