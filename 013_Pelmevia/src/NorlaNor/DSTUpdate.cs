@@ -45,12 +45,12 @@ namespace Pelmevia.NorlaNor
 			// 
 			this.lblInfo.Location = new System.Drawing.Point(12, 12);
 			this.lblInfo.Name = "lblInfo";
-			this.lblInfo.Size = new System.Drawing.Size(336, 44);
+			this.lblInfo.Size = new System.Drawing.Size(336, 58);
 			this.lblInfo.Text = "Punches made before and after the daylight saving time change of the server's time zone count an hour too many or too few. Pick the date of the change and press Process to correct them.";
 			// 
 			// lblChangeDate
 			// 
-			this.lblChangeDate.Location = new System.Drawing.Point(12, 67);
+			this.lblChangeDate.Location = new System.Drawing.Point(12, 81);
 			this.lblChangeDate.Name = "lblChangeDate";
 			this.lblChangeDate.Size = new System.Drawing.Size(90, 16);
 			this.lblChangeDate.Text = "Change date:";
@@ -58,7 +58,7 @@ namespace Pelmevia.NorlaNor
 			// dtpChangeDate
 			// 
 			this.dtpChangeDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
-			this.dtpChangeDate.Location = new System.Drawing.Point(108, 64);
+			this.dtpChangeDate.Location = new System.Drawing.Point(108, 78);
 			this.dtpChangeDate.Name = "dtpChangeDate";
 			this.dtpChangeDate.Size = new System.Drawing.Size(110, 20);
 			this.dtpChangeDate.TabIndex = 0;
@@ -66,13 +66,13 @@ namespace Pelmevia.NorlaNor
 			// 
 			// lblChange
 			// 
-			this.lblChange.Location = new System.Drawing.Point(12, 94);
+			this.lblChange.Location = new System.Drawing.Point(12, 108);
 			this.lblChange.Name = "lblChange";
-			this.lblChange.Size = new System.Drawing.Size(336, 16);
+			this.lblChange.Size = new System.Drawing.Size(336, 30);
 			// 
 			// btnProcess
 			// 
-			this.btnProcess.Location = new System.Drawing.Point(273, 62);
+			this.btnProcess.Location = new System.Drawing.Point(273, 76);
 			this.btnProcess.Name = "btnProcess";
 			this.btnProcess.Size = new System.Drawing.Size(75, 23);
 			this.btnProcess.TabIndex = 1;
@@ -81,7 +81,7 @@ namespace Pelmevia.NorlaNor
 			// 
 			// btnHelp
 			// 
-			this.btnHelp.Location = new System.Drawing.Point(12, 122);
+			this.btnHelp.Location = new System.Drawing.Point(12, 146);
 			this.btnHelp.Name = "btnHelp";
 			this.btnHelp.Size = new System.Drawing.Size(75, 23);
 			this.btnHelp.TabIndex = 3;
@@ -91,7 +91,7 @@ namespace Pelmevia.NorlaNor
 			// btnClose
 			// 
 			this.btnClose.DialogResult = System.Windows.Forms.DialogResult.OK;
-			this.btnClose.Location = new System.Drawing.Point(273, 122);
+			this.btnClose.Location = new System.Drawing.Point(273, 146);
 			this.btnClose.Name = "btnClose";
 			this.btnClose.Size = new System.Drawing.Size(75, 23);
 			this.btnClose.TabIndex = 2;
@@ -100,7 +100,7 @@ namespace Pelmevia.NorlaNor
 			// DSTUpdate
 			// 
 			this.CancelButton = this.btnClose;
-			this.ClientSize = new System.Drawing.Size(360, 157);
+			this.ClientSize = new System.Drawing.Size(360, 181);
 			this.Controls.Add(this.lblInfo);
 			this.Controls.Add(this.lblChangeDate);
 			this.Controls.Add(this.dtpChangeDate);

@@ -185,7 +185,7 @@ namespace Pelmevia.NorlaNor
 			// 
 			// dtpTime
 			// 
-			this.dtpTime.CustomFormat = "g";
+			this.dtpTime.CustomFormat = "yyyy-MM-dd HH:mm";
 			this.dtpTime.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
 			this.dtpTime.Location = new System.Drawing.Point(268, 73);
 			this.dtpTime.Name = "dtpTime";

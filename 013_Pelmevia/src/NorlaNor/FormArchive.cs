@@ -57,7 +57,7 @@ namespace Pelmevia.NorlaNor
 			this.labelPickTime.Location = new System.Drawing.Point(12, 85);
 			this.labelPickTime.Name = "labelPickTime";
 			this.labelPickTime.Size = new System.Drawing.Size(190, 16);
-			this.labelPickTime.Text = "Archive timecards up to and including:";
+			this.labelPickTime.Text = "Archive timecards through:";
 			// 
 			// dtpArchiveTo
 			// 

@@ -124,15 +124,15 @@ namespace Pelmevia.NorlaNor
 			// 
 			this.lblAbsenceCode.Location = new System.Drawing.Point(78, 89);
 			this.lblAbsenceCode.Name = "lblAbsenceCode";
-			this.lblAbsenceCode.Size = new System.Drawing.Size(80, 16);
+			this.lblAbsenceCode.Size = new System.Drawing.Size(86, 16);
 			this.lblAbsenceCode.Text = "Absence code:";
 			// 
 			// cboAbsenceCode
 			// 
 			this.cboAbsenceCode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-			this.cboAbsenceCode.Location = new System.Drawing.Point(160, 86);
+			this.cboAbsenceCode.Location = new System.Drawing.Point(166, 86);
 			this.cboAbsenceCode.Name = "cboAbsenceCode";
-			this.cboAbsenceCode.Size = new System.Drawing.Size(78, 21);
+			this.cboAbsenceCode.Size = new System.Drawing.Size(72, 21);
 			this.cboAbsenceCode.TabIndex = 2;
 			this.cboAbsenceCode.SelectedIndexChanged += new System.EventHandler(this.cboAbsenceCode_SelectedIndexChanged);
 			// 
