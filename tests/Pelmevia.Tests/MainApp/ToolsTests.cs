@@ -245,7 +245,7 @@ namespace Pelmevia.Tests.TimeAttendance
         }
 
         [Fact]
-        public void BackupIsWritten()
+        public void BackupIsWrittenAndRestored()
         {
             TimeAttendanceApp.Start();
             string sFile = "ta" + Unique() + ".bkp";
@@ -266,6 +266,15 @@ namespace Pelmevia.Tests.TimeAttendance
                 m_Server.Call("EnqueueTheSchedules");
                 m_Server.Call("ProcessSchedules");
                 TimeServer.Until(() => System.IO.File.Exists(System.IO.Path.Combine(System.IO.Path.GetTempPath(), sFile)));
+
+                string sChange = "After backup " + Unique();
+                Sql("INSERT INTO holidays (holiday_name, holiday_date) VALUES (@p0, @p1)", sChange, DateTime.Today);
+                ShowDialog(new BackupDlg(BackupDlg.DialogType.Restore), d =>
+                {
+                    Get<TextBox>(d, "tbLocation").Text = sFile;
+                    Click(d, "WtOkButton");
+                });
+                Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM holidays WHERE holiday_name = @p0", sChange)));
             }
             finally
             {
