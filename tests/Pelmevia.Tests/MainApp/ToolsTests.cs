@@ -12,13 +12,20 @@ namespace Pelmevia.Tests.TimeAttendance
 {
     /// <summary>The Tools menu of the main window: each dialog opened as its menu item opens it and driven while it is shown.</summary>
     [Collection("TimeServer")]
-    public class ToolsTests
+    public class ToolsTests : IDisposable
     {
         private readonly TimeServer m_Server;
+        private static readonly string s_sServerKey = TimeServer.Options.Substring(0, TimeServer.Options.LastIndexOf("Options"));
 
         public ToolsTests(TimeServer server)
         {
             m_Server = server;
+        }
+
+        /// <summary>The server, in this process, reads its settings under its product key, which the program's start replaces.</summary>
+        public void Dispose()
+        {
+            PelmeviaRegistry.BaseProductKey = s_sServerKey;
         }
 
         /// <summary>A new employee of the group (status A unless given), with the e-mail, manager and approval flags given.</summary>
@@ -251,7 +258,6 @@ namespace Pelmevia.Tests.TimeAttendance
             string sFile = "ta" + Unique() + ".bkp";
             // The backup folder (globals.databasebackup), which the server and the database stand-in both reach.
             Sql("UPDATE globals SET databasebackup = @p0", System.IO.Path.GetTempPath());
-            string sProductKey = PelmeviaRegistry.BaseProductKey;
             try
             {
                 ShowDialog(new BackupDlg(BackupDlg.DialogType.Backup), d =>
@@ -259,10 +265,9 @@ namespace Pelmevia.Tests.TimeAttendance
                     Get<TextBox>(d, "tbLocation").Text = sFile;
                     Click(d, "WtOkButton");
                 });
-                // due in a minute: the test makes it due now. The server, in this process, reads its
-                // settings under its own product key, which the program's start replaced.
+                // due in a minute: the test makes it due now, for the server (its settings key)
                 Sql("UPDATE schedules SET schedule_time = @p0 WHERE file_name = @p1", DateTime.Now.AddMinutes(-1), sFile);
-                PelmeviaRegistry.BaseProductKey = TimeServer.Options.Substring(0, TimeServer.Options.Length - "Options\\".Length);
+                PelmeviaRegistry.BaseProductKey = s_sServerKey;
                 m_Server.Call("EnqueueTheSchedules");
                 m_Server.Call("ProcessSchedules");
                 TimeServer.Until(() => System.IO.File.Exists(System.IO.Path.Combine(System.IO.Path.GetTempPath(), sFile)));
@@ -278,7 +283,6 @@ namespace Pelmevia.Tests.TimeAttendance
             }
             finally
             {
-                PelmeviaRegistry.BaseProductKey = sProductKey;
                 Sql("UPDATE globals SET databasebackup = ''");
                 System.IO.File.Delete(System.IO.Path.Combine(System.IO.Path.GetTempPath(), sFile));
             }
