@@ -283,6 +283,8 @@ namespace Pelmevia.Tests.TimeAttendance
             }
             finally
             {
+                // the restored database holds the schedule as it was while it ran: still due
+                Sql("DELETE FROM schedules WHERE file_name = @p0", sFile);
                 Sql("UPDATE globals SET databasebackup = ''");
                 System.IO.File.Delete(System.IO.Path.Combine(System.IO.Path.GetTempPath(), sFile));
             }
