@@ -1651,6 +1651,8 @@ namespace Pelmevia.NorlaNor
             try
             {
                 PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Application Closing");
+                // Mono gives the window its menu after Load, which a closed window no longer has (a start that ends in Load)
+                Menu = null;
 
                 // save the x, y, w and h measurements
                 if (WindowState == FormWindowState.Normal)
@@ -1798,6 +1800,8 @@ namespace Pelmevia.NorlaNor
             }
 
             DoLogin(1);
+            if (!m_bLoggedIn)
+                return;
             EnableDisableUIFeatures();
             this.Visible = true;
         }

@@ -132,6 +132,8 @@ namespace Pelmevia.Tests.JobCosting
 
         private void OnTick(object sender, EventArgs e)
         {
+            // a dialog closed and shown again (a login asked once more) is answered again
+            m_Answered.RemoveWhere(f => !f.Visible);
             foreach (Form f in new List<Form>(ToList(Application.OpenForms)))
             {
                 if (!f.Visible || !f.Modal || !m_Answered.Add(f))

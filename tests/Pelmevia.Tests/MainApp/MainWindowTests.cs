@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -17,12 +18,113 @@ using static Pelmevia.Tests.JobCosting.JobCostingApp;
 
 namespace Pelmevia.Tests.TimeAttendance
 {
-    /// <summary>The main window's own jobs (File menu), each opened as MainApp opens it.</summary>
+    /// <summary>The start and the main window's own jobs (File and Help menus), each run through MainApp itself.</summary>
     [Collection("TimeServer")]
     public class MainWindowTests
     {
+        private readonly TimeServer m_Server;
+
         public MainWindowTests(TimeServer server)
         {
+            m_Server = server;
+            TimeAttendanceApp.Start();
+        }
+
+        /// <summary>An active employee with a login (password "pw"); its key.</summary>
+        private static int NewLogin(int nLevel, out string sLogin)
+        {
+            string sBadge = Unique().ToString();
+            sLogin = "ta" + sBadge;
+            Sql("INSERT INTO employee (badge_no, emp_id, emp_fname, emp_lname, emp_mname, emp_login, emp_password, emp_securitylevel, status, record_status) " +
+                "VALUES (@p0, @p0, 'Ann', 'Login', '', @p1, @p2, @p3, 'A', 1)", sBadge, sLogin, PelmeviaCrypt.Encrypt("pw"), nLevel);
+            return Convert.ToInt32(Sql("SELECT emp_key FROM employee WHERE badge_no = @p0", sBadge));
+        }
+
+        /// <summary>Answers the login dialog each time it is shown.</summary>
+        private static Modal Answer(string sUser, Func<string> password, Action asked = null)
+        {
+            return new Modal().On<WtLogin>(f =>
+            {
+                if (asked != null)
+                    asked();
+                Get<TextBox>(f, "tbUser").Text = sUser;
+                Get<TextBox>(f, "tbPassword").Text = password();
+                Click(f, "btnOK");
+            });
+        }
+
+        [Fact]
+        public void StartStopsAtTheRefusedActivation()
+        {
+            string sProductKey = PelmeviaRegistry.BaseProductKey, sLog = PelmeviaLogger.LogFileName;
+            bool bAsked = false;
+            try
+            {
+                Members.m_StartupPacket = null;
+                using (new Modal().On<FormActivateLicense>(f => { bAsked = true; Click(f, "btnExit"); }))
+                using (MainApp main = new MainApp())
+                {
+                    main.Show();
+                    // the start ends there: the window is closed and the quit message taken off the queue
+                    Assert.True(bAsked);
+                    Assert.True(main.IsDisposed);
+                    Application.DoEvents();
+                }
+                // AppSetup reached the server and the database before the check
+                Assert.StartsWith("4.1", Members.m_StartupPacket.sServerVersion);
+                Assert.Equal(0, Members.m_StartupPacket.nPassID);
+                Assert.NotNull(Members.m_Globals);
+            }
+            finally
+            {
+                PelmeviaRegistry.BaseProductKey = sProductKey;
+                PelmeviaLogger.LogFileName = sLog;
+                TimeAttendanceApp.Start();
+            }
+        }
+
+        [Fact]
+        public void LoginLogOffAndTheSeatOfTheDemo()
+        {
+            string sLogin, sOther;
+            int nEmpKey = NewLogin(1, out sLogin), nOtherKey = NewLogin(1, out sOther);
+            FieldInfo loggedIn = typeof(MainApp).GetField("m_bLoggedIn", BindingFlags.Static | BindingFlags.NonPublic);
+            using (MainApp main = new MainApp())
+            {
+                // a wrong password is asked again; the right one logs the employee in and takes the demo's one seat
+                int nTries = 0;
+                using (Modal modal = Answer(sLogin, () => nTries++ == 0 ? "wrong" : "pw"))
+                {
+                    Call(main, "DoLogin", 1);
+                    Assert.Equal(new[] { "Invalid User Name or Password." }, modal.Messages);
+                }
+                Assert.True((bool)loggedIn.GetValue(null));
+                Assert.Equal(nEmpKey, Members.LoggedInEmployee);
+                Assert.Equal(4, Members.m_RemoteObject.UserLoggedIn(nOtherKey, "other-pc"));
+
+                // Log Off gives the seat back (the address of the login); another computer takes it, so the
+                // login that follows is answered 4 and the program ends
+                int nOtherLogin = -1;
+                using (Modal modal = Answer(sLogin, () => "pw", () => nOtherLogin = Members.m_RemoteObject.UserLoggedIn(nOtherKey, "other-pc")))
+                {
+                    Call(main, "menuLock_Click", main, EventArgs.Empty);
+                    Assert.Contains(modal.Messages, m => m.Contains("Demo"));
+                }
+                Assert.Equal(0, nOtherLogin);
+                Assert.False((bool)loggedIn.GetValue(null));
+                Application.DoEvents();
+                Members.m_RemoteObject.UserLoggingOut(nOtherKey, "other-pc");
+            }
+            using (MainApp main = new MainApp())
+            {
+                // on again; closing the window gives the seat back
+                using (Answer(sOther, () => "pw"))
+                    Call(main, "DoLogin", 1);
+                Assert.Equal(nOtherKey, Members.LoggedInEmployee);
+                Call(main, "MainApp_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                Assert.Equal(0, Members.m_RemoteObject.UserLoggedIn(nEmpKey, "other-pc"));
+                Members.m_RemoteObject.UserLoggingOut(nEmpKey, "other-pc");
+            }
             TimeAttendanceApp.Start();
         }
 
@@ -40,11 +142,10 @@ namespace Pelmevia.Tests.TimeAttendance
                     sChosen = Get<System.Collections.Generic.List<string>>(f, "m_alKeys")[zones.SelectedIndex];
                     Click(f, "btnOK");
                 }))
-                using (ServerTimeZone stzForm = new ServerTimeZone())
+                using (MainApp main = new MainApp())
                 {
-                    Assert.Equal(DialogResult.OK, stzForm.ShowDialog());
+                    Call(main, "menuServerTimeZone_Click", main, EventArgs.Empty);
                 }
-                Members.PopulateGlobals();
                 Assert.Equal(sChosen, Members.m_Globals.SysServerTimeZone);
                 Assert.NotNull(Pelmevia.Utility.TimeZoneInfo.GetStaticTimeZones()[sChosen].StandardName);
             }
@@ -93,28 +194,34 @@ namespace Pelmevia.Tests.TimeAttendance
             {
                 PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Version Check Address", sUrl + "ProductVersion.xml");
                 WebUpdates.WorkingDirectory = sFolder;
-                Members.m_sAppVersion = "6.1.14";
 
-                // as MainApp.AutoCheckUpdates: an optional update is shown with its download link
-                string sDownloadUserURL = "http://updates.example/auto_updates";
-                Assert.Equal(1, WebUpdates.CheckForUpdateByVersion(3, 0, "EN", Members.m_sAppVersion, ref sDownloadUserURL));
-                string sShown = null;
-                using (new Modal().On<CheckVersionMsg>(f =>
+                using (MainApp main = new MainApp())
                 {
-                    sShown = Get<Label>(f, "lblMessage").Text + "|" + Get<LinkLabel>(f, "llDownload").Text;
-                    Click(f, "btnOK");
-                }))
-                using (CheckVersionMsg cvm = new CheckVersionMsg())
-                {
-                    cvm.MessageToDisplay = WtLanguageStrings.NEWER_VERSION_READY;
-                    cvm.MessageSeverity = CheckVersionMsg.MessageSeverityLevel.WARNING;
-                    cvm.DownloadLink = sDownloadUserURL;
-                    cvm.ShowDialog();
+                    // an optional update is shown with its download link
+                    string sShown = null;
+                    using (new Modal().On<CheckVersionMsg>(f =>
+                    {
+                        sShown = Get<Label>(f, "lblMessage").Text + "|" + Get<LinkLabel>(f, "llDownload").Text;
+                        Click(f, "btnOK");
+                    }))
+                        Call(main, "AutoCheckUpdates");
+                    Assert.Equal("NEWER_VERSION_READY|" + sLink, sShown);
+
+                    // the latest version: the window is sent its "already current" message, which it shows
+                    Members.m_sAppVersion = "6.1.15";
+                    Members.DoNotMsgIfAlreadyCurrentVersion = false;
+                    IntPtr hWindow = main.Handle;
+                    using (Modal modal = new Modal())
+                    {
+                        Call(main, "AutoCheckUpdates");
+                        for (int i = 0; i < 300 && modal.Messages.Count == 0; i++)
+                        {
+                            Application.DoEvents();
+                            Thread.Sleep(100);
+                        }
+                        Assert.Equal(new[] { "ALREADY_HAS_LATEST" }, modal.Messages);
+                    }
                 }
-                Assert.Equal("NEWER_VERSION_READY|" + sLink, sShown);
-
-                // the latest version is already current
-                Assert.Equal(0, WebUpdates.CheckForUpdateByVersion(3, 0, "EN", "6.1.15", ref sDownloadUserURL));
                 Assert.Empty(Directory.GetFiles(sFolder));
             }
             finally

@@ -1,6 +1,6 @@
-using System;
-using Pelmevia.DataAccess;
 using Pelmevia.Generated;
+using Pelmevia.NorlaNor;
+using Pelmevia.Tests.JobCosting;
 using Pelmevia.Tests.TimeService;
 using Pelmevia.Utility;
 using PelmeviaTime;
@@ -10,51 +10,36 @@ using Xunit;
 namespace Pelmevia.Tests.TimeAttendance
 {
     /// <summary>
-    /// The time and attendance program (013) as MainApp.AppSetup starts it, behind its activation
-    /// check: resources, the settings key, the time server of the TimeServer fixture found through
-    /// the current user's settings, the startup packet (given the seat counts of a licensed server,
-    /// which the demo packet lacks), the database the packet names, the globals; an administrator
-    /// logged in. The program's forms are then created as its main window creates them; the
-    /// helpers of JobCostingApp (Call, Get, Click, Sql, Unique) and Modal drive them.
+    /// The time and attendance program (013) as MainApp_Load starts it, behind its activation
+    /// check: MainApp.AppSetup itself (the settings key, the time server of the TimeServer fixture
+    /// found through the current user's settings, the startup packet, the database it names), the
+    /// globals; the packet is given the seat counts of a licensed server, which the demo packet
+    /// lacks, and an administrator is logged in. The program's forms are then created as its main
+    /// window creates them; the helpers of JobCostingApp (Call, Get, Click, Sql, Unique) and Modal
+    /// drive them.
     /// </summary>
     static class TimeAttendanceApp
     {
         public static void Start()
         {
             // The time server runs in the same process and reads its settings under the same key
-            // member (a backup, its database name): the key is given back at the end.
-            string sProductKey = PelmeviaRegistry.BaseProductKey;
+            // member (a backup, its database name), and logs where the program logs: both are given back.
+            string sProductKey = PelmeviaRegistry.BaseProductKey, sLog = PelmeviaLogger.LogFileName;
             WtResourceInternal.InitializeResources();
-            PelmeviaMembers.AppIcon = WtIcons.App;
             PelmeviaRegistry.BaseProductKey = "Software\\LanroRix\\CyvaVik5\\";
             PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Name", "127.0.0.1");
             PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Port", TimeServer.Port);
-            Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
-            Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
+            Assert.True((bool)JobCostingApp.Call(typeof(MainApp), "AppSetup"));
             PelmeviaRegistry.BaseProductKey = sProductKey;
-            string sUri = "tcp://" + Members.m_sServer + ":" + Members.m_nPort + "/PelmeviaTimeRemote";
-            Members.m_RemoteObject = (PelmeviaTimeRemoteInterface)Activator.GetObject(typeof(PelmeviaTimeRemoteInterface), sUri);
-            Members.m_RemoteDatabaseObject = (PelmeviaTimeDataInterface)Activator.GetObject(typeof(PelmeviaTimeDataInterface), sUri);
-            Assert.True(Members.m_RemoteObject.IsServiceUp());
-
-            Members.m_StartupPacket = Members.m_RemoteObject.GetStartupPacket();
-            Members.m_StartupPacket.nAllowedUsers = 1000;
-            Members.m_StartupPacket.nAllowedManagers = 1000;
-            Members.m_PrinterSettings = new System.Drawing.Printing.PrinterSettings();
-            Members.m_PageSettings = new System.Drawing.Printing.PageSettings();
-            Members.m_sServerVersion = Members.m_StartupPacket.sServerVersion;
-            Members.KeyLevel = Members.m_StartupPacket.nKeyLevel;
-
-            StartupPacket p = Members.m_StartupPacket;
-            WtDbConnectionMgr.ConnectionString = "data source=" + p.sDatabaseServer + ";initial catalog=master;persist security info=False;workstation id=LanroRix;packet size=4096;user id=" + p.sDatabaseUser + ";pwd=" + p.sDatbasePassword + ";";
-            WtDbConnectionMgr.DatabaseName = p.sDatabaseName;
+            PelmeviaLogger.LogFileName = sLog;
             Members.PopulateGlobals();
 
+            Members.m_StartupPacket.nAllowedUsers = 1000;
+            Members.m_StartupPacket.nAllowedManagers = 1000;
             Members.m_LoggedInEmployee = new WtEmployee();
             Members.m_LoggedInEmployee.EmpKey = 0;
             Members.m_LoggedInEmployee.EmpSecuritylevel = 1;
             Members.LoggedInEmployee = 0;
-            PelmeviaRegistry.BaseProductKey = sProductKey;
         }
     }
 }

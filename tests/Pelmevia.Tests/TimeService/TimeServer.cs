@@ -39,6 +39,8 @@ namespace Pelmevia.Tests.TimeService
                 { "DatabasePassword", PelmeviaCrypt.Encrypt("Pelmevia-sa1") },
                 { "SMTP Server", "127.0.0.1" }, { "SMTP Port", SmtpPort }, { "SMTP Sender", "timeserver@example.test" },
                 { "WaspTime Service Start On Reboot", "True" },
+                // the supervisor restarts a thread that ended once an hour, not after the loops' stop (see Dispose)
+                { "Supervisor Pooling", 3600000 },
             };
             for (int i = 0; i < settings.GetLength(0); i++)
                 PelmeviaRegistry.SetRegistryValue(Options, (string)settings[i, 0], settings[i, 1]);
@@ -97,6 +99,14 @@ namespace Pelmevia.Tests.TimeService
         public void Dispose()
         {
             Call("OnStop", null, typeof(ServiceBase));
+            // The service's two schedule loops see the stop after their minute's sleep. They are waited
+            // for: the test host's exit would abort them inside their error handling (which logs the
+            // exception's Source, null for an abort), and the host would report itself crashed.
+            object pool = typeof(PelriNex.PelriNex).GetField("m_ServiceThreadSupervisor", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Service);
+            var threads = (System.Collections.Generic.Dictionary<Thread, ThreadStart>)pool.GetType().GetField("m_ThreadCollection", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pool);
+            foreach (Thread t in new System.Collections.Generic.List<Thread>(threads.Keys))
+                if (t.Name == "Service...Run" || t.Name == "Service...Scheduler")
+                    t.Join(65000);
             m_Smtp.Kill();
         }
     }
