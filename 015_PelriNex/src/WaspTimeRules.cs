@@ -112,9 +112,8 @@ namespace PelriNex
                     tc.AddKeyField("tc_date");
                     tc.TcEmp = nTcEmp;
                     tc.TcDate = Members.DateTimeToTcDate(dtDay);
+                    // Every day of the week has its timecard: the timecard form reads seven a week.
                     bool bExists = tc.Retrieve();
-                    if (!bExists && nPunches == 0)
-                        continue;
 
                     int nRegular = Math.Max(0, Math.Min(nMinutes, nOtAfter - nWeekMinutes));
                     int nOt2 = Math.Max(0, Math.Min(nMinutes - nRegular, nWeekMinutes + nMinutes - nOt2After));
@@ -123,7 +122,10 @@ namespace PelriNex
                     tc.TcOvtHrs = nMinutes - nRegular - nOt2;
                     tc.TcOvt2Hrs = nOt2;
                     tc.TcErrors = Members.IsOdd(nPunches) ? 1 : 0;
-                    tc.TcLastChanged = DateTime.Now;
+                    // A working copy (the timecard form's, under its own key) keeps the stamp of the
+                    // row it copies, which the form's save compares with the employee's row.
+                    if (nTcEmp == nEmpKey)
+                        tc.TcLastChanged = DateTime.Now;
                     nWeekMinutes += nMinutes;
                     if (bExists)
                     {

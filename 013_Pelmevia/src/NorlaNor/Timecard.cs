@@ -953,12 +953,12 @@ namespace Pelmevia.NorlaNor
         {
             if (bWait)
             {
-                oCursor = Cursors.WaitCursor;
+                Cursor = Cursors.WaitCursor;
                 Enabled = false;
             }
             else
             {
-                oCursor = Cursors.Default;
+                Cursor = Cursors.Default;
                 Enabled = true;
             }
         }
@@ -1225,11 +1225,11 @@ namespace Pelmevia.NorlaNor
                 oTc.AddKeyField("tc_date");
                 oTc.TcEmp = m_CurrentEmp.EmpKey;
                 oTc.TcDate = oResults.GetValueAsString("tc_date", n);
-                // Retrieve loads the whole live row, so every column is copied under the temp id,
-                // not only the selected ones.
+                // Retrieve loads the whole live row and its clone inserts every column, so every
+                // column is copied under the temp id, not only the selected ones.
                 oTc.Retrieve();
                 oTc.TcEmp = wtTimecard.m_nTempID;
-                oTc.Insert();
+                oTc.Clone().Insert();
             }
 
             // Get and load punches
@@ -1421,14 +1421,13 @@ namespace Pelmevia.NorlaNor
                                 dtOutSpecial = CheckForSpecialOvertime(m_CurrentGroup.GrpOv27, m_CurrentGroup.GrpOvt7);
                                 break;
                         }
-                        // This uses the same slot order as an empty day, but slots 3 and 5 hold
-                        // zero here.
+                        // This uses the same slot order as an empty day.
                         alDay.Add(nTotal);
                         alDay.Add(nOth);
                         alDay.Add(nReg);
-                        alDay.Add(0);
+                        alDay.Add(dtInSpecial.Minute);
                         alDay.Add(nOvt);
-                        alDay.Add(0);
+                        alDay.Add(dtOutSpecial.Minute);
                         alDay.Add(nOvt2);
                         alWeek.Add(alDay);
                     }
@@ -1614,10 +1613,9 @@ namespace Pelmevia.NorlaNor
                 System.Windows.Forms.DialogResult dr = MessageBox.Show("Some times on this timecard have changed. Do you want to save those changes before continuing? If you choose no, the timecard will be reloaded from the last saved data. If you choose cancel the action will be canceled.", "Save?", System.Windows.Forms.MessageBoxButtons.YesNoCancel);
                 if (dr == DialogResult.Yes)
                 {
-                    // Yes saves and lets the caller go on. The caller then reloads, so the working
-                    // copy is rebuilt from what was saved.
-                    Save();
-                    bOk = true;
+                    // Yes saves and lets the caller go on when the save went through. The caller
+                    // then reloads, so the working copy is rebuilt from what was saved.
+                    bOk = Save();
                 }
                 else if (dr == DialogResult.No)
                 {
@@ -2030,11 +2028,13 @@ namespace Pelmevia.NorlaNor
             {
                 // Setting Width raises Resize again. The snapped width yields the same column
                 // count on that pass, so the size settles.
-                Width = nNewWidth + nTimecardLMargin;
+                Width = Math.Max(MinimumSize.Width, nNewWidth + nTimecardLMargin);
             }
             else
             {
-                Width = m_nWeekCount * 8 * (wtTimecard.m_nCellWidth - 1) + nTimecardLMargin;
+                // The minimum width is kept here too, as Mono does not enforce it when Width is set
+                // (a resize before the period is known would leave the form without columns).
+                Width = Math.Max(MinimumSize.Width, m_nWeekCount * 8 * (wtTimecard.m_nCellWidth - 1) + nTimecardLMargin);
             }
 
             // sizes are calcualted by the startup Y plus the margin which is NN - 1
@@ -2283,7 +2283,7 @@ namespace Pelmevia.NorlaNor
         #region Save
         private bool Save()
         {
-            const bool bOk = true;
+            bool bOk = true;
             m_bReloadAnswered = false;
             System.Data.SqlClient.SqlConnection oConn = null;
             System.Data.SqlClient.SqlTransaction oTran = null;
@@ -2371,8 +2371,8 @@ namespace Pelmevia.NorlaNor
                 oSql.AddSelectColumn("tc_sched_out");
                 oSql.AddSelectColumn("tc_last_changed");
                 oSql.AddWhereCriteria("tc_emp", "=", wtTimecard.m_nTempID);
-                oSql.AddWhereCriteria("tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodStart.Date));
-                oSql.AddWhereCriteria("tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodEnd.Date));
+                oSql.AddWhereCriteria("tc_date", ">=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodStart.Date), true);
+                oSql.AddWhereCriteria("tc_date", "<=", global::PelmeviaTime.Members.DateTimeToTcDate(m_dtPeriodEnd.Date), true);
                 WtSqlResults oResults = oSql.ExecuteSql(oConn, oTran);
                 for (int n = 0; n < oResults.RowCount; n++)
                 {
@@ -2535,6 +2535,9 @@ namespace Pelmevia.NorlaNor
                 oSql.AddSelectColumn("raw");
                 oSql.AddSelectColumn("record_status");
                 oSql.AddSelectColumn("regular");
+                oSql.AddSelectColumn("pay_regular");
+                oSql.AddSelectColumn("pay_overtime");
+                oSql.AddSelectColumn("pay_overtime2");
                 oSql.AddWhereCriteria("emp_key", "=", wtTimecard.m_nTempID);
                 oSql.AddWhereCriteria("first_day", ">=", m_dtPeriodStart.Date);
                 oSql.AddWhereCriteria("first_day", "<=", m_dtPeriodEnd.Date);
@@ -2559,6 +2562,10 @@ namespace Pelmevia.NorlaNor
                     oTotals.Raw = oResults.GetValueAsInt("raw", n);
                     oTotals.RecordStatus = oResults.GetValueAsInt("record_status", n);
                     oTotals.Regular = oResults.GetValueAsInt("regular", n);
+                    oTotals.LastUpdated = oResults.GetValueAsDateTime("last_updated", n);
+                    oTotals.PayRegular = oResults.GetValueAsDecimal("pay_regular", n);
+                    oTotals.PayOvertime = oResults.GetValueAsDecimal("pay_overtime", n);
+                    oTotals.PayOvertime2 = oResults.GetValueAsDecimal("pay_overtime2", n);
                     oTotals.Insert(oConn, oTran);
                 }
                 #endregion
@@ -2846,6 +2853,7 @@ namespace Pelmevia.NorlaNor
                 PelmeviaLogger.Log(WtLogLevel.error, "Exception saving timecards: " + ex.Message);
                 MessageBox.Show("Failed to save the timecards: " + ex.Message, "Error");
                 oTran.Rollback();
+                bOk = false;
             }
             #endregion
             finally

@@ -1,0 +1,244 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Pelmevia.NorlaNor;
+using Pelmevia.Tests.JobCosting;
+using Pelmevia.Tests.TimeService;
+using PelmeviaTime;
+using Xunit;
+using static Pelmevia.Tests.JobCosting.JobCostingApp;
+
+namespace Pelmevia.Tests.TimeAttendance
+{
+    /// <summary>
+    /// The timecard (Timecards button, the employee list, Timecard): an employee of a group with
+    /// 40 weekly hours, with punches in this week and the last (weekly pay periods), whose
+    /// timecards and totals the time server computed.
+    /// </summary>
+    [Collection("TimeServer")]
+    public class TimecardTests
+    {
+        private readonly TimeServer m_Server;
+        private readonly DateTime m_dtWeek = Members.GetFirstDayOfThisWeek(DateTime.Today);
+
+        public TimecardTests(TimeServer server)
+        {
+            m_Server = server;
+            TimeAttendanceApp.Start();
+        }
+
+        /// <summary>The employee's key: Monday 8:00-12:00 and 13:00-17:00, Tuesday 8:00-16:00, Wednesday an in-punch at 8:00, last Monday 8:00-16:00.</summary>
+        private int NewEmployee(string sManagerApproval = "F")
+        {
+            int n = Unique();
+            Sql("INSERT INTO `groups` (grp_id, grp_name, grp_wkly_ovt_hrs, record_status) VALUES (@p0, @p1, 40, 1)", n, "Timecard " + n);
+            Sql("INSERT INTO employee (badge_no, emp_fname, emp_lname, group_id, manager_approval_required, status, record_status) " +
+                "VALUES (@p0, 'Tim', @p1, @p2, @p3, 'A', 1)", n.ToString(), "Card" + n, n, sManagerApproval);
+            int nEmpKey = Convert.ToInt32(Sql("SELECT emp_key FROM employee WHERE badge_no = @p0", n.ToString()));
+            foreach (DateTime dt in new[] { m_dtWeek.AddHours(32), m_dtWeek.AddHours(36), m_dtWeek.AddHours(37), m_dtWeek.AddHours(41),
+                m_dtWeek.AddHours(56), m_dtWeek.AddHours(64), m_dtWeek.AddHours(80), m_dtWeek.AddHours(-136), m_dtWeek.AddHours(-128) })
+                Sql("INSERT INTO attendance_punches (tc_emp, tc_date, tc_time, tc_type) VALUES (@p0, @p1, @p2, 0)", nEmpKey, dt.Date, dt);
+            m_Server.Remote.UpdateTimecards(nEmpKey, m_dtWeek.AddDays(-7), m_dtWeek.AddDays(6), nEmpKey);
+            return nEmpKey;
+        }
+
+        /// <summary>Opens the employee's timecard as the list of the Timecards button does, runs act on it, then closes it.</summary>
+        private static void OnTimecard(Modal modal, int nEmpKey, Action<Timecard> act)
+        {
+            DataTable table = new DataTable();
+            table.Columns.Add("emp_key", typeof(int));
+            table.Columns.Add("emp_lname", typeof(string));
+            table.Columns.Add("emp_fname", typeof(string));
+            table.Rows.Add(nEmpKey, "Card", "Tim");
+            GridEX grid = new GridEX();
+            grid.SetDataBinding(table, "");
+            using (Timecard tc = new Timecard(0, grid.GetRows()))
+            {
+                tc.Show();
+                Assert.Empty(modal.Messages);
+                act(tc);
+                tc.Close();
+            }
+        }
+
+        private static Label Cell(Timecard tc, int nDay, int nRow)
+        {
+            return Get<Label[,]>(Get<WtTimecard>(tc, "wtTimecard"), "m_aPunchCells")[nDay, nRow];
+        }
+
+        /// <summary>Types a time into a punch cell (empty: deletes the punch).</summary>
+        private static void Type(Timecard tc, int nDay, int nRow, string sTime)
+        {
+            WtTimecard wt = Get<WtTimecard>(tc, "wtTimecard");
+            Call(wt, "Cell_DoubleClick", Cell(tc, nDay, nRow), EventArgs.Empty);
+            WtTime editor = Get<WtTime>(wt, "wtTimeEditor");
+            if (sTime.Length == 0)
+                editor.Clear();
+            else
+                editor.ValueString = sTime;
+            Call(wt, "CommitEdit");
+        }
+
+        [Fact]
+        public void TimecardShowsThePunchesAndTotalsOfEachWeek()
+        {
+            int nEmpKey = NewEmployee();
+            using (Modal modal = new Modal())
+                OnTimecard(modal, nEmpKey, tc =>
+                {
+                    Assert.Equal("8:00am", Cell(tc, 1, 0).Text);
+                    Assert.Equal("5:00pm", Cell(tc, 1, 3).Text);
+                    Label[,] summary = Get<Label[,]>(Get<WtTimecard>(tc, "wtTimecard"), "m_aSummaryCells");
+                    Assert.Equal("8:00", summary[1, 0].Text);
+                    Assert.Equal("16:00", summary[7, 0].Text);
+                    Assert.Equal("16:00", Get<TextBox>(tc, "tbPPTotalPunch").Text);
+                    ZzShot.Shot("tc1");
+                    Click(tc, "btnPreviousPayPeriod");
+                    Assert.Equal("4:00pm", Cell(tc, 1, 1).Text);
+                    Assert.Equal("8:00", Get<TextBox>(tc, "tbPPTotalRegular").Text);
+                });
+        }
+
+        [Fact]
+        public void PunchAddedAndChangedAreRecalculatedAndSavedUnderTheEmployee()
+        {
+            int nEmpKey = NewEmployee();
+            int nTempKey = 0;
+            using (Modal modal = new Modal())
+            {
+                OnTimecard(modal, nEmpKey, tc =>
+                {
+                    nTempKey = Get<WtTimecard>(tc, "wtTimecard").m_nTempID;
+                    Get<CheckBox>(tc, "cbAutoCalc").Checked = false;
+                    Type(tc, 3, 1, "4:00 PM");
+                    Type(tc, 1, 3, "6:00 PM");
+                    Assert.Equal(Color.Red, Get<Button>(tc, "btnRecalc").BackColor);
+                    Assert.Equal("16:00", Get<TextBox>(tc, "tbPPTotalPunch").Text);
+                    Click(tc, "btnRecalc");
+                    Assert.Equal("25:00", Get<TextBox>(tc, "tbPPTotalPunch").Text);
+                    Click(tc, "btnSave");
+                });
+                Assert.Empty(modal.Messages);
+            }
+            Assert.Equal(1, Count("attendance_punches WHERE tc_emp = @p0 AND tc_time = @p1", nEmpKey, m_dtWeek.AddHours(42)));
+            Assert.Equal(1, Count("attendance_punches WHERE tc_emp = @p0 AND tc_time = @p1 AND tc_type = 1", nEmpKey, m_dtWeek.AddHours(88)));
+            Assert.Equal(0, Count("attendance_punches WHERE tc_emp = @p0 AND tc_time = @p1", nEmpKey, m_dtWeek.AddHours(41)));
+            Assert.Equal(540, Convert.ToInt32(Sql("SELECT tc_hours FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, Members.DateTimeToTcDate(m_dtWeek.AddDays(1)))));
+            Assert.Equal(480, Convert.ToInt32(Sql("SELECT tc_hours FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, Members.DateTimeToTcDate(m_dtWeek.AddDays(3)))));
+            Assert.Equal(1500, Convert.ToInt32(Sql("SELECT regular FROM totals WHERE emp_key = @p0 AND first_day = @p1", nEmpKey, m_dtWeek)));
+            Assert.Equal(1500, Convert.ToInt32(Sql("SELECT raw FROM totalsweek WHERE emp_key = @p0 AND first_day = @p1", nEmpKey, m_dtWeek)));
+            Assert.Equal(1, Count("timecard_edits WHERE tc_edit_emp = @p0 AND tc_edit_code = 'Added'", nEmpKey));
+            Assert.Equal(1, Count("timecard_edits WHERE tc_edit_emp = @p0 AND tc_edit_code = 'Changed' AND tc_prev_time = @p1", nEmpKey, m_dtWeek.AddHours(41)));
+            foreach (string sTable in new[] { "attendance_punches WHERE tc_emp", "timecards WHERE tc_emp", "totals WHERE emp_key", "totalsweek WHERE emp_key",
+                "timecard_edits WHERE tc_edit_emp", "absences WHERE emp_key" })
+                Assert.Equal(0, Count(sTable + " = @p0", nTempKey));
+        }
+
+        [Fact]
+        public void OddPunchCountMarksTheDayInError()
+        {
+            int nEmpKey = NewEmployee();
+            using (Modal modal = new Modal())
+                OnTimecard(modal, nEmpKey, tc =>
+                {
+                    WtTimecard wt = Get<WtTimecard>(tc, "wtTimecard");
+                    Label[,] header = Get<Label[,]>(wt, "m_aHeaderCells");
+                    Assert.Equal(Color.Red, header[3, 0].BackColor);
+                    Assert.NotEqual(Color.Red, header[4, 0].BackColor);
+                    Type(tc, 4, 0, "9:00 AM");
+                    Assert.Equal(Color.Red, header[4, 0].BackColor);
+                    Assert.Equal(1, Convert.ToInt32(Sql("SELECT tc_errors FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", wt.m_nTempID, Members.DateTimeToTcDate(m_dtWeek.AddDays(4)))));
+                    Type(tc, 4, 0, "");
+                    Assert.NotEqual(Color.Red, header[4, 0].BackColor);
+                });
+        }
+
+        [Fact]
+        public void AbsenceAndScheduleOverrideAreSaved()
+        {
+            int nEmpKey = NewEmployee();
+            int nCode = Unique();
+            Sql("INSERT INTO absent_codes (abs_code, abs_pay_code, abs_paid, abs_overtime) VALUES (@p0, 0, 1, 0)", nCode);
+            using (Modal modal = new Modal()
+                .On<Absences>(d =>
+                {
+                    ComboBox cb = Get<ComboBox>(d, "cbCode");
+                    cb.SelectedItem = cb.Items.Cast<Pelmevia.Utility.PelmeviaMembers.WtDualObject>().Single(o => o.Id == nCode);
+                    Get<WtTime>(d, "wtTime").ValueString = "8:00";
+                    Click(d, "btnOK");
+                })
+                .On<ScheduleOverride>(d =>
+                {
+                    Get<WtTime>(d, "wtIn").ValueString = "9:00 AM";
+                    Get<WtTime>(d, "wtOut").ValueString = "5:30 PM";
+                    Click(d, "btnOK");
+                }))
+            {
+                OnTimecard(modal, nEmpKey, tc =>
+                {
+                    Call(Get<WtTimecard>(tc, "wtTimecard"), "Cell_Click", Cell(tc, 4, 0), EventArgs.Empty);
+                    Get<ToolStripButton>(tc, "toolAbsences").PerformClick();
+                    Get<ToolStripButton>(tc, "toolSchedule").PerformClick();
+                    Assert.Equal("8:00", Get<Label[,]>(Get<WtTimecard>(tc, "wtTimecard"), "m_aSummaryCells")[4, 1].Text);
+                    Click(tc, "btnSave");
+                });
+                Assert.Empty(modal.Messages);
+            }
+            Assert.Equal(480, Convert.ToInt32(Sql("SELECT absence_time FROM absences WHERE emp_key = @p0 AND absence_date = @p1 AND absence_code = @p2 AND record_status = 1",
+                nEmpKey, m_dtWeek.AddDays(4), nCode)));
+            string sTcDate = Members.DateTimeToTcDate(m_dtWeek.AddDays(4));
+            Assert.Equal(new TimeSpan(9, 0, 0), Convert.ToDateTime(Sql("SELECT tc_sched_in FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, sTcDate)).TimeOfDay);
+            Assert.Equal(new TimeSpan(17, 30, 0), Convert.ToDateTime(Sql("SELECT tc_sched_out FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, sTcDate)).TimeOfDay);
+            Assert.Equal(480, Convert.ToInt32(Sql("SELECT tc_oth_hrs FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, sTcDate)));
+        }
+
+        [Fact]
+        public void ApprovalIsWrittenAndTheApproveButtonFollowsIt()
+        {
+            int nEmpKey = NewEmployee("T");
+            Sql("INSERT INTO approvals (emp_key, approval_start, approval_end, approval_complete, record_status) VALUES (@p0, @p1, @p2, 'F', 1)",
+                nEmpKey, m_dtWeek, m_dtWeek.AddDays(6));
+            using (Modal modal = new Modal().On<ApproveReject>(d => Click(d, "btnApprove")))
+            {
+                OnTimecard(modal, nEmpKey, tc =>
+                {
+                    Assert.True(Get<Button>(tc, "btnApprove").Enabled);
+                    Click(tc, "btnApprove");
+                    Click(tc, "btnNextPayPeriod");
+                    Click(tc, "btnPreviousPayPeriod");
+                    Assert.False(Get<Button>(tc, "btnApprove").Enabled);
+                });
+                Assert.Empty(modal.Messages);
+            }
+            Assert.Equal("T", Sql("SELECT approval_complete FROM approvals WHERE emp_key = @p0 AND record_status = 1", nEmpKey));
+            Assert.Equal(960, Convert.ToInt32(Sql("SELECT minutes_approved FROM approvals WHERE emp_key = @p0 AND date_approved_by_manager IS NOT NULL", nEmpKey)));
+        }
+
+        [Fact]
+        public void SaveIsRefusedWhileTheArchiveHoldsThePeriod()
+        {
+            int nEmpKey = NewEmployee();
+            Sql("INSERT INTO timecards_archive (tc_emp, tc_date) VALUES (@p0, @p1)", nEmpKey, Members.DateTimeToTcDate(m_dtWeek.AddDays(1)));
+            using (Modal modal = new Modal())
+            {
+                OnTimecard(modal, nEmpKey, tc =>
+                {
+                    Type(tc, 1, 3, "6:00 PM");
+                    Click(tc, "btnSave");
+                    Assert.True(Get<bool>(tc, "m_bDirty"));
+                    Call(tc, "ClearDirty");
+                });
+                Assert.Contains("archived", Assert.Single(modal.Messages));
+            }
+            Assert.Equal(1, Count("attendance_punches WHERE tc_emp = @p0 AND tc_time = @p1", nEmpKey, m_dtWeek.AddHours(41)));
+        }
+
+        private static int Count(string sFromWhere, params object[] values)
+        {
+            return Convert.ToInt32(Sql("SELECT COUNT(*) FROM " + sFromWhere, values));
+        }
+    }
+}
