@@ -95,7 +95,6 @@ namespace Pelmevia.Tests.TimeAttendance
                     Assert.Equal("8:00", summary[1, 0].Text);
                     Assert.Equal("16:00", summary[7, 0].Text);
                     Assert.Equal("16:00", Get<TextBox>(tc, "tbPPTotalPunch").Text);
-                    ZzShot.Shot("tc1");
                     Click(tc, "btnPreviousPayPeriod");
                     Assert.Equal("4:00pm", Cell(tc, 1, 1).Text);
                     Assert.Equal("8:00", Get<TextBox>(tc, "tbPPTotalRegular").Text);
