@@ -40,7 +40,6 @@ namespace Pelmevia.NorlaNor
         private DateTime m_dtFrom;
         private DateTime m_dtTo;
         private int m_nTempKey;
-        private int m_nEmpKey;
         private DateTime m_dtSelected;
         private DateTime m_dtWeek;
         /// <summary>The days shown so far: date, then { flag, minutes } as edited and as loaded.</summary>
@@ -55,7 +54,6 @@ namespace Pelmevia.NorlaNor
             m_dtFrom = dtFrom.Date;
             m_dtTo = dtTo.Date;
             m_nTempKey = nTempKey;
-            m_nEmpKey = nEmpKey;
             m_dtSelected = m_dtFrom;
         }
 

@@ -1,9 +1,8 @@
 using System;
-using System.Data;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Janus.Windows.GridEX;
 using Pelmevia.NorlaNor;
 using Pelmevia.Tests.JobCosting;
 using Pelmevia.Tests.TimeService;
@@ -28,6 +27,9 @@ namespace Pelmevia.Tests.TimeAttendance
         {
             m_Server = server;
             TimeAttendanceApp.Start();
+            // MainApp_Load reads the column labels of the lists.
+            Type labels = typeof(ListEmployees).Assembly.GetType("Pelmevia.NorlaNor.WtLabels");
+            Call(labels, "Initialize", Enum.ToObject(labels.GetNestedType("WtEnumLanguages"), 1));
         }
 
         /// <summary>The employee's key: Monday 8:00-12:00 and 13:00-17:00, Tuesday 8:00-16:00, Wednesday an in-punch at 8:00, last Monday 8:00-16:00.</summary>
@@ -45,23 +47,38 @@ namespace Pelmevia.Tests.TimeAttendance
             return nEmpKey;
         }
 
-        /// <summary>Opens the employee's timecard as the list of the Timecards button does, runs act on it, then closes it.</summary>
+        /// <summary>
+        /// Opens the employee's timecard as the Timecards button does (the employee list, its Edit),
+        /// runs act on it while it is shown, then closes it.
+        /// </summary>
         private static void OnTimecard(Modal modal, int nEmpKey, Action<Timecard> act)
         {
-            DataTable table = new DataTable();
-            table.Columns.Add("emp_key", typeof(int));
-            table.Columns.Add("emp_lname", typeof(string));
-            table.Columns.Add("emp_fname", typeof(string));
-            table.Rows.Add(nEmpKey, "Card", "Tim");
-            GridEX grid = new GridEX();
-            grid.SetDataBinding(table, "");
-            using (Timecard tc = new Timecard(0, grid.GetRows()))
+            Exception error = null;
+            // Posted, so that the dialogs the timecard opens run in its own message loop, where
+            // Modal answers them.
+            modal.On<Timecard>(tc => tc.BeginInvoke((Action)(() =>
             {
-                tc.Show();
-                Assert.Empty(modal.Messages);
-                act(tc);
+                try
+                {
+                    Assert.Empty(modal.Messages);
+                    act(tc);
+                }
+                catch (Exception e)
+                {
+                    error = e;
+                }
                 tc.Close();
+            })));
+            using (ListEmployees list = new ListEmployees())
+            {
+                list.CallerForm = ListEmployees.CalledFrom.Timecards;
+                list.Show();
+                WtListGrid.WtListGrid grid = Get<WtListGrid.WtListGrid>(list, "gridEmployees");
+                grid.Row = grid.GetRows().First(r => (int)r.Cells["emp_key"].Value == nEmpKey).Position;
+                Call(Get<ToolStripItem>(list, "toolEdit"), "OnClick", EventArgs.Empty);
             }
+            if (error != null)
+                throw new Exception("In the timecard: " + error.Message, error);
         }
 
         private static Label Cell(Timecard tc, int nDay, int nRow)
@@ -233,6 +250,40 @@ namespace Pelmevia.Tests.TimeAttendance
                 Assert.Contains("archived", Assert.Single(modal.Messages));
             }
             Assert.Equal(1, Count("attendance_punches WHERE tc_emp = @p0 AND tc_time = @p1", nEmpKey, m_dtWeek.AddHours(41)));
+        }
+
+        [Fact]
+        public void PrintOfTheWeekOpensReportOneInTheViewer()
+        {
+            int nEmpKey = NewEmployee();
+            // Report 1 names a file beside the program; for the test it names one of the test's own, by a path from there.
+            string sReport = Path.Combine(Path.GetTempPath(), "tc" + Unique(), "Timecard.rpt");
+            Directory.CreateDirectory(Path.GetDirectoryName(sReport));
+            File.WriteAllText(sReport, "");
+            string sFile = (string)Sql("SELECT report_filename FROM reports WHERE report_id = 1");
+            string sRelative = new Uri(FormViewReports.GetReportsDirectoryPath()).MakeRelativeUri(new Uri(sReport)).ToString();
+            Sql("UPDATE reports SET report_filename = @p0 WHERE report_id = 1", Uri.UnescapeDataString(sRelative));
+            System.Collections.Hashtable parameters = null;
+            try
+            {
+                using (Modal modal = new Modal().On<Pelmevia.MiviTor.ReportViewer>(v => { parameters = v.ReportParameters; v.DialogResult = DialogResult.OK; }))
+                {
+                    OnTimecard(modal, nEmpKey, tc =>
+                    {
+                        Call(Get<WtTimecard>(tc, "wtTimecard"), "Cell_Click", Cell(tc, 2, 0), EventArgs.Empty);
+                        Get<ToolStripSplitButton>(tc, "toolPrint").PerformButtonClick();
+                    });
+                    Assert.Empty(modal.Messages);
+                }
+            }
+            finally
+            {
+                Sql("UPDATE reports SET report_filename = @p0 WHERE report_id = 1", sFile);
+                Directory.Delete(Path.GetDirectoryName(sReport), true);
+            }
+            Assert.Equal(nEmpKey, parameters["@pEmpKey"]);
+            Assert.Equal(m_dtWeek, parameters["@pStartDate"]);
+            Assert.Equal(7, parameters["@pDays"]);
         }
 
         private static int Count(string sFromWhere, params object[] values)
