@@ -117,6 +117,7 @@ namespace Pelmevia.NorlaNor
             // 
             // lblCode
             // 
+            this.lblCode.AutoSize = true;
             this.lblCode.Location = new System.Drawing.Point(12, 66);
             this.lblCode.Name = "lblCode";
             this.lblCode.Size = new System.Drawing.Size(100, 13);
@@ -134,6 +135,7 @@ namespace Pelmevia.NorlaNor
             // 
             // lblTime
             // 
+            this.lblTime.AutoSize = true;
             this.lblTime.Location = new System.Drawing.Point(12, 96);
             this.lblTime.Name = "lblTime";
             this.lblTime.Size = new System.Drawing.Size(100, 13);

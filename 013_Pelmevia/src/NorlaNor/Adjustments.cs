@@ -96,6 +96,7 @@ namespace Pelmevia.NorlaNor
             // 
             // lblRange
             // 
+            this.lblRange.AutoSize = true;
             this.lblRange.Location = new System.Drawing.Point(12, 67);
             this.lblRange.Name = "lblRange";
             this.lblRange.Size = new System.Drawing.Size(90, 13);

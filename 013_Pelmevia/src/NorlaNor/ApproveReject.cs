@@ -83,7 +83,7 @@ namespace Pelmevia.NorlaNor
             this.lblReason.Name = "lblReason";
             this.lblReason.Size = new System.Drawing.Size(360, 16);
             this.lblReason.TabIndex = 2;
-            this.lblReason.Text = "**Reason for a rejection:";
+            this.lblReason.Text = "Reason for a rejection:";
             // 
             // tbReason
             // 
@@ -99,7 +99,7 @@ namespace Pelmevia.NorlaNor
             this.btnApprove.Name = "btnApprove";
             this.btnApprove.Size = new System.Drawing.Size(75, 23);
             this.btnApprove.TabIndex = 4;
-            this.btnApprove.Text = "**&Approve";
+            this.btnApprove.Text = "&Approve";
             this.btnApprove.Click += new System.EventHandler(this.btnApprove_Click);
             // 
             // btnReject
@@ -108,7 +108,7 @@ namespace Pelmevia.NorlaNor
             this.btnReject.Name = "btnReject";
             this.btnReject.Size = new System.Drawing.Size(75, 23);
             this.btnReject.TabIndex = 5;
-            this.btnReject.Text = "**&Reject";
+            this.btnReject.Text = "&Reject";
             this.btnReject.Click += new System.EventHandler(this.btnReject_Click);
             // 
             // btnClose
@@ -118,7 +118,7 @@ namespace Pelmevia.NorlaNor
             this.btnClose.Name = "btnClose";
             this.btnClose.Size = new System.Drawing.Size(75, 23);
             this.btnClose.TabIndex = 6;
-            this.btnClose.Text = "**&Close";
+            this.btnClose.Text = "&Close";
             // 
             // ApproveReject
             // 
@@ -137,7 +137,7 @@ namespace Pelmevia.NorlaNor
             this.Name = "ApproveReject";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "**Approve Timecard";
+            this.Text = "Approve Timecard";
             this.Load += new System.EventHandler(this.ApproveReject_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -160,6 +160,7 @@ namespace Pelmevia.NorlaNor
             // 
             // label2
             // 
+            this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(8, 22);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(90, 13);
@@ -176,6 +177,7 @@ namespace Pelmevia.NorlaNor
             // 
             // lblOut
             // 
+            this.lblOut.AutoSize = true;
             this.lblOut.Location = new System.Drawing.Point(8, 48);
             this.lblOut.Name = "lblOut";
             this.lblOut.Size = new System.Drawing.Size(90, 13);

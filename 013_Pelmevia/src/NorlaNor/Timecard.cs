@@ -2012,6 +2012,12 @@ namespace Pelmevia.NorlaNor
 
         private void Timecard_Resize(object sender, EventArgs e)
         {
+            // Before the period is known (a resize while the form is created) there are no columns
+            // to fit; the load sizes the form.
+            if (m_nWeekCount == 0)
+            {
+                return;
+            }
             SuspendLayout();
 
             const int nTimecardLMargin = 118;
@@ -2028,13 +2034,11 @@ namespace Pelmevia.NorlaNor
             {
                 // Setting Width raises Resize again. The snapped width yields the same column
                 // count on that pass, so the size settles.
-                Width = Math.Max(MinimumSize.Width, nNewWidth + nTimecardLMargin);
+                Width = nNewWidth + nTimecardLMargin;
             }
             else
             {
-                // The minimum width is kept here too, as Mono does not enforce it when Width is set
-                // (a resize before the period is known would leave the form without columns).
-                Width = Math.Max(MinimumSize.Width, m_nWeekCount * 8 * (wtTimecard.m_nCellWidth - 1) + nTimecardLMargin);
+                Width = m_nWeekCount * 8 * (wtTimecard.m_nCellWidth - 1) + nTimecardLMargin;
             }
 
             // sizes are calcualted by the startup Y plus the margin which is NN - 1

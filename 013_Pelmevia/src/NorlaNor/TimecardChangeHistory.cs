@@ -126,6 +126,7 @@ namespace Pelmevia.NorlaNor
             // 
             // lblRange
             // 
+            this.lblRange.AutoSize = true;
             this.lblRange.Location = new System.Drawing.Point(12, 73);
             this.lblRange.Name = "lblRange";
             this.lblRange.Size = new System.Drawing.Size(90, 13);
