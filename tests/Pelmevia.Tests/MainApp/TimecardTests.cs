@@ -36,7 +36,9 @@ namespace Pelmevia.Tests.TimeAttendance
         private int NewEmployee(string sManagerApproval = "F")
         {
             int n = Unique();
-            Sql("INSERT INTO `groups` (grp_id, grp_name, grp_wkly_ovt_hrs, record_status) VALUES (@p0, @p1, 40, 1)", n, "Timecard " + n);
+            // Monday's overtime has the group's special mark 1 (minute 1 of grp_ml_in2).
+            Sql("INSERT INTO `groups` (grp_id, grp_name, grp_wkly_ovt_hrs, grp_ml_in2, record_status) VALUES (@p0, @p1, 40, @p2, 1)", n, "Timecard " + n,
+                Members.MinSqlDateTime.AddMinutes(1));
             Sql("INSERT INTO employee (badge_no, emp_fname, emp_lname, group_id, manager_approval_required, status, record_status) " +
                 "VALUES (@p0, 'Tim', @p1, @p2, @p3, 'A', 1)", n.ToString(), "Card" + n, n, sManagerApproval);
             int nEmpKey = Convert.ToInt32(Sql("SELECT emp_key FROM employee WHERE badge_no = @p0", n.ToString()));
@@ -110,6 +112,7 @@ namespace Pelmevia.Tests.TimeAttendance
                     Assert.Equal("5:00pm", Cell(tc, 1, 3).Text);
                     Label[,] summary = Get<Label[,]>(Get<WtTimecard>(tc, "wtTimecard"), "m_aSummaryCells");
                     Assert.Equal("8:00", summary[1, 0].Text);
+                    Assert.Equal("1", summary[1, 3].Text);
                     Assert.Equal("16:00", summary[7, 0].Text);
                     Assert.Equal("16:00", Get<TextBox>(tc, "tbPPTotalPunch").Text);
                     Click(tc, "btnPreviousPayPeriod");
@@ -151,6 +154,22 @@ namespace Pelmevia.Tests.TimeAttendance
             foreach (string sTable in new[] { "attendance_punches WHERE tc_emp", "timecards WHERE tc_emp", "totals WHERE emp_key", "totalsweek WHERE emp_key",
                 "timecard_edits WHERE tc_edit_emp", "absences WHERE emp_key" })
                 Assert.Equal(0, Count(sTable + " = @p0", nTempKey));
+        }
+
+        [Fact]
+        public void SaveWithoutARecalculationKeepsTheWeeksPayAmounts()
+        {
+            int nEmpKey = NewEmployee();
+            Sql("UPDATE totalsweek SET pay_regular = 123.45, pay_overtime = 6.5 WHERE emp_key = @p0 AND first_day = @p1", nEmpKey, m_dtWeek);
+            DateTime dtUpdated = Convert.ToDateTime(Sql("SELECT last_updated FROM totalsweek WHERE emp_key = @p0 AND first_day = @p1", nEmpKey, m_dtWeek));
+            using (Modal modal = new Modal())
+            {
+                OnTimecard(modal, nEmpKey, tc => Click(tc, "btnSave"));
+                Assert.Empty(modal.Messages);
+            }
+            Assert.Equal(123.45m, Convert.ToDecimal(Sql("SELECT pay_regular FROM totalsweek WHERE emp_key = @p0 AND first_day = @p1", nEmpKey, m_dtWeek)));
+            Assert.Equal(6.5m, Convert.ToDecimal(Sql("SELECT pay_overtime FROM totalsweek WHERE emp_key = @p0 AND first_day = @p1", nEmpKey, m_dtWeek)));
+            Assert.Equal(dtUpdated, Convert.ToDateTime(Sql("SELECT last_updated FROM totalsweek WHERE emp_key = @p0 AND first_day = @p1", nEmpKey, m_dtWeek)));
         }
 
         [Fact]
