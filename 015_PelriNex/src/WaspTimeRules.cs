@@ -118,9 +118,8 @@ namespace PelriNex
                     tc.AddKeyField("tc_date");
                     tc.TcEmp = nTcEmp;
                     tc.TcDate = Members.DateTimeToTcDate(dtDay);
+                    // Every day of the week has its timecard: the timecard form reads seven a week.
                     abExists[nDay] = tc.Retrieve();
-                    if (!abExists[nDay] && punches.Count == 0)
-                        continue;
                     if (!abExists[nDay])
                     {
                         tc.TcSchedIn = GroupTime(grp, nDay, true);
@@ -151,7 +150,10 @@ namespace PelriNex
                     tc.TcRegHrs = anReg[nDay];
                     tc.TcOvtHrs = anOt[nDay];
                     tc.TcOvt2Hrs = anOt2[nDay];
-                    tc.TcLastChanged = DateTime.Now;
+                    // A working copy (the timecard form's, under its own key) keeps the stamp of the
+                    // row it copies, which the form's save compares with the employee's row.
+                    if (nTcEmp == nEmpKey)
+                        tc.TcLastChanged = DateTime.Now;
                     if (abExists[nDay])
                     {
                         tc.Update();

@@ -17,7 +17,7 @@ namespace Pelmevia.NorlaNor
 	/// among the archived ones, brings one back. The list is read again when a form it opened
 	/// closes. Export and Print are the list grid's.
 	/// </summary>
-	public partial class ListEmployees : Form
+	public class ListEmployees : Form
 	{
 		public enum CalledFrom
 		{
@@ -265,8 +265,6 @@ namespace Pelmevia.NorlaNor
 			return null;
 		}
 
-		// Opens the timecard of the row: ListEmployees.Timecard.cs, built with the timecard form.
-		partial void OpenTimecard(int nIndex, GridEXRow[] rows);
 		#endregion
 
 		#region Event Handlers
@@ -304,7 +302,8 @@ namespace Pelmevia.NorlaNor
 			int nIndex = Array.IndexOf(rows, row);
 			if(m_CallerForm == CalledFrom.Timecards)
 			{
-				OpenTimecard(nIndex, rows);
+				Timecard frmTimecard = new Timecard(nIndex, rows);
+				frmTimecard.ShowDialog();
 			}
 			else
 			{
