@@ -74,9 +74,10 @@ namespace Pelmevia.Tests.TimeAttendance
                 }
             }
             // the first employee's paid absence on the third day, as the timecard keeps it (in the regular hours)
+            // on the day's timecard, which the server wrote with the week
             int nEmpKey = Convert.ToInt32(JobCostingApp.Sql("SELECT emp_key FROM employee WHERE emp_id = @p0", m_anEmpId[0]));
             JobCostingApp.Sql("INSERT INTO absences (emp_key, absence_date, absence_code, absence_time, record_status) VALUES (@p0, @p1, @p2, 480, 1)", nEmpKey, m_dtFrom.AddDays(2), n);
-            JobCostingApp.Sql("INSERT INTO timecards (tc_emp, tc_date, tc_reg_hrs, tc_ovt_hrs, tc_ovt2_hrs, tc_oth_hrs, tc_other_code, tc_hours) VALUES (@p0, @p1, 480, 0, 0, 480, @p2, 0)",
+            JobCostingApp.Sql("UPDATE timecards SET tc_reg_hrs = 480, tc_oth_hrs = 480, tc_other_code = @p2 WHERE tc_emp = @p0 AND tc_date = @p1",
                 nEmpKey, m_dtFrom.AddDays(2).ToString("yyyyMMdd"), n);
         }
 
