@@ -126,7 +126,13 @@ namespace Pelmevia.Tests.JobCosting
 
         public Modal On<T>(Action<T> handler) where T : Form
         {
-            m_Handlers[typeof(T)] = f => handler((T)f);
+            return On(typeof(T), f => handler((T)f));
+        }
+
+        /// <summary>The same for a window whose class is not public.</summary>
+        public Modal On(Type form, Action<Form> handler)
+        {
+            m_Handlers[form] = handler;
             return this;
         }
 

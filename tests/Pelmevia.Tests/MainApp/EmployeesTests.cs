@@ -55,13 +55,10 @@ namespace Pelmevia.Tests.TimeAttendance
             return Convert.ToInt32(Sql("SELECT emp_key FROM employee WHERE badge_no = @p0", sBadge));
         }
 
-        /// <summary>The list as MainApp.toolEmployees_Click opens it (shown, so its buttons can be clicked).</summary>
-        private static ListEmployees OpenList()
+        /// <summary>The list as the main window's Employees button opens it (MainApp.toolEmployees_Click), driven while it is shown.</summary>
+        private static void OpenList(Modal modal, Action<ListEmployees> drive)
         {
-            ListEmployees list = new ListEmployees();
-            list.CallerForm = ListEmployees.CalledFrom.Employees;
-            list.Show();
-            return list;
+            TimeAttendanceApp.Open("toolEmployees_Click", drive, modal);
         }
 
         private static WtListGrid.WtListGrid Grid(ListEmployees list)
@@ -123,12 +120,12 @@ namespace Pelmevia.Tests.TimeAttendance
             })
                 .On<NewRate>(r => { r.dtEffective.Value = new DateTime(2024, 3, 1); r.tbRate.Text = "17.25"; Click(r, "btnOK"); })
                 .On<NewNote>(n => { Get<TextBox>(n, "tbNote").Text = "Hired " + sBadge; Click(n, "btnOK"); }))
-            using (ListEmployees list = OpenList())
-            {
-                ClickTool(list, "toolButtonNew");
-                Assert.Equal(new[] { WtLanguageStrings.SUCCESS_EMPLOYEE_SAVED }, modal.Messages);
-                Assert.Contains(Grid(list).GetRows(), r => (string)r.Cells["badge_no"].Value == sBadge);
-            }
+                OpenList(modal, list =>
+                {
+                    ClickTool(list, "toolButtonNew");
+                    Assert.Equal(new[] { WtLanguageStrings.SUCCESS_EMPLOYEE_SAVED }, modal.Messages);
+                    Assert.Contains(Grid(list).GetRows(), r => (string)r.Cells["badge_no"].Value == sBadge);
+                });
             // The form proposes the next employee id (EmployeeRules.New).
             int nEmp = Convert.ToInt32(Sql("SELECT emp_key FROM employee WHERE badge_no = @p0 AND emp_fname = 'Nia' AND dept_id = @p1 AND group_id = @p2 AND record_status = 1 AND emp_id = @p3",
                 sBadge, s_nDept, s_nGroup, dMaxId + 1));
@@ -143,12 +140,12 @@ namespace Pelmevia.Tests.TimeAttendance
             int nEmp = NewEmployee(out sBadge);
             NewEmployee(out sOther);
             using (Modal modal = SaveEmployee(f => Get<TextBox>(f, "tbBadge").Text = sOther))
-            using (ListEmployees list = OpenList())
-            {
-                SelectRow(list, nEmp);
-                ClickTool(list, "toolEdit");
-                Assert.Equal(new[] { "Badge Number must be unique. This Badge Number is in use." }, modal.Messages);
-            }
+                OpenList(modal, list =>
+                {
+                    SelectRow(list, nEmp);
+                    ClickTool(list, "toolEdit");
+                    Assert.Equal(new[] { "Badge Number must be unique. This Badge Number is in use." }, modal.Messages);
+                });
             Assert.Equal(sBadge, Sql("SELECT badge_no FROM employee WHERE emp_key = @p0", nEmp));
         }
 
@@ -166,12 +163,12 @@ namespace Pelmevia.Tests.TimeAttendance
                     Get<TextBox>(f, "tbPassword").Text = "short";
                     Get<TextBox>(f, "tbVerify").Text = "short";
                 }))
-                using (ListEmployees list = OpenList())
-                {
-                    SelectRow(list, nEmp);
-                    ClickTool(list, "toolEdit");
-                    Assert.Equal(new[] { "Password policy check failed. Invalid password length." }, modal.Messages);
-                }
+                    OpenList(modal, list =>
+                    {
+                        SelectRow(list, nEmp);
+                        ClickTool(list, "toolEdit");
+                        Assert.Equal(new[] { "Password policy check failed. Invalid password length." }, modal.Messages);
+                    });
             }
             finally
             {
@@ -188,12 +185,12 @@ namespace Pelmevia.Tests.TimeAttendance
             int nWorker = NewEmployee(out sBadge);
             Sql("UPDATE employee SET manager_key = @p0 WHERE emp_key = @p1", nBoss, nWorker);
             using (Modal modal = SaveEmployee(f => Pick(f, "cbSupervisor", nWorker)))
-            using (ListEmployees list = OpenList())
-            {
-                SelectRow(list, nBoss);
-                ClickTool(list, "toolEdit");
-                Assert.StartsWith("Error setting employee supervisor.", Assert.Single(modal.Messages));
-            }
+                OpenList(modal, list =>
+                {
+                    SelectRow(list, nBoss);
+                    ClickTool(list, "toolEdit");
+                    Assert.StartsWith("Error setting employee supervisor.", Assert.Single(modal.Messages));
+                });
             Assert.Equal(DBNull.Value, Sql("SELECT manager_key FROM employee WHERE emp_key = @p0", nBoss));
         }
 
@@ -217,19 +214,19 @@ namespace Pelmevia.Tests.TimeAttendance
             int nEmp = NewEmployee(out sBadge);
             Sql("INSERT INTO bioscan_fingerprints (badge_no, finger_index, user_enabled) VALUES (@p0, 0, 'T')", int.Parse(sBadge));
             using (Modal modal = new Modal())
-            using (ListEmployees list = OpenList())
-            {
-                SelectRow(list, nEmp);
-                ClickTool(list, "toolDelete");
-                Assert.Equal(new[] { WtLanguageStrings.DIALOG_WARNING_SINGLE_DELETE_CONFIRMATION }, modal.Messages);
-                Assert.DoesNotContain(Grid(list).GetRows(), r => (int)r.Cells["emp_key"].Value == nEmp);
-                Assert.Equal(2, Sql("SELECT record_status FROM employee WHERE emp_key = @p0", nEmp));
-                Assert.Equal("F", Sql("SELECT user_enabled FROM bioscan_fingerprints WHERE badge_no = @p0", int.Parse(sBadge)));
+                OpenList(modal, list =>
+                {
+                    SelectRow(list, nEmp);
+                    ClickTool(list, "toolDelete");
+                    Assert.Equal(new[] { WtLanguageStrings.DIALOG_WARNING_SINGLE_DELETE_CONFIRMATION }, modal.Messages);
+                    Assert.DoesNotContain(Grid(list).GetRows(), r => (int)r.Cells["emp_key"].Value == nEmp);
+                    Assert.Equal(2, Sql("SELECT record_status FROM employee WHERE emp_key = @p0", nEmp));
+                    Assert.Equal("F", Sql("SELECT user_enabled FROM bioscan_fingerprints WHERE badge_no = @p0", int.Parse(sBadge)));
 
-                Get<ComboBox>(list, "cbShow").SelectedIndex = 1;
-                SelectRow(list, nEmp);
-                ClickTool(list, "toolDelete");
-            }
+                    Get<ComboBox>(list, "cbShow").SelectedIndex = 1;
+                    SelectRow(list, nEmp);
+                    ClickTool(list, "toolDelete");
+                });
             Assert.Equal(1, Sql("SELECT record_status FROM employee WHERE emp_key = @p0", nEmp));
             Assert.Equal("T", Sql("SELECT user_enabled FROM bioscan_fingerprints WHERE badge_no = @p0", int.Parse(sBadge)));
         }
@@ -244,12 +241,12 @@ namespace Pelmevia.Tests.TimeAttendance
             Sql("INSERT INTO timecards (tc_emp, tc_date, tc_group, tc_sched_hrs) VALUES (@p0, @p1, @p2, 0)", nEmp, sToday, s_nGroup);
             using (Modal modal = SaveEmployee(f => Pick(f, "cbGroup", nGroup))
                 .On<EmployeeApplyGroupChange>(d => { d.numPP.Value = 1; Click(d, "btnOK"); }))
-            using (ListEmployees list = OpenList())
-            {
-                SelectRow(list, nEmp);
-                ClickTool(list, "toolEdit");
-                Assert.Equal(new[] { WtLanguageStrings.SUCCESS_EMPLOYEE_SAVED }, modal.Messages);
-            }
+                OpenList(modal, list =>
+                {
+                    SelectRow(list, nEmp);
+                    ClickTool(list, "toolEdit");
+                    Assert.Equal(new[] { WtLanguageStrings.SUCCESS_EMPLOYEE_SAVED }, modal.Messages);
+                });
             Assert.Equal(nGroup, Convert.ToInt32(Sql("SELECT group_id FROM employee WHERE emp_key = @p0", nEmp)));
             Assert.Equal(nGroup, Convert.ToInt32(Sql("SELECT tc_group FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmp, sToday)));
             Assert.Equal(480, Sql("SELECT tc_sched_hrs FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmp, sToday));

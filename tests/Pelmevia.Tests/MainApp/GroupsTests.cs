@@ -14,7 +14,7 @@ namespace Pelmevia.Tests.TimeAttendance
     /// <summary>
     /// The group list and the group form as the main window's Groups button opens them
     /// (MainApp.toolGroups_Click), and the group's rules where the time server computes timecards.
-    /// The form opens modally from the list; Modal hands it to the test once its dialog loop runs.
+    /// Both open modally; Modal hands each to the test once its dialog loop runs.
     /// </summary>
     [Collection("TimeServer")]
     public class GroupsTests
@@ -26,14 +26,12 @@ namespace Pelmevia.Tests.TimeAttendance
             m_Server = server;
         }
 
-        /// <summary>The list, shown, after what MainApp_Load does before it (the labels).</summary>
-        private static ListGroups OpenList()
+        /// <summary>The list as the main window's Groups button opens it, after what MainApp_Load does before it (the labels), driven while it is shown.</summary>
+        private static void OpenList(Modal modal, Action<ListGroups> drive)
         {
             TimeAttendanceApp.Start();
             typeof(ListGroups).Assembly.GetType("Pelmevia.NorlaNor.WtLabels").GetMethod("Initialize").Invoke(null, new object[] { 1 });
-            ListGroups list = new ListGroups();
-            list.Show();
-            return list;
+            TimeAttendanceApp.Open("toolGroups_Click", drive, modal);
         }
 
         /// <summary>Runs the action on the form from within its dialog loop.</summary>
@@ -77,19 +75,19 @@ namespace Pelmevia.Tests.TimeAttendance
                 Click(f, "btnSave");
                 f.Close();
             })))
-            using (ListGroups list = OpenList())
-            {
-                Press(list, "toolNew");
-                Assert.Equal(new[] { "SUCCESS_GROUP_SAVED" }, modal.Messages);
-                modal.On(Later(f =>
+                OpenList(modal, list =>
                 {
-                    sRead = Get<TextBox>(f, "tbGroupName").Text;
-                    dtOut = Get<WtTime>(f, "wtScheduleOut2").Value;
-                    nGrace = Get<NumericUpDown>(f, "numInGrace").Value;
-                    f.Close();
-                }));
-                Press(list, "toolEdit", sName);
-            }
+                    Press(list, "toolNew");
+                    Assert.Equal(new[] { "SUCCESS_GROUP_SAVED" }, modal.Messages);
+                    modal.On(Later(f =>
+                    {
+                        sRead = Get<TextBox>(f, "tbGroupName").Text;
+                        dtOut = Get<WtTime>(f, "wtScheduleOut2").Value;
+                        nGrace = Get<NumericUpDown>(f, "numInGrace").Value;
+                        f.Close();
+                    }));
+                    Press(list, "toolEdit", sName);
+                });
             Assert.Equal(sName, sRead);
             Assert.Equal(new TimeSpan(16, 30, 0), dtOut.TimeOfDay);
             Assert.Equal(5, nGrace);
@@ -108,12 +106,12 @@ namespace Pelmevia.Tests.TimeAttendance
                 Click(f, "btnSave");
                 f.Close();
             })))
-            using (ListGroups list = OpenList())
-            {
-                Press(list, "toolCopy", sName);
-                Assert.Equal(2, modal.Messages.Count);
-                Assert.StartsWith("Another group is already named", modal.Messages[0]);
-            }
+                OpenList(modal, list =>
+                {
+                    Press(list, "toolCopy", sName);
+                    Assert.Equal(2, modal.Messages.Count);
+                    Assert.StartsWith("Another group is already named", modal.Messages[0]);
+                });
             Assert.Equal(7, Convert.ToInt32(TimeServer.Sql("SELECT grp_in_grace FROM groups WHERE grp_name = @p0 AND grp_id <> (SELECT grp_id FROM groups WHERE grp_name = @p1)", sCopy, sName)));
         }
 
@@ -124,15 +122,15 @@ namespace Pelmevia.Tests.TimeAttendance
             NewGroup(sName, 0);
             TimeServer.Sql("INSERT INTO employee (badge_no, emp_lname, status, record_status, group_id) SELECT @p0, 'Grouped', 'A', 1, grp_id FROM groups WHERE grp_name = @p1", "G" + Unique(), sName);
             using (Modal modal = new Modal())
-            using (ListGroups list = OpenList())
-            {
-                Press(list, "toolDelete", sName);
-                Assert.Contains("can not be deleted", Assert.Single(modal.Messages));
-                Assert.Equal(1, Convert.ToInt32(TimeServer.Sql("SELECT record_status FROM groups WHERE grp_name = @p0", sName)));
+                OpenList(modal, list =>
+                {
+                    Press(list, "toolDelete", sName);
+                    Assert.Contains("can not be deleted", Assert.Single(modal.Messages));
+                    Assert.Equal(1, Convert.ToInt32(TimeServer.Sql("SELECT record_status FROM groups WHERE grp_name = @p0", sName)));
 
-                TimeServer.Sql("UPDATE employee SET group_id = NULL WHERE emp_lname = 'Grouped'");
-                Press(list, "toolDelete", sName);
-            }
+                    TimeServer.Sql("UPDATE employee SET group_id = NULL WHERE emp_lname = 'Grouped'");
+                    Press(list, "toolDelete", sName);
+                });
             Assert.Equal(0, Convert.ToInt32(TimeServer.Sql("SELECT record_status FROM groups WHERE grp_name = @p0", sName)));
         }
 
@@ -150,11 +148,11 @@ namespace Pelmevia.Tests.TimeAttendance
                 Call(f, "ClearDirty");
                 f.Close();
             })))
-            using (ListGroups list = OpenList())
-            {
-                Press(list, "toolNew");
-                Assert.StartsWith("You selected Daily Only", Assert.Single(modal.Messages));
-            }
+                OpenList(modal, list =>
+                {
+                    Press(list, "toolNew");
+                    Assert.StartsWith("You selected Daily Only", Assert.Single(modal.Messages));
+                });
             Assert.Equal(0, Convert.ToInt32(TimeServer.Sql("SELECT COUNT(*) FROM groups WHERE grp_name = @p0", sName)));
         }
 
@@ -210,30 +208,30 @@ namespace Pelmevia.Tests.TimeAttendance
                 Click(f, "btnSave");
                 f.Close();
             })))
-            using (ListGroups list = OpenList())
-            {
-                Press(list, "toolNew");
-                int nEmpKey = NewEmployee(sBadge, sName);
-                DateTime dtWeek = Members.GetFirstDayOfThisWeek(DateTime.Today).AddDays(-14);
-                // Late within grace counts from 8:00; 10 hours give 2 of daily overtime; 8:20 rounds
-                // to 8:15; early in counts from the schedule; regular past 40 weekly hours is overtime.
-                Assert.Equal("480/480/0 600/480/120 465/465/0 480/480/0 480/480/0 300/15/285",
-                    Punch(nEmpKey, sBadge, dtWeek, "08:03 16:00", "08:00 18:00", "08:20 16:00", "07:40 16:00", "08:00 16:00", "08:00 13:00"));
-
-                // A new scheduled in recalculates the prior pay periods the form names.
-                modal.On(Later(f =>
+                OpenList(modal, list =>
                 {
-                    Get<WtTime>(f, "wtScheduleIn1").Value = T(8, 2);
-                    Get<CheckBox>(f, "cbPrior").Checked = true;
-                    Get<NumericUpDown>(f, "numPrior").Value = 3;
-                    Click(f, "btnSave");
-                    f.Close();
-                }));
-                Press(list, "toolEdit", sName);
-                Assert.Equal(new TimeSpan(8, 2, 0), Convert.ToDateTime(TimeServer.Sql("SELECT tc_sched_in FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1",
-                    nEmpKey, dtWeek.ToString("yyyyMMdd"))).TimeOfDay);
-                Assert.StartsWith("478/478/0 ", Minutes(nEmpKey, dtWeek, 6));
-            }
+                    Press(list, "toolNew");
+                    int nEmpKey = NewEmployee(sBadge, sName);
+                    DateTime dtWeek = Members.GetFirstDayOfThisWeek(DateTime.Today).AddDays(-14);
+                    // Late within grace counts from 8:00; 10 hours give 2 of daily overtime; 8:20 rounds
+                    // to 8:15; early in counts from the schedule; regular past 40 weekly hours is overtime.
+                    Assert.Equal("480/480/0 600/480/120 465/465/0 480/480/0 480/480/0 300/15/285",
+                        Punch(nEmpKey, sBadge, dtWeek, "08:03 16:00", "08:00 18:00", "08:20 16:00", "07:40 16:00", "08:00 16:00", "08:00 13:00"));
+
+                    // A new scheduled in recalculates the prior pay periods the form names.
+                    modal.On(Later(f =>
+                    {
+                        Get<WtTime>(f, "wtScheduleIn1").Value = T(8, 2);
+                        Get<CheckBox>(f, "cbPrior").Checked = true;
+                        Get<NumericUpDown>(f, "numPrior").Value = 3;
+                        Click(f, "btnSave");
+                        f.Close();
+                    }));
+                    Press(list, "toolEdit", sName);
+                    Assert.Equal(new TimeSpan(8, 2, 0), Convert.ToDateTime(TimeServer.Sql("SELECT tc_sched_in FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1",
+                        nEmpKey, dtWeek.ToString("yyyyMMdd"))).TimeOfDay);
+                    Assert.StartsWith("478/478/0 ", Minutes(nEmpKey, dtWeek, 6));
+                });
         }
 
         [Fact]

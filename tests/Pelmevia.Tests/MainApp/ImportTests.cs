@@ -28,31 +28,14 @@ namespace Pelmevia.Tests.TimeAttendance
         }
 
         /// <summary>
-        /// Opens the wizard as MainApp.menuImportExport_Click does; once shown, drive runs on it
-        /// (posted, so the message boxes it opens are answered) and the wizard is closed. The texts
-        /// of the message boxes are returned.
+        /// Opens the wizard through MainApp.menuImportExport_Click; once shown, drive runs on it and
+        /// the wizard is closed. The texts of the message boxes are returned.
         /// </summary>
         private static List<string> RunWizard(Action<ImportExportWizard> drive)
         {
-            Exception error = null;
-            using (Modal modal = new Modal().On<ImportExportWizard>(f => f.BeginInvoke(new MethodInvoker(delegate
+            using (Modal modal = new Modal())
             {
-                try
-                {
-                    drive(f);
-                }
-                catch (Exception ex)
-                {
-                    error = ex;
-                }
-                finally
-                {
-                    f.Close();
-                }
-            }))))
-            {
-                new ImportExportWizard().ShowDialog();
-                Assert.Null(error);
+                TimeAttendanceApp.Open("menuImportExport_Click", drive, modal);
                 return modal.Messages;
             }
         }

@@ -85,32 +85,21 @@ namespace Pelmevia.Tests.TimeAttendance
             JobCostingApp.Sql("UPDATE globals SET sys_payroll_export = @p0, sys_payroll_file = @p1, sys_payroll_company_id = @p2 WHERE sys_id = 1", sType, sFile, sCompanyId);
         }
 
-        /// <summary>The window as the main window opens it, the group chosen, Export clicked (the file when given).</summary>
+        /// <summary>The window as the main window's Payroll button opens it (MainApp.menuPayroll_Click), the group chosen, Export clicked (the file when given).</summary>
         private Modal ExportWindow(string sFile)
         {
-            Exception error = null;
-            Modal modal = new Modal().On<FormPayrollExport>(f => f.BeginInvoke(new MethodInvoker(delegate
+            using (Modal modal = new Modal())
             {
-                try
+                TimeAttendanceApp.Open<FormPayrollExport>("menuPayroll_Click", f =>
                 {
                     ComboBox cbGroup = JobCostingApp.Get<ComboBox>(f, "cbGroup");
                     cbGroup.SelectedItem = cbGroup.Items.Cast<WtDualObject>().FirstOrDefault(g => g.Id == m_nGroup);
                     if (sFile != null)
                         JobCostingApp.Get<TextBox>(f, "tbFile").Text = sFile;
                     JobCostingApp.Click(f, "btnExport");
-                }
-                catch (Exception e)
-                {
-                    error = e;
-                }
-                if (f.DialogResult == DialogResult.None)
-                    f.DialogResult = DialogResult.Cancel;
-            })));
-            new FormPayrollExport().ShowDialog();
-            modal.Dispose();
-            if (error != null)
-                throw new Exception("The export window failed", error);
-            return modal;
+                }, modal);
+                return modal;
+            }
         }
 
         /// <summary>The records of the employees of the test (company id, employee id, name, code, hours).</summary>
@@ -148,6 +137,8 @@ namespace Pelmevia.Tests.TimeAttendance
         public void MissingFileNameOrWrongArgumentIsRefused()
         {
             Settings("P", "", "C42");
+            // the button needs an active employee
+            JobCostingApp.Sql("INSERT INTO employee (badge_no, emp_lname, status, record_status) VALUES (@p0, 'Export', 'A', 1)", "P" + JobCostingApp.Unique());
             Assert.Equal("PAYROLLEXPORT_MSG_NOFILENAME", ExportWindow(null).Messages.Single());
 
             string sFile = Path.Combine(m_sDir, "wrong.csv");

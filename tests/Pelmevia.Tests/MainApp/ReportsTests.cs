@@ -11,7 +11,7 @@ using static Pelmevia.Tests.JobCosting.JobCostingApp;
 
 namespace Pelmevia.Tests.TimeAttendance
 {
-    /// <summary>The report list (Reports button) and the report viewer it opens.</summary>
+    /// <summary>The report list as the main window's Reports button opens it, and the report viewer it opens.</summary>
     [Collection("TimeServer")]
     public class ReportsTests
     {
@@ -24,17 +24,12 @@ namespace Pelmevia.Tests.TimeAttendance
         public void ReportListHoldsTheReportsUnderTheirGroups()
         {
             string[] asItems = null, asGroups = null;
-            using (new Modal().On<FormViewReports>(f =>
+            TimeAttendanceApp.Open<FormViewReports>("toolReports_Click", f =>
             {
                 ListView list = Get<ListView>(f, "lvReports");
                 asItems = list.Items.Cast<ListViewItem>().Select(i => i.Group.Header + "/" + i.Text).ToArray();
                 asGroups = list.Groups.Cast<ListViewGroup>().Select(g => g.Header).ToArray();
-                f.DialogResult = DialogResult.Cancel;
-            }))
-            using (FormViewReports frmrep = new FormViewReports())
-            {
-                frmrep.ShowDialog();
-            }
+            });
             Assert.Contains("Timecards/Timecard", asItems);
             Assert.Contains("Timecards/Timecard Pay Period", asItems);
             Assert.Contains("Totals/Pay Period Summary", asItems);
@@ -60,12 +55,12 @@ namespace Pelmevia.Tests.TimeAttendance
                     Click(f, "FindButton");
                 })
                 .On<ReportViewer>(v => { sShown = v.Report.Name; v.DialogResult = DialogResult.OK; }))
-            using (FormViewReports frmrep = new FormViewReports())
-            {
-                // The list opens its selection from GetReportsDirectoryPath(); the same from a folder of the test's own.
-                Call(frmrep, "OpenReport", sReport);
-                Assert.Empty(modal.Messages);
-            }
+                TimeAttendanceApp.Open<FormViewReports>("toolReports_Click", frmrep =>
+                {
+                    // The list opens its selection from GetReportsDirectoryPath(); the same from a folder of the test's own.
+                    Call(frmrep, "OpenReport", sReport);
+                    Assert.Empty(modal.Messages);
+                }, modal);
             Assert.Equal(sName, sShown);
             Assert.StartsWith("emp_lname", (string)Sql("SELECT rpt_filter_name FROM report_filters WHERE rpt_id = @p0", nId));
             Directory.Delete(Path.GetDirectoryName(sReport), true);
@@ -76,16 +71,14 @@ namespace Pelmevia.Tests.TimeAttendance
         {
             bool bViewer = false;
             using (Modal modal = new Modal().On<ReportViewer>(v => { bViewer = true; v.DialogResult = DialogResult.OK; }))
-            using (FormViewReports frmrep = new FormViewReports())
-            {
-                frmrep.Show();
-                ListView list = Get<ListView>(frmrep, "lvReports");
-                list.Items.Cast<ListViewItem>().First(i => i.Text == "Timecard").Selected = true;
-                Click(frmrep, "btnViewReport");
-                Assert.Equal(FormViewReports.GetReportsDirectoryPath() + "Timecard.rpt", modal.Messages.Single().Split('\n')[1]);
-                Assert.StartsWith("DIALOG_REPORTS_NOT_EXIST", modal.Messages.Single());
-                frmrep.Close();
-            }
+                TimeAttendanceApp.Open<FormViewReports>("toolReports_Click", frmrep =>
+                {
+                    ListView list = Get<ListView>(frmrep, "lvReports");
+                    list.Items.Cast<ListViewItem>().First(i => i.Text == "Timecard").Selected = true;
+                    Click(frmrep, "btnViewReport");
+                    Assert.Equal(FormViewReports.GetReportsDirectoryPath() + "Timecard.rpt", modal.Messages.Single().Split('\n')[1]);
+                    Assert.StartsWith("DIALOG_REPORTS_NOT_EXIST", modal.Messages.Single());
+                }, modal);
             Assert.False(bViewer);
         }
     }

@@ -10,22 +10,15 @@ using static Pelmevia.Tests.JobCosting.JobCostingApp;
 
 namespace Pelmevia.Tests.TimeAttendance
 {
-    /// <summary>The Tools menu of the main window: each dialog opened as its menu item opens it and driven while it is shown.</summary>
+    /// <summary>The Tools menu of the main window: each dialog opened through its menu item's handler and driven while it is shown.</summary>
     [Collection("TimeServer")]
-    public class ToolsTests : IDisposable
+    public class ToolsTests
     {
         private readonly TimeServer m_Server;
-        private static readonly string s_sServerKey = TimeServer.Options.Substring(0, TimeServer.Options.LastIndexOf("Options"));
 
         public ToolsTests(TimeServer server)
         {
             m_Server = server;
-        }
-
-        /// <summary>The server, in this process, reads its settings under its product key, which the program's start replaces.</summary>
-        public void Dispose()
-        {
-            PelmeviaRegistry.BaseProductKey = s_sServerKey;
         }
 
         /// <summary>A new employee of the group (status A unless given), with the e-mail, manager and approval flags given.</summary>
@@ -56,31 +49,6 @@ namespace Pelmevia.Tests.TimeAttendance
             list.Items.Cast<ListViewItem>().First(i => i.Text == sText).Selected = true;
         }
 
-        /// <summary>
-        /// Shows the dialog as its menu item does and runs the script on it once it is shown, while
-        /// the Modal answers the message boxes it opens; a failure of the script is the test's.
-        /// </summary>
-        private static void ShowDialog<T>(T dialog, Action<T> script, Modal modal = null) where T : Form
-        {
-            Exception error = null;
-            using (Modal own = modal == null ? new Modal() : null)
-            using (Timer timer = new Timer { Interval = 100 })
-            using (dialog)
-            {
-                timer.Tick += (s, e) =>
-                {
-                    timer.Stop();
-                    try { script(dialog); }
-                    catch (Exception ex) { error = ex; }
-                    dialog.Close();
-                };
-                dialog.Shown += (s, e) => timer.Start();
-                dialog.ShowDialog();
-            }
-            if (error != null)
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(error).Throw();
-        }
-
         [Fact]
         public void HolidayIsAppliedToTheActiveEmployeesOfAGroup()
         {
@@ -95,7 +63,7 @@ namespace Pelmevia.Tests.TimeAttendance
             int nHoliday = Convert.ToInt32(Sql("INSERT INTO holidays (holiday_name, holiday_date) VALUES (@p0, @p1); SELECT SCOPE_IDENTITY()", "Holiday " + n, dtHoliday));
             Sql("INSERT INTO absent_codes (abs_code, abs_pay_code, abs_paid, abs_overtime) VALUES (@p0, 0, 1, 0)", n);
 
-            ShowDialog(new ProcessHolidays(), d =>
+            TimeAttendanceApp.Open<ProcessHolidays>("menuHolidays_Click", d =>
             {
                 Pick(Get<ComboBox>(d, "cboHoliday"), nHoliday);
                 Pick(Get<ComboBox>(d, "cboAbsenceCode"), n);
@@ -119,7 +87,7 @@ namespace Pelmevia.Tests.TimeAttendance
             int nEmp = Employee(0, "A" + n, sEmail: "worker" + n + "@example.test", nManager: nManager, sApproval: "T");
             Sql("INSERT INTO attendance_punches (tc_emp, tc_date, tc_time, tc_type) VALUES (@p0, @p1, @p2, 0)", nEmp, DateTime.Today, DateTime.Today.AddHours(8));
 
-            ShowDialog(new Approvals(), d =>
+            TimeAttendanceApp.Open<Approvals>("menuApproval_Click", d =>
             {
                 Assert.Contains(Get<ListView>(d, "lvEmployees").Items.Cast<ListViewItem>(), i => (int)i.Tag == nEmp);
                 Click(d, "btnRequest");
@@ -138,7 +106,7 @@ namespace Pelmevia.Tests.TimeAttendance
             int n = Unique();
             Employee(0, "B" + n);   // born on this day 30 years ago
 
-            ShowDialog(new FormAlertSetup(), d =>
+            TimeAttendanceApp.Open<FormAlertSetup>("menuItemSetupEmailAlerts_Click", d =>
             {
                 Pick(Get<ComboBox>(d, "cboAlert"), 1003);   // birthdays
                 Get<TextBox>(d, "tbRecipients").Text = "alerts" + n + "@example.test";
@@ -169,7 +137,7 @@ namespace Pelmevia.Tests.TimeAttendance
                 foreach (int nHour in new[] { 1, 9, 10, 12 })   // 1:00 to 9:00 is 7 hours; 10:00 to 12:00 is after the change
                     Sql("INSERT INTO attendance_punches (tc_emp, tc_date, tc_time, tc_type) VALUES (@p0, @p1, @p2, 0)", nEmp, dtChange, dtChange.AddHours(nHour));
 
-                ShowDialog(new DSTUpdate(), d =>
+                TimeAttendanceApp.Open<DSTUpdate>("menuDST_Click", d =>
                 {
                     Get<DateTimePicker>(d, "dtpChangeDate").Value = dtChange;
                     Click(d, "btnProcess");
@@ -199,7 +167,7 @@ namespace Pelmevia.Tests.TimeAttendance
             string[] asEmp = { "tc_emp", "tc_emp", "emp_key", "emp_key" };
             Func<string, int> count = sTable => Convert.ToInt32(Sql("SELECT COUNT(*) FROM " + sTable + " WHERE " + asEmp[Array.IndexOf(asTables, sTable.Replace("_archive", ""))] + " = @p0", nEmp));
 
-            ShowDialog(new FormArchive(), d =>
+            TimeAttendanceApp.Open<FormArchive>("menuArchive_Click", d =>
             {
                 Get<DateTimePicker>(d, "dtpArchiveTo").Value = dtWeek.AddDays(6);
                 Click(d, "buttonArchive");
@@ -207,7 +175,7 @@ namespace Pelmevia.Tests.TimeAttendance
             Assert.All(asTables, t => Assert.Equal(0, count(t)));
             Assert.All(asTables, t => Assert.Equal(1, count(t + "_archive")));
 
-            ShowDialog(new FormRestore(), d =>
+            TimeAttendanceApp.Open<FormRestore>("menuRestore_Click", d =>
             {
                 Get<DateTimePicker>(d, "dtpFrom").Value = dtWeek;
                 Get<DateTimePicker>(d, "dtpTo").Value = dtWeek.AddDays(6);
@@ -230,7 +198,7 @@ namespace Pelmevia.Tests.TimeAttendance
 
             using (Modal modal = new Modal())
             {
-                ShowDialog(new UnprocessedPunches(), d =>
+                TimeAttendanceApp.Open<UnprocessedPunches>("menuInvalid_Click", d =>
                 {
                     ListView punches = Get<ListView>(d, "lvPunches");
                     Pick(Get<ComboBox>(d, "cboEmployee"), nEmp);
@@ -260,21 +228,20 @@ namespace Pelmevia.Tests.TimeAttendance
             Sql("UPDATE globals SET databasebackup = @p0", System.IO.Path.GetTempPath());
             try
             {
-                ShowDialog(new BackupDlg(BackupDlg.DialogType.Backup), d =>
+                TimeAttendanceApp.Open<BackupDlg>("menuBackup_Click", d =>
                 {
                     Get<TextBox>(d, "tbLocation").Text = sFile;
                     Click(d, "WtOkButton");
                 });
-                // due in a minute: the test makes it due now, for the server (its settings key)
+                // due in a minute: the test makes it due now, for the server
                 Sql("UPDATE schedules SET schedule_time = @p0 WHERE file_name = @p1", DateTime.Now.AddMinutes(-1), sFile);
-                PelmeviaRegistry.BaseProductKey = s_sServerKey;
                 m_Server.Call("EnqueueTheSchedules");
                 m_Server.Call("ProcessSchedules");
                 TimeServer.Until(() => System.IO.File.Exists(System.IO.Path.Combine(System.IO.Path.GetTempPath(), sFile)));
 
                 string sChange = "After backup " + Unique();
                 Sql("INSERT INTO holidays (holiday_name, holiday_date) VALUES (@p0, @p1)", sChange, DateTime.Today);
-                ShowDialog(new BackupDlg(BackupDlg.DialogType.Restore), d =>
+                TimeAttendanceApp.Open<BackupDlg>("menuItemDatabaseRestore_Click", d =>
                 {
                     Get<TextBox>(d, "tbLocation").Text = sFile;
                     Click(d, "WtOkButton");
