@@ -71,14 +71,12 @@ namespace Pelmevia.Tests.TimeAttendance
                 }
                 tc.Close();
             })));
-            using (ListEmployees list = new ListEmployees())
+            TimeAttendanceApp.Open<ListEmployees>("toolTimecards_Click", list =>
             {
-                list.CallerForm = ListEmployees.CalledFrom.Timecards;
-                list.Show();
                 WtListGrid.WtListGrid grid = Get<WtListGrid.WtListGrid>(list, "gridEmployees");
                 grid.Row = grid.GetRows().First(r => (int)r.Cells["emp_key"].Value == nEmpKey).Position;
                 Call(Get<ToolStripItem>(list, "toolEdit"), "OnClick", EventArgs.Empty);
-            }
+            }, modal);
             if (error != null)
                 throw new Exception("In the timecard: " + error.Message, error);
         }
