@@ -326,6 +326,7 @@ namespace PelriNex
             {
                 DateTime dtStartsDate = Members.MinSqlDateTime;
                 DateTime dtEndDate = Members.MinSqlDateTime;
+                Members.PopulateGlobals();
                 Members.GetPayPeriod(nPPOffset, ref dtStartsDate, ref dtEndDate);
                 retVal = GetWeekEndsInPayPeriodListFromPPInterval(dtStartsDate, dtEndDate);
 

@@ -239,6 +239,7 @@ namespace PelriNex
             totals.AddKeyField("emp_key");
             totals.AddKeyField("first_day");
             totals.EmpKey = emp == null ? -1 : emp.EmpKey;
+            Members.PopulateGlobals();
             totals.FirstDay = Members.GetPayPeriodStart(dtStart);
             if (emp == null || !totals.Retrieve())
                 return new EmployeeHours[0];
@@ -256,10 +257,24 @@ namespace PelriNex
             return h;
         }
 
-        /// <summary>Writes the totals of the employee's current week and pay period from the timecards.</summary>
+        /// <summary>Writes the totals of every week of the employee that has timecards, and of their pay periods, from the timecards.</summary>
         public void SetWeeklyTotals(int nEmpKey)
         {
-            new WaspTimeRules().WriteTotals(nEmpKey, Members.GetFirstDayOfThisWeek(DateTime.Today));
+            Members.PopulateGlobals();
+            WtSqlSelect select = new WtSqlSelect();
+            select.AddFromTable("timecards");
+            select.AddSelectColumn("tc_date");
+            select.AddWhereCriteria("tc_emp", "=", nEmpKey);
+            select.SetOrderBy("tc_date");
+            WtSqlResults results = select.ExecuteSql();
+            DateTime dtWritten = DateTime.MinValue;
+            for (int i = 0; i < results.RowCount; i++)
+            {
+                DateTime dtWeek = Members.GetFirstDayOfThisWeek(Members.TcDateToDateTime(results.GetValueAsString("tc_date", i)));
+                if (dtWeek != dtWritten)
+                    new WaspTimeRules().WriteTotals(nEmpKey, dtWeek);
+                dtWritten = dtWeek;
+            }
         }
 
         /// <summary>

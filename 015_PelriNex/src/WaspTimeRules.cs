@@ -38,6 +38,7 @@ namespace PelriNex
                 emp.RecordStatus = 1;
                 if (!emp.Retrieve())
                     continue;   // stays new until the badge is an employee's
+                DateTime dtWorkDay = WorkDay(emp.GroupId, punch.PunchTimestamp);
 
                 SqlConnection conn = null;
                 SqlTransaction tran = null;
@@ -50,7 +51,7 @@ namespace PelriNex
                     ap.AddKeyField("tc_date");
                     ap.AddKeyField("tc_time");
                     ap.TcEmp = emp.EmpKey;
-                    ap.TcDate = punch.PunchTimestamp.Date;
+                    ap.TcDate = dtWorkDay;
                     ap.TcTime = punch.PunchTimestamp;
                     if (!ap.Retrieve(conn, tran))
                     {
@@ -78,8 +79,8 @@ namespace PelriNex
 
                 DateTime[] days;
                 if (!htDays.TryGetValue(emp.EmpKey, out days))
-                    htDays[emp.EmpKey] = days = new DateTime[] { punch.PunchTimestamp.Date, punch.PunchTimestamp.Date };
-                days[1] = punch.PunchTimestamp.Date;
+                    htDays[emp.EmpKey] = days = new DateTime[] { dtWorkDay, dtWorkDay };
+                days[1] = dtWorkDay;
             }
 
             foreach (KeyValuePair<int, DateTime[]> kv in htDays)
@@ -107,7 +108,11 @@ namespace PelriNex
             {
                 WtTimecards[] atc = new WtTimecards[7];
                 bool[] abExists = new bool[7];
-                int[] anMinutes = new int[7], anSched = new int[7];
+                int[] anMinutes = new int[7], anSched = new int[7], anOtOverride = new int[7], anOt2Override = new int[7];
+                // paid absences, paid absences counted toward overtime, unpaid absences; made-up minutes
+                int[][] aanAbsences = WeekAbsences(nTcEmp, dtWeek);
+                int nTimeOff;
+                int[] anMadeUp = WeekMakeup(nTcEmp, dtWeek, out nTimeOff);
                 for (int nDay = 0; nDay < 7; nDay++)
                 {
                     DateTime dtDay = dtWeek.AddDays(nDay);
@@ -135,19 +140,22 @@ namespace PelriNex
                         anSched[nDay] = (int)(dtOut - dtIn).TotalMinutes;
                     }
                     anMinutes[nDay] = DayMinutes(grp, punches, dtIn, dtOut);
+                    anOtOverride[nDay] = abExists[nDay] ? tc.TcOtOverride : 0;
+                    anOt2Override[nDay] = abExists[nDay] ? tc.TcOt2Override : 0;
                     tc.TcErrors = Members.IsOdd(punches.Count) ? 1 : 0;
                     atc[nDay] = tc;
                 }
 
                 int[] anReg = new int[7], anOt = new int[7], anOt2 = new int[7];
-                SplitWeek(grp, anMinutes, anSched, anReg, anOt, anOt2);
+                SplitWeek(grp, anMinutes, aanAbsences[1], anSched, anOtOverride, anOt2Override, anMadeUp, nTimeOff, anReg, anOt, anOt2);
                 for (int nDay = 0; nDay < 7; nDay++)
                 {
                     WtTimecards tc = atc[nDay];
                     if (tc == null)
                         continue;
                     tc.TcHours = anMinutes[nDay];
-                    tc.TcRegHrs = anReg[nDay];
+                    // a paid absence is regular time (the payroll export takes it out as the day's other hours)
+                    tc.TcRegHrs = anReg[nDay] + aanAbsences[0][nDay];
                     tc.TcOvtHrs = anOt[nDay];
                     tc.TcOvt2Hrs = anOt2[nDay];
                     // A working copy (the timecard form's, under its own key) keeps the stamp of the
@@ -195,6 +203,95 @@ namespace PelriNex
             for (int i = 0; i < results.RowCount; i++)
                 punches.Add(results.GetValueAsDateTime("tc_time", i));
             return punches;
+        }
+
+        /// <summary>
+        /// The minutes of the week's absences by day: { paid, paid and counted toward overtime,
+        /// unpaid }, as the absence code's abs_paid and abs_overtime say.
+        /// </summary>
+        private static int[][] WeekAbsences(int nTcEmp, DateTime dtWeek)
+        {
+            int[][] aanAbsences = { new int[7], new int[7], new int[7] };
+            WtSqlResults results = Absences(nTcEmp, dtWeek, dtWeek.AddDays(6));
+            for (int i = 0; i < results.RowCount; i++)
+            {
+                aanAbsences[AbsenceKind(results, i)][(results.GetValueAsDateTime("absence_date", i).Date - dtWeek).Days] += results.GetValueAsInt("absence_time", i);
+            }
+            return aanAbsences;
+        }
+
+        /// <summary>The absences of the days from dtFirst to dtLast with their codes' abs_paid and abs_overtime.</summary>
+        private static WtSqlResults Absences(int nTcEmp, DateTime dtFirst, DateTime dtLast)
+        {
+            WtSqlSelect select = new WtSqlSelect();
+            select.AddFromTable("absences");
+            select.AddFromTable("absent_codes");
+            select.AddSelectColumn("absences.absence_date");
+            select.AddSelectColumn("absences.absence_time");
+            select.AddSelectColumn("absent_codes.abs_paid");
+            select.AddSelectColumn("absent_codes.abs_overtime");
+            select.AddWhereCriteria("absences.emp_key", "=", nTcEmp);
+            select.AddWhereCriteria("absences.absence_date", ">=", dtFirst.Date);
+            select.AddWhereCriteria("absences.absence_date", "<", dtLast.Date.AddDays(1));
+            select.AddWhereCriteria("absences.record_status", "=", 1);
+            select.AddWhereCriteria("absences.absence_code", "=", "absent_codes.abs_code", false);
+            return select.ExecuteSql();
+        }
+
+        /// <summary>0 a paid absence, 1 a paid absence counted toward overtime, 2 an unpaid absence.</summary>
+        private static int AbsenceKind(WtSqlResults results, int i)
+        {
+            return results.GetValueAsInt("abs_paid", i) != 1 ? 2 : results.GetValueAsInt("abs_overtime", i) == 1 ? 1 : 0;
+        }
+
+        /// <summary>The minutes made up on each day of the week (makeup_timeoff flag I); nTimeOff the week's time off (flag O).</summary>
+        private static int[] WeekMakeup(int nTcEmp, DateTime dtWeek, out int nTimeOff)
+        {
+            WtSqlSelect select = new WtSqlSelect();
+            select.AddFromTable("makeup_timeoff");
+            select.AddSelectColumn("mk_date");
+            select.AddSelectColumn("mk_makeup_hrs");
+            select.AddSelectColumn("mk_makeup_flag");
+            select.AddWhereCriteria("mk_emp", "=", nTcEmp);
+            select.AddWhereCriteria("mk_date", ">=", dtWeek);
+            select.AddWhereCriteria("mk_date", "<", dtWeek.AddDays(7));
+            WtSqlResults results = select.ExecuteSql();
+            int[] anMadeUp = new int[7];
+            nTimeOff = 0;
+            for (int i = 0; i < results.RowCount; i++)
+            {
+                int nMinutes = (int)Members.EqualizeDate(results.GetValueAsDateTime("mk_makeup_hrs", i)).TimeOfDay.TotalMinutes;
+                if (results.GetValueAsString("mk_makeup_flag", i) == "O")
+                    nTimeOff += nMinutes;
+                else if (results.GetValueAsString("mk_makeup_flag", i) == "I")
+                    anMadeUp[(results.GetValueAsDateTime("mk_date", i).Date - dtWeek).Days] += nMinutes;
+            }
+            return anMadeUp;
+        }
+
+        /// <summary>
+        /// The work day a punch belongs to by the schedule of the group (GroupFuncs, as the group
+        /// form shows it): its calendar day unless a shift of the group crosses midnight.
+        /// </summary>
+        private static DateTime WorkDay(decimal nGroupId, DateTime dtPunch)
+        {
+            WtGroups grp = new WtGroups();
+            grp.AddKeyField("grp_id");
+            grp.GrpId = nGroupId;
+            if (!grp.Retrieve())
+                return dtPunch.Date;
+            Pelmevia.NorlaNor.Rules.GroupFuncs funcs = new Pelmevia.NorlaNor.Rules.GroupFuncs();
+            funcs.LoadScheduleIntoArray(grp.GrpStart1, grp.GrpStart2, grp.GrpStart3, grp.GrpStart4, grp.GrpStart5, grp.GrpStart6, grp.GrpStart7,
+                grp.GrpEnd1, grp.GrpEnd2, grp.GrpEnd3, grp.GrpEnd4, grp.GrpEnd5, grp.GrpEnd6, grp.GrpEnd7);
+            funcs.IsAllInOneDay();
+            funcs.SetDefaultValuesScheduleArray();
+            // from the week before, so that a punch before its week's first work day finds its day
+            DateTime dtWeek = Members.GetFirstDayOfThisWeek(dtPunch.Date).AddDays(-7);
+            funcs.AdjustScheduleToPayPeriodWeek(dtWeek);
+            int nDay = 1;
+            while (funcs.GetStartOfWorkDay(nDay + 1) <= dtPunch)
+                nDay++;
+            return dtWeek.AddDays(nDay - 1);
         }
 
         /// <summary>
@@ -350,26 +447,53 @@ namespace PelriNex
         /// Splits a week's day minutes into regular, overtime and overtime 2 by the group's method
         /// (grp_ovt_day_or_wk): 0 daily only, 1 weekly only (also without a group), 2 best (the
         /// split that pays more, overtime at 1.5 and overtime 2 at 2), 3 daily and weekly as
-        /// California has it (TimecardUpdateRules.CheckCaliforniaAndMethod), 4 none.
+        /// California has it (TimecardUpdateRules.CheckCaliforniaAndMethod), 4 none. The paid
+        /// absences counted toward overtime (anIncluded) come first in the week and in their
+        /// day and stay regular: the worked time past the totals is overtime. A day's overtime
+        /// override (anOtOverride, anOt2Override) splits the day by its own times, by any method
+        /// (the weekly method then splits what it left regular); the minutes made up (anMadeUp)
+        /// on a day of a week with as much time off (nTimeOff) are regular, not that day's daily
+        /// overtime.
         /// </summary>
-        private static void SplitWeek(WtGroups grp, int[] anMinutes, int[] anSched, int[] anReg, int[] anOt, int[] anOt2)
+        private static void SplitWeek(WtGroups grp, int[] anMinutes, int[] anIncluded, int[] anSched, int[] anOtOverride, int[] anOt2Override,
+            int[] anMadeUp, int nTimeOff, int[] anReg, int[] anOt, int[] anOt2)
         {
             int nMethod = grp == null ? 1 : grp.GrpOvtDayOrWk;
             int nOtAfter = grp != null && grp.GrpWklyOvtHrs > 0 ? grp.GrpWklyOvtHrs * 60 : int.MaxValue;
             int nOt2After = grp != null && grp.GrpWklyOv2Hrs > 0 ? grp.GrpWklyOv2Hrs * 60 : int.MaxValue;
             int[] anWReg = new int[7], anWOt = new int[7], anWOt2 = new int[7];
-            int nWeekMinutes = 0;
+            int nIncluded = 0;
+            foreach (int n in anIncluded)
+                nIncluded += n;
+            int nWeekMinutes = nIncluded;
             for (int nDay = 0; nDay < 7; nDay++)
             {
                 int nMinutes = anMinutes[nDay];
-                anWReg[nDay] = Math.Max(0, Math.Min(nMinutes, nOtAfter - nWeekMinutes));
-                anWOt2[nDay] = (int)Math.Max(0, Math.Min(nMinutes - anWReg[nDay], (long)nWeekMinutes + nMinutes - nOt2After));
-                anWOt[nDay] = nMinutes - anWReg[nDay] - anWOt2[nDay];
-                nWeekMinutes += nMinutes;
-                if (nMethod == 0 || nMethod == 2 || nMethod == 3)
-                    SplitDay(grp, nDay, nMinutes, anSched[nDay], ref anReg[nDay], ref anOt[nDay], ref anOt2[nDay]);
+                bool bDaily = nMethod == 0 || nMethod == 2 || nMethod == 3;
+                if (bDaily || anOtOverride[nDay] != 0 || anOt2Override[nDay] != 0)
+                    SplitDay(grp, nDay, nMinutes + anIncluded[nDay], anSched[nDay], bDaily, anOtOverride[nDay], anOt2Override[nDay], ref anReg[nDay], ref anOt[nDay], ref anOt2[nDay]);
                 else
-                    anReg[nDay] = nMinutes;
+                    anReg[nDay] = nMinutes + anIncluded[nDay];
+                int nMadeUp = Math.Min(anMadeUp[nDay], nTimeOff);
+                nTimeOff -= nMadeUp;
+                int nMove = Math.Min(nMadeUp, anOt[nDay] + anOt2[nDay]);
+                int nFromOt = Math.Min(nMove, anOt[nDay]);
+                anOt[nDay] -= nFromOt;
+                anOt2[nDay] -= nMove - nFromOt;
+                anReg[nDay] += nMove;
+
+                // weekly: the day's minutes; by the weekly method, those that its override left regular
+                int nWeekly = nMethod == 1 ? Math.Max(0, anReg[nDay] - anIncluded[nDay]) : nMinutes;
+                int nWorkedReg = Math.Max(0, Math.Min(nWeekly, nOtAfter - nWeekMinutes));
+                anWReg[nDay] = anIncluded[nDay] + nWorkedReg;
+                anWOt2[nDay] = (int)Math.Max(0, Math.Min(nWeekly - nWorkedReg, (long)nWeekMinutes + nWeekly - nOt2After));
+                anWOt[nDay] = nWeekly - nWorkedReg - anWOt2[nDay];
+                if (nMethod == 1)
+                {
+                    anWOt[nDay] += anOt[nDay];
+                    anWOt2[nDay] += anOt2[nDay];
+                }
+                nWeekMinutes += nWeekly;
             }
 
             if (nMethod == 1 || (nMethod == 2 && Pay(anWOt, anWOt2) > Pay(anOt, anOt2)))
@@ -388,11 +512,12 @@ namespace PelriNex
                     nWeekReg += anReg[nDay];
                 bool bDouble = nWeekReg > nOtAfter && grp.GrpWklyOv2Hrs > 0;
                 int nDblOtPoint = (grp.GrpWklyOv2Hrs - grp.GrpWklyOvtHrs) * 60;
-                nWeekReg = 0;
+                nWeekReg = nIncluded;
                 for (int nDay = 0; nDay < 7; nDay++)
                 {
-                    int nMove = Math.Max(0, Math.Min(anReg[nDay], nWeekReg + anReg[nDay] - nOtAfter));
-                    nWeekReg += anReg[nDay];
+                    int nWorkedReg = Math.Max(0, anReg[nDay] - anIncluded[nDay]);
+                    int nMove = Math.Max(0, Math.Min(nWorkedReg, nWeekReg + nWorkedReg - nOtAfter));
+                    nWeekReg += nWorkedReg;
                     anReg[nDay] -= nMove;
                     anOt[nDay] += nMove;
                     if (bDouble)
@@ -418,16 +543,18 @@ namespace PelriNex
         /// A day's minutes by its daily overtime: regular up to its overtime after time, overtime
         /// 2 past its overtime 2 after time. The option kept as 1 minute (grp_ml_inN, grp_ov2N)
         /// makes every minute of the day overtime (overtime 2); 2 makes it the minutes past the
-        /// day's schedule.
+        /// day's schedule. The day's override (tc_ot_override, tc_ot2_override) takes the place of
+        /// the group's time (used only with bGroupTimes, by the daily methods): minutes after
+        /// which the day is overtime (overtime 2), -1 for none.
         /// </summary>
-        private static void SplitDay(WtGroups grp, int nDay, int nMinutes, int nSched, ref int nReg, ref int nOt, ref int nOt2)
+        private static void SplitDay(WtGroups grp, int nDay, int nMinutes, int nSched, bool bGroupTimes, int nOtOverride, int nOt2Override, ref int nReg, ref int nOt, ref int nOt2)
         {
             DateTime[] adtReg = { grp.GrpReg1, grp.GrpReg2, grp.GrpReg3, grp.GrpReg4, grp.GrpReg5, grp.GrpReg6, grp.GrpReg7 };
             DateTime[] adtRegOption = { grp.GrpMlIn1, grp.GrpMlIn2, grp.GrpMlIn3, grp.GrpMlIn4, grp.GrpMlIn5, grp.GrpMlIn6, grp.GrpMlIn7 };
             DateTime[] adtOt = { grp.GrpOvt1, grp.GrpOvt2, grp.GrpOvt3, grp.GrpOvt4, grp.GrpOvt5, grp.GrpOvt6, grp.GrpOvt7 };
             DateTime[] adtOtOption = { grp.GrpOv21, grp.GrpOv22, grp.GrpOv23, grp.GrpOv24, grp.GrpOv25, grp.GrpOv26, grp.GrpOv27 };
-            int nRegAfter = DailyLimit(adtReg[nDay], adtRegOption[nDay], nSched);
-            int nOt2After = DailyLimit(adtOt[nDay], adtOtOption[nDay], nSched);
+            int nRegAfter = nOtOverride > 0 ? nOtOverride : nOtOverride < 0 || !bGroupTimes ? int.MaxValue : DailyLimit(adtReg[nDay], adtRegOption[nDay], nSched);
+            int nOt2After = nOt2Override > 0 ? nOt2Override : nOt2Override < 0 || !bGroupTimes ? int.MaxValue : DailyLimit(adtOt[nDay], adtOtOption[nDay], nSched);
             nOt2 = Math.Max(0, nMinutes - nOt2After);
             nReg = Math.Min(nMinutes - nOt2, nRegAfter);
             nOt = nMinutes - nReg - nOt2;
@@ -480,6 +607,10 @@ namespace PelriNex
                 if (results.GetValueAsInt("tc_hours", i) > 0)
                     nDaysWorked++;
             }
+            int[] anAbsences = new int[3];
+            WtSqlResults absences = Absences(nEmpKey, dtFirst, dtLast);
+            for (int i = 0; i < absences.RowCount; i++)
+                anAbsences[AbsenceKind(absences, i)] += absences.GetValueAsInt("absence_time", i);
 
             SqlConnection conn = null;
             SqlTransaction tran = null;
@@ -501,6 +632,9 @@ namespace PelriNex
                     week.Ot2 = nOt2;
                     week.Raw = nRaw;
                     week.DaysWorked = nDaysWorked;
+                    week.AbsencePaid = anAbsences[0];
+                    week.AbsencePaidIncluded = anAbsences[1];
+                    week.AbsenceUnpaid = anAbsences[2];
                     week.LastUpdated = DateTime.Now;
                     week.RecordStatus = 1;
                     week.Insert(conn, tran);
@@ -514,6 +648,12 @@ namespace PelriNex
                     period.Ot2 = nOt2;
                     period.Raw = nRaw;
                     period.DaysWorked = nDaysWorked;
+                    period.AbsencePaid = anAbsences[0];
+                    period.AbsencePaidIncluded = anAbsences[1];
+                    period.AbsenceUnpaid = anAbsences[2];
+                    // the pay period's type (globals.sys_pay_period), of pay period totals (type 1)
+                    period.PayType = (int)Members.m_PayPeriodType;
+                    period.TotalType = 1;
                     period.DaysInPayPeriod = (dtLast.Date - dtFirst.Date).Days + 1;
                     period.LastUpdated = DateTime.Now;
                     period.RecordStatus = 1;

@@ -605,7 +605,11 @@ namespace Pelmevia.NorlaNor
 			if (type.Record == PE_FieldList.RECORD_EMPLOYEE)
 				PE_UtilFunc.PE_HoursPerPP(nEmpKey, dtFrom, dtTo, bRegIncludesAbsence, bCustomPP, ref anPP[0], ref anPP[1], ref anPP[2], ref anPP[3], grp);
 			else if (type.Record == PE_FieldList.RECORD_DAY)
+			{
 				PE_UtilFunc.PE_HoursPerDay(nEmpKey, dtDay, ref anDay[0], ref anDay[1], ref anDay[2], ref anDay[3]);
+				if (!bRegIncludesAbsence)
+					anDay[0] = Math.Max(0, anDay[0] - anDay[3]);
+			}
 			string sAbsCode = "";
 			bool bPaid = false, bOT = false;
 			if (type.Has(PE_FieldList.PEFields.Abs_PayrollCode))

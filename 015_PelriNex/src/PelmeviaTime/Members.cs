@@ -88,17 +88,18 @@ namespace PelmeviaTime
             select.AddSelectColumn("*");
             select.AddWhereCriteria("sys_id", "=", 1);
             WtSqlResults results = select.ExecuteSql();
-            m_PayPeriodType = PayPeriodType.Weekly;
-            m_dtPayPeriodStart = MinSqlDateTime;
+            // set once read: the time server reads them again while other threads use them
+            PayPeriodType type = PayPeriodType.Weekly;
+            DateTime dtStart = MinSqlDateTime;
             for (int nCol = 0; results.RowCount > 0 && nCol < results.ColumnCount; nCol++)
             {
                 switch (results.GetColumnName(nCol).ToLower())
                 {
                     case "sys_pay_period":
-                        m_PayPeriodType = (PayPeriodType)results.GetValueAsInt(nCol, 0);
+                        type = (PayPeriodType)results.GetValueAsInt(nCol, 0);
                         break;
                     case "sys_pay_period_start":
-                        m_dtPayPeriodStart = results.GetValueAsDateTime("sys_pay_period_start", 0);
+                        dtStart = results.GetValueAsDateTime("sys_pay_period_start", 0);
                         break;
                     case "sys_pay_period_day1":
                         m_nPayPeriodDay1 = Math.Max(1, results.GetValueAsInt(nCol, 0));
@@ -108,6 +109,8 @@ namespace PelmeviaTime
                         break;
                 }
             }
+            m_PayPeriodType = type;
+            m_dtPayPeriodStart = dtStart;
         }
 
         /// <summary>The server's clock, asked of the time server.</summary>

@@ -73,12 +73,13 @@ namespace Pelmevia.Tests.TimeAttendance
                     m_Server.Remote.DoManualPunch(punch);
                 }
             }
-            // the first employee's paid absence on the third day, as the timecard keeps it (in the regular hours)
-            // on the day's timecard, which the server wrote with the week
+            // the first employee's paid absence on the third day, as the timecard's Absences dialog keeps it (the
+            // absence, the day's other hours); the server computes the days again
             int nEmpKey = Convert.ToInt32(JobCostingApp.Sql("SELECT emp_key FROM employee WHERE emp_id = @p0", m_anEmpId[0]));
             JobCostingApp.Sql("INSERT INTO absences (emp_key, absence_date, absence_code, absence_time, record_status) VALUES (@p0, @p1, @p2, 480, 1)", nEmpKey, m_dtFrom.AddDays(2), n);
-            JobCostingApp.Sql("UPDATE timecards SET tc_reg_hrs = 480, tc_oth_hrs = 480, tc_other_code = @p2 WHERE tc_emp = @p0 AND tc_date = @p1",
+            JobCostingApp.Sql("UPDATE timecards SET tc_oth_hrs = 480, tc_other_code = @p2 WHERE tc_emp = @p0 AND tc_date = @p1",
                 nEmpKey, m_dtFrom.AddDays(2).ToString("yyyyMMdd"), n);
+            m_Server.Remote.UpdateTimecards(nEmpKey, m_dtFrom, m_dtFrom.AddDays(2), nEmpKey);
         }
 
         private static void Settings(string sType, string sFile, string sCompanyId)
@@ -120,6 +121,26 @@ namespace Pelmevia.Tests.TimeAttendance
                 "C42," + m_anEmpId[0] + ",Export0 Pay," + m_sRegular + ",12.50",
                 "C42," + m_anEmpId[0] + ",Export0 Pay," + m_sVacation + ",8.00",
                 "C42," + m_anEmpId[1] + ",Export1 Pay," + m_sRegular + ",8.00" }, Records(sFile));
+        }
+
+        /// <summary>The paid absence the server put in its day's regular hours is exported once, as the absence (P: see above).</summary>
+        [Fact]
+        public void PaidAbsenceIsRegularTimeOfItsDayInEveryType()
+        {
+            Employees();
+            string sId = m_anEmpId[0].ToString();
+            var expected = new[] {
+                new[] { "T", sId + "," + m_dtFrom.ToString("MM/dd/yyyy") + ",8.50,,,,,", sId + "," + m_dtFrom.AddDays(1).ToString("MM/dd/yyyy") + ",4.00,,,,,",
+                    sId + "," + m_dtFrom.AddDays(2).ToString("MM/dd/yyyy") + ",,,,8.00," + m_sVacation + "," },
+                new[] { "B", "000C420" + sId + m_nRegular.ToString().Substring(0, 4) + "0012500", "000C420" + sId + m_nVacation.ToString().Substring(0, 4) + "0008000" },
+                new[] { "X", sId + ",Export0 Pay,," + m_sRegular + ",12.50,,,,,8.00," } };
+            foreach (string[] type in expected)
+            {
+                string sFile = Path.Combine(m_sDir, type[0] + ".txt");
+                Settings(type[0], sFile, "C42");
+                ExportWindow(null);
+                Assert.Equal(type.Skip(1), File.ReadAllLines(sFile).Where(l => l.StartsWith(sId) || l.Contains("C420" + sId)));
+            }
         }
 
         [Fact]

@@ -16,8 +16,11 @@ namespace Pelmevia.Tests.TimeAttendance
     [Collection("TimeServer")]
     public class SystemSetupTests
     {
+        private readonly TimeServer m_Server;
+
         public SystemSetupTests(TimeServer server)
         {
+            m_Server = server;
             TimeAttendanceApp.Start();
             // The column labels MainApp_Load reads before any window opens.
             Type labels = typeof(WtListType).Assembly.GetType("Pelmevia.NorlaNor.WtLabels");
@@ -85,6 +88,16 @@ namespace Pelmevia.Tests.TimeAttendance
                 Assert.Equal(dtStart.AddDays(14), dtFrom);
                 Assert.Equal(dtStart.AddDays(27), dtTo);
                 Members.GetPayPeriod(-1, ref dtFrom, ref dtTo);
+                Assert.Equal(dtStart, dtFrom);
+
+                // The time server, in its own process, read weekly periods at its start; it answers and
+                // writes the periods saved.
+                int nEmpKey = Convert.ToInt32(Sql("INSERT INTO employee (badge_no, emp_lname, status, record_status) VALUES (@p0, 'Period', 'A', 1); SELECT SCOPE_IDENTITY()", "PP" + Unique()));
+                Members.m_PayPeriodType = Members.PayPeriodType.Weekly;
+                m_Server.Remote.UpdateTimecards(nEmpKey, dtStart, dtStart, nEmpKey);
+                Assert.Equal(14, Convert.ToInt32(Sql("SELECT days_in_pay_period FROM totals WHERE emp_key = @p0 AND first_day = @p1", nEmpKey, dtStart)));
+                Members.m_PayPeriodType = Members.PayPeriodType.Weekly;
+                m_Server.Remote.GetPayPeriod(-1, ref dtFrom, ref dtTo);
                 Assert.Equal(dtStart, dtFrom);
             }
             finally

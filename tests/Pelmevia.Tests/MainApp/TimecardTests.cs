@@ -216,6 +216,9 @@ namespace Pelmevia.Tests.TimeAttendance
                     Get<ToolStripButton>(tc, "toolAbsences").PerformClick();
                     Get<ToolStripButton>(tc, "toolSchedule").PerformClick();
                     Assert.Equal("8:00", Get<Label[,]>(Get<WtTimecard>(tc, "wtTimecard"), "m_aSummaryCells")[4, 1].Text);
+                    // the paid absence, computed by the server, is regular time of the week
+                    Assert.Equal("8:00", Get<TextBox>(tc, "tbPPTotalAbsences").Text);
+                    Assert.Equal("24:00", Get<TextBox>(tc, "tbPPTotalRegular").Text);
                     Click(tc, "btnSave");
                 });
                 Assert.Empty(modal.Messages);
@@ -226,6 +229,44 @@ namespace Pelmevia.Tests.TimeAttendance
             Assert.Equal(new TimeSpan(9, 0, 0), Convert.ToDateTime(Sql("SELECT tc_sched_in FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, sTcDate)).TimeOfDay);
             Assert.Equal(new TimeSpan(17, 30, 0), Convert.ToDateTime(Sql("SELECT tc_sched_out FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, sTcDate)).TimeOfDay);
             Assert.Equal(480, Convert.ToInt32(Sql("SELECT tc_oth_hrs FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, sTcDate)));
+            Assert.Equal(480, Convert.ToInt32(Sql("SELECT tc_reg_hrs FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, sTcDate)));
+        }
+
+        [Fact]
+        public void OvertimeOverrideAndMadeUpHoursSplitTheDay()
+        {
+            int nEmpKey = NewEmployee();
+            using (Modal modal = new Modal()
+                .On<OvertimeOverride>(d =>
+                {
+                    // Tuesday is overtime after 6:00
+                    Get<WtTime[]>(d, "wtOT")[2].ValueMinutes = 360;
+                    Get<CheckBox[]>(d, "cbOver")[2].Checked = true;
+                    Get<CheckBox[]>(d, "cbOT")[2].Checked = true;
+                    Click(d, "btnOK");
+                })
+                .On<MakeUpTime>(d =>
+                {
+                    // two hours off on Monday, made up on Tuesday
+                    Get<WtTime[]>(d, "wtHours")[1].ValueMinutes = Get<WtTime[]>(d, "wtHours")[2].ValueMinutes = 120;
+                    Get<CheckBox[]>(d, "cbOut")[1].Checked = true;
+                    Get<CheckBox[]>(d, "cbIn")[2].Checked = true;
+                    Click(d, "btnOK");
+                }))
+            {
+                OnTimecard(modal, nEmpKey, tc =>
+                {
+                    Call(Get<WtTimecard>(tc, "wtTimecard"), "Cell_Click", Cell(tc, 2, 0), EventArgs.Empty);
+                    Get<ToolStripButton>(tc, "toolOvertime").PerformClick();
+                    Assert.Equal("2:00", Get<TextBox>(tc, "tbPPTotalOT").Text);
+                    Assert.Equal("14:00", Get<TextBox>(tc, "tbPPTotalRegular").Text);
+                    Get<ToolStripButton>(tc, "toolMakeup").PerformClick();
+                    Assert.Equal("0:00", Get<TextBox>(tc, "tbPPTotalOT").Text);
+                    Assert.Equal("16:00", Get<TextBox>(tc, "tbPPTotalRegular").Text);
+                    Click(tc, "btnSave");
+                });
+                Assert.Empty(modal.Messages);
+            }
         }
 
         [Fact]

@@ -114,6 +114,32 @@ namespace Pelmevia.Tests.TimeService
         }
 
         [Fact]
+        public void NightShiftIsOneWorkDay()
+        {
+            // a group whose shifts run from 22:00 to 06:00 the next morning
+            string sBadge = NewBadge();
+            int nEmpKey = NewEmployee(sBadge);
+            TimeServer.Sql("INSERT INTO `groups` (grp_id, grp_name, record_status, grp_start1, grp_end1, grp_start2, grp_end2, grp_start3, grp_end3, grp_start4, grp_end4, " +
+                "grp_start5, grp_end5, grp_start6, grp_end6, grp_start7, grp_end7) VALUES (@p0, @p1, 1, @p2, @p3, @p2, @p3, @p2, @p3, @p2, @p3, @p2, @p3, @p2, @p3, @p2, @p3)",
+                sBadge, "Night " + sBadge, new DateTime(1900, 1, 1, 22, 0, 0), new DateTime(1900, 1, 1, 6, 0, 0));
+            TimeServer.Sql("UPDATE employee SET group_id = @p0 WHERE emp_key = @p1", sBadge, nEmpKey);
+            DateTime dtDay = DateTime.Today.AddDays(-3);
+            foreach (DateTime dt in new[] { dtDay.AddHours(22), dtDay.AddHours(30) })
+            {
+                ClockPunchRecord punch = new ClockPunchRecord();
+                punch.IpAddress = "PC PUNCH";
+                punch.PunchID = sBadge;
+                punch.JobCode = m_Server.Remote.GetNoJobCode();
+                punch.PunchDate = dt.ToString("yyyy/MM/dd");
+                punch.PunchTime = dt.ToString("HH:mm:ss");
+                m_Server.Remote.DoManualPunch(punch);
+            }
+            Assert.Equal(2, Convert.ToInt32(TimeServer.Sql("SELECT count(*) FROM attendance_punches WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, dtDay)));
+            Assert.Equal(480, Convert.ToInt32(TimeServer.Sql("SELECT tc_hours FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, dtDay.ToString("yyyyMMdd"))));
+            Assert.Equal(0, Convert.ToInt32(TimeServer.Sql("SELECT tc_errors FROM timecards WHERE tc_emp = @p0 AND tc_date = @p1", nEmpKey, dtDay.ToString("yyyyMMdd"))));
+        }
+
+        [Fact]
         public void DiscoveryIsAnsweredOnLoopback()
         {
             using (WtUdpClient client = new WtUdpClient())

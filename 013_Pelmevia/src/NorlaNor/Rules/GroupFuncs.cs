@@ -9,7 +9,7 @@ namespace Pelmevia.NorlaNor.Rules
 	/// day. When no shift crosses midnight the work days are the calendar days; otherwise a work
 	/// day starts halfway between the previous day's scheduled out and its own scheduled in.
 	/// </summary>
-	internal class GroupFuncs
+	public class GroupFuncs
 	{
 		// ins of days 1-7 at 0-6, outs at 7-13
 		private DateTime[] m_adtSchedule = new DateTime[14];
