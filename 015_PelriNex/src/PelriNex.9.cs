@@ -18,6 +18,8 @@ namespace PelriNex
     {
         public void GetPayPeriod(int nOffset, ref DateTime dtStart, ref DateTime dtEnd)
         {
+            // the pay periods as System Setup last saved them
+            Members.PopulateGlobals();
             Members.GetPayPeriod(nOffset, ref dtStart, ref dtEnd);
         }
 

@@ -95,6 +95,8 @@ namespace PelriNex
         /// </summary>
         public void UpdateTimecards(int nTcEmp, DateTime dtFrom, DateTime dtTo, int nEmpKey)
         {
+            // the pay periods and the week as System Setup last saved them
+            Members.PopulateGlobals();
             WtEmployee emp = Members.GetEmployeeRecord(nEmpKey);
             if (emp == null)
                 return;

@@ -269,6 +269,30 @@ namespace Pelmevia.Tests.TimeAttendance
             }
         }
 
+        /// <summary>
+        /// A database of an earlier version, whose totals have no pay type: the main program's first
+        /// run (FirstTimeTotals of its start) has the server write the totals of every week with
+        /// timecards, with their types, so that the next start finds them and says nothing.
+        /// </summary>
+        [Fact]
+        public void FirstRunGivesEveryWeekItsTotalsOnce()
+        {
+            int nEmpKey = NewEmployee();
+            Sql("DELETE FROM totalsweek WHERE emp_key = @p0", nEmpKey);
+            Sql("UPDATE totals SET pay_type = NULL");
+            using (Modal modal = new Modal())
+            using (MainApp main = new MainApp())
+            {
+                Call(main, "FirstTimeTotals");
+                Assert.Contains(modal.Messages, m => m.StartsWith("Preparing Version 6"));
+                Assert.Equal(2, Count("totalsweek WHERE emp_key = @p0", nEmpKey));
+                Assert.Equal(2, Count("totals WHERE emp_key = @p0 AND pay_type IS NOT NULL AND total_type IS NOT NULL", nEmpKey));
+                modal.Messages.Clear();
+                Call(main, "FirstTimeTotals");
+                Assert.Empty(modal.Messages);
+            }
+        }
+
         [Fact]
         public void ApprovalIsWrittenAndTheApproveButtonFollowsIt()
         {

@@ -73,8 +73,13 @@ namespace Pelmevia.Tests.TimeAttendance
             });
 
             foreach (int nEmp in new[] { nEmp1, nEmp2 })
+            {
                 Assert.Equal(510, Convert.ToInt32(Sql("SELECT SUM(absence_time) FROM absences WHERE emp_key = @p0 AND absence_date = @p1 AND absence_code = @p2",
                     nEmp, dtHoliday, n)));
+                // the server counts the paid holiday as the day's regular time and the week's paid absence
+                Assert.Equal(510, Convert.ToInt32(Sql("SELECT tc_reg_hrs FROM timecards WHERE tc_emp = @p0 AND tc_date = '20241225'", nEmp)));
+                Assert.Equal(510, Convert.ToInt32(Sql("SELECT absence_paid FROM totalsweek WHERE emp_key = @p0", nEmp)));
+            }
             Assert.Equal(0, Convert.ToInt32(Sql("SELECT COUNT(*) FROM absences WHERE emp_key = @p0", nInactive)));
         }
 
