@@ -9,7 +9,8 @@ namespace Pelmevia.Utility
     /// </summary>
     public static class TimeZoneInfo
     {
-        public class TimeZoneInformation
+        /// <summary>A struct, as the Windows API's TIME_ZONE_INFORMATION it mirrors: a zone not yet set has null names.</summary>
+        public struct TimeZoneInformation
         {
             public string Key;
             public string DisplayName;

@@ -129,6 +129,20 @@ namespace Pelmevia.Tests.TimeAttendance
         }
 
         [Fact]
+        public void ClockTicksBeforeTheZonesAreLoaded()
+        {
+            // MainApp_Load starts the clock before the login and the first-start dialogs; the zones are loaded after them
+            foreach (string sZone in new[] { "m_LocalTimeZone", "m_ServerTimeZone" })
+                typeof(MainApp).GetField(sZone, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            using (MainApp main = new MainApp())
+            {
+                Call(main, "InitializeClock");
+                Call(main, "ClockTimer_Tick", main, EventArgs.Empty);
+                Assert.Contains(Members.m_ServerTime.ToLongTimeString(), Get<TextBox>(main, "tbTime").Text);
+            }
+        }
+
+        [Fact]
         public void ServerTimeZoneIsStoredInGlobals()
         {
             string sBefore = Members.m_Globals.SysServerTimeZone;
