@@ -1,5 +1,5 @@
 -- Rows the programs read as they start.
-INSERT INTO globals (sys_id, sys_db_version, databasebackup, sys_1st_day, sys_logon_req) VALUES (1, '6.1', '', 0, 1);
+INSERT INTO globals (sys_id, sys_db_version, databasebackup, sys_1st_day, sys_logon_req) VALUES (1, '6.1', '', 0, 0);
 -- Clock types as the clock plug-ins report them (DetermineClockType): 1 Wx100, 3 CipherLab, 4 LORRITOR; 2 is the fingerprint clock.
 INSERT INTO clock_type VALUES (1, 'Wx100'), (2, 'Fingerprint'), (3, 'CipherLab'), (4, 'LORRITOR');
 INSERT INTO clock_status VALUES (1, 'Active'), (2, 'Inactive');

@@ -143,6 +143,25 @@ namespace Pelmevia.Tests.TimeAttendance
         }
 
         [Fact]
+        public void NewDatabaseLetsTheFirstUserInAsAdministrator()
+        {
+            // the seeded globals (no employee yet): no login dialog, an administrator; closing gives the seat back
+            bool bAsked = false;
+            Members.PopulateGlobals();
+            using (Modal modal = new Modal().On<WtLogin>(f => { bAsked = true; Click(f, "btnCancel"); }))
+            using (MainApp main = new MainApp())
+            {
+                Call(main, "DoLogin", 0);
+                Assert.False(bAsked);
+                Assert.True(Get<bool>(main, "m_bLoggedIn"));
+                Assert.Equal(1, Members.m_LoggedInEmployee.EmpSecuritylevel);
+                Assert.Empty(modal.Messages);
+                Call(main, "MainApp_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            }
+            TimeAttendanceApp.Start();
+        }
+
+        [Fact]
         public void ServerTimeZoneIsStoredInGlobals()
         {
             string sBefore = Members.m_Globals.SysServerTimeZone;

@@ -126,7 +126,7 @@ namespace Pelmevia.Tests.TimeAttendance
             }
             finally
             {
-                Sql("UPDATE globals SET sys_logon_req = 1 WHERE sys_id = 1");
+                Sql("UPDATE globals SET sys_logon_req = 0 WHERE sys_id = 1");
                 Members.PopulateGlobals();
             }
         }
