@@ -28,8 +28,10 @@ namespace Pelmevia.Utility
             all.Add(System.TimeZoneInfo.Local);
             foreach (System.TimeZoneInfo zone in all)
             {
+                // Mono's display name is the zone's abbreviation ("EST", "+00"), which many zones share: those are shown by offset and id
+                string sName = all.Exists(z => z.Id != zone.Id && z.DisplayName == zone.DisplayName) ? string.Format("(UTC{0}{1:hh\\:mm}) {2}", zone.BaseUtcOffset < TimeSpan.Zero ? "-" : "+", zone.BaseUtcOffset, zone.Id) : zone.DisplayName;
                 if (!zones.ContainsKey(zone.Id))
-                    zones.Add(zone.Id, new TimeZoneInformation { Key = zone.Id, DisplayName = zone.DisplayName, Zone = zone, StandardName = zone.StandardName, DaylightName = zone.DaylightName });
+                    zones.Add(zone.Id, new TimeZoneInformation { Key = zone.Id, DisplayName = sName, Zone = zone, StandardName = zone.StandardName, DaylightName = zone.DaylightName });
             }
             return zones;
         }

@@ -178,6 +178,23 @@ namespace Pelmevia.Tests.TimeAttendance
         }
 
         [Fact]
+        public void TimeZonePickedIsTheOneStored()
+        {
+            // a zone whose platform name (under Mono its abbreviation) an earlier zone of the list has too
+            var zones = Pelmevia.Utility.TimeZoneInfo.GetStaticTimeZones().Values.ToList();
+            int nPick = zones.FindLastIndex(z => zones.Count(o => o.Zone.DisplayName == z.Zone.DisplayName) > 1);
+            string sBadge;
+            int nEmp = NewEmployee(out sBadge);
+            using (Modal modal = SaveEmployee(f => Get<ComboBox>(f, "cbTimeZones").SelectedIndex = nPick))
+                OpenList(modal, list =>
+                {
+                    SelectRow(list, nEmp);
+                    ClickTool(list, "toolEdit");
+                });
+            Assert.Equal(zones[nPick].Key, Sql("SELECT base_time_zone FROM employee WHERE emp_key = @p0", nEmp));
+        }
+
+        [Fact]
         public void SupervisorCycleIsRefused()
         {
             string sBadge;
