@@ -162,6 +162,35 @@ namespace Pelmevia.Tests.TimeAttendance
         }
 
         [Fact]
+        public void BoundsSavedAtCloseAreReadByTheNextStart()
+        {
+            int nX = Unique() % 500;
+            using (MainApp main = new MainApp())
+            {
+                main.Location = new System.Drawing.Point(nX, 31);
+                Call(main, "MainApp_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            }
+            // another application domain has a registry of its own, read from Mono's files as the next start reads them
+            AppDomain next = AppDomain.CreateDomain("next start", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                next.SetData("key", PelmeviaRegistry.BaseProductKey);
+                next.DoCallBack(ReadBounds);
+                Assert.Equal(nX, next.GetData("AppX"));
+            }
+            finally
+            {
+                AppDomain.Unload(next);
+            }
+        }
+
+        private static void ReadBounds()
+        {
+            PelmeviaRegistry.BaseProductKey = (string)AppDomain.CurrentDomain.GetData("key");
+            AppDomain.CurrentDomain.SetData("AppX", PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppX", 0));
+        }
+
+        [Fact]
         public void ServerTimeZoneIsStoredInGlobals()
         {
             string sBefore = Members.m_Globals.SysServerTimeZone;
