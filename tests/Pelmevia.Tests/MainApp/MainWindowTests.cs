@@ -129,6 +129,68 @@ namespace Pelmevia.Tests.TimeAttendance
         }
 
         [Fact]
+        public void ClockTicksBeforeTheZonesAreLoaded()
+        {
+            // MainApp_Load starts the clock before the login and the first-start dialogs; the zones are loaded after them
+            foreach (string sZone in new[] { "m_LocalTimeZone", "m_ServerTimeZone" })
+                typeof(MainApp).GetField(sZone, BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            using (MainApp main = new MainApp())
+            {
+                Call(main, "InitializeClock");
+                Call(main, "ClockTimer_Tick", main, EventArgs.Empty);
+                Assert.Contains(Members.m_ServerTime.ToLongTimeString(), Get<TextBox>(main, "tbTime").Text);
+            }
+        }
+
+        [Fact]
+        public void NewDatabaseLetsTheFirstUserInAsAdministrator()
+        {
+            // the seeded globals (no employee yet): no login dialog, an administrator; closing gives the seat back
+            bool bAsked = false;
+            Members.PopulateGlobals();
+            using (Modal modal = new Modal().On<WtLogin>(f => { bAsked = true; Click(f, "btnCancel"); }))
+            using (MainApp main = new MainApp())
+            {
+                Call(main, "DoLogin", 0);
+                Assert.False(bAsked);
+                Assert.True(Get<bool>(main, "m_bLoggedIn"));
+                Assert.Equal(1, Members.m_LoggedInEmployee.EmpSecuritylevel);
+                Assert.Empty(modal.Messages);
+                Call(main, "MainApp_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            }
+            TimeAttendanceApp.Start();
+        }
+
+        [Fact]
+        public void BoundsSavedAtCloseAreReadByTheNextStart()
+        {
+            int nX = Unique() % 500;
+            using (MainApp main = new MainApp())
+            {
+                main.Location = new System.Drawing.Point(nX, 31);
+                Call(main, "MainApp_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false));
+            }
+            // another application domain has a registry of its own, read from Mono's files as the next start reads them
+            AppDomain next = AppDomain.CreateDomain("next start", null, AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                next.SetData("key", PelmeviaRegistry.BaseProductKey);
+                next.DoCallBack(ReadBounds);
+                Assert.Equal(nX, next.GetData("AppX"));
+            }
+            finally
+            {
+                AppDomain.Unload(next);
+            }
+        }
+
+        private static void ReadBounds()
+        {
+            PelmeviaRegistry.BaseProductKey = (string)AppDomain.CurrentDomain.GetData("key");
+            AppDomain.CurrentDomain.SetData("AppX", PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "AppX", 0));
+        }
+
+        [Fact]
         public void ServerTimeZoneIsStoredInGlobals()
         {
             string sBefore = Members.m_Globals.SysServerTimeZone;
