@@ -93,10 +93,6 @@ namespace ClockSetup
 			m_wtMenuImage.SetMenuImage( menuOptionsPolling, 14 );
             m_wtMenuImage.SetMenuImage(menuOptionRefresh, 13);
 
-			// Matches the base key Main sets before database setup, so registry reads made by this
-			// form use the same key.
-			PelmeviaRegistry.BaseProductKey = REGISTRY_KEY;
-
             // The bio submenu stays hidden whatever SetButtonStatus enables.
             menuToolsBio.Visible = false;
 		}

@@ -165,16 +165,27 @@ namespace Pelmevia.Tests.TimeAttendance
         public void BoundsSavedAtCloseAreReadByTheNextStart()
         {
             int nX = Unique() % 500;
-            using (MainApp main = new MainApp())
+            // under the main program's key, as its Main sets it, which the Clocks window opened on the way leaves as it is
+            string sProductKey = PelmeviaRegistry.BaseProductKey, sMainKey = "Software\\LanroRix\\CyvaVik5\\";
+            PelmeviaRegistry.BaseProductKey = sMainKey;
+            try
             {
-                main.Location = new System.Drawing.Point(nX, 31);
-                Call(main, "MainApp_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                TimeAttendanceApp.Open<global::ClockSetup.FormClockSetup>("toolClocks_Click", f => { });
+                using (MainApp main = new MainApp())
+                {
+                    main.Location = new System.Drawing.Point(nX, 31);
+                    Call(main, "MainApp_FormClosing", main, new FormClosingEventArgs(CloseReason.UserClosing, false));
+                }
+            }
+            finally
+            {
+                PelmeviaRegistry.BaseProductKey = sProductKey;
             }
             // another application domain has a registry of its own, read from Mono's files as the next start reads them
             AppDomain next = AppDomain.CreateDomain("next start", null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                next.SetData("key", PelmeviaRegistry.BaseProductKey);
+                next.SetData("key", sMainKey);
                 next.DoCallBack(ReadBounds);
                 Assert.Equal(nX, next.GetData("AppX"));
             }

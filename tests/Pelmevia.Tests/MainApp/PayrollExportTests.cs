@@ -134,13 +134,43 @@ namespace Pelmevia.Tests.TimeAttendance
                     sId + "," + m_dtFrom.AddDays(2).ToString("MM/dd/yyyy") + ",,,,8.00," + m_sVacation + "," },
                 new[] { "B", "000C420" + sId + m_nRegular.ToString().Substring(0, 4) + "0012500", "000C420" + sId + m_nVacation.ToString().Substring(0, 4) + "0008000" },
                 new[] { "X", sId + ",Export0 Pay,," + m_sRegular + ",12.50,,,,,8.00," } };
+            Exports(sId, expected);
+        }
+
+        /// <summary>Each type's file (the type, then the lines it must hold of the employee whose id is sId).</summary>
+        private void Exports(string sId, string[][] expected)
+        {
             foreach (string[] type in expected)
             {
                 string sFile = Path.Combine(m_sDir, type[0] + ".txt");
                 Settings(type[0], sFile, "C42");
                 ExportWindow(null);
-                Assert.Equal(type.Skip(1), File.ReadAllLines(sFile).Where(l => l.StartsWith(sId) || l.Contains("C420" + sId)));
+                Assert.Equal(type.Skip(1), File.ReadAllLines(sFile).Where(l => l.StartsWith(sId) || l.Contains("C420" + sId) || l.Contains("," + sId + ",")));
             }
+        }
+
+        /// <summary>A holiday given by Tools → Process Holidays (the group's scheduled day) is exported once, as the absence, as the Absences dialog's is.</summary>
+        [Fact]
+        public void HolidayOfProcessHolidaysIsExportedAsItsAbsence()
+        {
+            Employees();
+            DateTime dtIn = new DateTime(1900, 1, 1, 9, 0, 0), dtHoliday = m_dtFrom.AddDays(3);
+            JobCostingApp.Sql("UPDATE `groups` SET grp_start1 = @p1, grp_end1 = @p2, grp_start2 = @p1, grp_end2 = @p2, grp_start3 = @p1, grp_end3 = @p2, grp_start4 = @p1, grp_end4 = @p2, " +
+                "grp_start5 = @p1, grp_end5 = @p2, grp_start6 = @p1, grp_end6 = @p2, grp_start7 = @p1, grp_end7 = @p2 WHERE grp_id = @p0", m_nGroup, dtIn, dtIn.AddHours(8));
+            int nHoliday = Convert.ToInt32(JobCostingApp.Sql("INSERT INTO holidays (holiday_name, holiday_date) VALUES (@p0, @p1); SELECT SCOPE_IDENTITY()", "Holiday " + m_nGroup, dtHoliday));
+            TimeAttendanceApp.Open<ProcessHolidays>("menuHolidays_Click", d =>
+            {
+                ComboBox cboHoliday = JobCostingApp.Get<ComboBox>(d, "cboHoliday"), cboAbsenceCode = JobCostingApp.Get<ComboBox>(d, "cboAbsenceCode");
+                CheckedListBox clbGroups = JobCostingApp.Get<CheckedListBox>(d, "clbGroups");
+                cboHoliday.SelectedItem = cboHoliday.Items.Cast<WtDualObject>().First(i => i.Id == nHoliday);
+                cboAbsenceCode.SelectedItem = cboAbsenceCode.Items.Cast<WtDualObject>().First(i => i.Id == m_nGroup);
+                clbGroups.SetItemChecked(clbGroups.Items.IndexOf(clbGroups.Items.Cast<WtDualObject>().First(i => i.Id == m_nGroup)), true);
+                JobCostingApp.Click(d, "btnApply");
+            });
+            string sId = m_anEmpId[1].ToString();
+            Exports(sId, new[] {
+                new[] { "P", "C42," + sId + ",Export1 Pay," + m_sRegular + ",8.00", "C42," + sId + ",Export1 Pay," + m_sVacation + ",8.00" },
+                new[] { "T", sId + "," + m_dtFrom.ToString("MM/dd/yyyy") + ",8.00,,,,,", sId + "," + dtHoliday.ToString("MM/dd/yyyy") + ",,,,8.00," + m_sVacation + "," } });
         }
 
         [Fact]
