@@ -336,17 +336,7 @@ namespace Pelmevia.NorlaNor
                         oAbs.RecordStatus = 1;
                         oAbs.Insert();
                     }
-                    string sTcDate = global::PelmeviaTime.Members.DateTimeToTcDate(dtDay);
-                    TimecardUpdateRules.CreateTimecard(m_nTempKey, m_nEmpKey, sTcDate, null, null);
-                    WtTimecards oTc = new WtTimecards();
-                    oTc.AddKeyField("tc_emp");
-                    oTc.AddKeyField("tc_date");
-                    oTc.TcEmp = m_nTempKey;
-                    oTc.TcDate = sTcDate;
-                    oTc.TcOthHrs = nMinutes;
-                    oTc.TcOtherCode = nMinutes > 0 ? anDay[0] : 0;
-                    oTc.TcOther = global::PelmeviaTime.Members.MinSqlDateTime.AddMinutes(nMinutes);
-                    oTc.Update();
+                    TimecardUpdateRules.SetAbsenceHours(m_nTempKey, m_nEmpKey, global::PelmeviaTime.Members.DateTimeToTcDate(dtDay), nMinutes, anDay[0], null, null);
                 }
                 DialogResult = DialogResult.OK;
             }

@@ -387,17 +387,7 @@ namespace Pelmevia.NorlaNor
 						absence.AbsenceAddedOn = DateTime.Now;
 						absence.Insert(conn, trans);
 						// the day's other hours, as the timecard's Absences dialog keeps them: the payroll export reads them
-						string sTcDate = global::PelmeviaTime.Members.DateTimeToTcDate(dtHoliday);
-						TimecardUpdateRules.CreateTimecard(emp.EmpKey, emp.EmpKey, sTcDate, conn, trans);
-						WtTimecards tc = new WtTimecards();
-						tc.AddKeyField("tc_emp");
-						tc.AddKeyField("tc_date");
-						tc.TcEmp = emp.EmpKey;
-						tc.TcDate = sTcDate;
-						tc.TcOthHrs = nMinutes;
-						tc.TcOtherCode = nCode;
-						tc.TcOther = global::PelmeviaTime.Members.MinSqlDateTime.AddMinutes(nMinutes);
-						tc.Update(conn, trans);
+						TimecardUpdateRules.SetAbsenceHours(emp.EmpKey, emp.EmpKey, global::PelmeviaTime.Members.DateTimeToTcDate(dtHoliday), nMinutes, nCode, conn, trans);
 						alEmpKeys.Add(emp.EmpKey);
 					}
 				}

@@ -242,6 +242,24 @@ namespace Pelmevia.NorlaNor.Rules
 		}
 		
 		/// <summary>
+		/// Keeps a day's absence as its timecard's other hours (the timecard created when missing),
+		/// which the payroll export takes out of the day's regular hours.
+		/// </summary>
+		public static void SetAbsenceHours(int nTempKey, int nEmpKey, string tcDate, int nMinutes, int nCode, SqlConnection sqlConn, SqlTransaction sqlTran)
+		{
+			CreateTimecard(nTempKey, nEmpKey, tcDate, sqlConn, sqlTran);
+			WtTimecards tc = new WtTimecards();
+			tc.AddKeyField("tc_emp");
+			tc.AddKeyField("tc_date");
+			tc.TcEmp = nTempKey;
+			tc.TcDate = tcDate;
+			tc.TcOthHrs = nMinutes;
+			tc.TcOtherCode = nMinutes > 0 ? nCode : 0;
+			tc.TcOther = global::PelmeviaTime.Members.MinSqlDateTime.AddMinutes(nMinutes);
+			tc.Update(sqlConn, sqlTran);
+		}
+		
+		/// <summary>
 		/// Returns 1 to 7 counted from the system's configured first day of the week, not from
 		/// Sunday.
 		/// </summary>
