@@ -56,16 +56,15 @@ namespace WaspClockSetup
                 //Check for valid Response. If so set boolWasp
                 if (sResp.Length == 14)
                 {
-                    // DateTime.Parse here uses the current culture. A culture with day-first order
-                    // can reject or swap the rebuilt date, and either way the clock is then
-                    // reported as unknown.
+                    // US culture is forced so that the month-first string rebuilt below parses the
+                    // same on every machine.
                     string timeString = string.Format("{0}/{1}/{2} {3}:{4}:{5}",
                       sResp.Substring(4, 2), sResp.Substring(6, 2), sResp.Substring(0, 4),
                       sResp.Substring(8, 2), sResp.Substring(10, 2), sResp.Substring(12, 2));
 
                     // The parse only proves that the reply is a valid date and time. A failure
                     // throws and leaves the result at -1.
-                    DateTime dt = DateTime.Parse(timeString);
+                    DateTime dt = DateTime.Parse(timeString, new CultureInfo("en-US", true));
                     boolWasp = true;
                 }
             }
@@ -104,16 +103,17 @@ namespace WaspClockSetup
             int nCount = 1;  //prevent infinate loop
             try
             {
-                // The return value of Read is ignored. If the peer closes the connection, Read
-                // returns 0 and leaves the last byte in ba, so that byte is appended again until
-                // the 80-byte cap stops the loop.
-                ns.Read(ba, 0, ba.Length);
+                // If the peer closes the connection, Read returns 0 and the record is reported
+                // as failed.
+                if (ns.Read(ba, 0, ba.Length) == 0)
+                    throw new System.IO.IOException("Connection closed by peer");
                 // Byte 13 is the carriage return that ends every reply. It is never added to the
                 // returned text.
                 while (ba[0] != (byte)13 && nCount < 80)
                 {
                     sbRecord.Append(System.Text.Encoding.ASCII.GetChars(ba));
-                    ns.Read(ba, 0, ba.Length);
+                    if (ns.Read(ba, 0, ba.Length) == 0)
+                        throw new System.IO.IOException("Connection closed by peer");
                     nCount++;
                 }
 
@@ -124,7 +124,7 @@ namespace WaspClockSetup
                 Log((WtLogLevel)WtLogLevel.Fatal, "Read Record Error: " + e.ToString());
                             
                 // The "Failed:" prefix is how callers tell a read error from data.
-                // GetPunchesFromClock skips any record that contains it.
+                // GetPunchesFromClock ends the collection with an exception on it.
                 return "Failed:" + sbRecord.ToString();
             }
         }
@@ -262,8 +262,9 @@ namespace WaspClockSetup
                 // array.
                 if (sResp.IndexOf("READY") >= 0)
                 {
-                    // This loop has no count limit. It ends only on a "NoData" line or a
-                    // SocketException, and every "Failed:" read simply continues it.
+                    // This loop has no count limit. It ends on a "NoData" line or a SocketException;
+                    // a "Failed:" read throws, and nothing read is returned, so the caller erases
+                    // no punches that were never read.
                     while (true)
                     {
                         //Read PunchRecord
@@ -274,6 +275,11 @@ namespace WaspClockSetup
                         pr = null;
                         if (sResp.IndexOf("NoData") >= 0)
                             break;
+                        else if (sResp.StartsWith("Failed:"))
+                        {
+                            tcpc.Close();
+                            throw new System.IO.IOException("GetPunchesFromClock: " + sResp);
+                        }
                         else if (sResp.IndexOf("Failed") < 0)
                             pr = CreatePunchRecord(sResp);
 
