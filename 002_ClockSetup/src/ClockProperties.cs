@@ -460,10 +460,12 @@ namespace ClockSetup
 						m_clock.ClockType == (int)ClockType.WASP_SSI_CLOCK ||
 						m_clock.ClockType == (int)ClockType.WASP_200_CLOCK_ENET_LIBERTY)
 					{
-						// On failure nothing is saved. The new address stays only in memory, and
-						// the dialog remains open.
+						// On failure nothing is saved. The old address and time format are restored
+						// in memory, and the dialog remains open.
 						if (!ChangeClockIpAddress(info))
 						{
+							m_clock.ClockIpAddress = info.IpAddress;
+							m_clock.ClockTimeFormat = nCurrentTimeformat;
 							return;
 						}
 					}
