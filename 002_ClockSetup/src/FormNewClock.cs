@@ -1038,7 +1038,14 @@ namespace ClockSetup
                 WtThreadSafeCall_EditClockRecord wascCallback_EditClockRecord = new WtThreadSafeCall_EditClockRecord(this.EditClockRecord);
 
                 //Invoke the delegate method
-                this.Invoke(wascCallback_EditClockRecord, new object[] {});
+                try
+                {
+                    this.Invoke(wascCallback_EditClockRecord, new object[] {});
+                }
+                catch (Exception Ex)
+                {
+                    PelmeviaLogger.Log(WtLogLevel.Fatal, Ex.ToString ());
+                }
             }
             else
             {
@@ -1221,7 +1228,10 @@ namespace ClockSetup
                     // Scan to make sure no other device is using the ip address
                     if (tableClock.ClockType == (int)ClockType.Iris)
                     {
-                        CheckForExistingIpAddressOnNetwork(tableClock.ClockIpAddress);
+                        if (CheckForExistingIpAddressOnNetwork(tableClock.ClockIpAddress))
+                        {
+                            return false;
+                        }
                     }
 
                     string s = info.IpAddress; // New IP
@@ -1233,6 +1243,7 @@ namespace ClockSetup
                     {
                         return false;
                     }
+                    info.IpAddress = s;
                 }
 
                 // Update the clock time
@@ -1269,6 +1280,7 @@ namespace ClockSetup
             catch (Exception Ex)
             {
                 MessageBox.Show (Ex.ToString ());
+                return false;
             }
             return true;
 
