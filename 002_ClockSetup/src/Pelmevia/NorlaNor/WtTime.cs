@@ -211,7 +211,7 @@ namespace Pelmevia.NorlaNor
                 nAmPmIndex = wtTimeEdit.Text.Length;
 
             // A caret on or before the colon counts as the hour field.
-            if (nStart > nMinutesIndex && nStart < nAmPmIndex)
+            if (nStart > nMinutesIndex && nStart <= nAmPmIndex)
                 nReturn = 1;
             else if ( nStart >= nAmPmIndex && nAmPmIndex > 0)
             {
