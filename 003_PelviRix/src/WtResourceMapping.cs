@@ -92,7 +92,7 @@ namespace PelviRix
 			
 
 			m_iDefault = Image.FromHbitmap(hBitmap);
-			m_iconDefault = Icon.FromHandle(hBitmap);
+			m_iconDefault = Icon.FromHandle(icon16.GetHicon());
 		}
 
 		public	static string m_sNullResources = "** Language strings not initialized";
