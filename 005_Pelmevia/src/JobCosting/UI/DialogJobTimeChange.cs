@@ -739,7 +739,7 @@ namespace Pelmevia.JobCosting.UI
 					CurrentTotalTime += punch.TotalHours;
 					lvi.SubItems.Add(punch.TotalHours.ToString());
 					lvi.SubItems.Add(punch.Source);
-					lvi.SubItems.Add(PelmeviaMisc.GetServerTime().Date.ToShortDateString());
+					lvi.SubItems.Add(punch.DateUpdated.Date.ToShortDateString());
 					listViewTimeUpdates.Items.Add(lvi);
 				}
 				txtCurrentTotal.Text = CurrentTotalTime.ToString();
@@ -918,12 +918,12 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch(FormatException)
 			{
-				sqlTrans.Rollback();
+				if( sqlTrans != null ) sqlTrans.Rollback();
 				MessageBox.Show(WtLanguageStrings.DIALOG_JOB_TIME_CHANGE_MSG_JOBTIME0TO24, WtLanguageStrings.JOBTRACKING_PRODUCT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			catch(Exception x)
 			{
-				sqlTrans.Rollback();
+				if( sqlTrans != null ) sqlTrans.Rollback();
 				PelmeviaMisc.HandleException(x, false);
 			}
 			finally
@@ -1008,6 +1008,8 @@ namespace Pelmevia.JobCosting.UI
 					// maps straight to the array element.
 					WtProjects prj = ProjectsCollection[ cboProjects.SelectedIndex ];
 					CurrentProject = prj;
+					CurrentSubproject = null;
+					btnSave.Enabled = false;
 					ProcessReadyToSave();
 					// Refills the subproject combo for the newly chosen project.
 					LoadSubProjects( prj, cboSubprojects );
