@@ -616,11 +616,13 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (Exception ex)
 			{
-				tran.Rollback();
+				if (tran != null)
+					tran.Rollback();
 				PelmeviaMisc.HandleException(ex, false);
 			}
 			finally{
-				conn.Close();
+				if (conn != null)
+					conn.Close();
 			}
 		}
 
