@@ -715,6 +715,8 @@ namespace Pelmevia.JobCosting.UI
 					txtEmployee.Text = String.Empty;
 				}
 
+				cboEmployees.Enabled = true;
+
 				// Error code 7 locks all three combos after the N/C check above. This runs last so
 				// that check cannot re-enable project or subproject for such a punch.
 				if( CurrentPunch.HasError == 1 && CurrentPunch.ErrorCode == 7 )
