@@ -106,6 +106,7 @@ namespace Pelmevia.JobCosting.UI
 					cbo.Items.Add(WtLanguageStrings.CBO_FILTER_SELECT_ALL);
 					foreach (WtvSubprojects oneSubproject in SubprojectsCollection)
 						cbo.Items.Add(oneSubproject.SubprojectName);
+					CurrentSubproject = null;
 				}
 			}
 			catch (Exception ex)
