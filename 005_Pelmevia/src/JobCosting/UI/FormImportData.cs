@@ -443,6 +443,17 @@ namespace Pelmevia.JobCosting.UI
 			}
 		}
 
+		/// <summary>The position in the loaded file of the column headed sName, or -1.</summary>
+		private int HeaderIndex(string sName)
+		{
+			foreach (ColumnHeader colHeader in listViewImportData.Columns)
+			{
+				if (colHeader.Text == sName)
+					return colHeader.Index;
+			}
+			return -1;
+		}
+
 		private void ImportClients()
 		{
 			SqlConnection sqlConn = null;
@@ -465,19 +476,19 @@ namespace Pelmevia.JobCosting.UI
 				Cursor.Current = Cursors.WaitCursor;
 				this.SuspendLayout();
 
-				const int columnName = 0;
-				const int columnNumberIndex = 1;
-				const int columnAddr1= 2;
-				const int columnAddr2= 3;
-				const int columnCity = 4;
-				const int columnState = 5;
-				const int columnZip = 6;
-				const int columnCountry= 7;
-				const int columnEmail= 8;
-				const int columnUrl= 9;
-				const int columnContact= 10;
-				const int columnPhoneNumber= 11;
-				const int columnFaxNumber= 12;
+				int columnName = HeaderIndex("name");
+				int columnNumberIndex = HeaderIndex("number");
+				int columnAddr1= HeaderIndex("address 1");
+				int columnAddr2= HeaderIndex("address 2");
+				int columnCity = HeaderIndex("city");
+				int columnState = HeaderIndex("state");
+				int columnZip = HeaderIndex("zipcode");
+				int columnCountry= HeaderIndex("country");
+				int columnEmail= HeaderIndex("email");
+				int columnUrl= HeaderIndex("url");
+				int columnContact= HeaderIndex("contact name");
+				int columnPhoneNumber= HeaderIndex("phone number");
+				int columnFaxNumber= HeaderIndex("fax number");
 
 				ArrayList columns = new ArrayList(new string[] {
 																   "name",
@@ -503,9 +514,9 @@ namespace Pelmevia.JobCosting.UI
 					return;
 				}
 
-				// Names are checked as a set, not by position, but values are read by the fixed
-				// indexes above. The file must keep the column order listed here. The match is
-				// case-sensitive.
+				// Names are checked as a set, not by position, and each value is read at the
+				// position of its header in the file, so the columns may come in any order. The
+				// match is case-sensitive.
 				foreach (ColumnHeader colHeader in listViewImportData.Columns)
 				{
 					if (!columns.Contains(colHeader.Text))
@@ -578,7 +589,8 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch(SqlException sqlEx)
 			{
-				sqlTrans.Rollback();
+				if (sqlTrans != null)
+					sqlTrans.Rollback();
 				MessageBox.Show(WtLanguageStrings.IMPORT_FILE_DONE_WITH_ERRORS ,WtLanguageStrings.JOBTRACKING_PRODUCT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				PelmeviaMisc.HandleException(sqlEx, false);
 			}
@@ -590,7 +602,8 @@ namespace Pelmevia.JobCosting.UI
 			{
 				Cursor.Current = Cursors.Default;
 				this.ResumeLayout();
-				sqlConn.Close();
+				if (sqlConn != null)
+					sqlConn.Close();
 			}
 		}
 
@@ -615,8 +628,8 @@ namespace Pelmevia.JobCosting.UI
 					return;
 				}
 
-				const int columnNumberIndex = 0; 
-				const int columnNameIndex = 1; 
+				int columnNumberIndex = HeaderIndex("number");
+				int columnNameIndex = HeaderIndex("name");
 				
 				ArrayList columns = new ArrayList(new string[] {"number",
 																"name"});
@@ -697,7 +710,8 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch(SqlException sqlEx)
 			{
-				sqlTrans.Rollback();
+				if (sqlTrans != null)
+					sqlTrans.Rollback();
 				MessageBox.Show(WtLanguageStrings.IMPORT_FILE_DONE_WITH_ERRORS ,WtLanguageStrings.JOBTRACKING_PRODUCT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				PelmeviaMisc.HandleException(sqlEx, false);
 			}
@@ -708,7 +722,8 @@ namespace Pelmevia.JobCosting.UI
 			finally
 			{
 				Cursor.Current = Cursors.Default;
-				sqlConn.Close();
+				if (sqlConn != null)
+					sqlConn.Close();
 				this.ResumeLayout();
 			}
 		}
@@ -740,16 +755,16 @@ namespace Pelmevia.JobCosting.UI
 					return;
 				}
 
-				const int columnNumberIndex = 0;
-				const int columnAltNumberIndex= 1;
-				const int columnNameIndex = 2;
-				const int columnManagerKeyIndex = 3;
-				const int columnClientNumberIndex = 4;
-				const int columntaskNumberIndex = 5;
-				const int columnStartDateIndex = 6;
-				const int columnDueDateIndex = 7;
-				const int columnBudgetHoursIndex = 8;
-				const int columnBudgetCostIndex= 9;
+				int columnNumberIndex = HeaderIndex("number");
+				int columnAltNumberIndex= HeaderIndex("alternate number");
+				int columnNameIndex = HeaderIndex("name");
+				int columnManagerKeyIndex = HeaderIndex("manager ID");
+				int columnClientNumberIndex = HeaderIndex("client ID");
+				int columntaskNumberIndex = HeaderIndex("template ID");
+				int columnStartDateIndex = HeaderIndex("start date");
+				int columnDueDateIndex = HeaderIndex("due date");
+				int columnBudgetHoursIndex = HeaderIndex("budget hours");
+				int columnBudgetCostIndex= HeaderIndex("budget cost");
 
 				
 				ArrayList columns = new ArrayList(new string[] {"number",
@@ -1030,7 +1045,8 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch(SqlException sqlEx)
 			{
-				sqlTrans.Rollback();
+				if (sqlTrans != null)
+					sqlTrans.Rollback();
 				MessageBox.Show(WtLanguageStrings.IMPORT_FILE_DONE_WITH_ERRORS ,WtLanguageStrings.JOBTRACKING_PRODUCT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				PelmeviaMisc.HandleException(sqlEx, false);
 			}
@@ -1041,7 +1057,8 @@ namespace Pelmevia.JobCosting.UI
 			finally
 			{
 				Cursor.Current = Cursors.Default;
-				sqlConn.Close();
+				if (sqlConn != null)
+					sqlConn.Close();
 				this.ResumeLayout();
 			}
 		}
