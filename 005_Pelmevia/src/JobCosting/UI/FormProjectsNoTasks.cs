@@ -179,8 +179,8 @@ namespace Pelmevia.JobCosting.UI {
       }
 
       /// <summary>
-      /// Moves form values into Project and Subproject. It returns false only when the project
-      /// number is rejected.
+      /// Moves form values into Project and Subproject. It returns false when the project
+      /// number is rejected or the form values cannot be copied.
       /// </summary>
       public bool CopyFromUI() {
          bool ret = true;
@@ -285,10 +285,11 @@ namespace Pelmevia.JobCosting.UI {
             
          }
          catch(System.OverflowException)
-         {}
+         { ret = false; }
          catch(System.FormatException)
-         {}
+         { ret = false; }
          catch( Exception err ) { 
+            ret = false;
             PelmeviaMisc.HandleException( err, false );
          }
          finally{
