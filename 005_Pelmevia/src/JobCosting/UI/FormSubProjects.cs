@@ -552,7 +552,7 @@ namespace Pelmevia.JobCosting.UI
 			try
 			{
 				// The dirty bit is cleared before the copy and submit as well as after. If either
-				// step throws, the handler catches the exception and the form stays clean.
+				// step throws, the handler catches the exception and the form is marked dirty again.
 				SetDirtyBit(false);
 
 				//copy new updated data from UI fields
@@ -565,6 +565,7 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (Exception exception)
 			{
+				SetDirtyBit(true);
 				PelmeviaMisc.HandleException(exception, false);
 			}
 		}

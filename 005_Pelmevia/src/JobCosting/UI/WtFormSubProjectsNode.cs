@@ -243,12 +243,14 @@ namespace Pelmevia.JobCosting.UI
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                    trans.Rollback();
                 PelmeviaMisc.HandleException(ex, false);
             }
             finally
             {
-                cnn.Close();    // release connection
+                if (cnn != null)
+                    cnn.Close();    // release connection
             }
         }
         #endregion
@@ -389,7 +391,8 @@ namespace Pelmevia.JobCosting.UI
             }
             catch (Exception ex)
             {
-                trans.Rollback();
+                if (trans != null)
+                    trans.Rollback();
                 PelmeviaMisc.HandleException(ex, false);
             }
             finally
