@@ -338,6 +338,7 @@ namespace Pelmevia.JobCosting.UI
 				// Watchers are attached before the data is loaded, which is why the reset at the
 				// end of load is required.
 				AddDirtyBitProcessing();
+				btnCancel.CausesValidation=false;
 			
 				listViewClients.ListViewItemSorter = m_ListSorter;
 				m_ListSorter.SetDataType(0, typeof(string));

@@ -126,6 +126,7 @@ namespace Pelmevia.JobCosting.UI
 				// fields then raises watch events, which the final SetDirtyBit(false) clears.
 				LoadLanguageStrings();
 				AddDirtyBitProcessing();
+				btnCancel.CausesValidation=false;
 				
 				// This links the node back to this form, so the node can find its window.
 				p.formProjects = this; //So p can track its window

@@ -153,6 +153,7 @@ namespace Pelmevia.JobCosting.UI
 			{
 				LoadLanguageStrings();
 				AddDirtyBitProcessing();
+				btnCancel.CausesValidation=false;
 				InitFieldsLayout();
 
 				this.dtStartDate.Validating += new CancelEventHandler(OnTextValidate);

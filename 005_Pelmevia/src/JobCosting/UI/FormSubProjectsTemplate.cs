@@ -149,6 +149,10 @@ namespace Pelmevia.JobCosting.UI
 
 				AddDirtyBitProcessing();
 
+				// Cancel and Close must work even while the number field holds an invalid value.
+				btnCancel.CausesValidation=false;
+				btnClose.CausesValidation=false;
+
 				listViewSubprojectTemplates.ListViewItemSorter = this.m_ListSorter;
 				// Both columns sort as strings. Numbers stay in order only because every number
 				// has exactly four digits.
@@ -854,15 +858,18 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch(Exception ex)
 			{
-				// iSqlTrans is still null if GetSqlConnection or BeginTransaction threw, so this
-				// rollback would then throw inside the catch.
-				iSqlTrans.Rollback();
+				if (iSqlTrans != null && iSqlTrans.Connection != null)
+				{
+					iSqlTrans.Rollback();
+				}
 				PelmeviaMisc.HandleException(ex,false);
 			}
 			finally
 			{
-				// mDatabaseConnection is null if GetSqlConnection threw.
-				mDatabaseConnection.Close();
+				if (mDatabaseConnection != null)
+				{
+					mDatabaseConnection.Close();
+				}
 				this.SetDirtyBit(false);
 			}
 		}		
@@ -944,12 +951,18 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch(Exception ex)
 			{
-				iSqlTrans.Rollback();
+				if (iSqlTrans != null && iSqlTrans.Connection != null)
+				{
+					iSqlTrans.Rollback();
+				}
 				PelmeviaMisc.HandleException(ex,false);
 			}
 			finally
 			{
-				mDatabaseConnection.Close();
+				if (mDatabaseConnection != null)
+				{
+					mDatabaseConnection.Close();
+				}
 			}
 
 			return rs;
@@ -1054,12 +1067,18 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch(Exception ex)
 			{
-				iSqlTrans.Rollback();
+				if (iSqlTrans != null && iSqlTrans.Connection != null)
+				{
+					iSqlTrans.Rollback();
+				}
 				PelmeviaMisc.HandleException(ex,false);
 			}
 			finally
 			{
-				mDatabaseConnection.Close();
+				if (mDatabaseConnection != null)
+				{
+					mDatabaseConnection.Close();
+				}
 			}
 		}
 		
