@@ -943,7 +943,11 @@ namespace Pelmevia.JobCosting.UI
 			//prompt them about updating the current information 
             OnBeforeSelectionChanged(CurrentTreeSelection);
             //now set the dirty bit to false so that the main form does not prompt again, since we just did it above 
-            if (CurrentTreeSelection.GetType() == typeof(WtFormProjectsNodeNoTask))
+            if (CurrentTreeSelection == null)
+            {
+                // Nothing was selected yet, so there is no dirty state to clear.
+            }
+            else if (CurrentTreeSelection.GetType() == typeof(WtFormProjectsNodeNoTask))
             {
                 WtFormProjectsNodeNoTask wtFormProjectsNodeNoTask = (WtFormProjectsNodeNoTask)CurrentTreeSelection;
                 wtFormProjectsNodeNoTask.SetDirtyBit(false);
