@@ -1081,6 +1081,10 @@ namespace Pelmevia.JobCosting.UI
 					// to collection entry N - 1. The combo and the collection must be filled in
 					// the same order.
 					WtProjects prj = ProjectsCollection[cboProjects.SelectedIndex - 1];
+					if (CurrentProject == null || CurrentProject.ProjectId != prj.ProjectId)
+					{
+						CurrentSubproject = null;
+					}
 					CurrentProject = prj;
 					LoadSubProjects(prj, cboSubprojects);
 				}
