@@ -463,6 +463,9 @@ namespace Pelmevia.JobCosting.UI
 		private void listViewProjectTotals_DoubleClick(object sender, System.EventArgs e)
 		{
 			//most expandable functionality moved to OnDoubleClick()
+			// The Click handler already acts on the leftmost 20 px.
+			if (listViewProjectTotals.PointToClient(Control.MousePosition).X < 20)
+				return;
 			OnDoubleClick();
 		}
 
