@@ -204,7 +204,7 @@ namespace Pelmevia.JobCosting.UI
                 }
 
                 row.Append('"');
-                row.Append(GetColumnName(sqlRes, i));
+                row.Append(GetColumnName(sqlRes, i).Replace("\"", "\"\""));
                 row.Append('"');
             }
 
@@ -222,7 +222,7 @@ namespace Pelmevia.JobCosting.UI
                     }
 
                     row.Append('"');
-                    row.Append(sqlRes.GetValueAsString(j, i));
+                    row.Append(sqlRes.GetValueAsString(j, i).Replace("\"", "\"\""));
                     row.Append('"');
                 }
                 sw.WriteLine(row.ToString());
