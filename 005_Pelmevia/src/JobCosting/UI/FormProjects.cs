@@ -750,9 +750,9 @@ namespace Pelmevia.JobCosting.UI
 				{
 					//Dump to DB!
 					wtProjectsNode.SubmitToDatabase();
-					// Reached only if the submit did not throw, so a failed save leaves the form
-					// dirty.
-					SetDirtyBit(false);
+					// A failed save leaves the form dirty.
+					if(!wtProjectsNode.SubmitFailed)
+						SetDirtyBit(false);
 				}
 			}
 			catch(System.Exception exc)

@@ -161,14 +161,15 @@ namespace Pelmevia.JobCosting.UI {
       }
 
       /// <summary>
-      /// Saves only when CopyFromUI accepts the input, then clears the form's dirty flag.
+      /// Saves only when CopyFromUI accepts the input, then clears the form's dirty flag if the
+      /// save succeeded.
       /// </summary>
       public void OnSave(){
          try{
             // User may click save button
             if( CopyFromUI() ){   
                SubmitProjectSubprojectToDatabase(); 
-               if(formProjectsNoTasks != null) {
+               if(formProjectsNoTasks != null && !SubmitFailed) {
                   formProjectsNoTasks.SetDirtyBit(false);
                }
             }
@@ -306,6 +307,7 @@ namespace Pelmevia.JobCosting.UI {
       public void SubmitProjectSubprojectToDatabase() {
          SqlConnection connection = null;
          SqlTransaction transaction = null;
+         SubmitFailed = false;
          try {
             WtProjects t_projects = new WtProjects();
                t_projects.ClearKeys();
@@ -391,6 +393,7 @@ namespace Pelmevia.JobCosting.UI {
             transaction.Commit();
          }
          catch( Exception err ) {            
+            SubmitFailed = true;
             if (transaction != null) {
                transaction.Rollback();
             }
@@ -648,7 +651,8 @@ namespace Pelmevia.JobCosting.UI {
          try{
             if( wtProjectsNodeNoTask.CopyFromUI() ){   
                wtProjectsNodeNoTask.SubmitProjectSubprojectToDatabase();
-               SetDirtyBit(false);
+               if(!wtProjectsNodeNoTask.SubmitFailed)
+                  SetDirtyBit(false);
             }
          }
          catch( Exception err ) { 

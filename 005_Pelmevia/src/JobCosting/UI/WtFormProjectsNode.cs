@@ -22,6 +22,7 @@ namespace Pelmevia.JobCosting.UI
 		private WtProjects m_wtProjects;
 		private TreeNode m_tnSource;
 		private FormProjects m_frmProjects;
+		private bool m_bSubmitFailed;
 		#endregion
 		#region accessors
 		public WtProjects Project
@@ -38,6 +39,11 @@ namespace Pelmevia.JobCosting.UI
 		{
 			get{return m_frmProjects;}
 			set{m_frmProjects=value;}
+		}
+		public bool SubmitFailed
+		{
+			get{return m_bSubmitFailed;}
+			set{m_bSubmitFailed=value;}
 		}
 		public bool IsFormDirty()
 		{
@@ -57,7 +63,7 @@ namespace Pelmevia.JobCosting.UI
 				if (CopyFromUI())
 				{
 					SubmitToDatabase();
-					if(formProjects!=null)
+					if(formProjects!=null && !m_bSubmitFailed)
 					{
 						formProjects.SetDirtyBit(false);
 					}
@@ -130,6 +136,7 @@ namespace Pelmevia.JobCosting.UI
 			using(System.Data.SqlClient.SqlConnection cn = WtDbConnectionMgr.GetSqlConnection())
 			{
 				System.Data.SqlClient.SqlTransaction tx = null;
+				m_bSubmitFailed = false;
 				try
 				{
 					WtProjects wtProj = new WtProjects();
@@ -178,9 +185,9 @@ namespace Pelmevia.JobCosting.UI
 				}
 				catch (Exception f)
 				{
-					// tx is null if BeginTransaction throws, so Rollback would then throw a
-					// NullReferenceException inside this catch.
-					tx.Rollback();
+					m_bSubmitFailed = true;
+					if (tx != null)
+						tx.Rollback();
 					PelmeviaMisc.HandleException(f,false);	
 				}
 				finally
@@ -514,9 +521,10 @@ namespace Pelmevia.JobCosting.UI
 			}
 			catch (Exception f)
 			{
-				// After an exception this method still returns true, so OnSave goes on to write
+				// After an exception this method returns false, so OnSave does not write
 				// whatever fields were copied before the failure.
 				PelmeviaMisc.HandleException(f,false);
+				return false;
 			}
 			finally
 			{
