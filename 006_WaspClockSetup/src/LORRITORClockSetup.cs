@@ -530,7 +530,19 @@ namespace WaspClockSetup
 			{
 				byte[] nSendBytes = Encoding.ASCII.GetBytes("0000pWG" + nRecordString + "~r");
 				SendClientBytes(nSendBytes);
-				byte[] nResponseBytes = ListenClientBytes(false);
+				byte[] nResponseBytes = null;
+				try
+				{
+					nResponseBytes = ListenClientBytes(false);
+				}
+				catch(System.Net.Sockets.SocketException ex)
+				{
+					// A timeout on the last attempt still ends the collection.
+					if(i == ReadAttempts - 1)
+						throw;
+					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:Attempt#:" + i + ":Receive failed. " + ex.Message);
+					continue;
+				}
 				
 				String sString = ByteConvert(nResponseBytes);
 
@@ -653,6 +665,10 @@ namespace WaspClockSetup
 				{
 					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SearchForClocks:Timeout:" + ex.Message);
 				}
+			}
+			catch(System.Exception ex)
+			{
+				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SearchForClocks:" + ex.ToString());
 			}
 			finally
 			{
@@ -838,10 +854,8 @@ namespace WaspClockSetup
 			try
 			{
 				InitConnection(sIpAddress);
-				// The result of ErasePunchRecords is not used; true is returned whenever no
-				// exception reaches this method.
-				ErasePunchRecords(sIpAddress);
-				bDeletePunches = true;
+				// True is returned only when the clock confirms the erase.
+				bDeletePunches = ErasePunchRecords(sIpAddress);
 			}
 			catch(System.Exception ex)
 			{
