@@ -724,7 +724,8 @@ namespace Pelmevia.NorlaNor
 		{
 			Break1Setup();
 			BreakMealInfoChanged( lblB1TypeInfo, cbB1Type.SelectedIndex, wtTimeB1Duration, cbB1Auto, wtTimeB1Required, rbB1Prior, rbB1Daily, false);
-			this.cbB1Type_SelectedIndexChanged(null, null);
+			if(!cbInOutOnly.Checked)
+				BreakMealTypeChangedNoValueReset(cbB1Type.SelectedIndex, wtTimeB1Duration, cbB1Auto, wtTimeB1Required, rbB1Prior, rbB1Daily);
 			this.gbBreak1.Enabled = this.cbBreak1.Checked;
 		}
 

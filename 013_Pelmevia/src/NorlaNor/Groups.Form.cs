@@ -662,7 +662,9 @@ namespace Pelmevia.NorlaNor
 		private void cbBreak2_CheckedChanged(object sender, System.EventArgs e)
 		{
 			Break2Setup();
-			cbB2Type_SelectedIndexChanged(null, null);
+			if(!cbInOutOnly.Checked)
+				BreakMealTypeChangedNoValueReset(cbB2Type.SelectedIndex, wtTimeB2Duration, cbB2Auto, wtTimeB2Required, rbB2Prior, rbB2Daily);
+			B2Info_Changed(null, null);
 			gbBreak2.Enabled = cbBreak2.Checked;
 		}
 
@@ -684,7 +686,8 @@ namespace Pelmevia.NorlaNor
 
 		private void cbMeal1_CheckedChanged(object sender, System.EventArgs e)
 		{
-			cbM1Type_SelectedIndexChanged(null, null);
+			BreakMealTypeChangedNoValueReset(cbM1Type.SelectedIndex, wtTimeM1Duration, cbM1Auto, wtTimeM1Required, rbM1Prior, rbM1Daily);
+			M1Info_Changed(null, null);
 			gbMeal1.Enabled = cbMeal1.Checked;
 		}
 
@@ -706,7 +709,8 @@ namespace Pelmevia.NorlaNor
 
 		private void cbMeal2_CheckedChanged(object sender, System.EventArgs e)
 		{
-			cbM2Type_SelectedIndexChanged(null, null);
+			BreakMealTypeChangedNoValueReset(cbM2Type.SelectedIndex, wtTimeM2Duration, cbM2Auto, wtTimeM2Required, rbM2Prior, rbM2Daily);
+			M2Info_Changed(null, null);
 			gbMeal2.Enabled = cbMeal2.Checked;
 		}
 
