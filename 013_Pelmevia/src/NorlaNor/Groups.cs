@@ -237,8 +237,8 @@ namespace Pelmevia.NorlaNor
         }
 
         /// <summary>
-        /// Returns false only when the user picks Cancel. Yes saves and No discards, and both
-        /// return true, so the caller may move on. Yes returns true whatever Save returns.
+        /// Returns false when the user picks Cancel, or picks Yes and Save fails. No discards
+        /// and returns true, so the caller may move on.
         /// </summary>
         private bool CheckDirty()
         {
@@ -251,7 +251,7 @@ namespace Pelmevia.NorlaNor
                 if (Result == DialogResult.Cancel)
                     bRet = false;
                 else if (Result == DialogResult.Yes)
-                    Save();
+                    bRet = Save();
             }
             return bRet;
         }
