@@ -2118,19 +2118,19 @@ namespace Pelmevia.NorlaNor
 					int hr_regular = 0, hr_OT = 0, hr_OT2 = 0, hr_Abs = 0, hr_NonPaid = 0;
 					for ( int j = 0; j < 7; j++ )
 					{
-						// This assumes the timecard rows come back one per day, in date order,
-						// starting at dtFrom. Row nIndex is matched with the absence date dtFrom +
-						// nIndex. A missing day would shift every later row against its absence
-						// date.
+						// The timecard row for day dtFrom + nIndex is found by its tc_date, and is
+						// matched with the absence date of that same day. A day with no timecard
+						// row is skipped.
 						int nIndex = (i*7) + j;
-						if ( resTc.RowCount > nIndex )
+						int nRow = PE_FindTimecardRow( resTc, dtFrom.AddDays(nIndex) );
+						if ( nRow >= 0 )
 						{
-                            string regularh = resTc.GetValueAsString("tc_reg_hrs", nIndex);
-							hr_regular += regularh != "" ? Convert.ToInt32(resTc.GetValueAsString("tc_reg_hrs",nIndex)) : 0;
-                            string overtime =  resTc.GetValueAsString("tc_ovt_hrs",nIndex);
-							hr_OT += overtime != "" ? Convert.ToInt32(resTc.GetValueAsString("tc_ovt_hrs",nIndex)) : 0;
-                            string overtime2 = resTc.GetValueAsString("tc_ovt2_hrs", nIndex);
-							hr_OT2+= overtime2 != "" ? Convert.ToInt32(resTc.GetValueAsString("tc_ovt2_hrs",nIndex)) : 0;
+                            string regularh = resTc.GetValueAsString("tc_reg_hrs", nRow);
+							hr_regular += regularh != "" ? Convert.ToInt32(resTc.GetValueAsString("tc_reg_hrs",nRow)) : 0;
+                            string overtime =  resTc.GetValueAsString("tc_ovt_hrs",nRow);
+							hr_OT += overtime != "" ? Convert.ToInt32(resTc.GetValueAsString("tc_ovt_hrs",nRow)) : 0;
+                            string overtime2 = resTc.GetValueAsString("tc_ovt2_hrs", nRow);
+							hr_OT2+= overtime2 != "" ? Convert.ToInt32(resTc.GetValueAsString("tc_ovt2_hrs",nRow)) : 0;
 							
 							// extract absence during this day
                             WtSqlSelect sel2 = new WtSqlSelect();
@@ -2176,6 +2176,17 @@ namespace Pelmevia.NorlaNor
 			bRetVal = false;
 		}
 		return bRetVal;
+		}
+
+		// Returns the index of the timecard row whose tc_date is the given day, or -1.
+		private static int PE_FindTimecardRow( WtSqlResults resTc, DateTime dtDay )
+		{
+			for ( int r = 0; r < resTc.GetRowCount(); r++ )
+			{
+				if ( global::PelmeviaTime.Members.TcDateToDateTime(resTc.GetValueAsString("tc_date", r)).Date == dtDay.Date )
+					return r;
+			}
+			return -1;
 		}
 
 		public static string PE_QB_PayrollCodeEntityRefListID( string pcode )
