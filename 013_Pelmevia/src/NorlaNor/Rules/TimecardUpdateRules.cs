@@ -508,7 +508,7 @@ namespace Pelmevia.NorlaNor.Rules
 		{
 			if (m_CurrentGroup.GrpOvtDayOrWk == 3)
 			{
-				if (nTotalReg > (int)(m_CurrentGroup.GrpWklyOvtHrs*60))
+				if (m_CurrentGroup.GrpWklyOvtHrs > 0 && nTotalReg > (int)(m_CurrentGroup.GrpWklyOvtHrs*60))
 				{
 					// Weekly limits are in hours and totals in minutes, so each limit is scaled by
 					// 60. Example: a 40 hour weekly limit, a 60 hour double overtime limit and
@@ -534,9 +534,8 @@ namespace Pelmevia.NorlaNor.Rules
 					{
 						nTotalOT = nTotalOT + nNewOT;
 					}
-					// Regular time is capped at the weekly limit in every branch, so when the
-					// overtime limit is zero the extra regular minutes are dropped rather than
-					// moved.
+					// Regular time is capped at the weekly limit in every branch. A zero
+					// overtime limit skips this block, so regular minutes stay as they are.
 					nTotalReg = (int)(m_CurrentGroup.GrpWklyOvtHrs*60);
 				}
 			}
