@@ -60,9 +60,10 @@ namespace Pelmevia.NorlaNor
 		public static string GetLabel(WtEnumLabelGroups oLabelGroup, string sColumnName)
 		{
 			string key = ((int)oLabelGroup).ToString() + sColumnName;
-			// The indexer gives null for a key with no row, so ToString throws for a missing
-			// label.
-			string sRetLabel = ht_Labels[key].ToString();
+			// The indexer gives null for a key with no row, so a missing label falls back to
+			// the column name.
+			object oLabel = ht_Labels[key];
+			string sRetLabel = oLabel != null ? oLabel.ToString() : sColumnName;
 
 			return sRetLabel;
 		}
