@@ -2235,13 +2235,13 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 							WtSqlCmd sqlPrintDelete = new WtSqlCmd();
 							sqlPrintDelete.AddTable("bioscan_fingerprints");
 							sqlPrintDelete.AddWhereCriteria("badge_no", "=", m_CurrentEmp.BadgeNo);
-							sqlPrintDelete.ExecuteDelete();
+							sqlPrintDelete.ExecuteDelete(sqlConn, sqlTran);
 
 							WtSqlCmd sqlPrintUpdate = new WtSqlCmd();
 							sqlPrintUpdate.AddTable("bioscan_fingerprints");
 							sqlPrintUpdate.AddColumnValue("badge_no", m_CurrentEmp.BadgeNo);
 							sqlPrintUpdate.AddWhereCriteria("OldBadge", "badge_no", "=", sOldBadge);
-							sqlPrintUpdate.ExecuteUpdate();
+							sqlPrintUpdate.ExecuteUpdate(sqlConn, sqlTran);
 						}
 					}
 					else
@@ -2374,6 +2374,7 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 							sqlTran.Rollback();
 							PelmeviaLogger.Log(WtLogLevel.Error, "errno=" + dbEx.GetErrorNumber().ToString() + "; Error Description=" + dbEx.Message);
 							MessageBox.Show("Error saving user: " + dbEx.Message, "Error");
+							bResult = false;
 							break;
 					}
 				}
@@ -2381,7 +2382,11 @@ private System.Windows.Forms.ToolStripSplitButton toolNext;
 				{
 					PelmeviaLogger.Log(WtLogLevel.Error, "Exception saving user: " + ex.Message);
 					MessageBox.Show("Failed to save the user: " + ex.Message, "Error");
-					sqlTran.Rollback();
+					bResult = false;
+					if(sqlTran != null)
+					{
+						sqlTran.Rollback();
+					}
 				}
 			}
 			finally
