@@ -250,6 +250,7 @@ namespace WaspClockSetup
 			catch(Exception ex)
 			{
 				Log(Pelmevia.Utility.WtLogLevel.LOG_RAW_DATA, "Exception reading record from clock:" + ex.Message);
+				throw;
 			}
 			return sbRecord.ToString();
 		}
@@ -515,8 +516,7 @@ namespace WaspClockSetup
 				tcpClient.Connect(sIpAddress, nTcpPort); 
 				NetworkStream ns = tcpClient.GetStream();
 				// The receive timeout is set after connecting, so a silent clock makes the read
-				// throw, ReadRecord logs it and returns the partial text, which then fails the
-				// acknowledgement check.
+				// throw, ReadRecord logs it and passes the exception on to the caller.
 				tcpClient.ReceiveTimeout = 5000;
 
 				SendD00(ns);		//Set Ready state
@@ -548,8 +548,10 @@ namespace WaspClockSetup
 					// moves on to the next record.
 					nRecordNumber++;
 
-					// The loop ends only when the clock replies with N06; a reply without it that
-					// cannot be parsed is skipped and the next index is still requested.
+					// The loop ends when the clock replies with N06, and an empty reply throws; a
+					// reply without N06 that cannot be parsed is skipped and the next index is still requested.
+					if(sClockResponse.Length == 0)
+						throw new Exception("GetPunchesFromClock: No response from clock IP: " + sIpAddress + " Port: " + nTcpPort);
 					if(sClockResponse.IndexOf("N06") >= 0)
 						break;
 
@@ -916,14 +918,15 @@ namespace WaspClockSetup
 				sClockResponse = ReadRecord(ns);
 				Trace.WriteLine("Returned = " + sClockResponse);
 				ns.Close();
+				return sClockResponse.IndexOf("A") >= 0;
 			}
 			catch(SocketException se)
 			{
 				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Socket Timout Exception" + se.ToString());
 			}
-			// True is returned even after a socket error or an unreadable reply; only a bad D00
-			// acknowledgement throws out of this method.
-			return true;
+			// False after a socket error or an unacknowledged erase; a bad D00 acknowledgement or a
+			// failed read throws out of this method.
+			return false;
 		}
 #region Beta applicational control methods
 
