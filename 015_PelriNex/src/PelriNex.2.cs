@@ -119,8 +119,8 @@ namespace PelriNex
         
         private bool ProcessSchedules()
         {
-            // bRet is not reset per schedule, so a schedule type with no matching case, or a
-            // Report whose target is not found, reports the result of the previous schedule to
+            // bRet is reset per schedule, so a schedule type with no matching case, or a
+            // Report whose target is not found, reports failure to
             // OnResultProcessNotification and to the Error column.
             bool bRet = false;
             try
@@ -128,6 +128,7 @@ namespace PelriNex
                 while (m_queue.Count > 0)
                 {
                     WtSchedules schedule = (WtSchedules)m_queue.Dequeue();
+                    bRet = false;
 
                     WtClock objClock = new WtClock();
 
@@ -137,7 +138,7 @@ namespace PelriNex
                     bool bRetrieved = objClock.Retrieve();
                     // A clock row that fails to retrieve keeps its default ClockActiveInd, so
                     // download and sync on it are skipped unless that default is 1; bRet then
-                    // stays at its value from the previous schedule in this loop.
+                    // stays false.
                     bool bBackupScheduleAndEnabled = objClock.ClockActiveInd == 1;
                     WtClock[] arrClock = null;
 
