@@ -348,7 +348,11 @@ namespace PelriNex
 			catch (WtDbException dbX)
 			{
 				Log(WtLogLevel.Error, dbX.ToString());
-				LogToFile(SpecialServiceFileName.Backup, "Database connection string: " + WtDbConnectionMgr.ConnectionString, true);
+				System.Data.Common.DbConnectionStringBuilder csbLog = new System.Data.Common.DbConnectionStringBuilder();
+				csbLog.ConnectionString = WtDbConnectionMgr.ConnectionString;
+				csbLog.Remove("Password");
+				csbLog.Remove("pwd");
+				LogToFile(SpecialServiceFileName.Backup, "Database connection string: " + csbLog.ConnectionString, true);
 				LogToFile(SpecialServiceFileName.Backup, "Backup command string: " + sbBackUp.ToString());
 				bRet = false;
 			}
@@ -546,6 +550,8 @@ namespace PelriNex
 			//5 if 5 users are already logged in
 			//6 if another terminal is due for loggin out.  Host details required but not logged in
 			int nRet = 0;
+			lock (m_htLoggedInUsers.SyncRoot)
+			{
 			IDictionaryEnumerator myEnumerator = m_htLoggedInUsers.GetEnumerator();
 			DateTime dtNow = DateTime.Now;
 			if (m_htLoggedInUsers.Count > 0)// Log out inactive users
@@ -667,6 +673,7 @@ namespace PelriNex
 				m_htLoggedInUsers.Add(nEmpKey, li);
 				Log(Pelmevia.Utility.WtLogLevel.Info, "Logged In: " + nEmpKey.ToString() + ", " + sMachineName);
 			}
+			}
 			return nRet;
 		}
 		/// <summary>
@@ -676,6 +683,8 @@ namespace PelriNex
 		/// <param name="sMachineName"></param>
 		public void UserLoggingOut(int nEmpKey, string sMachineName)
 		{
+			lock (m_htLoggedInUsers.SyncRoot)
+			{
 			if (nEmpKey == -1) // then we want to find the user from a disconnected terminal
 			{
 				IDictionaryEnumerator myEnumerator = m_htLoggedInUsers.GetEnumerator();
@@ -702,6 +711,7 @@ namespace PelriNex
 					Log(Pelmevia.Utility.WtLogLevel.Info, "LogOut: " + nEmpKey.ToString() + ", " + sMachineName);
 				}
 			}
+			}
 		}
 		/// <summary>
 		/// Updates the user's time of access on the server
@@ -710,6 +720,8 @@ namespace PelriNex
 		/// <param name="sMachineName"></param>
 		public void UserTouch(int nEmpKey, string sMachineName)
 		{
+			lock (m_htLoggedInUsers.SyncRoot)
+			{
 			if (m_htLoggedInUsers.ContainsKey(nEmpKey))
 			{
 				LogInFrom li;
@@ -726,6 +738,7 @@ namespace PelriNex
 			else
 			{
 				Log(WtLogLevel.Error, "Touch From Unknown User: " + nEmpKey.ToString());
+			}
 			}
 		}
 
