@@ -17,6 +17,9 @@ namespace PelriNex
         // Get a collection of all the threads currently running and without really worrying 
         // about what they are, keep their StartProc in a dictionary, too!
         private Dictionary<Thread, ThreadStart> m_ThreadCollection;
+
+        // Guards every access to m_ThreadCollection
+        private readonly object m_SyncRoot = new object();
         #region Utility Functions
 
         private void LogMsg(string msg)
@@ -30,8 +33,9 @@ namespace PelriNex
             bool bThreadExits = false;
             try
             {
-                // Enumerates without a lock; an add from StartNewThread during the loop throws and
-                // the method returns false.
+                // Enumerates under the lock shared with StartNewThread and the supervisor.
+                lock (m_SyncRoot)
+                {
                 Dictionary<Thread, ThreadStart>.Enumerator enumerator1 = m_ThreadCollection.GetEnumerator();
                 while (enumerator1.MoveNext())
                 {
@@ -42,6 +46,7 @@ namespace PelriNex
                         bThreadExits = true;
                         break;
                     }
+                }
                 }
             }
             catch (Exception e)
@@ -75,6 +80,7 @@ namespace PelriNex
                     // m_pThreadMonitor is always null here, since Init is called once from the
                     // constructor.
                     m_pThreadMonitor = new Thread(new ThreadStart(this.SuperviseThreads));
+                    m_pThreadMonitor.IsBackground = true;
                 }
 
                 // Get a collection of all the threads currently running - no really worrying 
@@ -106,10 +112,12 @@ namespace PelriNex
                 // threads it monitors.
                 try
                 {
-                    // Never exits; the supervisor thread is foreground and keeps the process alive
-                    // unless it is aborted.
+                    // Never exits; the supervisor thread is a background thread, so it does not
+                    // keep the process alive.
                     while (true)
                     {
+                        lock (m_SyncRoot)
+                        {
                         try
                         {
                             if ((m_pThreadMonitor != null) && (m_ThreadCollection != null) && (m_PoolingInterval > 0))
@@ -158,6 +166,7 @@ namespace PelriNex
                         {
                             LogMsg("Error in superviser thread. " + ex.Message);
                         }
+                        }
 
                         Thread.Sleep(m_PoolingInterval);
                     }
@@ -181,8 +190,11 @@ namespace PelriNex
                 }
                 
                 // Added before Start so the supervisor can never miss a thread that exits at once.
-                m_ThreadCollection.Add(t, threadFn);
-                t.Start();
+                lock (m_SyncRoot)
+                {
+                    m_ThreadCollection.Add(t, threadFn);
+                    t.Start();
+                }
             }
             catch (Exception ex)
             {
