@@ -56,7 +56,7 @@ namespace PelriNex
             get { return m_ReturnObject; }
         }
 
-        private void _internalDoWork(object objectState)
+        private void _internalDoWork(object objectState, AutoResetEvent eventWaitHandle)
         {
             try
             {
@@ -74,7 +74,7 @@ namespace PelriNex
                     PelmeviaLogger.Log(WtLogLevel.Critical, ex.Message);
                 }
             }
-            finally { _eventWaitHandle.Set(); }
+            finally { eventWaitHandle.Set(); }
         }
 
         /// <summary>
@@ -93,13 +93,14 @@ namespace PelriNex
 
                     // A fresh event per run keeps a signal from an earlier, timed-out run from
                     // releasing this wait.
-                    _eventWaitHandle = new AutoResetEvent(false);
+                    AutoResetEvent eventWaitHandle = new AutoResetEvent(false);
+                    _eventWaitHandle = eventWaitHandle;
 
-                    ThreadPool.QueueUserWorkItem(new WaitCallback(_internalDoWork), ObjectParameter);
+                    ThreadPool.QueueUserWorkItem(state => _internalDoWork(state, eventWaitHandle), ObjectParameter);
 
                     // A true result means signalled, not success. A task that threw still returns
                     // true.
-                    bTimeout = _eventWaitHandle.WaitOne(Timeout, false);
+                    bTimeout = eventWaitHandle.WaitOne(Timeout, false);
 
                     if(bTimeout)
                     {
