@@ -846,7 +846,7 @@ namespace Pelmevia.Wizard{
 			int nRetTabNo = this.m_arFirstStepOfThisTab.GetUpperBound(0);
 			for( int i=m_arFirstStepOfThisTab.GetUpperBound(0); i>=1; i-- ){
 				// if we have crossed the boundary --> go to next tabpage
-				if(m_nCurrentStep >= m_arFirstStepOfThisTab[i]){ 
+				if(nCurrentStep >= m_arFirstStepOfThisTab[i]){ 
 					nRetTabNo = i;
 					break;
 				}
