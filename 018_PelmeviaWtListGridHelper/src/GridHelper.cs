@@ -60,13 +60,18 @@ namespace Pelmevia.WtListGridHelper
                     sSqlStatement.IndexOf("select distinct top", 0, StringComparison.CurrentCultureIgnoreCase) == -1)
                 {
                     // This matches "select", two spaces, then "distinct", which is exactly 16
-                    // characters. The offset of 16 on the next line skips that whole phrase. A
-                    // DISTINCT written with one space does not match here and falls through to the
-                    // plain "select" branch below.
+                    // characters. The offset of 16 below skips that whole phrase. A DISTINCT
+                    // written with one space is matched next, with an offset of 15.
                     int index = sSqlStatement.IndexOf("select  distinct", 0, StringComparison.CurrentCultureIgnoreCase);
+                    int nLength = 16;
+                    if (index < 0 || index >= 5)
+                    {
+                        index = sSqlStatement.IndexOf("select distinct", 0, StringComparison.CurrentCultureIgnoreCase);
+                        nLength = 15;
+                    }
                     if (index >= 0 && index < 5)
                     {
-                        sSqlStatement = sSqlStatement.Substring(0, index) + "select distinct top " + m_nGridMaxRowCount.ToString() + sSqlStatement.Substring(index + 16, sSqlStatement.Length - (index + 16));
+                        sSqlStatement = sSqlStatement.Substring(0, index) + "select distinct top " + m_nGridMaxRowCount.ToString() + sSqlStatement.Substring(index + nLength, sSqlStatement.Length - (index + nLength));
                     }
                     else
                     {
@@ -74,7 +79,7 @@ namespace Pelmevia.WtListGridHelper
                         if (index >= 0 && index < 5)
                         {
                             // The 6 is the length of "select". Everything after the keyword is
-                            // kept as it was, including any DISTINCT with a single space.
+                            // kept as it was.
                             sSqlStatement = sSqlStatement.Substring(0, index) + "select top " + m_nGridMaxRowCount.ToString() + sSqlStatement.Substring(index + 6, sSqlStatement.Length - (index + 6));
                         }
                     }
@@ -516,9 +521,9 @@ namespace Pelmevia.WtListGridHelper
 
             if (grid.RootTable != null)
             {
-                // Grid column positions are assumed to match result column positions, because
-                // names come from sqlResults by the same index.
-                for (int col = 0; col < grid.RootTable.Columns.Count; col++)
+                // Names come from sqlResults by index and grid columns are found by name, so a
+                // grid with an added icon column has one column more than is looked up here.
+                for (int col = 0; col < Math.Min(grid.RootTable.Columns.Count, sqlResults.GetColumnCount()); col++)
                 {
                     string sLabel = "??";
                     string sColumnName = sqlResults.GetColumnName(col);
@@ -787,7 +792,7 @@ namespace Pelmevia.WtListGridHelper
                             {
                                 // Only "T", in any case, makes the column visible. Any other
                                 // non-null value hides it, and null leaves it unchanged.
-                                grid.RootTable.Columns[col].Visible = (metaData.Visible.ToUpper() == "T");
+                                grid.RootTable.Columns[sqlResults.GetColumnName(col)].Visible = (metaData.Visible.ToUpper() == "T");
                             }
                         }
                     }
