@@ -185,7 +185,7 @@ namespace Pelmevia.QBConnect
                         {
                             sVersion = sVersion.Substring(2);
                         }
-                        dVersionNumber = Convert.ToDouble(sVersion);
+                        dVersionNumber = Convert.ToDouble(sVersion, System.Globalization.CultureInfo.InvariantCulture);
                         // Only the highest supported version is kept, whatever order the list
                         // comes in.
                         if (dVersionNumber > dVersion) dVersion = dVersionNumber;
@@ -296,7 +296,7 @@ namespace Pelmevia.QBConnect
             foreach (object version in versions)
             {
                 ElvaNoion.Log(WtLogLevel.Debug, "Supports QBSDK: " + version.ToString());
-                if (float.Parse(version.ToString().Replace("CA", "").Replace("UK", "")) >= m_fMinVersion)
+                if (float.Parse(version.ToString().Replace("CA", "").Replace("UK", ""), System.Globalization.CultureInfo.InvariantCulture) >= m_fMinVersion)
                 {
                     bSuccess = true;
                 }
