@@ -702,11 +702,14 @@ namespace Pelmevia.QBConnect
 			IResponse response = responseMsgSet.ResponseList.GetAt(0);
 			IInvoiceRetList list = (IInvoiceRetList) response.Detail;
 
-			// A query that matches nothing gives a null Detail. In that case the request is not
-			// cleared here.
+			// A query that matches nothing gives a null Detail. In that case the request is
+			// cleared before returning.
 			if (list == null)
 			{
 				// There were no invoices returned. Return empty list.
+				m_msgSetRequest.ClearRequests();
+				if (response.StatusSeverity.ToLower().Equals("error"))
+					throw new WtQbException(EnumWtQb.GENERIC_ERROR, response.StatusMessage, null);
 				return results;
 			}
 			
@@ -738,7 +741,8 @@ namespace Pelmevia.QBConnect
 					AddRowValue(results, (short) WtEnumQbInvoiceColumns.FOB, invoice.FOB);
 					// Counts every line on the invoice, including lines skipped below for having
 					// no item reference. It can therefore exceed the number of line-item rows.
-					AddRowValue(results, (short) WtEnumQbInvoiceColumns.LINE_ITEM_COUNT, invoice.ORInvoiceLineRetList.Count);
+					if (invoice.ORInvoiceLineRetList != null)
+						AddRowValue(results, (short) WtEnumQbInvoiceColumns.LINE_ITEM_COUNT, invoice.ORInvoiceLineRetList.Count);
 
 					// Address blocks can be absent. Their columns are then left unset for this
 					// row.
