@@ -194,10 +194,14 @@ namespace Pelmevia.QBConnect
 			
 			IResponse response = msgSetResponse.ResponseList.GetAt(0);
 			ICreditMemoRetList creditmemoRetList = (ICreditMemoRetList)response.Detail;
-			// A null detail returns the headers only and leaves the request uncleared, so it is
-			// sent again on the next call.
+			// A null detail returns the headers only, after the shared request is cleared.
 			if(creditmemoRetList == null)
+			{
+				m_msgSetRequest.ClearRequests();
+				if(response.StatusSeverity.ToLower().Equals("error"))
+					throw new WtQbException(EnumWtQb.GENERIC_ERROR, response.StatusMessage, null);
 				return oResults;
+			}
 
 			for(int i=0; ((creditmemoRetList != null) && (i < creditmemoRetList.Count)); i++)
 			{
@@ -227,7 +231,8 @@ namespace Pelmevia.QBConnect
 					AddRowValue(oResults, (short)WtEnumQbCreditMemoColumns.FOB, ret.FOB);
 					// The count includes group lines and lines without ItemRef, which the line
 					// loop below skips.
-					AddRowValue(oResults, (short)WtEnumQbCreditMemoColumns.LineItems_Count, ret.ORCreditMemoLineRetList.Count);
+					if(ret.ORCreditMemoLineRetList != null)
+						AddRowValue(oResults, (short)WtEnumQbCreditMemoColumns.LineItems_Count, ret.ORCreditMemoLineRetList.Count);
 		
 					if(ret.BillAddress != null)
 					{

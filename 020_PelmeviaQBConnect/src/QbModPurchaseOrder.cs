@@ -307,7 +307,12 @@ namespace Pelmevia.QBConnect
 			IResponse response = msgSetResponse.ResponseList.GetAt(0);
 			IPurchaseOrderRetList poRetList = (IPurchaseOrderRetList)response.Detail;
 			if(poRetList == null)
+			{
+				m_msgSetRequest.ClearRequests();
+				if(response.StatusSeverity.ToLower().Equals("error"))
+					throw new WtQbException(EnumWtQb.GENERIC_ERROR, response.StatusMessage, null);
 				return oResults;
+			}
 
 			for(int i=0; i < poRetList.Count; i++)
 			{
@@ -337,11 +342,11 @@ namespace Pelmevia.QBConnect
 					AddRowValue(oResults, (short)WtEnumQbPurchaseOrderColumns.DueDate, ret.DueDate);
 					AddRowValue(oResults, (short)WtEnumQbPurchaseOrderColumns.ExpectedDate, ret.ExpectedDate);
 					AddRowValue(oResults, (short)WtEnumQbPurchaseOrderColumns.FOB, ret.FOB);
-					// This reads ORPurchaseOrderLineRetList.Count before the null check below. The
-					// count covers every returned line, including group lines and lines without
+					// The count covers every returned line, including group lines and lines without
 					// ItemRef, which are skipped below. So it can be larger than the number of
 					// rows in the line-item results.
-					AddRowValue(oResults, (short)WtEnumQbPurchaseOrderColumns.LineItems_Count, ret.ORPurchaseOrderLineRetList.Count);
+					if(ret.ORPurchaseOrderLineRetList != null)
+						AddRowValue(oResults, (short)WtEnumQbPurchaseOrderColumns.LineItems_Count, ret.ORPurchaseOrderLineRetList.Count);
 					AddRowValue(oResults, (short)WtEnumQbPurchaseOrderColumns.Purchase_Order_Fully_Received, ret.IsFullyReceived);
 		
 					if(ret.VendorAddress != null)
