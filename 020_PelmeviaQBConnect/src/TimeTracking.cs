@@ -25,7 +25,7 @@ namespace Pelmevia.QBConnect
 			// because an undefined enum value's ToString() gives the number itself. With three
 			// members, it adds headers for 0, 1 and 2, then stops at 3 when "3" equals "3". Gaps
 			// in the enum values end the walk early.
-			for (WtEnumQbEmployeeColumns column = (WtEnumQbEmployeeColumns) num; column.ToString().CompareTo(num.ToString()) != 0; num++, column = (WtEnumQbEmployeeColumns) num)
+			for (WtEnumQbTimeTrackingColumns column = (WtEnumQbTimeTrackingColumns) num; column.ToString().CompareTo(num.ToString()) != 0; num++, column = (WtEnumQbTimeTrackingColumns) num)
 			{
 				retVal.AddColumnHeader(column.ToString());
 			}
@@ -111,9 +111,9 @@ namespace Pelmevia.QBConnect
 					ITimeTrackingAdd timeTrackingAdd = msgSetRequest.AppendTimeTrackingAddRq();
 
 					PelmeviaLogger.Log(WtLogLevel.Debug, "AddTime : Duration");
-					// Only the Hours, Minutes and Seconds components are sent. A day component of
-					// the TimeSpan is not included, so 1 day 2 hours 30 minutes sends 2:30:00.
-					timeTrackingAdd.Duration.SetValue((short) tte.Duration.Hours, (short) tte.Duration.Minutes, (short) tte.Duration.Seconds, false);
+					// Whole days of the TimeSpan are folded into the hours, so 1 day 2 hours
+					// 30 minutes sends 26:30:00.
+					timeTrackingAdd.Duration.SetValue((short) (tte.Duration.Days * 24 + tte.Duration.Hours), (short) tte.Duration.Minutes, (short) tte.Duration.Seconds, false);
 
 					PelmeviaLogger.Log(WtLogLevel.Debug, "AddTime : IsBillable");
 					timeTrackingAdd.IsBillable.SetValue(tte.IsBillable);
