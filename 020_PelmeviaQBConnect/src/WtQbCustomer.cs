@@ -47,6 +47,11 @@ namespace Pelmevia.QBConnect
 			// With no customers the headers come back with no rows.
 			if (customersList==null)
 			{
+				m_msgSetRequest.ClearRequests();
+				if (response.StatusSeverity.ToLower().Equals("error"))
+				{
+					throw new WtQbException(EnumWtQb.GENERIC_ERROR, response.StatusMessage, null);
+				}
 				return results;
 			}
 			for (int item=0;item<customersList.Count;item++)

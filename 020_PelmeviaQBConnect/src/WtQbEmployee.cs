@@ -120,6 +120,7 @@ namespace Pelmevia.QBConnect
                 if (employeelist == null)
                 {
                     PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() IEmployeeRetList is NULL : No Employees Imported");
+                    m_msgSetRequest.ClearRequests();
                     return results;
                 }
 

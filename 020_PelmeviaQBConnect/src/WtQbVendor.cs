@@ -54,6 +54,11 @@ namespace Pelmevia.QBConnect
 			// A null detail gives back the table with headers and no rows.
 			if (vendorsList==null)
 			{
+				m_msgSetRequest.ClearRequests();
+				if (response.StatusSeverity.ToLower().Equals("error"))
+				{
+					throw new WtQbException(EnumWtQb.GENERIC_ERROR, response.StatusMessage, null);
+				}
 				return results;
 			}
 			for (int item=0;item<vendorsList.Count;item++)
