@@ -120,13 +120,25 @@ namespace Pelmevia.QBConnect
             // Asking for owner ID 0 is what brings back the custom fields read below as
             // DataExtRetList.
             itemsRq.OwnerIDList.Add("0");
-            QBFC5Lib.IMsgSetResponse responseMsgSet = ElvaNoion.DoRequest(m_msgSetRequest);
+            QBFC5Lib.IMsgSetResponse responseMsgSet;
+            try
+            {
+                responseMsgSet = ElvaNoion.DoRequest(m_msgSetRequest);
+            }
+            finally
+            {
+                m_msgSetRequest.ClearRequests();
+            }
             QBFC5Lib.IResponse response = responseMsgSet.ResponseList.GetAt(0);
             QBFC5Lib.IORItemRetList itemList = (QBFC5Lib.IORItemRetList)response.Detail;
 
-            // A null detail returns the empty table and leaves the request set uncleared.
+            // A null detail returns the empty table.
             if (itemList == null)
             {
+                if (response.StatusSeverity.ToLower().Equals("error"))
+                {
+                    throw new WtQbException(EnumWtQb.GENERIC_ERROR, response.StatusMessage, null);
+                }
                 return results;
             }
 
@@ -287,7 +299,7 @@ namespace Pelmevia.QBConnect
                     PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception in GetAllItems: " + ex.ToString());
                 }
             }
-            // Cleared only after a full read; GetItem calls made before this depend on it.
+            // The request set was already cleared once the request was sent.
             m_msgSetRequest.ClearRequests();
             return results;
         }
