@@ -1,4 +1,9 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
 using ClockStandIn;
 using PelmeviaTime;
 using Pelmevia.Tests.TimeService;
@@ -81,6 +86,32 @@ namespace Pelmevia.Tests.Clocks
 
                 Assert.True(remote.DeletePunchesFromClock(info));
                 Assert.Empty(clock.Punches);
+            }
+        }
+
+        /// <summary>A CipherLab clock that falls silent after its first punch: the download ends with an error, and nothing read is handed on to be stored and erased.</summary>
+        [Fact]
+        public void DownloadFromAClockThatFallsSilentEnds()
+        {
+            TcpListener listener = new TcpListener(IPAddress.Loopback, ClockUtils.GetDefaultClockPort(3));
+            listener.Start();
+            try
+            {
+                Task.Run(() =>
+                {
+                    using (TcpClient client = listener.AcceptTcpClient())
+                    {
+                        byte[] ba = Encoding.ASCII.GetBytes("READY\r" + "1234".PadRight(30) + "".PadRight(30) + "20240304080000\r");
+                        client.GetStream().Write(ba, 0, ba.Length);
+                        Thread.Sleep(40000);
+                    }
+                });
+                Task<ClockPunchRecord[]> download = Task.Run(() => new WaspClockSetup.CipherLabClockSetup().GetPunchesFromClock("127.0.0.1", ClockUtils.GetDefaultClockPort(3)));
+                Assert.Throws<AggregateException>(() => download.Wait(20000));
+            }
+            finally
+            {
+                listener.Stop();
             }
         }
 

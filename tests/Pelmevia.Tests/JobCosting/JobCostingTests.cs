@@ -220,6 +220,35 @@ namespace Pelmevia.Tests.JobCosting
             Assert.Equal(1.5m, Convert.ToDecimal(Sql("SELECT SUM(total_hours) FROM job_punches WHERE emp_key = @p0 AND punch_type = 1", nEmp)));
         }
 
+        /// <summary>Another project picked after a project and its subproject: Save waits for a subproject of the new project.</summary>
+        [Fact]
+        public void JobTimeChangeAnotherProjectTakesNoSubprojectOfTheFirst()
+        {
+            int nSubA, nProjectA, nSubB, nProjectB;
+            NewJob(out nSubA, out nProjectA);
+            NewJob(out nSubB, out nProjectB);
+            string sBadge;
+            int nEmp = NewEmployee(3, out sBadge);
+            bool bSaveEnabled = true;
+            using (Modal modal = new Modal().On<DialogJobTimeChange>(d =>
+            {
+                ComboBox cboProjects = Get<ComboBox>(d, "cboProjects");
+                cboProjects.SelectedIndex = Array.FindIndex(d.ProjectsCollection, p => p.ProjectId == nProjectA);
+                Get<ComboBox>(d, "cboSubprojects").SelectedIndex = Array.FindIndex(d.SubprojectsCollection, v => v.SubprojectId == nSubA);
+                Get<ComboBox>(d, "cboEmployees").SelectedIndex = Array.FindIndex(d.EmployeeCollection, e => e.EmpKey == nEmp);
+                cboProjects.SelectedIndex = Array.FindIndex(d.ProjectsCollection, p => p.ProjectId == nProjectB);
+                bSaveEnabled = Get<Button>(d, "btnSave").Enabled;
+                d.Close();
+            }))
+            using (FormViewJobEmployeeTotals totals = new FormViewJobEmployeeTotals())
+            {
+                totals.OnFormLoad();
+                Click(totals, "btnNew");
+                Assert.Empty(modal.Messages);
+            }
+            Assert.False(bSaveEnabled);
+        }
+
         [Fact]
         public void DaysInErrorListsThePunchesOfADayInError()
         {
@@ -263,6 +292,7 @@ namespace Pelmevia.Tests.JobCosting
             string sJob = NewJob(out nSub, out nProject);
             string sBadge;
             NewJobTime(NewEmployee(3, out sBadge), nSub, sJob, 3m);
+            Sql("UPDATE projects SET project_name = @p0 WHERE project_id = @p1", "Pipe 12\" " + sJob, nProject);
             string sFile = Path.Combine(Path.GetTempPath(), "jc" + Unique() + ".csv");
             using (Modal modal = new Modal())
             using (FormExportData export = new FormExportData())
@@ -274,6 +304,8 @@ namespace Pelmevia.Tests.JobCosting
                 Assert.Equal(PelviRix.WtLanguageStrings.EXPORT_FILE_DONE, Assert.Single(modal.Messages));
             }
             Assert.Contains(sJob, File.ReadAllText(sFile));
+            // a quote of a value is doubled, as the fields are quoted
+            Assert.Contains("\"Pipe 12\"\" " + sJob + "\"", File.ReadAllText(sFile));
             File.Delete(sFile);
         }
 
@@ -295,6 +327,29 @@ namespace Pelmevia.Tests.JobCosting
                 Assert.Contains(PelviRix.WtLanguageStrings.IMPORT_FILE_DONE, modal.Messages);
             }
             Assert.Equal("Town", Sql("SELECT client_city FROM clients WHERE client_number = @p0", "C" + n));
+        }
+
+        /// <summary>A client file whose columns come in another order: each value goes to the field its header names.</summary>
+        [Fact]
+        public void ImportReadsClientColumnsByTheirHeaders()
+        {
+            int n = Unique();
+            string sFile = Path.Combine(Path.GetTempPath(), "jc" + n + ".csv");
+            File.WriteAllText(sFile, "\"number\",\"name\",\"address 1\",\"address 2\",\"state\",\"city\",\"zipcode\",\"country\",\"email\",\"url\",\"contact name\",\"phone number\",\"fax number\"\n" +
+                "\"C" + n + "\",\"Imported " + n + "\",\"1 Main St\",\"\",\"ST\",\"Town\",\"12345\",\"US\",\"\",\"\",\"\",\"\",\"\"\n");
+            using (Modal modal = new Modal())
+            using (FormImportData import = new FormImportData())
+            {
+                import.OnFormLoad();
+                Get<TextBox>(import, "txtFileName").Text = sFile;
+                Click(import, "btnRefresh");
+                import.cboImportTables.SelectedIndex = 0;
+                Click(import, "btnImport");
+                Assert.Contains(PelviRix.WtLanguageStrings.IMPORT_FILE_DONE, modal.Messages);
+            }
+            Assert.Equal("Town", Sql("SELECT client_city FROM clients WHERE client_number = @p0", "C" + n));
+            Assert.Equal("ST", Sql("SELECT client_state FROM clients WHERE client_number = @p0", "C" + n));
+            Assert.Equal("Imported " + n, Sql("SELECT client_name FROM clients WHERE client_number = @p0", "C" + n));
         }
 
         [Fact]

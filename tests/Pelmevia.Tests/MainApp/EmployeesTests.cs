@@ -211,6 +211,26 @@ namespace Pelmevia.Tests.TimeAttendance
             Assert.Equal(DBNull.Value, Sql("SELECT manager_key FROM employee WHERE emp_key = @p0", nBoss));
         }
 
+        /// <summary>A badge changed in a save that the supervisor check refuses keeps its fingerprints.</summary>
+        [Fact]
+        public void RefusedSaveLeavesTheFingerprintsOnTheBadge()
+        {
+            string sBadge, sWorker;
+            int nBoss = NewEmployee(out sBadge);
+            int nWorker = NewEmployee(out sWorker);
+            Sql("UPDATE employee SET manager_key = @p0 WHERE emp_key = @p1", nBoss, nWorker);
+            Sql("INSERT INTO bioscan_fingerprints (badge_no, finger_index, user_enabled) VALUES (@p0, 0, 'T')", int.Parse(sBadge));
+            using (Modal modal = SaveEmployee(f => { Get<TextBox>(f, "tbBadge").Text = Unique().ToString(); Pick(f, "cbSupervisor", nWorker); }))
+                OpenList(modal, list =>
+                {
+                    SelectRow(list, nBoss);
+                    ClickTool(list, "toolEdit");
+                    Assert.StartsWith("Error setting employee supervisor.", modal.Messages.Last());
+                });
+            Assert.Equal(sBadge, Sql("SELECT badge_no FROM employee WHERE emp_key = @p0", nBoss));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM bioscan_fingerprints WHERE badge_no = @p0", int.Parse(sBadge))));
+        }
+
         [Fact]
         public void FirstRunBreaksASupervisorCycle()
         {

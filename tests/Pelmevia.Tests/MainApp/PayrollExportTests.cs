@@ -185,6 +185,17 @@ namespace Pelmevia.Tests.TimeAttendance
             Assert.Equal(Records(sWindowFile), Records(sFile));
         }
 
+        /// <summary>A period of the command line that begins a week before the punches (days without timecards): the absence is still found on its day.</summary>
+        [Fact]
+        public void CommandLinePeriodWithDaysWithoutTimecardsKeepsTheAbsence()
+        {
+            Employees();
+            string sFile = Path.Combine(m_sDir, "weeks.txt"), sId = m_anEmpId[0].ToString();
+            Settings("X", sFile, "C42");
+            PECommandLine.ParseCommandLine(new[] { "/from:" + m_dtFrom.AddDays(-7).ToString("yyyy-MM-dd"), "/to:" + m_dtFrom.AddDays(6).ToString("yyyy-MM-dd"), "/file:" + sFile });
+            Assert.Equal(new[] { sId + ",Export0 Pay,," + m_sRegular + ",12.50,,,,,8.00," }, File.ReadAllLines(sFile).Where(l => l.StartsWith(sId)));
+        }
+
         [Fact]
         public void MissingFileNameOrWrongArgumentIsRefused()
         {
