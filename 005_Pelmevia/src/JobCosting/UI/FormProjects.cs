@@ -126,6 +126,7 @@ namespace Pelmevia.JobCosting.UI
 				// fields then raises watch events, which the final SetDirtyBit(false) clears.
 				LoadLanguageStrings();
 				AddDirtyBitProcessing();
+				btnCancel.CausesValidation=false;
 				
 				// This links the node back to this form, so the node can find its window.
 				p.formProjects = this; //So p can track its window
@@ -749,9 +750,9 @@ namespace Pelmevia.JobCosting.UI
 				{
 					//Dump to DB!
 					wtProjectsNode.SubmitToDatabase();
-					// Reached only if the submit did not throw, so a failed save leaves the form
-					// dirty.
-					SetDirtyBit(false);
+					// A failed save leaves the form dirty.
+					if(!wtProjectsNode.SubmitFailed)
+						SetDirtyBit(false);
 				}
 			}
 			catch(System.Exception exc)

@@ -161,14 +161,15 @@ namespace Pelmevia.JobCosting.UI {
       }
 
       /// <summary>
-      /// Saves only when CopyFromUI accepts the input, then clears the form's dirty flag.
+      /// Saves only when CopyFromUI accepts the input, then clears the form's dirty flag if the
+      /// save succeeded.
       /// </summary>
       public void OnSave(){
          try{
             // User may click save button
             if( CopyFromUI() ){   
                SubmitProjectSubprojectToDatabase(); 
-               if(formProjectsNoTasks != null) {
+               if(formProjectsNoTasks != null && !SubmitFailed) {
                   formProjectsNoTasks.SetDirtyBit(false);
                }
             }
@@ -179,8 +180,8 @@ namespace Pelmevia.JobCosting.UI {
       }
 
       /// <summary>
-      /// Moves form values into Project and Subproject. It returns false only when the project
-      /// number is rejected.
+      /// Moves form values into Project and Subproject. It returns false when the project
+      /// number is rejected or the form values cannot be copied.
       /// </summary>
       public bool CopyFromUI() {
          bool ret = true;
@@ -285,10 +286,11 @@ namespace Pelmevia.JobCosting.UI {
             
          }
          catch(System.OverflowException)
-         {}
+         { ret = false; }
          catch(System.FormatException)
-         {}
+         { ret = false; }
          catch( Exception err ) { 
+            ret = false;
             PelmeviaMisc.HandleException( err, false );
          }
          finally{
@@ -305,6 +307,7 @@ namespace Pelmevia.JobCosting.UI {
       public void SubmitProjectSubprojectToDatabase() {
          SqlConnection connection = null;
          SqlTransaction transaction = null;
+         SubmitFailed = false;
          try {
             WtProjects t_projects = new WtProjects();
                t_projects.ClearKeys();
@@ -390,6 +393,7 @@ namespace Pelmevia.JobCosting.UI {
             transaction.Commit();
          }
          catch( Exception err ) {            
+            SubmitFailed = true;
             if (transaction != null) {
                transaction.Rollback();
             }
@@ -647,7 +651,8 @@ namespace Pelmevia.JobCosting.UI {
          try{
             if( wtProjectsNodeNoTask.CopyFromUI() ){   
                wtProjectsNodeNoTask.SubmitProjectSubprojectToDatabase();
-               SetDirtyBit(false);
+               if(!wtProjectsNodeNoTask.SubmitFailed)
+                  SetDirtyBit(false);
             }
          }
          catch( Exception err ) { 
