@@ -63,7 +63,7 @@ namespace Pelmevia.QBConnect
             // stay after the session has begun.
             if(!IsCorrectVersion())
             {
-                throw new WtQbException((int)WtEnumQbExceptions.BadQuickbooksVersion);//B-09
+                throw new WtQbException((int)WtEnumQbExceptions.BadQuickbooksVersion);
             }
             ElvaNoion.Log(WtLogLevel.Info, "ElvaNoion.Open: QuickBooks Connection Opened");
         }
@@ -259,7 +259,7 @@ namespace Pelmevia.QBConnect
                 ElvaNoion.Log(
                     WtLogLevel.Debug,
                     "Currently running QuickBooks verser is 2002 Release 1. The user needs to uses QuickBooks' online update feature to obtain the latest fixes and enhancements");
-                throw new WtQbException((int)WtEnumQbExceptions.BadQuickbooksVersionAction);//B-09
+                throw new WtQbException((int)WtEnumQbExceptions.BadQuickbooksVersionAction);
             }
 
             ElvaNoion.Log(WtLogLevel.Debug, string.Format("The highest version of XML that the currently connected QuickBooks running is {0}", vMajor));
@@ -315,7 +315,7 @@ namespace Pelmevia.QBConnect
             if (m_qbsManager == null)
             {
                 ElvaNoion.Log(WtLogLevel.Error, "ElvaNo.DoRequst: Connect has not been Established");
-                throw new WtQbException((int)WtEnumQbExceptions.NotConnected); //B-19
+                throw new WtQbException((int)WtEnumQbExceptions.NotConnected);
             }
             IMsgSetResponse responseMsgSet = m_qbsManager.DoRequests(msgRequest);
             return responseMsgSet;

@@ -7,7 +7,7 @@ namespace Pelmevia.QBConnect
     /// <summary>
     /// Used to retrieve employee information from QuickBooks
     /// </summary>
-    public class WtQbEmployee : WtQbBaseObject//B-15
+    public class WtQbEmployee : WtQbBaseObject
     {
         private IMsgSetRequest m_msgSetRequest;
 

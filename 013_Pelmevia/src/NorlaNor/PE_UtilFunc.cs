@@ -800,7 +800,6 @@ namespace Pelmevia.NorlaNor
 		//	Prepare decimal time hours for export; decmimal time hours should contain
 		//  a mandatory dot in the end of the whole number part
         /// We need EZLabor to import hours in such a way that '8.' will be imported as 8 
-        /// See Issue: 3860336
 		// PARAMS: 
 		//		sVal	-	String representation of decimal number of time hours
 		// -------------------------------------------------------------------------------

@@ -36,8 +36,8 @@ namespace Pelmevia.NorlaNor
 
         /// <summary>
         /// The maintenance password of user "su", which the maker's support computes; how it is
-        /// computed is not in the tree and none is made up here: each call gives nLength
-        /// characters nobody knows beforehand, so the "su" login is refused.
+        /// computed is not known here: each call gives nLength characters nobody knows
+        /// beforehand, so the "su" login is refused.
         /// </summary>
         public string getRollingPassword(int nLength)
         {
