@@ -180,10 +180,10 @@ namespace WaspClockSetup
 
                 Stream = tcpc.GetStream();
                 SendString(Stream, "DELFILE\r");
-                Log((WtLogLevel)WtLogLevel.Normal, "Cipher Clock: send DELFILE");
+                Log((WtLogLevel)WtLogLevel.Info, "Cipher Clock: send DELFILE");
 
                 sResp = ReadRecord(Stream);
-                Log((WtLogLevel)WtLogLevel.Normal, "Cipher Clock: " + sResp);
+                Log((WtLogLevel)WtLogLevel.Info, "Cipher Clock: " + sResp);
                 // "NOTDELETED" also contains "DELETED", so any reply with either word counts as
                 // success here.
                 if (sResp.IndexOf("DELETED") >= 0 || sResp.IndexOf("NOTDELETED") >= 0)
@@ -211,11 +211,11 @@ namespace WaspClockSetup
             {
                 Stream2 = tcpc2.GetStream();
                 SendString(Stream2, "UNLOCK\r");
-                Log((WtLogLevel)WtLogLevel.Normal, "Cipher Clock: send UNLOCK");
+                Log((WtLogLevel)WtLogLevel.Info, "Cipher Clock: send UNLOCK");
 
 
                 sResp = ReadRecord(Stream2);
-                Log((WtLogLevel)WtLogLevel.Normal, "Cipher Clock: " + sResp);
+                Log((WtLogLevel)WtLogLevel.Info, "Cipher Clock: " + sResp);
                 if (sResp.IndexOf("DONE") >= 0)
                     boolSuccess = true;
             }
@@ -341,7 +341,7 @@ namespace WaspClockSetup
                     // same on every machine.
                     IFormatProvider theCultureInfo = new CultureInfo("en-US", true);
                     dt = DateTime.Parse(timeString, theCultureInfo);
-                    Log((WtLogLevel)WtLogLevel.Normal, string.Format("Clock Time Returned {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
+                    Log((WtLogLevel)WtLogLevel.Info, string.Format("Clock Time Returned {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
                 }
                 else
                 {
@@ -391,7 +391,7 @@ namespace WaspClockSetup
                 if (sResp.IndexOf("DONE") < 0)
                     nRtn = -1;
 
-                Log((WtLogLevel)WtLogLevel.Normal, string.Format("Clock Synchronized {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
+                Log((WtLogLevel)WtLogLevel.Info, string.Format("Clock Synchronized {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
             }
             catch (Exception e)
             {

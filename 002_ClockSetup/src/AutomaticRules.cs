@@ -53,7 +53,7 @@ namespace ClockSetup
             {
                 // On any failure the empty string is returned, which the caller would then add as
                 // an empty select column.
-                PelmeviaLogger.Log(WtLogLevel.error, ex.ToString());
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.ToString());
             }
             return sValue;
         }
@@ -95,7 +95,7 @@ namespace ClockSetup
             }
             catch (System.Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 // sqlTran is still null if opening the connection or the transaction threw, in
                 // which case this line throws a NullReferenceException.
                 sqlTran.Rollback();
@@ -167,18 +167,18 @@ namespace ClockSetup
             }
             catch (WtDbException ex)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, ex.ToString());
                 // Only data-layer exceptions reach the caller. SQL and other errors are logged,
                 // and null is returned.
                 throw ex;
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, ex.ToString());
             }
             catch (System.Exception ex)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, ex.ToString());
             }
             return sqlResults;
         }
@@ -203,15 +203,15 @@ namespace ClockSetup
             }
             catch (Pelmevia.DataAccess.WtDbException dbEx)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, dbEx.ToString());
             }
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, sqlEx.ToString());
             }
             catch (System.Exception ex)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, ex.ToString());
                 bSuccess = false;
             }
             return bSuccess;
@@ -237,15 +237,15 @@ namespace ClockSetup
             }
             catch (Pelmevia.DataAccess.WtDbException dbEx)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, dbEx.ToString());
             }
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, sqlEx.ToString());
             }
             catch (System.Exception ex)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, ex.ToString());
                 bSuccess = false;
             }
             return bSuccess;
@@ -307,19 +307,19 @@ namespace ClockSetup
             catch (Pelmevia.DataAccess.WtDbException dbEx)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, dbEx.ToString());
                 bSuccess = false;
             }
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, sqlEx.ToString());
                 bSuccess = false;
             }
             catch (System.Exception ex)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, ex.ToString());
                 bSuccess = false;
             }
             finally
@@ -368,16 +368,16 @@ namespace ClockSetup
             {
                 // For data-layer and SQL exceptions the transaction is not rolled back here. Only
                 // the generic handler rolls back.
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, dbEx.ToString());
             }
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, sqlEx.ToString());
             }
             catch (System.Exception ex)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, ex.ToString());
                 bSuccess = false;
             }
             finally
@@ -445,7 +445,7 @@ namespace ClockSetup
             catch (Pelmevia.DataAccess.WtDbException dbEx)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, dbEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, dbEx.ToString());
                 // Data-layer exceptions are rethrown after rollback. Other exceptions only return
                 // false.
                 throw dbEx;
@@ -453,12 +453,12 @@ namespace ClockSetup
             catch (System.Data.SqlClient.SqlException sqlEx)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, sqlEx.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, sqlEx.ToString());
             }
             catch (System.Exception ex)
             {
                 sqlTran.Rollback();
-                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.ToString());
+                Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, ex.ToString());
             }
             finally
             {

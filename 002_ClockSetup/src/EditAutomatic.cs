@@ -132,7 +132,7 @@ namespace ClockSetup
             } // try...
             catch(Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 MessageBox.Show(ex.Message, WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 this.Close();
             } // catch
@@ -306,7 +306,7 @@ namespace ClockSetup
 			} // try
 			catch(Exception ex)
 			{
-				Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, "could not load record value to ui" + ex.Message);
+				Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, "could not load record value to ui" + ex.Message);
 				this.Close();
 			} // catch
 		}
@@ -345,7 +345,7 @@ namespace ClockSetup
 			else
 			{
 				MessageBox.Show("Error determine first day of the week.", "Error Loading Group");
-				Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, "Error setting up first day.");
+				Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, "Error setting up first day.");
 			} // else first day of week not determined
 		} // LoadDaysOfWeekCombo()
 
@@ -462,7 +462,7 @@ namespace ClockSetup
 					} // try
 					catch(Exception ex)
 					{
-						PelmeviaLogger.Log(WtLogLevel.error, ex.Message);
+						PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
 					} // catch
 					// 29 means the last day of the current month. For example, 30 in April or 28
 					// in February 2023. Day 29 itself cannot be chosen.
@@ -501,18 +501,18 @@ namespace ClockSetup
                 // Error 1010 gets the timeout message; other database errors show their own text.
                 if (wex.GetErrorNumber() == 1010)
                 {
-                    Pelmevia.Utility.PelmeviaLogger.Log(WtLogLevel.error, "Exception on save schedule: " + wex.Message);
+                    Pelmevia.Utility.PelmeviaLogger.Log(WtLogLevel.Error, "Exception on save schedule: " + wex.Message);
                     MessageBox.Show(WtLanguageStrings.MSG_OPERATION_TIMEOUT, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
                 else
                 {
-                    Pelmevia.Utility.PelmeviaLogger.Log(WtLogLevel.error, "Exception on save schedule: " + wex.Message);
+                    Pelmevia.Utility.PelmeviaLogger.Log(WtLogLevel.Error, "Exception on save schedule: " + wex.Message);
                     MessageBox.Show(wex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 			} // catch
 			catch(Exception ex)
 			{
-				PelmeviaLogger.Log(WtLogLevel.error, ex.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
 				MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			} // catch
 		} // buttonSave_Click()
@@ -694,7 +694,7 @@ namespace ClockSetup
 			} // try
 			catch(Exception ex)
 			{
-				Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.error, ex.Message);
+				Pelmevia.Utility.PelmeviaLogger.Log(Pelmevia.Utility.WtLogLevel.Error, ex.Message);
 			} // catch
 		}
         #endregion control handlers

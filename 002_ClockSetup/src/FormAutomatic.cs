@@ -174,7 +174,7 @@ namespace ClockSetup
 			}
 			catch (Exception ex)
 			{
-				PelmeviaLogger.Log(WtLogLevel.error, ex.ToString());
+				PelmeviaLogger.Log(WtLogLevel.Error, ex.ToString());
 				MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			SetButtonState();

@@ -587,11 +587,11 @@ namespace ClockSetup
 					PelmeviaLogger.LogMachineInfo				= false;
 					PelmeviaLogger.LogFileName					= Application.StartupPath + "\\ClockSetup.log";
 					PelmeviaLogger.LogLevel						= (int)PelmeviaMembers.LogLevel;
-					PelmeviaLogger.Log( WtLogLevel.INFO , "********* Starting Application. **************" );
+					PelmeviaLogger.Log( WtLogLevel.Info , "********* Starting Application. **************" );
 				}
 				catch( Exception ex )
 				{
-					PelmeviaLogger.Log( WtLogLevel.ERROR , "Failed to initialize the WaspLogger " + ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.Error , "Failed to initialize the WaspLogger " + ex.Message );
 					// The rethrow lands in the outer catch, which logs it as fatal and shows the
 					// message. The form is not run.
 					throw ex;
@@ -659,7 +659,7 @@ namespace ClockSetup
 			}
 			catch( Exception ex )
 			{
-				PelmeviaLogger.Log( WtLogLevel.FATAL , "Application Level Exception " + ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal , "Application Level Exception " + ex.Message );
 				MessageBox.Show( ex.Message , WtLanguageStrings.CAPTION_ERROR , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 			}
 		}
@@ -683,7 +683,7 @@ namespace ClockSetup
 			catch( Exception ex )
 			{
 				MessageBox.Show( WtLanguageStrings.ERROR_NO_CONNECTION_SOCKET , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 				retValue = false;
 			}
 			return retValue;
@@ -739,18 +739,18 @@ namespace ClockSetup
 					if (nNumber == 1010)
 					{
 						MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+						PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 					}
 					else
 					{
 						MessageBox.Show( ex.Message , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+						PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 					}
 				}
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 				}
 				finally
 				{
@@ -831,7 +831,7 @@ namespace ClockSetup
 				}
 				else
 				{
-					PelmeviaLogger.Log( WtLogLevel.INFO , "Registry value for database timeout is out of range. " +
+					PelmeviaLogger.Log( WtLogLevel.Info , "Registry value for database timeout is out of range. " +
 						"Timeout not set. (Range 15 to 150) Value: " + nTimeout.ToString() );
 				}
 			}
@@ -844,9 +844,9 @@ namespace ClockSetup
 			// The mask matches only the exact ";pwd=<password>;" segment built above. If that
 			// format changes, the password reaches the log as written.
 			string sLogConString						= sIntegrated.Equals("YES") ? sConString : sConString.Replace(";pwd=" + sPassword + ";", ";pwd=****;");
-			PelmeviaLogger.Log( WtLogLevel.INFO , sLogConString );
-			PelmeviaLogger.Log( WtLogLevel.INFO , WtDbConnectionMgr.DatabaseName );
-			PelmeviaLogger.Log( WtLogLevel.INFO , WtDbConnectionMgr.SetAnsiWarningOn.ToString() );
+			PelmeviaLogger.Log( WtLogLevel.Info , sLogConString );
+			PelmeviaLogger.Log( WtLogLevel.Info , WtDbConnectionMgr.DatabaseName );
+			PelmeviaLogger.Log( WtLogLevel.Info , WtDbConnectionMgr.SetAnsiWarningOn.ToString() );
 			try
 			{
 				// This retrieve of badge 999 with record status 1 only has to run without
@@ -861,7 +861,7 @@ namespace ClockSetup
 			}
 			catch( Exception ex )
 			{
-				PelmeviaLogger.Log( WtLogLevel.FATAL , "Unable to access database: " + ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal , "Unable to access database: " + ex.Message );
 				retValue									= false;
 			}
 			
@@ -952,16 +952,16 @@ namespace ClockSetup
             }
 			catch( WtDbException ex )
 			{
-				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 				throw ex;
 			}
 			catch( System.Data.SqlClient.SqlException ex )
 			{
-				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 			}
 			catch(Exception ex)
 			{
-				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 			}
 			return results;
 		}
@@ -1031,7 +1031,7 @@ namespace ClockSetup
 			}
 			catch(Exception ex)
 			{
-				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 				// A load failure closes the form instead of leaving a half-filled grid.
 				Close();
 			}
@@ -1078,12 +1078,12 @@ namespace ClockSetup
 				int nNumber = ex.GetErrorNumber();
 				if( nNumber == 1010 )
 				{
-					PelmeviaLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.Error , "Exception selecting new department: "+ ex.Message );
 					MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , "Error" );
 				}
 				else
 				{
-					PelmeviaLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.Error , "Exception selecting new department: "+ ex.Message );
 					MessageBox.Show( "Exception selecting new department: " + ex.Message , "Error" );
 				}
 				// A failed first load closes the form, so the user never works with an unloaded
@@ -1092,7 +1092,7 @@ namespace ClockSetup
 			}
 			catch( Exception ex )
 			{
-				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.Error , ex.Message );
 				MessageBox.Show( ex.Message , "Error" , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 				Close();
 			}
@@ -1136,18 +1136,18 @@ namespace ClockSetup
 					if (nNumber == 1010)
 					{
 						MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
+						PelmeviaLogger.Log( WtLogLevel.Error , sMessage );
 					}
 					else
 					{
 						MessageBox.Show( sMessage , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
+						PelmeviaLogger.Log( WtLogLevel.Error , sMessage );
 					}
 				}
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 				}
 			}
 		}
@@ -1252,18 +1252,18 @@ namespace ClockSetup
 					if (nNumber == 1010)
 					{
 						MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
+						PelmeviaLogger.Log( WtLogLevel.Error , sMessage );
 					}
 					else
 					{
 						MessageBox.Show( sMessage , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-						PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
+						PelmeviaLogger.Log( WtLogLevel.Error , sMessage );
 					}
 				}
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 				}
 			}
 		}
@@ -1278,7 +1278,7 @@ namespace ClockSetup
 			this.Cursor				= Cursors.WaitCursor;
 			if(CheckIsServiceUp())//if no service return;
 			{
-				PelmeviaLogger.Log( WtLogLevel.DEBUG , "********** Verify Clocks - Start **********" );
+				PelmeviaLogger.Log( WtLogLevel.Debug , "********** Verify Clocks - Start **********" );
 				for( int i = 0; i < this.gridEX1.RowCount; i++)
 				{
 					if(this.gridEX1.GetRow(i).RowType == RowType.Record)
@@ -1301,7 +1301,7 @@ namespace ClockSetup
                             info.Port = ClockUtils.GetDefaultClockPort(refClock.ClockType);
                             info.ClockType = refClock.ClockType;
                             this.statPanelLeft.Text = WtLanguageStrings.STATUS_MSG_VERIFYING_CLOCK + refClock.ClockDescription + "(" + refClock.ClockIpAddress + ")";
-                            PelmeviaLogger.Log(WtLogLevel.DEBUG, "Verify Clocks - ResetClockToDefault - Start");
+                            PelmeviaLogger.Log(WtLogLevel.Debug, "Verify Clocks - ResetClockToDefault - Start");
                             try
                             {
                                 // A reset failure is only logged, so the time query below still
@@ -1310,9 +1310,9 @@ namespace ClockSetup
                             }
                             catch (Exception ex)
                             {
-                                PelmeviaLogger.Log(WtLogLevel.ERROR, ex.ToString());
+                                PelmeviaLogger.Log(WtLogLevel.Error, ex.ToString());
                             }
-                            PelmeviaLogger.Log(WtLogLevel.DEBUG, "Verify Clocks - GetClockTime - Start");
+                            PelmeviaLogger.Log(WtLogLevel.Debug, "Verify Clocks - GetClockTime - Start");
                             DateTime ct = PelmeviaDateTime.GetNullDate();
                             try
                             {
@@ -1321,7 +1321,7 @@ namespace ClockSetup
                             catch (Exception ex)
                             {
                                 MessageBox.Show(ex.ToString(), WtLanguageStrings.TITLE_CLOCK_SETUP, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                                PelmeviaLogger.Log(WtLogLevel.ERROR, ex.ToString());
+                                PelmeviaLogger.Log(WtLogLevel.Error, ex.ToString());
                             }
                             if (PelmeviaDateTime.IsNullDate(ct))
                             {
@@ -1340,7 +1340,7 @@ namespace ClockSetup
                         catch(Exception ex)
                         {
                             MessageBox.Show(ex.ToString(), WtLanguageStrings.TITLE_CLOCK_SETUP, MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                            PelmeviaLogger.Log(WtLogLevel.ERROR, ex.ToString());
+                            PelmeviaLogger.Log(WtLogLevel.Error, ex.ToString());
                         }
                         finally
                         {
@@ -1414,7 +1414,7 @@ namespace ClockSetup
 										sErrors					= sErrors + ", " + refClock.ClockDescription;
 									else
 										sErrors					= refClock.ClockDescription;
-									PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+									PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 									nCount++;
 								}
 							}
@@ -1422,7 +1422,7 @@ namespace ClockSetup
 					}
 					catch(Exception ex)
 					{
-						PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+						PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 						// Reached when the loop itself throws rather than a single clock. The
 						// generic download-failure text joins the error list.
 						DisplayUnableToGetPunches();
@@ -1446,7 +1446,7 @@ namespace ClockSetup
 			}
 			catch(Exception ex)
 			{
-				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+				PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 			}
 			finally
 			{
@@ -1501,7 +1501,7 @@ namespace ClockSetup
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 					retVal								= false;
 				}
 			}
@@ -1532,17 +1532,17 @@ namespace ClockSetup
 				if (nNumber == 1010)
 				{
                     MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
+					PelmeviaLogger.Log( WtLogLevel.Error , sMessage );
 				}
 				else
 				{
 					MessageBox.Show( sMessage , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					PelmeviaLogger.Log( WtLogLevel.ERROR , sMessage );
+					PelmeviaLogger.Log( WtLogLevel.Error , sMessage );
 				}
 			}
 			catch(Exception ex)
 			{
-				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.Error , ex.Message );
 				MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 			}
 		}
@@ -1676,7 +1676,7 @@ namespace ClockSetup
 						catch(Exception ex)
 						{
 							MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-							PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+							PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 						}
 					}
 				}
@@ -1809,7 +1809,7 @@ namespace ClockSetup
 				catch(Exception ex)
 				{
 					MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-					PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+					PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 				}
 				finally
 				{
@@ -1845,9 +1845,9 @@ namespace ClockSetup
 
 		private static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
 		{
-			PelmeviaLogger.Log( WtLogLevel.ERROR , "******** Unhandled Exception ********" );
-			PelmeviaLogger.Log( WtLogLevel.ERROR , e.Exception.Message );
-			PelmeviaLogger.Log( WtLogLevel.ERROR , e.Exception.StackTrace );
+			PelmeviaLogger.Log( WtLogLevel.Error , "******** Unhandled Exception ********" );
+			PelmeviaLogger.Log( WtLogLevel.Error , e.Exception.Message );
+			PelmeviaLogger.Log( WtLogLevel.Error , e.Exception.StackTrace );
 
 			// The full exception text goes to the clipboard before the message box, so the user
 			// can paste it even after the process is killed.
@@ -1908,7 +1908,7 @@ namespace ClockSetup
             catch (Exception excp)
             {
                 string message = excp.Message +"\n\n"+exePath;
-                PelmeviaLogger.Log( WtLogLevel.ERROR , message );
+                PelmeviaLogger.Log( WtLogLevel.Error , message );
                 MessageBox.Show( message , this.Text , MessageBoxButtons.OK , MessageBoxIcon.Hand );
             }
         }
@@ -1948,18 +1948,18 @@ namespace ClockSetup
 				int nNumber = ex.GetErrorNumber();
 				if( nNumber == 1010 )
 				{
-					PelmeviaLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.Error , "Exception selecting new department: "+ ex.Message );
 					MessageBox.Show( WtLanguageStrings.MSG_OPERATION_TIMEOUT , "Error" );
 				}
 				else
 				{
-					PelmeviaLogger.Log( WtLogLevel.ERROR , "Exception selecting new department: "+ ex.Message );
+					PelmeviaLogger.Log( WtLogLevel.Error , "Exception selecting new department: "+ ex.Message );
 					MessageBox.Show( ex.Message , "Error" );
 				}
 			}
 			catch( Exception ex )
 			{
-				PelmeviaLogger.Log( WtLogLevel.ERROR , ex.Message );
+				PelmeviaLogger.Log( WtLogLevel.Error , ex.Message );
 				MessageBox.Show( ex.Message , this.Text , MessageBoxButtons.OK , MessageBoxIcon.Hand );
 			}
 		}
@@ -2017,7 +2017,7 @@ namespace ClockSetup
 						catch(Exception ex)
 						{
 							MessageBox.Show( ex.ToString() , WtLanguageStrings.TITLE_CLOCK_SETUP , MessageBoxButtons.OK , MessageBoxIcon.Hand );
-							PelmeviaLogger.Log( WtLogLevel.ERROR , ex.ToString() );
+							PelmeviaLogger.Log( WtLogLevel.Error , ex.ToString() );
 						}
 					}
 				}

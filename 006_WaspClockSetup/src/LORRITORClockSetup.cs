@@ -109,7 +109,7 @@ namespace WaspClockSetup
 		{
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:InitConnection:Begin");
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:InitConnection:Begin");
 
 				// Each setting first reads a global value; only when that value equals the default
 				// is the per-clock key (name plus IP address) consulted. A global value set to
@@ -155,16 +155,16 @@ namespace WaspClockSetup
 				SendClient = new WtUdpClient();
 				ListenClient = new WtUdpClient();
 				ListenClient.WtBind(EndPoint);
-				TraceLog(WtLogLevel.Log_DEBUG, "InitConnection:ListenPort:" + ListenPort);
-				TraceLog(WtLogLevel.Log_DEBUG, "InitConnection:SendPort:" + SendPort);
+				TraceLog(WtLogLevel.Debug, "InitConnection:ListenPort:" + ListenPort);
+				TraceLog(WtLogLevel.Debug, "InitConnection:SendPort:" + SendPort);
 			}
 			catch(System.Net.Sockets.SocketException ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "LORRITORClockSetup.DetermineClockType:SocketException: " + ex.Message);
+				TraceLog(WtLogLevel.Error, "LORRITORClockSetup.DetermineClockType:SocketException: " + ex.Message);
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "LORRITORClockSetup.DetermineClockType: " + ex.ToString());
+				TraceLog(WtLogLevel.Error, "LORRITORClockSetup.DetermineClockType: " + ex.ToString());
 			}
 		}
 
@@ -178,7 +178,7 @@ namespace WaspClockSetup
 			}
 			catch(Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:CloseConnection: " + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:CloseConnection: " + ex.ToString());
 			}
 		}
 
@@ -186,14 +186,14 @@ namespace WaspClockSetup
 		{
 			try
 			{
-				TraceLog(WtLogLevel.Log_VERBOSE, "LORRITORClockSetup:SendClientBytes:Begin:SendBytes:" + Encoding.ASCII.GetString(nSendBytes));
-				TraceLog(WtLogLevel.Log_VERBOSE, "LORRITORClockSetup:SendClientBytes:Begin:IPAddress:" + IPAddressClient + ": Port:" + SendPort + " Command: " + sCommand);
+				TraceLog(WtLogLevel.Trace, "LORRITORClockSetup:SendClientBytes:Begin:SendBytes:" + Encoding.ASCII.GetString(nSendBytes));
+				TraceLog(WtLogLevel.Trace, "LORRITORClockSetup:SendClientBytes:Begin:IPAddress:" + IPAddressClient + ": Port:" + SendPort + " Command: " + sCommand);
 				Command = sCommand;
 				SendClient.Send(nSendBytes, nSendBytes.Length, IPAddressClient, SendPort);
 			}
 			catch(Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SendClientBytes:Command:(" + Command + "): " + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SendClientBytes:Command:(" + Command + "): " + ex.ToString());
 			}
 		}
 
@@ -201,12 +201,12 @@ namespace WaspClockSetup
 		{
 			try
 			{
-				TraceLog(WtLogLevel.Log_VERBOSE, "LORRITORClockSetup:SendClientBytes:Begin:SendBytes:Connected:" + Encoding.ASCII.GetString(nSendBytes));
+				TraceLog(WtLogLevel.Trace, "LORRITORClockSetup:SendClientBytes:Begin:SendBytes:Connected:" + Encoding.ASCII.GetString(nSendBytes));
 				SendClient.Send(nSendBytes, nSendBytes.Length);
 			}
 			catch(Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SendClientBytes:Command:Connected:" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SendClientBytes:Command:Connected:" + ex.ToString());
 			}
 		}
 
@@ -225,7 +225,7 @@ namespace WaspClockSetup
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:ByteConvert: " + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:ByteConvert: " + ex.ToString());
 			}
 			return sReturn;
 		}
@@ -242,10 +242,10 @@ namespace WaspClockSetup
 			byte[] nResponseBytes = null ;
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "ListenClientBytes");
+				TraceLog(WtLogLevel.Debug, "ListenClientBytes");
 				// On return, m_EndPoint holds the address of the sender of this datagram.
 				nResponseBytes = ListenClient.Receive(ref m_EndPoint,Timeout);
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:ListenClientBytes:Received From: " + m_EndPoint.Address);
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:ListenClientBytes:Received From: " + m_EndPoint.Address);
 
 				// Process the data
 				// Must be more than 7 Bytes
@@ -273,18 +273,18 @@ namespace WaspClockSetup
 				// listening; any other socket error is logged and swallowed, and null is returned.
 				if(ex.ErrorCode != 10060)
 				{
-					Log(WtLogLevel.Log_DEBUG, "Error:LORRITORClockSetup:ListenClientBytes:SocketException:" + ex.Message);
+					Log(WtLogLevel.Debug, "Error:LORRITORClockSetup:ListenClientBytes:SocketException:" + ex.Message);
 				}
 				else
 				{
-					Log(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:ListenClientBytes:Timeout:" + ex.Message);
+					Log(WtLogLevel.Debug, "LORRITORClockSetup:ListenClientBytes:Timeout:" + ex.Message);
 					// Rethrowing with "throw ex" resets the stack trace of the exception.
 					throw ex;
 				}
 			}
 			catch(Exception ex)
 			{
-				Log(WtLogLevel.Log_DEBUG, "Error:LORRITORClockSetup:ListenClientBytes:Command:(" + Command + "): " + ex.ToString());
+				Log(WtLogLevel.Debug, "Error:LORRITORClockSetup:ListenClientBytes:Command:(" + Command + "): " + ex.ToString());
 			}
 			return nResponseBytes;
 		}
@@ -296,7 +296,7 @@ namespace WaspClockSetup
 			int nRecordCount = -1;
 			try
 			{
-				Log(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:InitiateCommunication:Begin IPAddress:" + IPAddress);
+				Log(WtLogLevel.Debug, "LORRITORClockSetup:InitiateCommunication:Begin IPAddress:" + IPAddress);
 				
 				String nReturnString;
 				byte[] nSendBytes = Encoding.ASCII.GetBytes("0000pWD00~r");
@@ -304,7 +304,7 @@ namespace WaspClockSetup
 				
 				byte[] nResponseBytes = ListenClientBytes(false);
 				String sReturn = ByteConvert(nResponseBytes);
-				Log(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:InitiateCommunication:sReturn:" + ByteConvert(nResponseBytes));
+				Log(WtLogLevel.Debug, "LORRITORClockSetup:InitiateCommunication:sReturn:" + ByteConvert(nResponseBytes));
 
 				if(SuccessfulReturn(sReturn))
 				{
@@ -313,16 +313,16 @@ namespace WaspClockSetup
 					// count in hex, e.g. "001A" gives 26.
 					nReturnString = sReturn.Substring(PAYLOAD_START,INIT_NUM_RECORDS);
 					nRecordCount = Int32.Parse(nReturnString, System.Globalization.NumberStyles.HexNumber);
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:InitiateCommunication:End: Record Count (int):" + nRecordCount);
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:InitiateCommunication:End: Record Count (int):" + nRecordCount);
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:InitiateCommunication:SuccessfulReturn Failed");
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:InitiateCommunication:SuccessfulReturn Failed");
 				}
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:InitiateCommunication: " + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:InitiateCommunication: " + ex.ToString());
 			}
 
 			return nRecordCount;
@@ -332,7 +332,7 @@ namespace WaspClockSetup
 		{
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:ErasePunchRecords:Begin:IP Address:" + IPAddress);
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:ErasePunchRecords:Begin:IP Address:" + IPAddress);
 				byte[] nSendBytes = Encoding.ASCII.GetBytes("0000pWE~r");
 				SendClientBytes(nSendBytes, "ErasePunchRecords", IPAddress);
 				byte[] nResponseBytes = ListenClientBytes(false);
@@ -340,18 +340,18 @@ namespace WaspClockSetup
 				String sReturn = ByteConvert(nResponseBytes);
 				if(SuccessfulReturn(sReturn))
 				{
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:ErasePunchRecords:Succcess");
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:ErasePunchRecords:Succcess");
 					return true;
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:ErasePunchRecords:SuccessfulReturn Failed");					
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:ErasePunchRecords:SuccessfulReturn Failed");					
 				}
 				return false;
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:ErasePunchRecords:" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:ErasePunchRecords:" + ex.ToString());
 			}
 			return false;
 		}
@@ -361,7 +361,7 @@ namespace WaspClockSetup
 		{
 			try
 			{
- 				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SuccessfulReturn:Begin:Input (" + sString + ")");
+ 				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SuccessfulReturn:Begin:Input (" + sString + ")");
 				// ReturnString is cleared here and set on every path below, so callers read it as
 				// the status of the most recent reply.
 				ReturnString = "";
@@ -372,7 +372,7 @@ namespace WaspClockSetup
 					if (sString[RESPONSE_ID].CompareTo('A') == 0)
 					{
 						ReturnString = "NO ERROR";
-						TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SuccessfulReturn:End: No Errors");
+						TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SuccessfulReturn:End: No Errors");
 						return true;
 					}
 					else
@@ -380,30 +380,30 @@ namespace WaspClockSetup
 						// Any error code other than 4 or 6 is reported as TAMI.
 						if (sString[ERROR_CODE].CompareTo('4') == 0)
 						{
-							TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SuccessfulReturn:N04 Record Invalid Or Date Invalid");
+							TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SuccessfulReturn:N04 Record Invalid Or Date Invalid");
 							ReturnString = "INVALID";
 						}
 						else if (sString[ERROR_CODE].CompareTo('6') == 0)
 						{
-							TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SuccessfulReturn:N06 EOF Or Record Out Of Range");
+							TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SuccessfulReturn:N06 EOF Or Record Out Of Range");
 							ReturnString = "EOF";
 						}
 						else
 						{
-							TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SuccessfulReturn:NO7 Tami Not Enabled");
+							TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SuccessfulReturn:NO7 Tami Not Enabled");
 							ReturnString = "TAMI";
 						}
 					}
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SuccessfulReturn:VendorID does not match");
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SuccessfulReturn:VendorID does not match");
 					ReturnString = "VENDOR";
 				}
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SuccessfulReturn:Input(" + sString + "):" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SuccessfulReturn:Input(" + sString + "):" + ex.ToString());
 				ReturnString = "EXCEPTION";
 			}
 			return false;
@@ -416,7 +416,7 @@ namespace WaspClockSetup
 			DateTime aDateTime = new DateTime(1800,1,1,12,00,00,00);
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetClockTime:Begin");
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetClockTime:Begin");
 				int nYear, nMonth, nDay, nHour, nMin, nSec;
 
 				byte[] nSendBytes = Encoding.ASCII.GetBytes("0000pWT~r");
@@ -440,14 +440,14 @@ namespace WaspClockSetup
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "LORRITORClockSetup:GetClockTime:SuccessfulReturn Failed");
+					TraceLog(WtLogLevel.Error, "LORRITORClockSetup:GetClockTime:SuccessfulReturn Failed");
 				}
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:GetClockTime:" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:GetClockTime:" + ex.ToString());
 			}
-			TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetClockTime:End");
+			TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetClockTime:End");
 			return aDateTime;
 		}
 
@@ -455,7 +455,7 @@ namespace WaspClockSetup
 		{
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SetClockTime:Begin");
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SetClockTime:Begin");
 				// The clock is set from the local time of the machine running the service.
 				String sDateTime = String.Format("{0:yyyyMMddHHmmss}", DateTime.Now);
 				
@@ -467,17 +467,17 @@ namespace WaspClockSetup
 
 				if(SuccessfulReturn(sReturn))
 				{
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SetClockTime:End");					
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SetClockTime:End");					
 					return true;
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SetClockTime:SuccessfulReturn Failed");
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SetClockTime:SuccessfulReturn Failed");
 				}
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SetClockTime(DateTime):" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SetClockTime(DateTime):" + ex.ToString());
 			}
 
 			return false;
@@ -487,7 +487,7 @@ namespace WaspClockSetup
 		{
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SetClockTime:Begin:Time:" + String.Format("{0:yyyyMMddHHmmss}", aDateTime));
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SetClockTime:Begin:Time:" + String.Format("{0:yyyyMMddHHmmss}", aDateTime));
 				String sDateTime = String.Format("{0:yyyyMMddHHmmss}", aDateTime);
 				
 				byte[] nSendBytes = Encoding.ASCII.GetBytes("0000pWS" + sDateTime + "~r");
@@ -497,17 +497,17 @@ namespace WaspClockSetup
 				String sReturn = ByteConvert(nResponseBytes);
 				if(SuccessfulReturn(sReturn))
 				{
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SetClockTime:End");					
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SetClockTime:End");					
 					return true;
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SetClockTime:SuccessfulReturn Failed");					
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SetClockTime:SuccessfulReturn Failed");					
 				}
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SetClockTime(DateTime):" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SetClockTime(DateTime):" + ex.ToString());
 			}
 
 			return false;
@@ -515,7 +515,7 @@ namespace WaspClockSetup
 
 		private string GetPunchRecords(int nRecord, String IPAddress)
 		{ 
-			TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchRecords:Begin:Rec# " + nRecord);
+			TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetPunchRecords:Begin:Rec# " + nRecord);
 
 			// Record numbers are sent as the last four uppercase hex digits, zero padded: record
 			// 26 becomes "0000" + "1A" = "00001A", then "001A". Numbers above 0xFFFF wrap, so
@@ -540,7 +540,7 @@ namespace WaspClockSetup
 					// A timeout on the last attempt still ends the collection.
 					if(i == ReadAttempts - 1)
 						throw;
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:Attempt#:" + i + ":Receive failed. " + ex.Message);
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:Attempt#:" + i + ":Receive failed. " + ex.Message);
 					continue;
 				}
 				
@@ -561,20 +561,20 @@ namespace WaspClockSetup
 					if(sVerify.ToUpper().CompareTo(nRecordString.ToUpper()) == 0)
 						{
 							sString = sString.Substring(PAYLOAD_START);
-							TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchRecords:End:Rec#:" + nRecord + ":" + sString);
+							TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetPunchRecords:End:Rec#:" + nRecord + ":" + sString);
 							return sString;
 						}
 					else
 						{
-							TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:Attempt#:" + i + ":Return Rec# did not match requested Rec#. " + sString);
+							TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:Attempt#:" + i + ":Return Rec# did not match requested Rec#. " + sString);
 						}
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:Attempt#:" + i + ":SuccessfulReturn Failed. " + sString);
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:Attempt#:" + i + ":SuccessfulReturn Failed. " + sString);
 				}
 			}				
-			TraceLog(WtLogLevel.Log_VERBOSE, "LORRITORClockSetup:GetPunchRecords:Failed to read Rec# or EOF: " + nRecord);
+			TraceLog(WtLogLevel.Trace, "LORRITORClockSetup:GetPunchRecords:Failed to read Rec# or EOF: " + nRecord);
 			// Callers must not treat this text as a record; GetPunchesFromClock decides what
 			// happened from ReturnString, not from this value.
 			return "LORRITORClockSetup:GetPunchRecords:No Record or EOF";
@@ -588,14 +588,14 @@ namespace WaspClockSetup
 			ArrayList ClockInfoList = new ArrayList();
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SearchForClocks:Begin");
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SearchForClocks:Begin");
 				InitConnection("");
 
 				byte[] nSendBytes = Encoding.ASCII.GetBytes(Discover);
 				// The request is broadcast, so more than one clock may answer on the listening
 				// port.
 				SendClientBytes(nSendBytes, "Discovery", ClockUtils.BroadcastAddress);
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SearchForClocks:SendClientBytes");
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SearchForClocks:SendClientBytes");
 				
 				// This loop has no exit of its own; it ends only when a receive throws, normally
 				// the 10060 timeout once no more clocks reply.
@@ -603,7 +603,7 @@ namespace WaspClockSetup
 				{
 					byte[] nResponseBytes = ListenClientBytes(true);
 					String sString = ByteConvert(nResponseBytes);
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SearchForClocks:ListenClientBytes:Payload:" + sString);
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SearchForClocks:ListenClientBytes:Payload:" + sString);
 					// A null or short reply throws here, which ends the search in the same way.
 					if(nResponseBytes[4] == 82)
 					{ 
@@ -611,7 +611,7 @@ namespace WaspClockSetup
 						{
 							if(nResponseBytes[6] == 2)
 							{
-								TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SearchForClocks:Found:" + EndPoint.Address);
+								TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SearchForClocks:Found:" + EndPoint.Address);
 								ClockInfo ClockInfo = new ClockInfo();
 								ClockInfo.IpAddress = EndPoint.Address.ToString();
 								ClockInfo.Port		= ListenPort;
@@ -646,7 +646,7 @@ namespace WaspClockSetup
 								}
 								ClockInfo.Description = sDescription;
 
-								TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SearchForClocks:FoundInfo:" + ClockInfo.IpAddress.ToString() + "," + ClockInfo.Port.ToString() + "," + ClockInfo.MacAddress.ToString());
+								TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SearchForClocks:FoundInfo:" + ClockInfo.IpAddress.ToString() + "," + ClockInfo.Port.ToString() + "," + ClockInfo.MacAddress.ToString());
 								ClockInfoList.Add(ClockInfo);
 							}
 						}
@@ -659,22 +659,22 @@ namespace WaspClockSetup
 				// returned.
 				if(ex.ErrorCode != 10060)
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SearchForClocks:SocketException:" + ex.Message);
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SearchForClocks:SocketException:" + ex.Message);
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SearchForClocks:Timeout:" + ex.Message);
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SearchForClocks:Timeout:" + ex.Message);
 				}
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SearchForClocks:" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SearchForClocks:" + ex.ToString());
 			}
 			finally
 			{
 				CloseConnection();
 			}
-			TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SearchForClocks:End");
+			TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SearchForClocks:End");
 			return ClockInfoList;
 		}
 
@@ -686,7 +686,7 @@ namespace WaspClockSetup
 
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchesFromClock:Begin");
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetPunchesFromClock:Begin");
 				InitConnection(sIpAddress);
 				
 				if(InitiateCommunication(sIpAddress) > -1)
@@ -695,15 +695,15 @@ namespace WaspClockSetup
 					SendClient.Connect(sIpAddress, SendPort);
 					while(true)
 					{
-						TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchesFromClock:Pre GetPunchRecords");
+						TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetPunchesFromClock:Pre GetPunchRecords");
 						sRecord = GetPunchRecords(nRecord, sIpAddress);
-						TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchesFromClock:Post GetPunchRecords");
-						TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchesFromClock:Return String: " + ReturnString);
+						TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetPunchesFromClock:Post GetPunchRecords");
+						TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetPunchesFromClock:Return String: " + ReturnString);
 
 						// EOF, Tami, Exception, Vendor Mismatch
 						if(ReturnString.ToUpper().IndexOf("EOF") >= 0 || ReturnString.ToUpper().IndexOf("TAMI") >= 0 || ReturnString.ToUpper().IndexOf("VENDOR") >= 0 || ReturnString.ToUpper().IndexOf("EXCEPTION") >= 0)
 						{
-							TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchesFromClock:End On: " + ReturnString);
+							TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetPunchesFromClock:End On: " + ReturnString);
 							break;
 						}
 
@@ -712,7 +712,7 @@ namespace WaspClockSetup
 						// match the reply layout.
 						if(ReturnString.ToUpper().IndexOf("INVALID") < 0)
 						{
-							TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchesFromClock: Valid");
+							TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetPunchesFromClock: Valid");
 
 							// The record is split on commas: token 0 is the record number, 2 the
 							// punch ID, 3 the event, 4 the date as YYYYMMDD and 5 the time, where
@@ -741,7 +741,7 @@ namespace WaspClockSetup
 						}
 						else
 						{
-							TraceLog(WtLogLevel.Log_INFO, "LORRITORClockSetup:GetPunchesFromClock:Skipping: " + nRecord + " : " + ReturnString);
+							TraceLog(WtLogLevel.Info, "LORRITORClockSetup:GetPunchesFromClock:Skipping: " + nRecord + " : " + ReturnString);
 						}
 						nRecord++;
 					}
@@ -750,21 +750,21 @@ namespace WaspClockSetup
 					// exception occurs, and an empty array when the clock has no records.
 					PelmeviaTime.ClockPunchRecord[] oPunches = new ClockPunchRecord[oPunchList.Count];
 					oPunches = (ClockPunchRecord[])oPunchList.ToArray(typeof(ClockPunchRecord));
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetPunchesFromClock:End:Punches:" + oPunchList.Count);
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetPunchesFromClock:End:Punches:" + oPunchList.Count);
 					return oPunches;
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:GetPunchesFromClock:InitiateCommunication");
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:GetPunchesFromClock:InitiateCommunication");
 				}
 			}
 			catch(System.Net.Sockets.SocketException ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:GetPunchesFromClock:SocketException\n" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:GetPunchesFromClock:SocketException\n" + ex.ToString());
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:GetPunchesFromClock:Exception:No Record(" + nRecord + "):" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:GetPunchesFromClock:Exception:No Record(" + nRecord + "):" + ex.ToString());
 			}
 			finally
 			{
@@ -779,24 +779,24 @@ namespace WaspClockSetup
 			DateTime CurrentDate = new DateTime();
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetClockTime:Begin: IP Address:" + clockInfo.IpAddress);
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetClockTime:Begin: IP Address:" + clockInfo.IpAddress);
 
 				InitConnection(clockInfo.IpAddress);
 				if(InitiateCommunication(clockInfo.IpAddress) > -1)
 				{
 					CurrentDate = GetClockTime(clockInfo.IpAddress);
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:GetClockTime:End:Time:" + CurrentDate.ToLongDateString() + " " + CurrentDate.ToLongTimeString());
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:GetClockTime:End:Time:" + CurrentDate.ToLongDateString() + " " + CurrentDate.ToLongTimeString());
 					return CurrentDate;				
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:GetClockTime:InitiateCommunication Failed");
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:GetClockTime:InitiateCommunication Failed");
 				}
 
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:GetClockTime:" + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:GetClockTime:" + ex.ToString());
 			}
 			finally
 			{
@@ -809,11 +809,11 @@ namespace WaspClockSetup
 		{
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SyncClockTime:Begin: Time" + String.Format("{0:yyyyMMddHHmmss}", dtDateTime));
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SyncClockTime:Begin: Time" + String.Format("{0:yyyyMMddHHmmss}", dtDateTime));
 				InitConnection(clockInfo.IpAddress);
 				if(InitiateCommunication(clockInfo.IpAddress) > -1)
 				{
-					TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SyncClockTime:SetClockTime");
+					TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SyncClockTime:SetClockTime");
 					if(SetClockTime(dtDateTime, clockInfo.IpAddress))
 					{
 						// Communication is set up again before the clock time is read back. The
@@ -821,25 +821,25 @@ namespace WaspClockSetup
 						// fails.
 						if(InitiateCommunication(clockInfo.IpAddress) > -1)
 						{
-							TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SyncClockTime:GetClockTime");
+							TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SyncClockTime:GetClockTime");
 							DateTime dtNew = GetClockTime(clockInfo.IpAddress);
-							TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:SyncClockTime:GetClockTime:End:DateTime:" + dtNew.ToString("yyyyMMddHHmmss"));
+							TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:SyncClockTime:GetClockTime:End:DateTime:" + dtNew.ToString("yyyyMMddHHmmss"));
 							return 0;
 						}
 						else
 						{
-							TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SyncClockTime:InitiateCommunication:After SetClockTime");						
+							TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SyncClockTime:InitiateCommunication:After SetClockTime");						
 						}
 					}
 				}
 				else
 				{
-					TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SyncClockTime:InitiateCommunication");						
+					TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SyncClockTime:InitiateCommunication");						
 				}					
 			}	
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:SyncClockTime: " + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:SyncClockTime: " + ex.ToString());
 			}
 			finally
 			{
@@ -859,7 +859,7 @@ namespace WaspClockSetup
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:DeletePunchesFromClock: " + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:DeletePunchesFromClock: " + ex.ToString());
 			}
 			finally
 			{
@@ -874,7 +874,7 @@ namespace WaspClockSetup
 			int nClockType = -1;
 			try
 			{
-				TraceLog(WtLogLevel.Log_DEBUG, "LORRITORClockSetup:DetermineClockType:Begin");
+				TraceLog(WtLogLevel.Debug, "LORRITORClockSetup:DetermineClockType:Begin");
 				InitConnection(sIpAddress);
 				byte[] nSendBytes = Encoding.ASCII.GetBytes(Discover);
 				SendClientBytes(nSendBytes, "Discovery", sIpAddress);
@@ -892,7 +892,7 @@ namespace WaspClockSetup
 			}
 			catch(System.Exception ex)
 			{
-				TraceLog(WtLogLevel.Log_EXCEPTIONS, "Error:LORRITORClockSetup:DetermineClockType: " + ex.ToString());
+				TraceLog(WtLogLevel.Error, "Error:LORRITORClockSetup:DetermineClockType: " + ex.ToString());
 			}
 			finally
 			{

@@ -1247,7 +1247,7 @@ namespace Pelmevia.Bio
                 }
                 catch (Exception ex)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.Critical, "Exception connecting to the service: " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception connecting to the service: " + ex.Message);
                     MessageBox.Show("Failed to connect to the Time Server. The program can not run without the Time Server so it will exit. Check the log file for more details.", "Time Server Not Found");
                     Application.Exit();
                     return;
@@ -1265,7 +1265,7 @@ namespace Pelmevia.Bio
                 sVersion = sVersion.Substring(0, 3);
                 if (sVersion != "4.1")
                 {
-                    PelmeviaLogger.Log(WtLogLevel.Critical, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion);
+                    PelmeviaLogger.Log(WtLogLevel.Fatal, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion);
                     MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting 4.1. The program can not run without the Time Server so it will exit. Current Time Server Version: " + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
                     Application.Exit();
                     return;

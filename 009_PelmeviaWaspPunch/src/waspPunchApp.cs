@@ -714,7 +714,7 @@ namespace Pelmevia.WaspPunch
                     // check the version between the client and the service
                     if (sVersion != "4.1")
                     {
-                        PelmeviaLogger.Log(WtLogLevel.Critical, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + Members.m_StartupPacket.sServerVersion);
+                        PelmeviaLogger.Log(WtLogLevel.Fatal, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + Members.m_StartupPacket.sServerVersion);
                         System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting Server version 4.1. The program can not run without the Time Server so it will exit. Current Time Server Version: " + Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
                         bAppAlreadyRunning = true;
                         Application.Exit();

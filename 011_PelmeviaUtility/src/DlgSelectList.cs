@@ -112,7 +112,7 @@ namespace Pelmevia.Utility
                 }
                 catch (Exception ex)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.darn, ex.ToString());
+                    PelmeviaLogger.Log(WtLogLevel.Warning, ex.ToString());
                     MessageBox.Show(ex.ToString(), WtLanguageStrings.TITILE_ERROR);
                 }
             }

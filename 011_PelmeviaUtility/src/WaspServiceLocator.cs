@@ -137,7 +137,7 @@ namespace Pelmevia.Utility
                                         }
                                         else
                                         {
-                                            PelmeviaLogger.Log( WtLogLevel.darn, "Excluding Server DEVHOST.example");
+                                            PelmeviaLogger.Log( WtLogLevel.Warning, "Excluding Server DEVHOST.example");
                                         }
                                     }
                                 }
@@ -168,10 +168,10 @@ namespace Pelmevia.Utility
             {
                 if (e.ErrorCode != 10060)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.darn, e.ToString());
+                    PelmeviaLogger.Log(WtLogLevel.Warning, e.ToString());
                     throw e;
                 }
-                PelmeviaLogger.Log(WtLogLevel.darn, "While searching for servers the UDP request Timed Out - Service Not Found");
+                PelmeviaLogger.Log(WtLogLevel.Warning, "While searching for servers the UDP request Timed Out - Service Not Found");
             }
             
 
@@ -201,7 +201,7 @@ namespace Pelmevia.Utility
                         }
                         else
                         {
-                            PelmeviaLogger.Log(WtLogLevel.darn, "AutoPollingService: Picked IP not in list");
+                            PelmeviaLogger.Log(WtLogLevel.Warning, "AutoPollingService: Picked IP not in list");
                             nResult  = -1;
                         }
                     }

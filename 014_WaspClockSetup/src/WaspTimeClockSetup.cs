@@ -137,7 +137,7 @@ namespace WaspClockSetup
 				}
 				else
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, se.ToString());
+					Log(Pelmevia.Utility.WtLogLevel.Error, se.ToString());
 					// Rethrowing with throw se resets the stack trace to this line.
 					throw se;
 				}
@@ -153,7 +153,7 @@ namespace WaspClockSetup
 		/// <param name="udpClient">Pass in UDP Client</param>
 		public void LoginToClock(WtUdpClient udpClient, String sIpAddress)
 		{
-			Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "LoginToClock - Wx100: " + sIpAddress);
+			Log(Pelmevia.Utility.WtLogLevel.Info, "LoginToClock - Wx100: " + sIpAddress);
 			Byte[] SendDatagram = Encoding.ASCII.GetBytes("L");
 			Trace.WriteLine(String.Format("Login to {0}:{1}", sIpAddress, WaspClockSetup.WaspTimeClockSetup.UDP_PORT));
 			IPEndPoint ep = new IPEndPoint(IPAddress.Parse(sIpAddress), WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
@@ -163,10 +163,10 @@ namespace WaspClockSetup
 			// Login succeeds only when the whole reply is exactly "A".
 			if(sClockResponse.Equals("A") == false)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "LoginToClock - Wx100 failed" + sIpAddress);
+				Log(Pelmevia.Utility.WtLogLevel.Info, "LoginToClock - Wx100 failed" + sIpAddress);
 				throw new System.Exception("Unable to login to the Wx100 Clock (!A)");
 			}
-			Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "LoginToClock - Wx100 end" + sIpAddress);
+			Log(Pelmevia.Utility.WtLogLevel.Info, "LoginToClock - Wx100 end" + sIpAddress);
 		}
 
 		/// <summary>
@@ -192,7 +192,7 @@ namespace WaspClockSetup
 			UDPClock.Send(SendDatagram, SendDatagram.Length, sIpAddress, WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
 			clockResponse = UDPClock.Receive(ref ep, 5000);
 			sClockResponse = Encoding.ASCII.GetString(clockResponse);
-			Log(Pelmevia.Utility.WtLogLevel.LOG_RAW_DATA, "NIC Firmware Version Returned = " + sClockResponse);
+			Log(Pelmevia.Utility.WtLogLevel.Trace, "NIC Firmware Version Returned = " + sClockResponse);
 		}
 
         private string ByteConvert(Byte[] oBytes)
@@ -249,7 +249,7 @@ namespace WaspClockSetup
 			}
 			catch(Exception ex)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_RAW_DATA, "Exception reading record from clock:" + ex.Message);
+				Log(Pelmevia.Utility.WtLogLevel.Trace, "Exception reading record from clock:" + ex.Message);
 				throw;
 			}
 			return sbRecord.ToString();
@@ -287,7 +287,7 @@ namespace WaspClockSetup
 			// Any A anywhere in the reply is accepted as the acknowledgement.
 			if(sClockResponse.IndexOf("A") < 0)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "WX100 SetBaudRate BAD DATA returned from clock: " + sClockResponse);
+				Log(Pelmevia.Utility.WtLogLevel.Info, "WX100 SetBaudRate BAD DATA returned from clock: " + sClockResponse);
 				throw new Exception("Bad return value from SetBaudRate Function: " + sClockResponse);
 			}
 			// A permanent change is followed by a reboot, which is sent without waiting for any
@@ -306,7 +306,7 @@ namespace WaspClockSetup
 		/// <returns>The clock type of the clock</returns>
 		public int DetermineClockType(String sIpAddress, int nTcpPort)
 		{
-			Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "Determine Clock Type - Wx100");
+			Log(Pelmevia.Utility.WtLogLevel.Info, "Determine Clock Type - Wx100");
 			int nClockType = -1;
 
 			String sClockResponse = null;
@@ -334,7 +334,7 @@ namespace WaspClockSetup
 					{
 						Trace.WriteLine("Transport Protocol = UDP");
 
-						Log(Pelmevia.Utility.WtLogLevel.LOG_RAW_DATA, "Wx100 Discovery: Transport Protocol was UDP. Setting to TCP.");
+						Log(Pelmevia.Utility.WtLogLevel.Trace, "Wx100 Discovery: Transport Protocol was UDP. Setting to TCP.");
 						SendDatagram = Encoding.ASCII.GetBytes("STP1");
 						UDPClock.Send(SendDatagram, SendDatagram.Length, sIpAddress, WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
 						clockResponse = UDPClock.Receive(ref ep, 5000);
@@ -358,7 +358,7 @@ namespace WaspClockSetup
 					{
 						Trace.WriteLine("Flow Control = Local");
 
-						Log(Pelmevia.Utility.WtLogLevel.LOG_RAW_DATA, "Wx100 Discovery: Flow Control was Local. Setting to Disabled or Remote.");
+						Log(Pelmevia.Utility.WtLogLevel.Trace, "Wx100 Discovery: Flow Control was Local. Setting to Disabled or Remote.");
 						SendDatagram = Encoding.ASCII.GetBytes("SFC0");
 						UDPClock.Send(SendDatagram, SendDatagram.Length, sIpAddress, WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
 						clockResponse = UDPClock.Receive(ref ep, 5000);
@@ -378,7 +378,7 @@ namespace WaspClockSetup
 				{
 					Trace.WriteLine("Baud Rate = " + sClockResponse);
 
-					Log(Pelmevia.Utility.WtLogLevel.LOG_RAW_DATA, "Wx100 Discovery: Baud Rate was incorrect. Setting to 19200.");
+					Log(Pelmevia.Utility.WtLogLevel.Trace, "Wx100 Discovery: Baud Rate was incorrect. Setting to 19200.");
 					SendDatagram = Encoding.ASCII.GetBytes("SBR4");
 					UDPClock.Send(SendDatagram, SendDatagram.Length, sIpAddress, WaspClockSetup.WaspTimeClockSetup.UDP_PORT);
 					clockResponse = UDPClock.Receive(ref ep, 5000);
@@ -394,7 +394,7 @@ namespace WaspClockSetup
 			catch(SocketException se)
 			{
 				nClockType = -1;
-				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Error Determining Wx100 Clock Type: " + se.ToString());
+				Log(Pelmevia.Utility.WtLogLevel.Error, "Error Determining Wx100 Clock Type: " + se.ToString());
 			}
 			UDPClock.Close();
 			return nClockType;
@@ -475,7 +475,7 @@ namespace WaspClockSetup
 			}
 			catch(Exception ex)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Error parsing punch record: " + s + " - " + ex.Message);
+				Log(Pelmevia.Utility.WtLogLevel.Error, "Error parsing punch record: " + s + " - " + ex.Message);
 			}
 			return cpr;
 		}
@@ -496,7 +496,7 @@ namespace WaspClockSetup
 
 			try
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "Starting GettingPunchesFromClock " + sIpAddress + " - " + nTcpPort);
+				Log(Pelmevia.Utility.WtLogLevel.Info, "Starting GettingPunchesFromClock " + sIpAddress + " - " + nTcpPort);
 				// When UseIP is set, outgoing TCP connections are bound to that local address and
 				// to the UsePort port; port 0 lets the system choose.
 				String IpAddr = PelmeviaRegistry.GetRegistryValueAsString("Software\\Wasp Technologies\\WaspTime5\\", "Options", "UseIP", "");
@@ -504,9 +504,9 @@ namespace WaspClockSetup
 
 				if(IpAddr.Length > 0)
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "UseIP");
+					Log(Pelmevia.Utility.WtLogLevel.Info, "UseIP");
 					IPEndPoint LocalEndPoint = new IPEndPoint(IPAddress.Parse(IpAddr), Port);
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
+					Log(Pelmevia.Utility.WtLogLevel.Info, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
 					tcpClient = new TcpClient(LocalEndPoint);
 				}
 				else
@@ -527,7 +527,7 @@ namespace WaspClockSetup
 				// aborts before records are requested.
 				if(sClockResponse.IndexOf("A") < 0)
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "WX100 GetPunchesFromClock BAD DATA returned from clock: " + sClockResponse);
+					Log(Pelmevia.Utility.WtLogLevel.Info, "WX100 GetPunchesFromClock BAD DATA returned from clock: " + sClockResponse);
 					throw new Exception("GetPunchesFromClock: Bad Acknowledgement (A): " + sClockResponse + " IP: " + IpAddr + " Port: " + nTcpPort);
 				}
 
@@ -567,7 +567,7 @@ namespace WaspClockSetup
 			}
 			catch(SocketException se)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Socket Timout Exception: " + se.ToString());
+				Log(Pelmevia.Utility.WtLogLevel.Error, "Socket Timout Exception: " + se.ToString());
 				throw se;
 			}
 			return (PelmeviaTime.ClockPunchRecord[]) arlPunches.ToArray(typeof(PelmeviaTime.ClockPunchRecord));
@@ -594,9 +594,9 @@ namespace WaspClockSetup
 
 				if(IpAddr.Length > 0)
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "UseIP");
+					Log(Pelmevia.Utility.WtLogLevel.Info, "UseIP");
 					IPEndPoint LocalEndPoint = new IPEndPoint(IPAddress.Parse(IpAddr), Port);
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
+					Log(Pelmevia.Utility.WtLogLevel.Info, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
 					tcpClient = new TcpClient(LocalEndPoint);
 				}
 				else
@@ -611,7 +611,7 @@ namespace WaspClockSetup
 				sClockResponse = ReadRecord(ns);		//Read D00 Response
 				if(sClockResponse.IndexOf("A") < 0)
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "WX100 GetClockTime BAD DATA returned from clock: " + sClockResponse);
+					Log(Pelmevia.Utility.WtLogLevel.Info, "WX100 GetClockTime BAD DATA returned from clock: " + sClockResponse);
 					throw new Exception("GetClockTime: Bad Acknowledgement: " + sClockResponse );
 				}
 
@@ -629,19 +629,19 @@ namespace WaspClockSetup
 					// to stay independent of the machine's regional settings.
 					IFormatProvider ifp = new CultureInfo("en-US", true);
 					dtDateTime =  DateTime.Parse(sDateTime, ifp);
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "Time returned from clock: " + sClockResponse + " : Parsed: " + dtDateTime.ToLongDateString());
+					Log(Pelmevia.Utility.WtLogLevel.Info, "Time returned from clock: " + sClockResponse + " : Parsed: " + dtDateTime.ToLongDateString());
 					Trace.WriteLine(String.Format("Clock Time Returned {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sClockResponse));
 				}
 				else
 				{
 					// On a wrong-length reply the method still returns default(DateTime), so
 					// callers cannot tell a failure from that value except through the log.
-					Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, String.Format("Bad Time returned from clock {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sClockResponse));
+					Log(Pelmevia.Utility.WtLogLevel.Error, String.Format("Bad Time returned from clock {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sClockResponse));
 				}
 			}
 			catch(Exception ex)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Exception in GetClockTime: " + ex.ToString());
+				Log(Pelmevia.Utility.WtLogLevel.Error, "Exception in GetClockTime: " + ex.ToString());
 			}
 			finally
 			{
@@ -674,9 +674,9 @@ namespace WaspClockSetup
 
 				if(IpAddr.Length > 0)
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "UseIP");
+					Log(Pelmevia.Utility.WtLogLevel.Info, "UseIP");
 					IPEndPoint LocalEndPoint = new IPEndPoint(IPAddress.Parse(IpAddr), Port);
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
+					Log(Pelmevia.Utility.WtLogLevel.Info, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
 					tcpClient = new TcpClient(LocalEndPoint);
 				}
 				else
@@ -691,7 +691,7 @@ namespace WaspClockSetup
 				sClockResponse = ReadRecord(ns);		//Read D00 Response
 				if(sClockResponse.IndexOf("A") < 0)
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "WX100 GetFirmwareVersion BAD DATA returned from clock: " + sClockResponse);
+					Log(Pelmevia.Utility.WtLogLevel.Info, "WX100 GetFirmwareVersion BAD DATA returned from clock: " + sClockResponse);
 					throw new Exception("GetFirmwareVersion: Bad Acknowledgement: " + sClockResponse );
 				}
 
@@ -699,11 +699,11 @@ namespace WaspClockSetup
 				sClockResponse = ReadRecord(ns);
 				sFirmwareVersion = sClockResponse;
 				Trace.WriteLine(sClockResponse);
-				Log(Pelmevia.Utility.WtLogLevel.LOG_RAW_DATA, "Clock Firmware Version: " + sClockResponse);
+				Log(Pelmevia.Utility.WtLogLevel.Trace, "Clock Firmware Version: " + sClockResponse);
 			}
 			catch(Exception ex)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Exception in GetFirmware Version: " + ex.ToString());
+				Log(Pelmevia.Utility.WtLogLevel.Error, "Exception in GetFirmware Version: " + ex.ToString());
 			}
 			finally
 			{
@@ -736,9 +736,9 @@ namespace WaspClockSetup
 
 				if(IpAddr.Length > 0)
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "UseIP");
+					Log(Pelmevia.Utility.WtLogLevel.Info, "UseIP");
 					IPEndPoint LocalEndPoint = new IPEndPoint(IPAddress.Parse(IpAddr), Port);
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
+					Log(Pelmevia.Utility.WtLogLevel.Info, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
 					tcpClient = new TcpClient(LocalEndPoint);
 				}
 				else
@@ -778,7 +778,7 @@ namespace WaspClockSetup
 			}
 			catch(Exception ex)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Exception in SyncClockTime: " + ex.ToString());
+				Log(Pelmevia.Utility.WtLogLevel.Error, "Exception in SyncClockTime: " + ex.ToString());
 				nSyncResult = -1;
 			}
 			finally
@@ -813,7 +813,7 @@ namespace WaspClockSetup
 			}
 			catch(Exception ex)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Exception in SetIp Address: " + ex.ToString());
+				Log(Pelmevia.Utility.WtLogLevel.Error, "Exception in SetIp Address: " + ex.ToString());
 				nResult = -1;
 			}
 			return nResult;
@@ -885,9 +885,9 @@ namespace WaspClockSetup
 
 				if(IpAddr.Length > 0)
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "UseIP");
+					Log(Pelmevia.Utility.WtLogLevel.Info, "UseIP");
 					IPEndPoint LocalEndPoint = new IPEndPoint(IPAddress.Parse(IpAddr), Port);
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
+					Log(Pelmevia.Utility.WtLogLevel.Info, "Local EndPoint: " + LocalEndPoint.Address.ToString() + " - " + LocalEndPoint.Port);
 					tcpClient = new TcpClient(LocalEndPoint);
 				}
 				else
@@ -904,7 +904,7 @@ namespace WaspClockSetup
 
 				if(sClockResponse.IndexOf("A") < 0)
 				{
-					Log(Pelmevia.Utility.WtLogLevel.LOG_NORMAL, "WX100 DeletePunchesFromClock BAD DATA returned from clock: " + sClockResponse);
+					Log(Pelmevia.Utility.WtLogLevel.Info, "WX100 DeletePunchesFromClock BAD DATA returned from clock: " + sClockResponse);
 					throw new Exception("DeletePunchesFromClock: Bad Acknowledgement: " + sClockResponse);
 				}
 
@@ -922,7 +922,7 @@ namespace WaspClockSetup
 			}
 			catch(SocketException se)
 			{
-				Log(Pelmevia.Utility.WtLogLevel.LOG_ERROR, "Socket Timout Exception" + se.ToString());
+				Log(Pelmevia.Utility.WtLogLevel.Error, "Socket Timout Exception" + se.ToString());
 			}
 			// False after a socket error or an unacknowledged erase; a bad D00 acknowledgement or a
 			// failed read throws out of this method.

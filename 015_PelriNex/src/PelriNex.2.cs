@@ -25,14 +25,14 @@ namespace PelriNex
         private void RunSchedule()
         {
 
-            Log(WtLogLevel.trace, "Inside RunSchedule Method " + System.Threading.Thread.CurrentThread.Name);
+            Log(WtLogLevel.Trace, "Inside RunSchedule Method " + System.Threading.Thread.CurrentThread.Name);
             ApartmentState state = System.Threading.Thread.CurrentThread.GetApartmentState();
 
             string sMsg = "Thread Name: " + System.Threading.Thread.CurrentThread.Name + "\r\n" + 
                             "Thread Apartment State: " + state.ToString() + "\r\n" + 
                             "Thread State: " + System.Threading.Thread.CurrentThread.ThreadState.ToString();
 
-            Log(WtLogLevel.trace, sMsg);
+            Log(WtLogLevel.Trace, sMsg);
 
             // Each pass enqueues due schedules then waits one minute; m_bRun is only checked
             // between passes, so stopping can take up to a minute.
@@ -45,24 +45,24 @@ namespace PelriNex
                 }
                 catch (WtDbException de)
                 {
-                    Log(WtLogLevel.wtError, de.ToString());
+                    Log(WtLogLevel.Error, de.ToString());
                 }
                 catch (SqlException se)
                 { 
-                    Log(WtLogLevel.wtError, se.ToString()); 
+                    Log(WtLogLevel.Error, se.ToString()); 
                 }
                 catch (Exception ex)
                 {
-                    Log(WtLogLevel.wtError, "Error In Run Schedule Method: " + ex.ToString()); 
-                    Log(WtLogLevel.wtError, ex.StackTrace);
-                    Log(WtLogLevel.wtError, ex.Source.ToString());
+                    Log(WtLogLevel.Error, "Error In Run Schedule Method: " + ex.ToString()); 
+                    Log(WtLogLevel.Error, ex.StackTrace);
+                    Log(WtLogLevel.Error, ex.Source.ToString());
                     // Any other exception ends the whole process so the service host can restart
                     // it; ex.Source can be null, in which case the log line above throws before
                     // Kill runs.
                     Process.GetCurrentProcess().Kill();
                 }
             }
-            Log(WtLogLevel.trace, "Exiting Run Method in RunSchedule");
+            Log(WtLogLevel.Trace, "Exiting Run Method in RunSchedule");
         }
         
         /// <summary>
@@ -105,7 +105,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                Log(WtLogLevel.wtError, e.Message);
+                Log(WtLogLevel.Error, e.Message);
                 // transaction is null if opening the connection failed, and Rollback then throws
                 // out of this method.
                 transaction.Rollback();
@@ -161,7 +161,7 @@ namespace PelriNex
                     {
                         // set the schedule active status
                         if (!SetDbScheduleStatus(schedule.ScheduleId, ScheduleState.InProcess))
-                            Log(WtLogLevel.wtError, 
+                            Log(WtLogLevel.Error, 
                                 "SetDbScheduleStatus returned false for: " + schedule.ScheduleId.ToString());
                         else
                         {
@@ -189,10 +189,10 @@ namespace PelriNex
                                     if (schedule.FileName != null && schedule.FileName.Length > 0)
                                     {
                                         bRet = DoBackUp(schedule.FileName);
-                                        Log(WtLogLevel.info, "Process backup request " + schedule.FileName);
+                                        Log(WtLogLevel.Info, "Process backup request " + schedule.FileName);
                                     }
                                     else
-                                        Log(WtLogLevel.info, "Process backup request failed: File name blank." + schedule.FileName);
+                                        Log(WtLogLevel.Info, "Process backup request failed: File name blank." + schedule.FileName);
                                     break;
 
                                 case (int)ScheduleTypes.Download:
@@ -203,11 +203,11 @@ namespace PelriNex
                                     m_bdirty = true;
                                     if (bBackupScheduleAndEnabled)
                                     {
-                                        Log(WtLogLevel.general, "Start download request " + objClock.ClockDescription);
+                                        Log(WtLogLevel.Info, "Start download request " + objClock.ClockDescription);
                                         bRet = DoDownloadClock(objClock);
                                         if(!bRet)
                                         { 
-                                            Log(WtLogLevel.trace, "Clock download request failed " + objClock.ClockDescription + "-" + objClock.ClockIpAddress);
+                                            Log(WtLogLevel.Trace, "Clock download request failed " + objClock.ClockDescription + "-" + objClock.ClockIpAddress);
                                             // Passing true deletes the previous clockdownload.log,
                                             // so the file only holds details of the most recent
                                             // failed clock; in the all-clocks loop each failure
@@ -219,7 +219,7 @@ namespace PelriNex
                                             LogToFile(SpecialServiceFileName.ClockDownload, string.Format("Clock Timezone: {0}", objClock.ClockTimeZone));
                                             LogToFile(SpecialServiceFileName.ClockDownload, string.Format("Clock Type: {0}", objClock.ClockType)); 
                                         }
-                                        Log(WtLogLevel.general, "End download request " + objClock.ClockDescription);
+                                        Log(WtLogLevel.Info, "End download request " + objClock.ClockDescription);
                                     }
 
                                     // if this is the all clocks clock run the download
@@ -233,11 +233,11 @@ namespace PelriNex
                                         bRet = true;
                                         foreach (WtClock retClock in arrClock)
                                         {
-                                            Log(WtLogLevel.general, "Start download request " + retClock.ClockDescription);
+                                            Log(WtLogLevel.Info, "Start download request " + retClock.ClockDescription);
                                             bool bRetCur = DoDownloadClock(retClock);
                                             if (!bRetCur)
                                             {
-                                                Log(WtLogLevel.trace, "Clock download all clocks request failed " + retClock.ClockDescription + "-" + retClock.ClockIpAddress);
+                                                Log(WtLogLevel.Trace, "Clock download all clocks request failed " + retClock.ClockDescription + "-" + retClock.ClockIpAddress);
                                                 LogToFile(SpecialServiceFileName.ClockDownload, "", true);
                                                 LogToFile(SpecialServiceFileName.ClockDownload, string.Format("Clock Description: {0}", retClock.ClockDescription));
                                                 LogToFile(SpecialServiceFileName.ClockDownload, string.Format("Clock IP Address: {0}", retClock.ClockIpAddress));
@@ -248,7 +248,7 @@ namespace PelriNex
                                             // Never sets bRet back to true once a clock has
                                             // failed; equivalent to bRet &= bRetCur.
                                             bRet = bRetCur ? bRet : false;
-                                            Log(WtLogLevel.general, "End download request " + retClock.ClockDescription);
+                                            Log(WtLogLevel.Info, "End download request " + retClock.ClockDescription);
 
                                         }
 
@@ -259,12 +259,12 @@ namespace PelriNex
                                     if (bBackupScheduleAndEnabled)
                                     {
 
-                                        Log(WtLogLevel.general, "Start sync request " + objClock.ClockDescription);
+                                        Log(WtLogLevel.Info, "Start sync request " + objClock.ClockDescription);
                                         bRet = DoSyncTheClock(objClock);
-                                        Log(WtLogLevel.general, "End sync request " + objClock.ClockDescription);
+                                        Log(WtLogLevel.Info, "End sync request " + objClock.ClockDescription);
                                         if (!bRet)
                                         {
-                                            Log(WtLogLevel.trace, "Clock sync request failed " + objClock.ClockDescription + "-" + objClock.ClockIpAddress);
+                                            Log(WtLogLevel.Trace, "Clock sync request failed " + objClock.ClockDescription + "-" + objClock.ClockIpAddress);
                                             // The first line opens clocksync.log fresh, so only
                                             // the latest sync failure is kept.
                                             LogToFile(SpecialServiceFileName.ClockSync, string.Format("Clock Description: {0}",objClock.ClockDescription), true);
@@ -282,11 +282,11 @@ namespace PelriNex
                                         bRet = true;
                                         foreach (WtClock retClock in arrClock)
                                         {
-                                            Log(WtLogLevel.general, "Start sync request " + retClock.ClockDescription);
+                                            Log(WtLogLevel.Info, "Start sync request " + retClock.ClockDescription);
                                             bool bRetCur = DoSyncTheClock(retClock);
                                             if (!bRetCur)
                                             {
-                                                Log(WtLogLevel.trace, "Clock sync all clocks request failed " + retClock.ClockDescription + "-" + retClock.ClockIpAddress);
+                                                Log(WtLogLevel.Trace, "Clock sync all clocks request failed " + retClock.ClockDescription + "-" + retClock.ClockIpAddress);
                                                 LogToFile(SpecialServiceFileName.ClockSync, string.Format("Clock Description: {0}", retClock.ClockDescription), true);
                                                 LogToFile(SpecialServiceFileName.ClockSync, string.Format("Clock IP Address: {0}", retClock.ClockIpAddress)); 
                                                 LogToFile(SpecialServiceFileName.ClockSync, string.Format("Clock MAC Address: {0}", retClock.ClockAddress));
@@ -294,7 +294,7 @@ namespace PelriNex
                                                 LogToFile(SpecialServiceFileName.ClockSync, string.Format("Clock Type: {0}", retClock.ClockType)); 
                                             }
                                             bRet = bRetCur ? bRet : false;
-                                            Log(WtLogLevel.general, "End sync request " + retClock.ClockDescription);
+                                            Log(WtLogLevel.Info, "End sync request " + retClock.ClockDescription);
                                         }
 
                                     }
@@ -378,7 +378,7 @@ namespace PelriNex
                                 else
                                 {
                                     transaction2.Rollback();
-                                    PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
+                                    PelmeviaLogger.Log(WtLogLevel.Error, "Couldn't update the LastRun field for schedule: " +
                                         schedule.ScheduleId.ToString());
                                 }
                             }
@@ -389,19 +389,19 @@ namespace PelriNex
                                 // threw, and Rollback then throws a NullReferenceException out of
                                 // this catch to the outer handler, which ends the queue loop.
                                 transaction2.Rollback();
-                                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
+                                PelmeviaLogger.Log(WtLogLevel.Error, "Couldn't update the LastRun field for schedule: " +
                                     de.ToString());
                             }
                             catch (SqlException se)
                             {
                                 transaction2.Rollback();
-                                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
+                                PelmeviaLogger.Log(WtLogLevel.Error, "Couldn't update the LastRun field for schedule: " +
                                     se.ToString());
                             }
                             catch (Exception e)
                             {
                                 transaction2.Rollback();
-                                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule: " +
+                                PelmeviaLogger.Log(WtLogLevel.Error, "Couldn't update the LastRun field for schedule: " +
                                 e.Message + " - " + e.StackTrace);
                             }
                             finally
@@ -411,31 +411,31 @@ namespace PelriNex
                         }
                     }
                     else
-                        PelmeviaLogger.Log(WtLogLevel.info, "Schedule in process (skipping): " + schedule.ScheduleId.ToString());
+                        PelmeviaLogger.Log(WtLogLevel.Info, "Schedule in process (skipping): " + schedule.ScheduleId.ToString());
                 }
 
                 // Rules run once per drain of the queue rather than after each download, and only
                 // when the loop above finished without an exception.
                 if (m_bdirty)
                 {
-                    Log(WtLogLevel.info, "After processing schedules the data is dirty so run the rules on the punch data.");
+                    Log(WtLogLevel.Info, "After processing schedules the data is dirty so run the rules on the punch data.");
                     RunTheRules();
                     m_bdirty = false;
                 }
             }
             catch (WtDbException de)
             {
-                Log(WtLogLevel.wtError, "Process Schedules WtDb Exception: " + de.ToString());
+                Log(WtLogLevel.Error, "Process Schedules WtDb Exception: " + de.ToString());
             }
             catch (SqlException se)
             {
-                Log(WtLogLevel.wtError, "Process Schedules SQL Exception: " + se.ToString());
+                Log(WtLogLevel.Error, "Process Schedules SQL Exception: " + se.ToString());
             }
             catch (Exception e)
             {
                 // Unexpected exceptions here log at trace level and end processing of the
                 // remaining queued items until the next pass.
-                Log(WtLogLevel.trace, "Process Schedules Exception: " +
+                Log(WtLogLevel.Trace, "Process Schedules Exception: " +
                 e.Message + "\n\n" + e.StackTrace);
             }
             return bRet;
@@ -476,7 +476,7 @@ namespace PelriNex
                     else
                     {
                         transaction.Rollback();
-                        PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
+                        PelmeviaLogger.Log(WtLogLevel.Error, "Couldn't update the LastRun field for schedule");
                     }
                 }
                 else
@@ -495,21 +495,21 @@ namespace PelriNex
                 // transaction may be null here if the connection could not be opened, in which
                 // case Rollback throws.
                 transaction.Rollback();
-                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
-                PelmeviaLogger.Log(WtLogLevel.wtError, de.ToString());
+                PelmeviaLogger.Log(WtLogLevel.Error, "Couldn't update the LastRun field for schedule");
+                PelmeviaLogger.Log(WtLogLevel.Error, de.ToString());
 
             }
             catch (SqlException se)
             {
                 transaction.Rollback();
-                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
-                PelmeviaLogger.Log(WtLogLevel.wtError, se.ToString());
+                PelmeviaLogger.Log(WtLogLevel.Error, "Couldn't update the LastRun field for schedule");
+                PelmeviaLogger.Log(WtLogLevel.Error, se.ToString());
             }
             catch (Exception e)
             {
                 transaction.Rollback();
-                PelmeviaLogger.Log(WtLogLevel.wtError, "Couldn't update the LastRun field for schedule");
-                PelmeviaLogger.Log(WtLogLevel.wtError, e.Message + "\n\n" + e.StackTrace);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Couldn't update the LastRun field for schedule");
+                PelmeviaLogger.Log(WtLogLevel.Error, e.Message + "\n\n" + e.StackTrace);
             }
             finally
             {
@@ -548,7 +548,7 @@ namespace PelriNex
 
         private void LogToFile(SpecialServiceFileName spc, string strMsg, bool bCreateNew)
         {
-            LogToFile(GetSpecialFileName(spc), WtLogLevel.general, strMsg, bCreateNew);
+            LogToFile(GetSpecialFileName(spc), WtLogLevel.Info, strMsg, bCreateNew);
         }
         private string ReadLoggedInfo(SpecialServiceFileName spc)
         {
@@ -570,7 +570,7 @@ namespace PelriNex
 	        }
 	        catch (Exception e)
 	        {
-                PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in ReadLoggedInfo " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Exception in ReadLoggedInfo " + e.Message);
 	        }
 	        finally
 	        {
@@ -600,7 +600,7 @@ namespace PelriNex
                     }
                     catch (Exception ex)
                     {
-                        PelmeviaLogger.Log(WtLogLevel.wtError,"Exception deleting the file: " + myFileName + 
+                        PelmeviaLogger.Log(WtLogLevel.Error,"Exception deleting the file: " + myFileName + 
                             " - " + ex.Message);
                     }
                 }
@@ -638,7 +638,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in LogToFile " + e.Message); 
+                PelmeviaLogger.Log(WtLogLevel.Error, "Exception in LogToFile " + e.Message); 
             }
             finally
             {
@@ -808,7 +808,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in OnEmailNotificationMSG " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Exception in OnEmailNotificationMSG " + e.Message);
 
             }
 
@@ -836,7 +836,7 @@ namespace PelriNex
 			}
 			catch (Exception e)
 			{
-				PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in GetEmployeeManager " + e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, "Exception in GetEmployeeManager " + e.Message);
 
 			}
 			return bRet;
@@ -863,7 +863,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                PelmeviaLogger.Log(WtLogLevel.wtError, "Exception in Alert2UI " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Exception in Alert2UI " + e.Message);
 
             }
             return bRet;

@@ -35,7 +35,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.FATAL, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, ex.Message);
             }
 
             return result;
@@ -83,7 +83,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                PelmeviaLogger.Log(WtLogLevel.FATAL, "Exception in SyncTheClock " + e.Message);                
+                PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception in SyncTheClock " + e.Message);                
             }
 
             return result;
@@ -139,7 +139,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.FATAL, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, ex.Message);
             }
 
             return result;
@@ -160,7 +160,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.FATAL, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, ex.Message);
             }
 
             return result;
@@ -188,7 +188,7 @@ namespace PelriNex
                 ClockPunchRecord[] aResults = clockMgr.GetPunchesFromClock(clock.ClockIpAddress, PelmeviaTime.ClockUtils.GetDefaultClockPort(clock.ClockType));
                 if (aResults != null && aResults.Length > 0)
                 {
-                    Log(WtLogLevel.TRACE1, "ProcessClocks: GetPunchesFromClock retrieves " + aResults.Length.ToString() + " punches");
+                    Log(WtLogLevel.Trace, "ProcessClocks: GetPunchesFromClock retrieves " + aResults.Length.ToString() + " punches");
 
                     // add the timezone to the punch 
                     foreach (PelmeviaTime.ClockPunchRecord punch in aResults)
@@ -199,11 +199,11 @@ namespace PelriNex
                     result = PersistPunchRecords(aResults);
                     if (result)
                     {
-                        Log(WtLogLevel.TRACE1, "ProcessClocks: PersistPunchRecords inserts all punches OK");
+                        Log(WtLogLevel.Trace, "ProcessClocks: PersistPunchRecords inserts all punches OK");
                         // The delete result becomes both the return value and the status written
                         // to clock_last_download_status.
                         result = clockMgr.DeletePunchesFromClock(clock.ClockIpAddress,  PelmeviaTime.ClockUtils.GetDefaultClockPort(clock.ClockType));
-                        Log(WtLogLevel.TRACE1, "ProcessClocks: DeletePunchesFromClock OK");
+                        Log(WtLogLevel.Trace, "ProcessClocks: DeletePunchesFromClock OK");
 
                         sqlConn = WtDbConnectionMgr.GetSqlConnection();
                         trans = sqlConn.BeginTransaction();
@@ -223,42 +223,42 @@ namespace PelriNex
                         }
                         catch (WtDbException wtEx)
                         {
-                            Log(WtLogLevel.FATAL, wtEx.ToString());
+                            Log(WtLogLevel.Fatal, wtEx.ToString());
                         }
                         catch (SqlException sqlEx)
                         {
-                            Log(WtLogLevel.FATAL, sqlEx.ToString());
+                            Log(WtLogLevel.Fatal, sqlEx.ToString());
                         }
                         catch (Exception ex)
                         {
-                            Log(WtLogLevel.FATAL, ex.ToString());
+                            Log(WtLogLevel.Fatal, ex.ToString());
                             trans.Rollback();
                         }
                     }
                     else
                     {
-                        Log(WtLogLevel.TRACE1, "ProcessClocks: PersistPunchRecords inserts all punches ERROR");
+                        Log(WtLogLevel.Trace, "ProcessClocks: PersistPunchRecords inserts all punches ERROR");
                         result = false;
                     }
                 }
                 else
                 {
-                    Log(WtLogLevel.TRACE1, "ProcessClocks: GetPunchesFromClock retrieves 0 punches");
+                    Log(WtLogLevel.Trace, "ProcessClocks: GetPunchesFromClock retrieves 0 punches");
                 }
             }
             catch (WtDbException wtEx)
             {
-                Log(WtLogLevel.FATAL, wtEx.ToString());
+                Log(WtLogLevel.Fatal, wtEx.ToString());
                 result = false;
             }
             catch (SqlException sqlEx)
             {
-                Log(WtLogLevel.FATAL, sqlEx.ToString());
+                Log(WtLogLevel.Fatal, sqlEx.ToString());
                 result = false;
             }
             catch (Exception e)
             {
-                Log(WtLogLevel.FATAL, "Error Processing Clock: " + clock.ClockIpAddress + "\n" + e.ToString());
+                Log(WtLogLevel.Fatal, "Error Processing Clock: " + clock.ClockIpAddress + "\n" + e.ToString());
                 result = false;
             }
             finally
@@ -317,7 +317,7 @@ namespace PelriNex
                         PelmeviaTime.ClockPunchRecord[] aResults = clockMgr.GetPunchesFromClock(wtClock.ClockIpAddress, PelmeviaTime.ClockUtils.GetDefaultClockPort(wtClock.ClockType));
                         if (aResults != null && aResults.Length > 0)
                         {
-                            Log(WtLogLevel.TRACE1, "ProcessClocks: GetPunchesFromClock retrieves " + aResults.Length.ToString() + " punches");
+                            Log(WtLogLevel.Trace, "ProcessClocks: GetPunchesFromClock retrieves " + aResults.Length.ToString() + " punches");
                             nPunchesRetrieved += aResults.Length;
 
                             // add the timezone to the punch 
@@ -327,11 +327,11 @@ namespace PelriNex
                             bResult = PersistPunchRecords(aResults);
                             if (bResult)
                             {
-                                Log(WtLogLevel.TRACE1, "ProcessClocks: PersistPunchRecords inserts all punches OK");
+                                Log(WtLogLevel.Trace, "ProcessClocks: PersistPunchRecords inserts all punches OK");
                                 // Unlike DownloadClock, the delete result is ignored here. The
                                 // status column always records the save result.
                                 clockMgr.DeletePunchesFromClock(wtClock.ClockIpAddress,  PelmeviaTime.ClockUtils.GetDefaultClockPort(wtClock.ClockType));
-                                Log(WtLogLevel.TRACE1, "ProcessClocks: DeletePunchesFromClock inserts all punches OK");
+                                Log(WtLogLevel.Trace, "ProcessClocks: DeletePunchesFromClock inserts all punches OK");
 
                                 sqlConn = WtDbConnectionMgr.GetSqlConnection();
                                 trans = sqlConn.BeginTransaction();
@@ -353,17 +353,17 @@ namespace PelriNex
                             }
                             else
                             {
-                                Log(WtLogLevel.TRACE1, "ProcessClocks: PersistPunchRecords inserts all punches ERROR");
+                                Log(WtLogLevel.Trace, "ProcessClocks: PersistPunchRecords inserts all punches ERROR");
                             }
                         }
                         else
                         {
-                            Log(WtLogLevel.TRACE1, "ProcessClocks: GetPunchesFromClock retrieves 0 punches");
+                            Log(WtLogLevel.Trace, "ProcessClocks: GetPunchesFromClock retrieves 0 punches");
                         }
                     }
                     catch (Exception e)
                     {
-                        Log(WtLogLevel.FATAL, "Error Processing Clock: " + wtClock.ClockIpAddress + "\n" + e.ToString());
+                        Log(WtLogLevel.Fatal, "Error Processing Clock: " + wtClock.ClockIpAddress + "\n" + e.ToString());
                     }
                     finally
                     {
@@ -438,7 +438,7 @@ namespace PelriNex
 
         public void EnableClockPolling(bool bPoll)
         {
-            Log(WtLogLevel.MEDIUM, "Polling Set to: " + bPoll);
+            Log(WtLogLevel.Info, "Polling Set to: " + bPoll);
             m_ServerProperties.bPollingClocks = bPoll;
             SetServerProperties(m_ServerProperties);
         }
@@ -477,7 +477,7 @@ namespace PelriNex
 
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
 
             return (creqRequest.outClockTime);
@@ -512,7 +512,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
 
             return (creqRequest.outSyncClockTime);
@@ -548,7 +548,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
         }
 
@@ -580,7 +580,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
 
             return (creqRequest.outSetIpAddress);
@@ -614,7 +614,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
 
             return (creqRequest.outSetTimeFormat);
@@ -648,7 +648,7 @@ namespace PelriNex
 
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
                 // This is the only request method that returns an explicit false on an exception
                 // rather than returning the request's out field.
                 return false;
@@ -658,7 +658,7 @@ namespace PelriNex
 
         public int DetermineClockType(string sClockAddress, int nPort)
         {
-            Log(WtLogLevel.TRACE1, "DetermineClockType: " + sClockAddress + " : " +  nPort.ToString());
+            Log(WtLogLevel.Trace, "DetermineClockType: " + sClockAddress + " : " +  nPort.ToString());
             int nTimeout = 0;
 
             ClockCommRequest creqRequest = new ClockCommRequest();
@@ -673,7 +673,7 @@ namespace PelriNex
                 creqRequest.inMachineName = System.Environment.MachineName;
                 creqRequest.inSubmitTime = System.DateTime.Now.Ticks;
 
-                Log(WtLogLevel.TRACE1, "DetermineClockType details : " + sClockAddress + " : " + nPort.ToString() + " : " + creqRequest.inMachineName);
+                Log(WtLogLevel.Trace, "DetermineClockType details : " + sClockAddress + " : " + nPort.ToString() + " : " + creqRequest.inMachineName);
 
                 // Add to clock man.request queue (MsqQueue)
                 lock (clsClockComm.ReqInQue)
@@ -690,10 +690,10 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
 
-            Log(WtLogLevel.TRACE1,"DetermineClockType end : " + sClockAddress + " : " + nPort.ToString());
+            Log(WtLogLevel.Trace,"DetermineClockType end : " + sClockAddress + " : " + nPort.ToString());
             return (creqRequest.outDetermineClockType);
         }
 
@@ -711,7 +711,7 @@ namespace PelriNex
             // Turn polling off so we can ask all of our questions
             m_bPolling = true;
 
-            Log(WtLogLevel.TRACE1, "PelriNex..GetPunchesFromClock....101");
+            Log(WtLogLevel.Trace, "PelriNex..GetPunchesFromClock....101");
 
             try
             {
@@ -740,7 +740,7 @@ namespace PelriNex
                     // Add to clock man.request queue (MsqQueue)
                     lock (clsClockComm.ReqInQue)
                     {
-                        Log(WtLogLevel.TRACE1, "WaspTimeClockComm..GetPunchesFromClock..startService..GetPunchesFromClock....102");
+                        Log(WtLogLevel.Trace, "WaspTimeClockComm..GetPunchesFromClock..startService..GetPunchesFromClock....102");
 
                         clsClockComm.ReqInQue.Add(poc);
                     }
@@ -748,7 +748,7 @@ namespace PelriNex
                     // Wait for it to be retrieved
                     while (!clsClockComm.ProcDone(ref poc) && nTimeout < 100)
                     {
-                        Log(WtLogLevel.TRACE1, "PelriNex..GetPunchesFromClock....loop.." + nTimeout.ToString());
+                        Log(WtLogLevel.Trace, "PelriNex..GetPunchesFromClock....loop.." + nTimeout.ToString());
 
                         nTimeout++;
                         System.Threading.Thread.Sleep(1000);
@@ -757,14 +757,14 @@ namespace PelriNex
 	        }
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
             finally
             {
                 m_bPolling = false;
             }
 
-            Log(WtLogLevel.TRACE1, "PelriNex..GetPunchesFromClock....104");
+            Log(WtLogLevel.Trace, "PelriNex..GetPunchesFromClock....104");
             return (poc.outGetPunchesFromClock);
         }
 
@@ -796,7 +796,7 @@ namespace PelriNex
 
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
 
             return (pufc.outGetUserList);
@@ -831,7 +831,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
 
             return (pufc.outTransferFingerPrints);
@@ -865,7 +865,7 @@ namespace PelriNex
 
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
             return (pufc.outSaveFingerPrints);
         }
@@ -898,7 +898,7 @@ namespace PelriNex
 
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
             return (pufc.outRestoreFingerPrints);
         }
@@ -939,7 +939,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
 
             return (dftc.outDeletePunchesFromClock);
@@ -952,7 +952,7 @@ namespace PelriNex
 
             ClockCommRequest poc = new ClockCommRequest();
 
-            Log(WtLogLevel.TRACE1, "GetPunchesFromClock....001");
+            Log(WtLogLevel.Trace, "GetPunchesFromClock....001");
 
             try
             {
@@ -964,7 +964,7 @@ namespace PelriNex
                 // Add to clock man.request queue (MsqQueue)
                 lock (clsClockComm.ReqInQue)
                 {
-                    Log(WtLogLevel.TRACE1, "GetPunchesFromClock....002");
+                    Log(WtLogLevel.Trace, "GetPunchesFromClock....002");
                     clsClockComm.ReqInQue.Add(poc);
                 }
 
@@ -973,7 +973,7 @@ namespace PelriNex
                 m_bPolling = true;
                 while (!clsClockComm.ProcDone(ref poc) && nTimeout < 60)
                 {
-                    Log(WtLogLevel.TRACE1, "GetPunchesFromClock....loop.." + nTimeout.ToString());
+                    Log(WtLogLevel.Trace, "GetPunchesFromClock....loop.." + nTimeout.ToString());
                     nTimeout++;
                     System.Threading.Thread.Sleep(1000);
                 }
@@ -981,14 +981,14 @@ namespace PelriNex
 
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
             finally
             {
                 m_bPolling = false;
             }
 
-            Log(WtLogLevel.TRACE1, "GetPunchesFromClock....004");
+            Log(WtLogLevel.Trace, "GetPunchesFromClock....004");
             return (poc.outClockPunchRecord);
         }
 
@@ -1023,7 +1023,7 @@ namespace PelriNex
 
             catch (Exception ex)
             {
-                Log(WtLogLevel.FATAL, ex.ToString());
+                Log(WtLogLevel.Fatal, ex.ToString());
             }
 
             return (creqRequest.outPropertySupported);

@@ -28,7 +28,7 @@ namespace PelriNex
             string strThreadInfo = "Thread Name: " + Thread.CurrentThread.Name +
                 "\r\nThread Apartment State: " + Thread.CurrentThread.GetApartmentState().ToString() +
                 "\r\nThread State: " + Thread.CurrentThread.ThreadState.ToString();
-            Log(WtLogLevel.wllDebug, strThreadInfo);
+            Log(WtLogLevel.Debug, strThreadInfo);
             while (m_bRun)
             {
                 try
@@ -56,7 +56,7 @@ namespace PelriNex
                                 }
                                 else
                                 {
-                                    Log(WtLogLevel.wllError, "Error in CalculateTotals Thread: Invalid task id - " + nTaskId);
+                                    Log(WtLogLevel.Error, "Error in CalculateTotals Thread: Invalid task id - " + nTaskId);
                                 }
                                 PunchDataRules.QueTaskIDs.RemoveAt(0);
                             }
@@ -66,7 +66,7 @@ namespace PelriNex
                 catch (Exception e)
                 {
                     //bury it
-                    Log(WtLogLevel.wllError, "Error in CalculateTotals Thread: " + e);
+                    Log(WtLogLevel.Error, "Error in CalculateTotals Thread: " + e);
                 }
             }
         }
@@ -107,7 +107,7 @@ namespace PelriNex
                     string sMessage = System.Text.Encoding.ASCII.GetString(buffer);
                     if (sMessage.Equals("Polling WaspTime Service"))
                     {
-                        Log(WtLogLevel.wllDebug, "Received a service polling message <" + sMessage + "> from: " + ipep.Address.ToString() + " on port " + ipep.Port.ToString());
+                        Log(WtLogLevel.Debug, "Received a service polling message <" + sMessage + "> from: " + ipep.Address.ToString() + " on port " + ipep.Port.ToString());
 
                         string strWaspTimeServerName = PelmeviaRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, "Time Server Name", "");
                         int nWaspTimeServerPort = PelmeviaRegistry.GetRegistryValueAsInt(REGISTRY_KEY_O, "Service Port", 0);
@@ -118,11 +118,11 @@ namespace PelriNex
                             Byte[] respondToPollRequest = System.Text.Encoding.ASCII.GetBytes("Response From WaspTime Service|" + strWaspTimeServerName + "|" + nWaspTimeServerPort.ToString());
                             respondToPollRequestUdpClient.Send(respondToPollRequest, respondToPollRequest.Length, PelmeviaRegistry.GetRegistryValueAsString(REGISTRY_KEY_O, "Discovery Address", "255.255.255.255"), 65526);
 
-                            Log(WtLogLevel.wllDebug, "Repond to service polling message: <Response From WaspTime Service|" + strWaspTimeServerName + "|" + nWaspTimeServerPort.ToString() + ">");
+                            Log(WtLogLevel.Debug, "Repond to service polling message: <Response From WaspTime Service|" + strWaspTimeServerName + "|" + nWaspTimeServerPort.ToString() + ">");
                         }
                         else
                         {
-                            Log(WtLogLevel.wllError, "Failed to respond to WaspTime service polling message. Reason: No valid registry entry for Time Server Name and Port");
+                            Log(WtLogLevel.Error, "Failed to respond to WaspTime service polling message. Reason: No valid registry entry for Time Server Name and Port");
                         }
                     }
                     Thread.Sleep(50);
@@ -130,9 +130,9 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                Log(WtLogLevel.wllError, "Error in WaspTimeListener Thread: Cannot resolve IP address");
-                Log(WtLogLevel.wllError, "Error in WaspTimeListener Thread: " + ex.ToString());
-                Log(WtLogLevel.wllError, "Error in WaspTimeListener Thread: Application terminating");
+                Log(WtLogLevel.Error, "Error in WaspTimeListener Thread: Cannot resolve IP address");
+                Log(WtLogLevel.Error, "Error in WaspTimeListener Thread: " + ex.ToString());
+                Log(WtLogLevel.Error, "Error in WaspTimeListener Thread: Application terminating");
             }
         }
         public WebNotesEntry[] GetWebNotes(
@@ -176,11 +176,11 @@ namespace PelriNex
             }
             catch (SqlException sqlEx)
             {
-                PelmeviaLogger.Log(WtLogLevel.wllError, sqlEx.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, sqlEx.Message);
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.wllError, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
             return retWne.ToArray();
         }
@@ -229,7 +229,7 @@ namespace PelriNex
                 {
                     sqlTran.Rollback();
                 }
-                PelmeviaLogger.Log(WtLogLevel.wllError, sqlEx.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, sqlEx.Message);
             }
             catch (Exception ex)
             {
@@ -237,7 +237,7 @@ namespace PelriNex
                 {
                     sqlTran.Rollback();
                 }
-                PelmeviaLogger.Log(WtLogLevel.wllError, ex.Message);                
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);                
             }
             finally
             {
@@ -275,7 +275,7 @@ namespace PelriNex
                 {
                     sqlTran.Rollback();
                 }
-                PelmeviaLogger.Log(WtLogLevel.wllError, sqlEx.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, sqlEx.Message);
             }
             catch (Exception ex)
             {
@@ -283,7 +283,7 @@ namespace PelriNex
                 {
                     sqlTran.Rollback();
                 }
-                PelmeviaLogger.Log(WtLogLevel.wllError, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
             finally
             {
@@ -313,7 +313,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.wllError, "Exception in GetWeekEndsInPayPeriodListFromPPInterval" + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Exception in GetWeekEndsInPayPeriodListFromPPInterval" + ex.Message);
             }
 
             return retVal.ToArray();
@@ -333,7 +333,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.wllError, "Exception in GetWeekEndsInPayPeriodList" + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Exception in GetWeekEndsInPayPeriodList" + ex.Message);
             }
 
             return retVal;
@@ -365,7 +365,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.wllError, "Exception in DoesEmpNeedToApproveOrReject" + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Exception in DoesEmpNeedToApproveOrReject" + ex.Message);
             }
 
             return retVal;
@@ -615,11 +615,11 @@ namespace PelriNex
             }
             catch (SqlException sqlEx)
             {
-                PelmeviaLogger.Log(WtLogLevel.wllError, sqlEx.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, sqlEx.Message);
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.wllError, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
             }
 
             return retList;
@@ -667,7 +667,7 @@ namespace PelriNex
             catch (Exception ex)
             {
                 retVal = true;  // if exception, default to error
-                Log(WtLogLevel.wllError, "Exception in CheckTimecardWeekError: " + nEmpKey.ToString() + " " + dtWeekStart.ToShortDateString() + " " + ex.Message);
+                Log(WtLogLevel.Error, "Exception in CheckTimecardWeekError: " + nEmpKey.ToString() + " " + dtWeekStart.ToShortDateString() + " " + ex.Message);
             }
             return retVal;
         }

@@ -51,7 +51,7 @@ namespace PelriNex
             }
             catch (Exception e)
             {
-                PelmeviaLogger.Log(WtLogLevel.Critical, "Exception in HasThread " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception in HasThread " + e.Message);
             }
 
             return bThreadExits;

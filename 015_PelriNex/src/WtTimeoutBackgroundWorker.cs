@@ -71,7 +71,7 @@ namespace PelriNex
                 }
                 catch (Exception ex)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.Critical, ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.Fatal, ex.Message);
                 }
             }
             finally { eventWaitHandle.Set(); }
@@ -114,7 +114,7 @@ namespace PelriNex
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.Critical, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, ex.Message);
             }
 
             return bTimeout;

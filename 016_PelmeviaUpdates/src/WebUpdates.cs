@@ -96,7 +96,7 @@ namespace Pelmevia.Updates
 			{
 				return ((int)PelmeviaVersionCheckReturnValue.ERROR_INVALID_OWNED_PRODUCT_VERSION);
 			}
-			PelmeviaLogger.Log(WtLogLevel.debug, "CheckForUpdateByVersion : Owned Product Version : " + sOwnedProductVersion);
+			PelmeviaLogger.Log(WtLogLevel.Debug, "CheckForUpdateByVersion : Owned Product Version : " + sOwnedProductVersion);
 
 			string sVersionInfoSaveToFile = WebUpdates.WorkingDirectory;
 
@@ -106,7 +106,7 @@ namespace Pelmevia.Updates
 			}
 
 			sVersionInfoSaveToFile += "ProdVer.xml";
-			PelmeviaLogger.Log(WtLogLevel.debug, "CheckForUpdateByVersion : Version Info Save To File : " + sVersionInfoSaveToFile);
+			PelmeviaLogger.Log(WtLogLevel.Debug, "CheckForUpdateByVersion : Version Info Save To File : " + sVersionInfoSaveToFile);
 
 			try
 			{
@@ -174,7 +174,7 @@ namespace Pelmevia.Updates
 			}
 			catch (Exception e)
 			{
-				PelmeviaLogger.Log(WtLogLevel.debug, "Exception deleting downloaded XML file: " + e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Debug, "Exception deleting downloaded XML file: " + e.Message);
 			}
 
 			return nReturnValue;
@@ -231,9 +231,9 @@ namespace Pelmevia.Updates
 						objLatestVersionInfo.ReleaseDate = Convert.ToDateTime(xmlRdrVersionInfo.ReadString().Trim());
 						xmlRdrVersionInfo.ReadEndElement();
 
-						PelmeviaLogger.Log(WtLogLevel.debug, "GetVersionFileFromPelmeviaFtpSite : Product Matched : " + product_name);
-						PelmeviaLogger.Log(WtLogLevel.debug, "GetVersionFileFromPelmeviaFtpSite : Latest Version : " + objLatestVersionInfo.LatestVersion);
-						PelmeviaLogger.Log(WtLogLevel.debug, "GetVersionFileFromPelmeviaFtpSite : Build No : " + objLatestVersionInfo.BuildNo);
+						PelmeviaLogger.Log(WtLogLevel.Debug, "GetVersionFileFromPelmeviaFtpSite : Product Matched : " + product_name);
+						PelmeviaLogger.Log(WtLogLevel.Debug, "GetVersionFileFromPelmeviaFtpSite : Latest Version : " + objLatestVersionInfo.LatestVersion);
+						PelmeviaLogger.Log(WtLogLevel.Debug, "GetVersionFileFromPelmeviaFtpSite : Build No : " + objLatestVersionInfo.BuildNo);
 
 						try 
 						{

@@ -76,8 +76,8 @@ namespace Pelmevia.Apps
 				// Overrides the log path set in the PelmeviaApps constructor, so the log goes to
 				// JobTracking5.log in the startup folder.
 				PelmeviaLogger.LogFileName = System.Windows.Forms.Application.StartupPath + @"\JobTracking5.log";
-				PelmeviaLogger.LogLevel = (int)WtLogLevel._debug;
-				PelmeviaLogger.Log(WtLogLevel._info, "Starting JobTracking5 #");
+				PelmeviaLogger.LogLevel = (int)WtLogLevel.Debug;
+				PelmeviaLogger.Log(WtLogLevel.Info, "Starting JobTracking5 #");
 
 				// Load the String Resources
 				try
@@ -91,32 +91,32 @@ namespace Pelmevia.Apps
 				}
 				catch(Exception e)
 				{
-					PelmeviaLogger.Log(WtLogLevel._error, "Failed to Load Resources " + e.Message);
+					PelmeviaLogger.Log(WtLogLevel.Error, "Failed to Load Resources " + e.Message);
 					bShutdown = true;
 				}
 
 				// Connect to Service
-				PelmeviaLogger.Log(WtLogLevel._debug, "Connecting to Service");
+				PelmeviaLogger.Log(WtLogLevel.Debug, "Connecting to Service");
 				// Switches the registry base so the time server name and port are read from the
 				// PelmeviaTime5 key.
 				PelmeviaRegistry.BaseProductKey = @"Software\Pelmevia Technologies\PelmeviaTime5\";
 				Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
 				Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
-                PelmeviaLogger.Log(WtLogLevel._debug, Members.m_sServer);
-                PelmeviaLogger.Log(WtLogLevel._debug, Members.m_nPort.ToString());
+                PelmeviaLogger.Log(WtLogLevel.Debug, Members.m_sServer);
+                PelmeviaLogger.Log(WtLogLevel.Debug, Members.m_nPort.ToString());
 				// An empty name or a zero port starts polling for the service, then both values
 				// are read again.
 				if (Members.m_sServer.Trim().Length == 0 || Members.m_nPort == 0)
 				{
-					PelmeviaLogger.Log(WtLogLevel._debug, "Polling Service starts...");
+					PelmeviaLogger.Log(WtLogLevel.Debug, "Polling Service starts...");
 					PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.TIME, "JobTracking");
-					PelmeviaLogger.Log(WtLogLevel._debug, "Polling Service ends...");
+					PelmeviaLogger.Log(WtLogLevel.Debug, "Polling Service ends...");
 					Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
 					Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);
 				}
-				PelmeviaLogger.Log(WtLogLevel._debug, "** Connecting to Service **");
-				PelmeviaLogger.Log(WtLogLevel._debug, "Service Server: " + Members.m_sServer);
-				PelmeviaLogger.Log(WtLogLevel._debug, "Service Port: " + Members.m_nPort.ToString());
+				PelmeviaLogger.Log(WtLogLevel.Debug, "** Connecting to Service **");
+				PelmeviaLogger.Log(WtLogLevel.Debug, "Service Server: " + Members.m_sServer);
+				PelmeviaLogger.Log(WtLogLevel.Debug, "Service Port: " + Members.m_nPort.ToString());
 				
 				if (!InitializeService())
 				{
@@ -163,10 +163,10 @@ namespace Pelmevia.Apps
 				// Only the first three characters are compared, so "4.1.7" passes; a string
 				// shorter than three characters throws.
 				serverVer = serverVer.Substring(0,3);
-				PelmeviaLogger.Log(WtLogLevel._info, "Service Version: " + Members.m_StartupPacket.sServerVersion);
+				PelmeviaLogger.Log(WtLogLevel.Info, "Service Version: " + Members.m_StartupPacket.sServerVersion);
 				if (serverVer != "4.1")
 				{
-					PelmeviaLogger.Log(WtLogLevel._critical, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + Members.m_StartupPacket.sServerVersion);
+					PelmeviaLogger.Log(WtLogLevel.Fatal, "Error connecting to the service: The Service is the wrong version. Expecting 4.1 Server Is:" + Members.m_StartupPacket.sServerVersion);
 					MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. " +
 						"This client is expecting 4.1. The program can not run without the Time Server so it will exit. Current Time Server Version: " + Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
 					bShutdown = true;
@@ -175,7 +175,7 @@ namespace Pelmevia.Apps
 				// Connect to the database
 				if (bShutdown == false && InitializeDatabase() == false)
 				{
-					PelmeviaLogger.Log(WtLogLevel._error, "Failed to initialize the Database.");
+					PelmeviaLogger.Log(WtLogLevel.Error, "Failed to initialize the Database.");
 					bShutdown = true;
 				}
 
@@ -209,7 +209,7 @@ namespace Pelmevia.Apps
 			}
 			catch(Exception ex)
 			{
-				PelmeviaLogger.Log(WtLogLevel._fatalerr, "Application Level Exception " + ex.Message);
+				PelmeviaLogger.Log(WtLogLevel.Fatal, "Application Level Exception " + ex.Message);
 				MessageBox.Show("Fatal Error: " + ex.Message, "PelmeviaTrack Error");
 			}
  
@@ -357,7 +357,7 @@ namespace Pelmevia.Apps
 				if (nTimeout >= 15 && nTimeout <= 150)
 					cnstr += conTimeout;
 				else
-					PelmeviaLogger.Log(WtLogLevel._info, "Registry value for database timeout is out of range. Timeout not set. (Range 15 to 150) Value: " + nTimeout.ToString());
+					PelmeviaLogger.Log(WtLogLevel.Info, "Registry value for database timeout is out of range. Timeout not set. (Range 15 to 150) Value: " + nTimeout.ToString());
 
 			}
 
@@ -368,10 +368,10 @@ namespace Pelmevia.Apps
 
 			WtDbConnectionMgr.SetAnsiWarningOn	= bAnsiWarning;
 
-			PelmeviaLogger.Log(WtLogLevel._info, WtDbConnectionMgr.DatabaseName);
-			PelmeviaLogger.Log(WtLogLevel._info, sServer);
-			PelmeviaLogger.Log(WtLogLevel._info, sLoginName);
-			PelmeviaLogger.Log(WtLogLevel._info, WtDbConnectionMgr.SetAnsiWarningOn.ToString());
+			PelmeviaLogger.Log(WtLogLevel.Info, WtDbConnectionMgr.DatabaseName);
+			PelmeviaLogger.Log(WtLogLevel.Info, sServer);
+			PelmeviaLogger.Log(WtLogLevel.Info, sLoginName);
+			PelmeviaLogger.Log(WtLogLevel.Info, WtDbConnectionMgr.SetAnsiWarningOn.ToString());
 
 			// Validate Connection to Database
             int nCount = 0;
@@ -392,13 +392,13 @@ namespace Pelmevia.Apps
 				}
 				catch (SqlException e)
 				{
-					PelmeviaLogger.Log(WtLogLevel._fatalerr, "Unable to access database: " + e.Message);
+					PelmeviaLogger.Log(WtLogLevel.Fatal, "Unable to access database: " + e.Message);
 					bResult = false;
 					nCount++;
 				}
 				catch (Exception e)
 				{
-					PelmeviaLogger.Log(WtLogLevel._fatalerr, "Unable to access database: " + e.ToString());
+					PelmeviaLogger.Log(WtLogLevel.Fatal, "Unable to access database: " + e.ToString());
 					nCount = 5;
 					bResult = false;
 				}
@@ -431,14 +431,14 @@ namespace Pelmevia.Apps
 				{bResult = global::PelmeviaTime.Members.m_RemoteObject.IsServiceUp(); }
 				catch		
 				{
-					PelmeviaLogger.Log(WtLogLevel._error, "Exception calling IsServiceUp");
+					PelmeviaLogger.Log(WtLogLevel.Error, "Exception calling IsServiceUp");
 				}
 				
             }
             else
             {
                 bResult = false;
-				PelmeviaLogger.Log(WtLogLevel._error, "Remote Server is NULL (Initilize Service)");
+				PelmeviaLogger.Log(WtLogLevel.Error, "Remote Server is NULL (Initilize Service)");
             }
 
 			return bResult;

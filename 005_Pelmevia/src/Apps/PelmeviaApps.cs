@@ -55,7 +55,7 @@ namespace Pelmevia.Apps
             }
             catch(Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel._fatalerr, "Error running app: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, "Error running app: " + ex.Message);
                 // Rethrowing with "throw ex" resets the stack trace to this method.
                 throw ex;
             }

@@ -206,7 +206,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, "About: error counting the employees: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Warning, "About: error counting the employees: " + ex.Message);
             }
         }
 

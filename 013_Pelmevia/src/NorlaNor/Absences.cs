@@ -342,7 +342,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "Absences: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Absences: " + ex.Message);
                 MessageBox.Show("Failed to save the absences: " + ex.Message, "Error");
             }
         }

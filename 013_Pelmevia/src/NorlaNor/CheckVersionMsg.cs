@@ -110,7 +110,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, "Error opening the download link: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Warning, "Error opening the download link: " + ex.Message);
             }
         }
     }

@@ -131,7 +131,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, "Error loading the report list: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Warning, "Error loading the report list: " + ex.Message);
                 MessageBox.Show(WtLanguageStrings.MSG_ERRORRETRIEVINGREPORT, this.Text);
             }
         }

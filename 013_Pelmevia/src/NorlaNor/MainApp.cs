@@ -716,18 +716,18 @@ namespace Pelmevia.NorlaNor
                 {
                     PelmeviaLogger.LogFileName = LogCheckPath;              // name of the log file
                     PelmeviaLogger.LogMachineInfo = true;                   // turn on computer diagnostic information
-                    PelmeviaLogger.LogLevel = (int)WtLogLevel.eDiagnostic;                 // set log level to diagnostic since this file will not cause problems by being turned on
-                    PelmeviaLogger.Log(WtLogLevel.eInformation, DateTime.Now.ToString());		    // write the time to the log file
+                    PelmeviaLogger.LogLevel = (int)WtLogLevel.Trace;                 // set log level to diagnostic since this file will not cause problems by being turned on
+                    PelmeviaLogger.Log(WtLogLevel.Info, DateTime.Now.ToString());		    // write the time to the log file
                 }
 
                 LogCheckPath = sLocalLogFilePath + "\\CyvaVik5.log";
                 PelmeviaLogger.LogFileName = LogCheckPath;              // name of the log file
                 PelmeviaLogger.LogMachineInfo = false;                   // turn off computer diagnostic information
-                PelmeviaLogger.LogLevel = (int)WtLogLevel.eDiagnostic;
+                PelmeviaLogger.LogLevel = (int)WtLogLevel.Trace;
                 
-                PelmeviaLogger.Log(WtLogLevel.eInformation, "*********************");
-                PelmeviaLogger.Log(WtLogLevel.eInformation, "* Starting CyvaVik *");
-                PelmeviaLogger.Log(WtLogLevel.eInformation, "*********************");
+                PelmeviaLogger.Log(WtLogLevel.Info, "*********************");
+                PelmeviaLogger.Log(WtLogLevel.Info, "* Starting CyvaVik *");
+                PelmeviaLogger.Log(WtLogLevel.Info, "*********************");
                 PelmeviaMembers.AppIcon = WtIcons.App;
                 PelmeviaRegistry.BaseProductKey = "Software\\LanroRix\\CyvaVik5\\";
 
@@ -768,7 +768,7 @@ namespace Pelmevia.NorlaNor
                 }
                 catch (Exception ex)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.eCritical, "Exception connecting to the service: " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception connecting to the service: " + ex.Message);
                     System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server. The program can not run without the Time Server so it will exit. Check the log file for more details.", "Time Server Not Found");
                     Application.Exit();
                     return false;
@@ -785,7 +785,7 @@ namespace Pelmevia.NorlaNor
                 global::PelmeviaTime.Members.m_sBuild = "07.14.11";
                 global::PelmeviaTime.Members.m_sServerVersion = global::PelmeviaTime.Members.m_StartupPacket.sServerVersion;
                 global::PelmeviaTime.Members.IsLORRITOR = global::PelmeviaTime.Members.m_StartupPacket.bIsLORRITOR;
-                PelmeviaLogger.Log(WtLogLevel.eInformation, "Is LORRITOR:" + global::PelmeviaTime.Members.IsLORRITOR.ToString());
+                PelmeviaLogger.Log(WtLogLevel.Info, "Is LORRITOR:" + global::PelmeviaTime.Members.IsLORRITOR.ToString());
                 global::PelmeviaTime.Members.UseDemographics = global::PelmeviaTime.Members.m_StartupPacket.bUseDemographics;
                 global::PelmeviaTime.Members.KeyLevel = global::PelmeviaTime.Members.m_StartupPacket.nKeyLevel;
                 global::PelmeviaTime.Members.Military = false;
@@ -798,7 +798,7 @@ namespace Pelmevia.NorlaNor
                 sSvrVer = sSvrVer.Substring(0, 3);
                 if (sSvrVer != m_sServerVersion)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.eCritical, "Error connecting to the service: The Service is the wrong version. Expecting " + m_sServerVersion + " Server Is:" + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion);
+                    PelmeviaLogger.Log(WtLogLevel.Fatal, "Error connecting to the service: The Service is the wrong version. Expecting " + m_sServerVersion + " Server Is:" + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion);
                     System.Windows.Forms.MessageBox.Show("Failed to connect to the Time Server because it is the wrong version. You need to make sure the server and client are all the latest version. This client is expecting " + m_sServerVersion + ". The program can not run without the Time Server so it will exit. Current Time Server Version: " + global::PelmeviaTime.Members.m_StartupPacket.sServerVersion, "Time Server Version Incorrect");
                     Application.Exit();
                     return false;
@@ -807,7 +807,7 @@ namespace Pelmevia.NorlaNor
                 if (!InitializeDatabase())
                 {
                     System.Console.WriteLine("Failed to initialize the database");
-                    PelmeviaLogger.Log(WtLogLevel.eCritical, "Failed to initialize the database.");
+                    PelmeviaLogger.Log(WtLogLevel.Fatal, "Failed to initialize the database.");
                     Application.Exit();
                     return false;
                 }
@@ -1129,7 +1129,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, "Excpetion attempting to add Timecard Totals to the database: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Warning, "Excpetion attempting to add Timecard Totals to the database: " + ex.Message);
             }
             finally
             {
@@ -1144,13 +1144,13 @@ namespace Pelmevia.NorlaNor
             PelmeviaServiceLocator.DebugTouch();
 
             bool bResult = true;
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Polling Service starts...");
+            PelmeviaLogger.Log(WtLogLevel.Trace, "Polling Service starts...");
             int nResult = PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.WASP_SERVICE_TIME, "Time");
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Polling Service ends...:" + nResult.ToString());
+            PelmeviaLogger.Log(WtLogLevel.Trace, "Polling Service ends...:" + nResult.ToString());
 
             if (nResult != 0)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, "Failed to get a valid Time Server from auto poll.");
+                PelmeviaLogger.Log(WtLogLevel.Warning, "Failed to get a valid Time Server from auto poll.");
                 bResult = false;
             }
 
@@ -1256,7 +1256,7 @@ namespace Pelmevia.NorlaNor
                 }
                 else
                 {
-                    PelmeviaLogger.Log(WtLogLevel.eInformation, "Registry value for database timeout is out of range. Timeout not set. (Range 15 to 150) Value: " + nTimeout.ToString());
+                    PelmeviaLogger.Log(WtLogLevel.Info, "Registry value for database timeout is out of range. Timeout not set. (Range 15 to 150) Value: " + nTimeout.ToString());
                 }
             }
 
@@ -1269,10 +1269,10 @@ namespace Pelmevia.NorlaNor
             
             WtDbConnectionMgr.SetAnsiWarningOn = bAnsiWarning;
 
-            PelmeviaLogger.Log(WtLogLevel.eDebug, "Database Name: " + WtDbConnectionMgr.DatabaseName);
-            PelmeviaLogger.Log(WtLogLevel.eDebug, "Server: " + sDatabaseServer);
-            PelmeviaLogger.Log(WtLogLevel.eDebug, "Database Login: " + sDatabaseUser);
-            PelmeviaLogger.Log(WtLogLevel.eDebug, "ANSI Warning: " + WtDbConnectionMgr.SetAnsiWarningOn.ToString());
+            PelmeviaLogger.Log(WtLogLevel.Debug, "Database Name: " + WtDbConnectionMgr.DatabaseName);
+            PelmeviaLogger.Log(WtLogLevel.Debug, "Server: " + sDatabaseServer);
+            PelmeviaLogger.Log(WtLogLevel.Debug, "Database Login: " + sDatabaseUser);
+            PelmeviaLogger.Log(WtLogLevel.Debug, "ANSI Warning: " + WtDbConnectionMgr.SetAnsiWarningOn.ToString());
 
             // try the connection up to 5 times
             int x = 0;
@@ -1286,7 +1286,7 @@ namespace Pelmevia.NorlaNor
                     WtGlobals.SysId = 1;
                     if(WtGlobals.Retrieve())
                     {
-                        PelmeviaLogger.Log(WtLogLevel.eInformation, "Connected To Database");
+                        PelmeviaLogger.Log(WtLogLevel.Info, "Connected To Database");
                         string sDbVer = WtGlobals.SysDbVersion;
 
                         sDbVer = sDbVer.Substring(0, 3);//ie:6.10
@@ -1294,13 +1294,13 @@ namespace Pelmevia.NorlaNor
                         // check the database version to see if it is compatible with the client.
                         if(sDbVer == m_sDatabaseVersion)
                         {
-                            PelmeviaLogger.Log(WtLogLevel.eInformation, "Database Version " + sDbVer);
+                            PelmeviaLogger.Log(WtLogLevel.Info, "Database Version " + sDbVer);
                             // versions are compatible....
                             bSuccess = true;
                         }
                         else
                         {
-                            PelmeviaLogger.Log(WtLogLevel.eInformation, "Database Version Incorrect: " + sDbVer);
+                            PelmeviaLogger.Log(WtLogLevel.Info, "Database Version Incorrect: " + sDbVer);
                             System.Windows.Forms.MessageBox.Show("The database version is incorrect. The database is Version " + WtGlobals.SysDbVersion + " and this client is looking for version " + m_sDatabaseVersion, "Incorrect Database Version");
                             x = 5;
                             bSuccess = false;
@@ -1308,14 +1308,14 @@ namespace Pelmevia.NorlaNor
                     }
                     else
                     {
-                        PelmeviaLogger.Log(WtLogLevel.eDebug, "Unable to access database: Failed to retrieve globals.");
+                        PelmeviaLogger.Log(WtLogLevel.Debug, "Unable to access database: Failed to retrieve globals.");
                         x = 5;
                         bSuccess = false;
                     }
                 }
                 catch (System.Data.SqlClient.SqlException ex)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.eDebug, "Unable to access database (sql message): " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.Debug, "Unable to access database (sql message): " + ex.Message);
                     bSuccess = false;
                     ++x;
                     if (x == 4)
@@ -1325,7 +1325,7 @@ namespace Pelmevia.NorlaNor
                 } 
                 catch (System.Exception ex)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.eDebug, "Unable to access database: " + ex.ToString());
+                    PelmeviaLogger.Log(WtLogLevel.Debug, "Unable to access database: " + ex.ToString());
                     System.Windows.Forms.MessageBox.Show("The CyvaVik client failed to connect to the database. The client must close. Error Message:" + ex.Message, "Database Connection Failed");
                     x = 5;
                     bSuccess = false;
@@ -1348,9 +1348,9 @@ namespace Pelmevia.NorlaNor
         private static bool InitializeService()
         {
             bool bConnected = false;
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "** InitializeService **");
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Service Server: " + global::PelmeviaTime.Members.m_sServer);
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Service Port: " + global::PelmeviaTime.Members.m_nPort.ToString());
+            PelmeviaLogger.Log(WtLogLevel.Trace, "** InitializeService **");
+            PelmeviaLogger.Log(WtLogLevel.Trace, "Service Server: " + global::PelmeviaTime.Members.m_sServer);
+            PelmeviaLogger.Log(WtLogLevel.Trace, "Service Port: " + global::PelmeviaTime.Members.m_nPort.ToString());
             
             // try to connect to the service.
             if (global::PelmeviaTime.Members.m_RemoteObject == null)
@@ -1363,7 +1363,7 @@ namespace Pelmevia.NorlaNor
                 catch (Exception ex)
                 {
                     global::PelmeviaTime.Members.m_RemoteObject = null;
-                    PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception Connecting to RemoteObject: " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.Warning, "Exception Connecting to RemoteObject: " + ex.Message);
                 }
             }
 
@@ -1377,13 +1377,13 @@ namespace Pelmevia.NorlaNor
                 {
 		        
                     global::PelmeviaTime.Members.m_RemoteObject = null;
-                    PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception calling IsServiceUp: " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.Warning, "Exception calling IsServiceUp: " + ex.Message);
                 }
             }
             else
             {
                 bConnected = false;
-                PelmeviaLogger.Log(WtLogLevel.eWarning, "Remote Server is NULL (Initilize Service)");
+                PelmeviaLogger.Log(WtLogLevel.Warning, "Remote Server is NULL (Initilize Service)");
             }
 
             return bConnected;
@@ -1399,7 +1399,7 @@ namespace Pelmevia.NorlaNor
         /// </summary>
         private void DoLogin(int nForceDialog)
         {
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Login");
+            PelmeviaLogger.Log(WtLogLevel.Trace, "Login");
             
             // if we need to logon based on the globals or we were forced to do so....
             if (global::PelmeviaTime.Members.m_Globals.SysLogonReq == 1 || nForceDialog == 1)
@@ -1426,14 +1426,14 @@ namespace Pelmevia.NorlaNor
             }
 
             // Get the node name and the default ip address
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Get DNS name");
+            PelmeviaLogger.Log(WtLogLevel.Trace, "Get DNS name");
             string HostName = Dns.GetHostName();
-            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Get Primary IP Address");
+            PelmeviaLogger.Log(WtLogLevel.Trace, "Get Primary IP Address");
             string sHostIpAddress = Dns.GetHostByName(HostName).AddressList[0].ToString();
 
             if (sHostIpAddress.Length > 0)
             {
-                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Attempting to login: " + global::PelmeviaTime.Members.LoggedInEmployee + " - " + sHostIpAddress);
+                PelmeviaLogger.Log(WtLogLevel.Trace, "Attempting to login: " + global::PelmeviaTime.Members.LoggedInEmployee + " - " + sHostIpAddress);
 
                 int nResult = global::PelmeviaTime.Members.m_RemoteObject.UserLoggedIn(global::PelmeviaTime.Members.LoggedInEmployee, sHostIpAddress);
                 
@@ -1601,7 +1601,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (System.Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.eCritical, "Exception In Logon: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception In Logon: " + ex.Message);
                 System.Windows.Forms.MessageBox.Show("Exception trying to Logon.", "Error");
                 System.Windows.Forms.Application.Exit();
                 return false;
@@ -1650,7 +1650,7 @@ namespace Pelmevia.NorlaNor
         {
             try
             {
-                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Application Closing");
+                PelmeviaLogger.Log(WtLogLevel.Trace, "Application Closing");
                 // Mono gives the window its menu after Load, which a closed window no longer has (a start that ends in Load)
                 Menu = null;
 
@@ -1664,9 +1664,9 @@ namespace Pelmevia.NorlaNor
                 }
 
                 // Get the node name and the default ip address
-                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Get DNS name");
+                PelmeviaLogger.Log(WtLogLevel.Trace, "Get DNS name");
                 string HostName = Dns.GetHostName();
-                PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Get Primary IP Address");
+                PelmeviaLogger.Log(WtLogLevel.Trace, "Get Primary IP Address");
                 string sHostIpAddress = Dns.GetHostByName(HostName).AddressList[0].ToString();
 
                 if (sHostIpAddress.Length > 0)
@@ -1674,26 +1674,26 @@ namespace Pelmevia.NorlaNor
                     if (global::PelmeviaTime.Members.m_RemoteObject != null)
                     {
 				
-                            PelmeviaLogger.Log(WtLogLevel.eDiagnostic, "Logging out: " + sHostIpAddress);
+                            PelmeviaLogger.Log(WtLogLevel.Trace, "Logging out: " + sHostIpAddress);
                             global::PelmeviaTime.Members.m_RemoteObject.UserLoggingOut(global::PelmeviaTime.Members.LoggedInEmployee, sHostIpAddress);
                             m_bLoggedIn = false;
                     }
                     else
                     {
-                        PelmeviaLogger.Log(WtLogLevel.eWarning, "Error logging out: CyvaVikServer service not available");
+                        PelmeviaLogger.Log(WtLogLevel.Warning, "Error logging out: CyvaVikServer service not available");
                     }
                 }
                 else
                 {
-                    PelmeviaLogger.Log(WtLogLevel.eWarning, "App Closing - No IP Addresses to logout");
+                    PelmeviaLogger.Log(WtLogLevel.Warning, "App Closing - No IP Addresses to logout");
                 }
-                PelmeviaLogger.Log(WtLogLevel.eInformation, "*********************");
-                PelmeviaLogger.Log(WtLogLevel.eInformation, "* Closing CyvaVik  *");
-                PelmeviaLogger.Log(WtLogLevel.eInformation, "*********************");
+                PelmeviaLogger.Log(WtLogLevel.Info, "*********************");
+                PelmeviaLogger.Log(WtLogLevel.Info, "* Closing CyvaVik  *");
+                PelmeviaLogger.Log(WtLogLevel.Info, "*********************");
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, "Error logging out: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Warning, "Error logging out: " + ex.Message);
              }
         }
         #endregion
@@ -1728,7 +1728,7 @@ namespace Pelmevia.NorlaNor
                 }
                 catch (Exception ex)
                 {
-                    PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception loading print settings from registry: " + ex.Message);
+                    PelmeviaLogger.Log(WtLogLevel.Warning, "Exception loading print settings from registry: " + ex.Message);
                 }
 
                 //This opens the Print Setup dialog
@@ -1753,13 +1753,13 @@ namespace Pelmevia.NorlaNor
                     }
                     catch (Exception ex)
                     {
-                        PelmeviaLogger.Log(WtLogLevel.eWarning, "Exception saving print settings to registry: " + ex.Message);
+                        PelmeviaLogger.Log(WtLogLevel.Warning, "Exception saving print settings to registry: " + ex.Message);
                     }
                 }
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, ex.ToString());
+                PelmeviaLogger.Log(WtLogLevel.Warning, ex.ToString());
                 MessageBox.Show("Error attempting to setup printer.  Please add a printer.", "Error on Printer Setup");
             }
         }
@@ -1973,7 +1973,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, "Error opening About screen: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Warning, "Error opening About screen: " + ex.Message);
             }
         }
 
@@ -2190,7 +2190,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception e)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Warning, e.Message);
             }
         }
 

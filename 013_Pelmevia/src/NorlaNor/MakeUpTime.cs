@@ -377,7 +377,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "MakeUpTime: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "MakeUpTime: " + ex.Message);
                 MessageBox.Show("Failed to save the makeup time: " + ex.Message, "Error");
             }
         }

@@ -370,7 +370,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "OvertimeOverride: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "OvertimeOverride: " + ex.Message);
                 MessageBox.Show("Failed to save the overtime override: " + ex.Message, "Error");
             }
         }

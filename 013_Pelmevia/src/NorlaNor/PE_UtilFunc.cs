@@ -38,7 +38,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal,e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal,e.Message );
 			}
 		}
 
@@ -130,7 +130,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.log, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Info, e.Message );
 			}
 			
 			return bValue;
@@ -203,7 +203,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 
 		}		
@@ -239,7 +239,7 @@ namespace Pelmevia.NorlaNor
 			}			
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 		}
 
@@ -277,7 +277,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -309,7 +309,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return dec;
 		}
@@ -358,7 +358,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -460,7 +460,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return nSchedHours;
 		}
@@ -576,7 +576,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return nSchedHours;
 		}
@@ -685,7 +685,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return nSchedHours;
 		}
@@ -764,7 +764,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 		}
 
@@ -790,7 +790,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -946,7 +946,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 		}
 
@@ -1034,7 +1034,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 		}
 
@@ -1226,7 +1226,7 @@ namespace Pelmevia.NorlaNor
            }
 			catch( Exception e )
 			{
-                PelmeviaLogger.Log(WtLogLevel.fatal, "Exception in PE_CollectCodesAndHours: " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception in PE_CollectCodesAndHours: " + e.Message);
 			}
 			return bHasData;
 		}
@@ -1359,7 +1359,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-                PelmeviaLogger.Log(WtLogLevel.fatal, "Exception in PE_CollectCodesAndHours: " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception in PE_CollectCodesAndHours: " + e.Message);
 			}
 			return bHasData;
 		}
@@ -1461,7 +1461,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception e)
             {
-                PelmeviaLogger.Log(WtLogLevel.fatal, "Exception in PE_CollectCodesAndHours_PP: " + e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception in PE_CollectCodesAndHours_PP: " + e.Message);
             }
 
             return bHasData;
@@ -1536,7 +1536,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 		}
 
@@ -1610,7 +1610,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal,e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal,e.Message );
 			}
 		}
 		
@@ -1695,7 +1695,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal,e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal,e.Message );
 			}
 			return;
 		}
@@ -1755,7 +1755,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal,e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal,e.Message );
 			}
 			return;
 		}
@@ -1797,7 +1797,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return bRetVal;
 		}
@@ -1854,7 +1854,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return bRetVal;
 		}
@@ -1919,7 +1919,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 		}	
 
@@ -2005,7 +2005,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 		}	
 
@@ -2056,7 +2056,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch(Exception e )
 			{
-                PelmeviaLogger.Log(WtLogLevel.fatal, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, e.Message);
 				bRetVal = false;
 			}
 			return bRetVal;
@@ -2171,7 +2171,7 @@ namespace Pelmevia.NorlaNor
 		}
 		catch(Exception e )
 		{
-			PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+			PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			bRetVal = false;
 		}
 		return bRetVal;
@@ -2208,7 +2208,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -2232,7 +2232,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -2261,7 +2261,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-				PelmeviaLogger.Log( WtLogLevel.fatal, e.Message );
+				PelmeviaLogger.Log( WtLogLevel.Fatal, e.Message );
 			}
 			return sRetVal;
 		}
@@ -2287,7 +2287,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-                PelmeviaLogger.Log(WtLogLevel.fatal, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, e.Message);
 			}
 			return tSpan;
 		}
@@ -2322,19 +2322,19 @@ namespace Pelmevia.NorlaNor
 				tEntry.ClassRefListID = "";
 				tEntry.CustomerRefListID = "";
 				tEntry.ItemServiceRefListID = "";
-                PelmeviaLogger.Log( WtLogLevel.log, "Adding time to be exported:" );
-                PelmeviaLogger.Log(WtLogLevel.log, "Employee List ID: " + sEmpListId);
-                PelmeviaLogger.Log(WtLogLevel.log, "Payroll List ID: " + sPayrollListId);
-                PelmeviaLogger.Log(WtLogLevel.log, "Date: " + dt.Date.ToShortDateString());
-                PelmeviaLogger.Log(WtLogLevel.log, "Notes: " + tEntry.Notes);                
-                PelmeviaLogger.Log(WtLogLevel.log, "Duration: " + tEntry.Duration.TotalMinutes.ToString());
-                PelmeviaLogger.Log(WtLogLevel.log, "End Add Time ");
+                PelmeviaLogger.Log( WtLogLevel.Info, "Adding time to be exported:" );
+                PelmeviaLogger.Log(WtLogLevel.Info, "Employee List ID: " + sEmpListId);
+                PelmeviaLogger.Log(WtLogLevel.Info, "Payroll List ID: " + sPayrollListId);
+                PelmeviaLogger.Log(WtLogLevel.Info, "Date: " + dt.Date.ToShortDateString());
+                PelmeviaLogger.Log(WtLogLevel.Info, "Notes: " + tEntry.Notes);                
+                PelmeviaLogger.Log(WtLogLevel.Info, "Duration: " + tEntry.Duration.TotalMinutes.ToString());
+                PelmeviaLogger.Log(WtLogLevel.Info, "End Add Time ");
 
 				tList.Add(tEntry);
 			}
 			catch( Exception e )
 			{
-                PelmeviaLogger.Log(WtLogLevel.fatal, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, e.Message);
 			}
 		}
 
@@ -2444,31 +2444,31 @@ namespace Pelmevia.NorlaNor
 
 					if ( sEmpListId == "" )
 					{
-                        PelmeviaLogger.Log( WtLogLevel.fatal, emp.EmpFname + " " + emp.EmpMname + " " + emp.EmpLname + " with EmpKey =" + emp.EmpKey +
+                        PelmeviaLogger.Log( WtLogLevel.Fatal, emp.EmpFname + " " + emp.EmpMname + " " + emp.EmpLname + " with EmpKey =" + emp.EmpKey +
                         " has no EntityRefList ID association in QuickBooks data");
 					}
 					if ( sRegListId == "" && nRegHrsSum > 0)
 					{
-						PelmeviaLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sRegCode );
+						PelmeviaLogger.Log( WtLogLevel.Fatal, "Payroll code with no QB list ID: " + sRegCode );
 					}
 					if ( sOTListId == "" && nOTHrs > 0)
 					{
-						PelmeviaLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sOTCode );
+						PelmeviaLogger.Log( WtLogLevel.Fatal, "Payroll code with no QB list ID: " + sOTCode );
 					}
 					if ( sOT2ListId == "" && nOT2Hrs > 0)
 					{
-						PelmeviaLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sOT2Code );
+						PelmeviaLogger.Log( WtLogLevel.Fatal, "Payroll code with no QB list ID: " + sOT2Code );
 					}
 					for ( int i = 0; i < res.GetRowCount(); i++ )
 					{
                         string sDate = res.GetValueAsString("tc_date", i);
 						DateTime dt = global::PelmeviaTime.Members.TcDateToDateTime(sDate);
 
-						PelmeviaLogger.Log(WtLogLevel.log, "Adding Regular Hours");
+						PelmeviaLogger.Log(WtLogLevel.Info, "Adding Regular Hours");
                         string sRegHrsSum = res.GetValueAsString("tc_reg_hrs", i);
                         nRegHrsSum = sRegHrsSum != "" ? Convert.ToInt32(sRegHrsSum) : 0;
 						
-						PelmeviaLogger.Log(WtLogLevel.log, "Adding Overtime Hours");
+						PelmeviaLogger.Log(WtLogLevel.Info, "Adding Overtime Hours");
 						string sOTHrs = res.GetValueAsString("tc_ovt_hrs", i);
 						nOTHrs = sOTHrs != "" ? Convert.ToInt32(sOTHrs) : 0;
 						// OT and OT2 are added as they are. Absences reduce only the regular
@@ -2478,7 +2478,7 @@ namespace Pelmevia.NorlaNor
 							PE_QB_AddTimeToQBTimeTrackingList( nOTHrs, dt, sEmpListId, sOTListId, ref tList );
 						}
 						
-						PelmeviaLogger.Log(WtLogLevel.log, "Adding Overtime 2 Hours");
+						PelmeviaLogger.Log(WtLogLevel.Info, "Adding Overtime 2 Hours");
 						string sOT2Hrs = res.GetValueAsString("tc_ovt2_hrs", i);
 						nOT2Hrs = sOT2Hrs != "" ? Convert.ToInt32(sOT2Hrs) : 0;
 						if ( nOT2Hrs > 0 )
@@ -2538,12 +2538,12 @@ namespace Pelmevia.NorlaNor
 							sAbsListId = PE_QB_PayrollCodeEntityRefListID(nAbsPayrollCodeId);
 						if ( sAbsListId == "" && nAbsTime > 0 )
 						{
-							PelmeviaLogger.Log( WtLogLevel.fatal, "Payroll code with no QB list ID: " + sAbsCode );
+							PelmeviaLogger.Log( WtLogLevel.Fatal, "Payroll code with no QB list ID: " + sAbsCode );
 						}
 
 							if ( nAbsTime > 0 )
 							{
-							PelmeviaLogger.Log( WtLogLevel.log,"Adding Absences" );
+							PelmeviaLogger.Log( WtLogLevel.Info,"Adding Absences" );
 								PE_QB_AddTimeToQBTimeTrackingList( nAbsTime, dt, sEmpListId, sAbsListId, ref tList );
 							}
 						}
@@ -2559,7 +2559,7 @@ namespace Pelmevia.NorlaNor
 			}
 			catch( Exception e )
 			{
-                PelmeviaLogger.Log(WtLogLevel.fatal, e.Message);
+                PelmeviaLogger.Log(WtLogLevel.Fatal, e.Message);
 			}
 			return tList;
 		}

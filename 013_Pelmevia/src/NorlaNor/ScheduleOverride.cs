@@ -368,7 +368,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "ScheduleOverride: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "ScheduleOverride: " + ex.Message);
                 MessageBox.Show("Failed to save the schedule: " + ex.Message, "Error");
             }
         }

@@ -117,7 +117,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.eWarning, "Error saving the server time zone: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Warning, "Error saving the server time zone: " + ex.Message);
                 MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }

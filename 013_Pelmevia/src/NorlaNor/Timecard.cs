@@ -800,7 +800,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, ex.Message);
                 MessageBox.Show("Error opening timecard: " + ex.Message, "Error");
                 // Any load failure closes the window after reporting the error.
                 Close();
@@ -814,7 +814,7 @@ namespace Pelmevia.NorlaNor
         private void GetTCPayPeriod()
         {
             global::PelmeviaTime.Members.GetPayPeriod(m_PayPeriodOffset, ref m_dtPeriodStart, ref m_dtPeriodEnd);
-            PelmeviaLogger.Log(WtLogLevel.debug, m_dtPeriodStart.ToString() + " , " + m_dtPeriodEnd.ToString());
+            PelmeviaLogger.Log(WtLogLevel.Debug, m_dtPeriodStart.ToString() + " , " + m_dtPeriodEnd.ToString());
             // This runs before the bounds are widened, so the header shows the real pay period and
             // not the padded weeks.
             SetPayPeriodText();
@@ -848,8 +848,8 @@ namespace Pelmevia.NorlaNor
                 // 14.
                 m_nDaysInPayperiodCount = nDaysInYear - (m_dtDisplayPeriodStart.DayOfYear - 1) + m_dtDisplayPeriodEnd.DayOfYear;
             }
-            PelmeviaLogger.Log(WtLogLevel.debug, "GetTCPayPeriod (Offset, Period Start, Period End, Display Period Start, Display Period End, Days in Period) ");
-            PelmeviaLogger.Log(WtLogLevel.debug, m_dtDisplayPeriodStart.ToString() + " , "
+            PelmeviaLogger.Log(WtLogLevel.Debug, "GetTCPayPeriod (Offset, Period Start, Period End, Display Period Start, Display Period End, Days in Period) ");
+            PelmeviaLogger.Log(WtLogLevel.Debug, m_dtDisplayPeriodStart.ToString() + " , "
                 + wtTimecard.m_dtDisplayPeriodStart.ToString() + " , "
                 + wtTimecard.m_dtDisplayPeriodEnd.ToString() + " , "
                 + m_dtDisplayPeriodStart.ToString() + " ' "
@@ -945,7 +945,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "Error deleting temp data: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Error deleting temp data: " + ex.Message);
             }
         }
 
@@ -1515,7 +1515,7 @@ namespace Pelmevia.NorlaNor
             {
                 // A missing totals row is logged and shown as zero in every box, not raised as an
                 // error.
-                PelmeviaLogger.Log(WtLogLevel.warn, "Failed to find pay period total for: " + m_CurrentEmp.EmpKey + " - " + dtPeriodStart.ToShortDateString());
+                PelmeviaLogger.Log(WtLogLevel.Warning, "Failed to find pay period total for: " + m_CurrentEmp.EmpKey + " - " + dtPeriodStart.ToShortDateString());
                 tbPPTotalPunch.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(0);
                 tbPPTotalAbsences.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(0);
                 tbPPTotalRegular.Text = global::PelmeviaTime.Members.GetTimeFromMinutes(0);
@@ -1825,7 +1825,7 @@ namespace Pelmevia.NorlaNor
                     else
                     {
                         MessageBox.Show("Failed to get the report file name.", "Database Error");
-                        PelmeviaLogger.Log(WtLogLevel.error, "Timecard report name not found.");
+                        PelmeviaLogger.Log(WtLogLevel.Error, "Timecard report name not found.");
                     }
                 }
                 else if (m_PrintSelection == 1)
@@ -1850,7 +1850,7 @@ namespace Pelmevia.NorlaNor
                     else
                     {
                         MessageBox.Show("Failed to get the report file name.", "Database Error");
-                        PelmeviaLogger.Log(WtLogLevel.error, "Timecard report name not found.");
+                        PelmeviaLogger.Log(WtLogLevel.Error, "Timecard report name not found.");
                     }
                 }
                 else
@@ -1876,7 +1876,7 @@ namespace Pelmevia.NorlaNor
                     else
                     {
                         MessageBox.Show("Failed to get the report file name.", "Database Error");
-                        PelmeviaLogger.Log(WtLogLevel.error, "Timecard report name not found.");
+                        PelmeviaLogger.Log(WtLogLevel.Error, "Timecard report name not found.");
                     }
                 }
 
@@ -1910,7 +1910,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception expn)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "Displaying pay period: " + expn.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Displaying pay period: " + expn.Message);
             }
             finally
             {
@@ -1934,7 +1934,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception expn)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "Displaying pay period: " + expn.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Displaying pay period: " + expn.Message);
             }
             finally
             {
@@ -2000,7 +2000,7 @@ namespace Pelmevia.NorlaNor
             catch (Exception expn)
             {
                 MessageBox.Show("PayPeriod_CloseUp Exception: " + expn.Message, "Error");
-                PelmeviaLogger.Log(WtLogLevel.error, "PayPeriod_CloseUp Exception: " + expn.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "PayPeriod_CloseUp Exception: " + expn.Message);
             }
         }
 
@@ -2162,7 +2162,7 @@ namespace Pelmevia.NorlaNor
             catch (Exception ex)
             {
                 MessageBox.Show("Timecard_HistoryChanged Exception: " + ex.Message, "Error");
-                PelmeviaLogger.Log(WtLogLevel.error, "Timecard_HistoryChanged Exception: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Timecard_HistoryChanged Exception: " + ex.Message);
             }
         }
 
@@ -2268,7 +2268,7 @@ namespace Pelmevia.NorlaNor
             catch(Exception ex)
             {
                 MessageBox.Show("Timecard_FormClosing Exception Data may have been lost: " + ex.Message, "Error");
-                PelmeviaLogger.Log(WtLogLevel.error, "Timecard_FormClosing Exception: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Timecard_FormClosing Exception: " + ex.Message);
             }
         }
 
@@ -2854,7 +2854,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "Exception saving timecards: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Exception saving timecards: " + ex.Message);
                 MessageBox.Show("Failed to save the timecards: " + ex.Message, "Error");
                 oTran.Rollback();
                 bOk = false;

@@ -647,7 +647,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "ForceUpdateTCTotals: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "ForceUpdateTCTotals: " + ex.Message);
             }
             finally
             {
@@ -725,7 +725,7 @@ namespace Pelmevia.NorlaNor
             }
             catch (Exception ex)
             {
-                PelmeviaLogger.Log(WtLogLevel.error, "Error deleting temp data: " + ex.Message);
+                PelmeviaLogger.Log(WtLogLevel.Error, "Error deleting temp data: " + ex.Message);
             }
         }
 

@@ -37,8 +37,8 @@ namespace Pelmevia.Tests.Utility
             PelmeviaLogger.LogLevel = (int)WtLogLevel.Error;
 
             PelmeviaLogger.Log(WtLogLevel.Info, "below the level");
-            PelmeviaLogger.Log(WtLogLevel.wtError, "at the level");
-            PelmeviaLogger.Log(WtLogLevel.FATAL, "above the level");
+            PelmeviaLogger.Log(WtLogLevel.Error, "at the level");
+            PelmeviaLogger.Log(WtLogLevel.Fatal, "above the level");
 
             string sLog = File.ReadAllText(sFile);
             Assert.DoesNotContain("below the level", sLog);

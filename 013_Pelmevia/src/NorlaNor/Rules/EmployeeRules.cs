@@ -100,7 +100,7 @@ namespace Pelmevia.NorlaNor.Rules
 				}
 				catch (Exception exc)
 				{
-					PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in AssignBadge: " + exc.Message);
+					PelmeviaLogger.Log(WtLogLevel.Error, "Exception in AssignBadge: " + exc.Message);
 					trans.Rollback();
 				}
 				finally
@@ -145,7 +145,7 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Failed to find Archive Employee: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.Error, "Failed to find Archive Employee: " + nEmpKey.ToString());
 					}
 
 					// This block runs even when the employee was not found. In that case
@@ -186,7 +186,7 @@ namespace Pelmevia.NorlaNor.Rules
 				}
 				catch (Exception exc)
 				{
-					PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception Archiving employee: " + exc.Message);
+					PelmeviaLogger.Log(WtLogLevel.Error, "Exception Archiving employee: " + exc.Message);
 					trans.Rollback();
 				}
 				finally
@@ -242,11 +242,11 @@ namespace Pelmevia.NorlaNor.Rules
 			}
 			catch (SqlException exc)
 			{
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, exc.Message);
 			}
 			catch (Exception exc)
 			{
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, exc.Message);
 			}
 			return iCount;
 		}
@@ -289,11 +289,11 @@ namespace Pelmevia.NorlaNor.Rules
 			}
 			catch (SqlException exc)
 			{
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, exc.Message);
 			}
 			catch (Exception exc)
 			{
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, exc.Message);
 			}
 			return iCount;
 		}
@@ -413,7 +413,7 @@ namespace Pelmevia.NorlaNor.Rules
 
 								UpdateEmployee.BadgeNo = dMaxBadge.ToString();
 
-								PelmeviaLogger.Log(WtLogLevel.WT_info, "Unarchived employee " + UpdateEmployee.EmpKey.ToString() + " badge number changed to " + UpdateEmployee.BadgeNo);
+								PelmeviaLogger.Log(WtLogLevel.Info, "Unarchived employee " + UpdateEmployee.EmpKey.ToString() + " badge number changed to " + UpdateEmployee.BadgeNo);
 							}
 
 							//Check to see if employee id is in use, if so assign new number and report.
@@ -436,7 +436,7 @@ namespace Pelmevia.NorlaNor.Rules
 
 								UpdateEmployee.EmpId = Convert.ToInt32(dMaxId);
 
-								PelmeviaLogger.Log(WtLogLevel.WT_info, "Unarchived employee " + UpdateEmployee.EmpKey.ToString() + " employee id changed to " + UpdateEmployee.EmpId);
+								PelmeviaLogger.Log(WtLogLevel.Info, "Unarchived employee " + UpdateEmployee.EmpKey.ToString() + " employee id changed to " + UpdateEmployee.EmpId);
 							}
 
 							// Status "A" is set along with RecordStatus 1 so that the badge-in-use
@@ -480,18 +480,18 @@ namespace Pelmevia.NorlaNor.Rules
 						}
 						else
 						{
-							PelmeviaLogger.Log(WtLogLevel.WT_exception, "Employee can not be unarchived. Out of licenses.");
+							PelmeviaLogger.Log(WtLogLevel.Error, "Employee can not be unarchived. Out of licenses.");
 							bReturn = false;
 						}
 					}
 					else
 					{
-						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Failed to find UnArchive Employee: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.Error, "Failed to find UnArchive Employee: " + nEmpKey.ToString());
 					}
 				}
 				catch (Exception exc)
 				{
-					PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception UnArchiving employee: " + exc.Message);
+					PelmeviaLogger.Log(WtLogLevel.Error, "Exception UnArchiving employee: " + exc.Message);
 					trans.Rollback();
 				}
 				finally
@@ -633,12 +633,12 @@ namespace Pelmevia.NorlaNor.Rules
 			catch (SqlException e)
 			{
 				strMsg = e.Message;
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 			catch (Exception e)
 			{
 				strMsg = e.Message;
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 
 			return arrEmpKeys;
@@ -674,12 +674,12 @@ namespace Pelmevia.NorlaNor.Rules
 			catch (SqlException e)
 			{
 				strMsg = e.Message;
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 			catch (Exception e)
 			{
 				strMsg = e.Message;
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 
 			return arrAlreadyScheduled;
@@ -743,12 +743,12 @@ namespace Pelmevia.NorlaNor.Rules
 			catch (SqlException e)
 			{
 				strMsg = e.Message;
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 			catch (Exception e)
 			{
 				strMsg = e.Message;
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 
 			return arrEmpKeys;
@@ -806,12 +806,12 @@ namespace Pelmevia.NorlaNor.Rules
 			catch (SqlException e)
 			{
 				strMsg = e.Message;
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 			catch (Exception e)
 			{
 				strMsg = e.Message;
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, e.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, e.Message);
 			}
 
 			return arrICOrPreApproved;
@@ -856,13 +856,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in EmployeeRequiresEmployeeApproval - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.Error, "Error in EmployeeRequiresEmployeeApproval - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in EmployeeRequiresEmployeeApproval: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, "Exception in EmployeeRequiresEmployeeApproval: " + exc.Message);
 			}
 
 			return bApprovalRequired;
@@ -902,13 +902,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in EmployeeRequiresManagerApproval - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.Error, "Error in EmployeeRequiresManagerApproval - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in EmployeeRequiresManagerApproval: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, "Exception in EmployeeRequiresManagerApproval: " + exc.Message);
 			}
 
 			return bApprovalRequired;
@@ -948,13 +948,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in EmployeeRequiresManagerApprovalOvertimeOnly - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.Error, "Error in EmployeeRequiresManagerApprovalOvertimeOnly - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in EmployeeRequiresManagerApprovalOvertimeOnly: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, "Exception in EmployeeRequiresManagerApprovalOvertimeOnly: " + exc.Message);
 			}
 
 			return bApprovalRequired;
@@ -995,13 +995,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in GetEmployeeEmail - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.Error, "Error in GetEmployeeEmail - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in GetEmployeeEmail: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, "Exception in GetEmployeeEmail: " + exc.Message);
 			}
 
 			return sEMail;
@@ -1050,13 +1050,13 @@ namespace Pelmevia.NorlaNor.Rules
 					}
 					else
 					{
-						PelmeviaLogger.Log(WtLogLevel.WT_exception, "Error in GetEmployeeEmail - Employee Not Found: " + nEmpKey.ToString());
+						PelmeviaLogger.Log(WtLogLevel.Error, "Error in GetEmployeeEmail - Employee Not Found: " + nEmpKey.ToString());
 					}
 				}
 			}
 			catch (Exception exc)
 			{
-				PelmeviaLogger.Log(WtLogLevel.WT_exception, "Exception in GetEmployeeEmail: " + exc.Message);
+				PelmeviaLogger.Log(WtLogLevel.Error, "Exception in GetEmployeeEmail: " + exc.Message);
 			}
 
 			return sEMail;
