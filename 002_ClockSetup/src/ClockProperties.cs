@@ -196,13 +196,13 @@ namespace ClockSetup
 
 			switch (m_clockView.ClockType)
 			{
-				case (int)ClockType.WASP_DTR930_CLOCK:
+				case (int)ClockType.Flash_LORRITOR:
 					ClockSettings.LoadPropertyBag(m_bagProperties, true, false);
 					break;
-				case (int)ClockType.WASP_DTR930R_CLOCK:
+				case (int)ClockType.Velocity:
 					ClockSettings.LoadPropertyBag(m_bagProperties, false, true);
 					break;
-				case (int)ClockType.DTR930T_CLOCK:
+				case (int)ClockType.Flash_STD:
 					ClockSettings.LoadPropertyBag(m_bagProperties, false, false);
 					break;
 				default:
@@ -241,7 +241,7 @@ namespace ClockSetup
 			// Covers both a thrown error and a clock that returned the null date.
 			if (Pelmevia.Utility.PelmeviaDateTime.IsNullDate(dtClockTime))
 			{
-				// Reset before each ping. pinger_PingError sets it on a FAILED result, and the
+				// Reset before each ping. pinger_PingError sets it on a Timeout result, and the
 				// code reads it right after PingHost returns.
 				m_bPingTimedOut = false;
 
@@ -295,7 +295,7 @@ namespace ClockSetup
 			{
 				// Only an answered ping counts as a duplicate. A failed or timed-out ping means
 				// the address is taken to be free.
-				if (response.PingResult == PingResponseType.PINGED)
+				if (response.PingResult == PingResponseType.Normal)
 				{
 					MessageBox.Show(this, WtLanguageStrings.MSG_IPADDRESS_ALREADY_USED, WtLanguageStrings.ERROR_ERROR, MessageBoxButtons.OK, MessageBoxIcon.Hand, MessageBoxDefaultButton.Button1);
 					return true;
@@ -385,7 +385,7 @@ namespace ClockSetup
 
 				// GetClockType returns -1 when the lookup throws. A clock of unknown type may be
 				// saved only as inactive.
-				if (m_clock.ClockType == -1 && m_clock.ClockActiveInd == (int)ClockStatus.ACTIVE)
+				if (m_clock.ClockType == -1 && m_clock.ClockActiveInd == (int)ClockStatus.Active)
 				{
 					MessageBox.Show(WtLanguageStrings.MSG_UNKNOWN_CLOCK_MUST_BE_INACTIVE,
 						WtLanguageStrings.TITLE_CLOCK_SETTINGS, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -398,7 +398,7 @@ namespace ClockSetup
 				{
 					// Only SSI clocks are checked with a live ping. Every type is also checked
 					// against alClockIPList, which is an exact string match.
-					if ((m_clock.ClockType == (int)ClockType.WASP_SSI_CLOCK) && 
+					if ((m_clock.ClockType == (int)ClockType.Iris) && 
 						CheckForExistingIpAddressOnNetwork(sIpAddress))
 					{
 						return;
@@ -456,9 +456,9 @@ namespace ClockSetup
 				{
 					// Only these clock types get a new address sent to the device. For other types
 					// the new address is only saved in the record.
-					if (m_clock.ClockType == (int)ClockType.WASP_MCU_CLOCK ||
-						m_clock.ClockType == (int)ClockType.WASP_SSI_CLOCK ||
-						m_clock.ClockType == (int)ClockType.WASP_200_CLOCK_ENET_LIBERTY)
+					if (m_clock.ClockType == (int)ClockType.Flash_STD ||
+						m_clock.ClockType == (int)ClockType.Iris ||
+						m_clock.ClockType == (int)ClockType.Velocity)
 					{
 						// On failure nothing is saved. The old address and time format are restored
 						// in memory, and the dialog remains open.
@@ -504,7 +504,7 @@ namespace ClockSetup
 		private void pinger_PingError(object sender, Pelmevia.Net.PingErrorEventArgs e)
 		{
 			System.Console.WriteLine(e.ToString());
-			if (e.ErrorType == PingResponseType.FAILED)
+			if (e.ErrorType == PingResponseType.Timeout)
 			{
 				m_bPingTimedOut = true;
 			}

@@ -359,7 +359,7 @@ namespace ClockSetup
                 // Two passes list battery-operated clocks first, then all others.
                 foreach (WtClock clock in recs)
                 {
-                    if (clock.ClockType == (int)PelmeviaTime.ClockType.wctBatteryOperated)
+                    if (clock.ClockType == (int)PelmeviaTime.ClockType.Velocity)
                     { 
                         string strClockDesc = clock.ClockDescription;
                         if (clock.ClockIpAddress.Trim() != "")
@@ -374,7 +374,7 @@ namespace ClockSetup
                 }// foreach
 			
 			foreach(WtClock clock in recs)
-                if (clock.ClockType != (int)PelmeviaTime.ClockType.wctBatteryOperated)
+                if (clock.ClockType != (int)PelmeviaTime.ClockType.Velocity)
                 {
 					string strClockDesc = clock.ClockDescription;
 					if(clock.ClockIpAddress.Trim() != "")

@@ -1208,7 +1208,7 @@ namespace ClockSetup
                 // The bag holds a bool, whose ToString gives "True" or "False", stored as 1 or 0.
                 tableClock.ClockAutoPoll		= m_bagProperties[WtLanguageStrings.PROP_AUTO_DOWNLOAD].ToString().Equals("True") ? 1 : 0;
                 // Any value other than the 12-hour label is stored as 24-hour.
-                tableClock.ClockTimeFormat		= m_bagProperties[WtLanguageStrings.PROP_TIME_FORMAT].ToString().Equals(WtLanguageStrings.PROP_12_HOUR_FORMAT) ? (int)ClockTimeFormat.TwelveHour : (int)ClockTimeFormat.TwentyFourHour;
+                tableClock.ClockTimeFormat		= m_bagProperties[WtLanguageStrings.PROP_TIME_FORMAT].ToString().Equals(WtLanguageStrings.PROP_12_HOUR_FORMAT) ? (int)ClockTimeFormat.TIME_FORMAT_12_HOUR : (int)ClockTimeFormat.TIME_FORMAT_24_HOUR;
 
                 // The literal key must match the one written in EditClockRecord_Unsafe.
                 string strTimeZone				= (string)m_bagProperties["Time Zone"];

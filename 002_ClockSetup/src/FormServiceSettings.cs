@@ -163,7 +163,7 @@ namespace ClockSetup
 			try
 			{
 				this.Cursor = Cursors.WaitCursor;
-				PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.TIME, "Time");
+				PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.WaspTime, "Time");
 				ReadSettings();
 			}
 			catch (Exception ex)

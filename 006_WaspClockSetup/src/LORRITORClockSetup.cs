@@ -615,7 +615,7 @@ namespace WaspClockSetup
 								ClockInfo ClockInfo = new ClockInfo();
 								ClockInfo.IpAddress = EndPoint.Address.ToString();
 								ClockInfo.Port		= ListenPort;
-								ClockInfo.ClockType = (int)ClockType.Ethernet_LORRITOR;
+								ClockInfo.ClockType = (int)ClockType.Flash_LORRITOR;
 								ClockInfo.MacAddress = "";
 
 								// Bytes 27 to 32 of the discovery reply are shown as a MAC

@@ -1,10 +1,9 @@
 namespace Pelmevia.DataAccess
 {
-    /// <summary>The order of a sort column; ASC is another spelling of Ascending.</summary>
+    /// <summary>The order of a sort column.</summary>
     public enum SortDirection
     {
         Ascending = 0,
-        Descending = 1,
-        ASC = Ascending
+        Descending = 1
     }
 }

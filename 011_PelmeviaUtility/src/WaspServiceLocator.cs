@@ -23,8 +23,6 @@ namespace Pelmevia.Utility
         public enum ServiceType
         {
             WaspTime = 0,                   // PELRINEX
-            TIME = WaspTime,
-            WASP_SERVICE_TIME = WaspTime,
         }
 
 

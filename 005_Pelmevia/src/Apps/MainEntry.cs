@@ -109,7 +109,7 @@ namespace Pelmevia.Apps
 				if (Members.m_sServer.Trim().Length == 0 || Members.m_nPort == 0)
 				{
 					PelmeviaLogger.Log(WtLogLevel.Debug, "Polling Service starts...");
-					PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.TIME, "JobTracking");
+					PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.WaspTime, "JobTracking");
 					PelmeviaLogger.Log(WtLogLevel.Debug, "Polling Service ends...");
 					Members.m_sServer = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Time Server Name", "");
 					Members.m_nPort = PelmeviaRegistry.GetCurrentUserRegistryValueAsInt("Options", "Time Server Port", 0);

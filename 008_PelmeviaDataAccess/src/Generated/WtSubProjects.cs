@@ -5,7 +5,7 @@ namespace Pelmevia.Generated
     /// <summary>A row of table subprojects.</summary>
     public class WtSubProjects : WtDbRecord<WtSubProjects>
     {
-        public enum SubprojectStatus { Active = 1, SubProjectInProgress = Active, SubProjectClosed = 2 }
+        public enum SubprojectStatus { Active = 1, SubProjectClosed = 2 }
 
         public WtSubProjects() : base("subprojects",
             "subproject_id,project_id,subproject_template_id,subproject_status_id," +

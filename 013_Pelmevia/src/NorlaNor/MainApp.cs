@@ -1145,7 +1145,7 @@ namespace Pelmevia.NorlaNor
 
             bool bResult = true;
             PelmeviaLogger.Log(WtLogLevel.Trace, "Polling Service starts...");
-            int nResult = PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.WASP_SERVICE_TIME, "Time");
+            int nResult = PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.WaspTime, "Time");
             PelmeviaLogger.Log(WtLogLevel.Trace, "Polling Service ends...:" + nResult.ToString());
 
             if (nResult != 0)

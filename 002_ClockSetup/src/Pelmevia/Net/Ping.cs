@@ -4,13 +4,13 @@ using System.ComponentModel;
 namespace Pelmevia.Net
 {
 	/// <summary>
-	/// How a ping ended: the host answered (Normal, also spelt PINGED) or did not answer in time or
-	/// could not be reached (Timeout, also spelt FAILED).
+	/// How a ping ended: the host answered (Normal) or did not answer in time or could not be
+	/// reached (Timeout).
 	/// </summary>
 	public enum PingResponseType
 	{
-		Normal = 0, PINGED = Normal,
-		Timeout = 1, FAILED = Timeout
+		Normal = 0,
+		Timeout = 1
 	}
 
 	public class PingResponse

@@ -204,7 +204,7 @@ namespace Pelmevia.JobCosting.UI
 				WtEmployee we = new WtEmployee();
 				we.AddKeyField("record_status");
 				we.RecordStatus = 1;
-				we.AddSortByField("emp_lname", SortDirection.ASC);
+				we.AddSortByField("emp_lname", SortDirection.Ascending);
 				EmployeeCollection = we.RetrieveArray();
 				cboEmployees.Items.Clear();
 				foreach( WtEmployee emp in EmployeeCollection )

@@ -383,7 +383,7 @@ namespace Pelmevia.JobCosting.UI
 				wtPunchCard.EmpKey = CurrentEmployee.EmpKey;
 				wtPunchCard.AddKeyField( "punch_day" );
 				wtPunchCard.PunchDay = CurrentDate;
-				wtPunchCard.AddSortByField( "time_in", SortDirection.ASC );
+				wtPunchCard.AddSortByField( "time_in", SortDirection.Ascending );
 				WtJobPunchCard[] wtPunchCardArray = wtPunchCard.RetrieveArray();
 
 				// Populate the List view.

@@ -167,7 +167,7 @@ namespace Pelmevia.JobCosting.UI
 				// Only employees with record_status 1 are offered, sorted by last name.
 				wtTmp.AddKeyField("record_status");
 				wtTmp.RecordStatus = 1;
-				wtTmp.AddSortByField("emp_lname",SortDirection.ASC);
+				wtTmp.AddSortByField("emp_lname",SortDirection.Ascending);
 
 				EmployeeCollection = wtTmp.RetrieveArray();
 				cboEmployees.Items.Clear();
@@ -999,7 +999,7 @@ namespace Pelmevia.JobCosting.UI
 				wtTmp.HasError = 1;
 				wtTmp.AddKeyField("status");
 				wtTmp.Status = "1";
-				wtTmp.AddSortByField("punch_timestamp",SortDirection.ASC);
+				wtTmp.AddSortByField("punch_timestamp",SortDirection.Ascending);
 
 				WtPunchData[] arPunches = wtTmp.RetrieveArray();
 

@@ -273,7 +273,7 @@ namespace Pelmevia.JobCosting.UI
             int i = SubProject.SubprojectStatusId;
             switch (i)
             {
-                case (int)WtSubProjects.SubprojectStatus.SubProjectInProgress:
+                case (int)WtSubProjects.SubprojectStatus.Active:
                     return 2;
                 case (int)WtSubProjects.SubprojectStatus.SubProjectClosed:
                     return 5;
