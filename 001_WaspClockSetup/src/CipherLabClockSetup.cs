@@ -70,7 +70,7 @@ namespace WaspClockSetup
             }
             catch (Exception e)
             {
-                Log((WtLogLevel)WtLogLevel.Fatal, "Exception in DetermineClockType: " + e.ToString());
+                Log(WtLogLevel.Fatal, "Exception in DetermineClockType: " + e.ToString());
             }
             finally
             {
@@ -121,7 +121,7 @@ namespace WaspClockSetup
             }
             catch (Exception e)
             {
-                Log((WtLogLevel)WtLogLevel.Fatal, "Read Record Error: " + e.ToString());
+                Log(WtLogLevel.Fatal, "Read Record Error: " + e.ToString());
                             
                 // The "Failed:" prefix is how callers tell a read error from data.
                 // GetPunchesFromClock ends the collection with an exception on it.
@@ -180,10 +180,10 @@ namespace WaspClockSetup
 
                 Stream = tcpc.GetStream();
                 SendString(Stream, "DELFILE\r");
-                Log((WtLogLevel)WtLogLevel.Info, "Cipher Clock: send DELFILE");
+                Log(WtLogLevel.Info, "Cipher Clock: send DELFILE");
 
                 sResp = ReadRecord(Stream);
-                Log((WtLogLevel)WtLogLevel.Info, "Cipher Clock: " + sResp);
+                Log(WtLogLevel.Info, "Cipher Clock: " + sResp);
                 // "NOTDELETED" also contains "DELETED", so any reply with either word counts as
                 // success here.
                 if (sResp.IndexOf("DELETED") >= 0 || sResp.IndexOf("NOTDELETED") >= 0)
@@ -191,7 +191,7 @@ namespace WaspClockSetup
             }
             catch (SocketException e)
             {
-                Log((WtLogLevel)WtLogLevel.Fatal, "Socket Timout Exception" + e.ToString());
+                Log(WtLogLevel.Fatal, "Socket Timout Exception" + e.ToString());
             }
             finally
             {
@@ -211,17 +211,17 @@ namespace WaspClockSetup
             {
                 Stream2 = tcpc2.GetStream();
                 SendString(Stream2, "UNLOCK\r");
-                Log((WtLogLevel)WtLogLevel.Info, "Cipher Clock: send UNLOCK");
+                Log(WtLogLevel.Info, "Cipher Clock: send UNLOCK");
 
 
                 sResp = ReadRecord(Stream2);
-                Log((WtLogLevel)WtLogLevel.Info, "Cipher Clock: " + sResp);
+                Log(WtLogLevel.Info, "Cipher Clock: " + sResp);
                 if (sResp.IndexOf("DONE") >= 0)
                     boolSuccess = true;
             }
             catch (SocketException e)
             {
-                Log((WtLogLevel)WtLogLevel.Fatal, "Socket Timout Exception" + e.ToString());
+                Log(WtLogLevel.Fatal, "Socket Timout Exception" + e.ToString());
                 boolSuccess = false;
             }
             finally
@@ -244,7 +244,7 @@ namespace WaspClockSetup
             try
             {
                 // This message shows UDP_PORT (65535), but the connection actually uses nTcpPort.
-                Log((WtLogLevel)WtLogLevel.Debug, string.Format("Getting Punches VIA TCP to {0}:{1}", sIpAddress, UDP_PORT));
+                Log(WtLogLevel.Debug, string.Format("Getting Punches VIA TCP to {0}:{1}", sIpAddress, UDP_PORT));
                 Trace.WriteLine(string.Format("Getting Punches VIA TCP to {0}:{1}", sIpAddress, UDP_PORT));
 
                 NetworkStream Stream = tcpc.GetStream();
@@ -257,7 +257,7 @@ namespace WaspClockSetup
                 SendString(Stream, "READPUNCH\r");
 
                 sResp = ReadRecord(Stream);
-                Log((WtLogLevel)WtLogLevel.Debug, "Return: " + sResp);
+                Log(WtLogLevel.Debug, "Return: " + sResp);
                 // Punch lines follow only after a "READY" reply. Any other reply returns an empty
                 // array.
                 if (sResp.IndexOf("READY") >= 0)
@@ -270,7 +270,7 @@ namespace WaspClockSetup
                         //Read PunchRecord
                         sResp = ReadRecord(Stream);
                         Trace.WriteLine("Returned = " + sResp);
-                        Log((WtLogLevel)WtLogLevel.Debug, "Return: " + sResp);
+                        Log(WtLogLevel.Debug, "Return: " + sResp);
 
                         pr = null;
                         if (sResp.IndexOf("NoData") >= 0)
@@ -296,17 +296,14 @@ namespace WaspClockSetup
                 Stream.Close();
                 tcpc.Close();
 
-                Log((WtLogLevel)WtLogLevel.Debug, "GetPunchesFromClock Complete");
+                Log(WtLogLevel.Debug, "GetPunchesFromClock Complete");
             }
             catch (SocketException e)
             {
-                Log((WtLogLevel)WtLogLevel.Fatal, "Socket Timout Exception" + e.ToString());
+                Log(WtLogLevel.Fatal, "Socket Timout Exception" + e.ToString());
                 tcpc.Close();
             }
-            ClockPunchRecord[] ret = (ClockPunchRecord[])records.ToArray(typeof(ClockPunchRecord));
-
-
-            return ret;
+            return (ClockPunchRecord[])records.ToArray(typeof(ClockPunchRecord));
         }
 
         public DateTime GetClockTime(ClockInfo clockInfo)
@@ -341,16 +338,16 @@ namespace WaspClockSetup
                     // same on every machine.
                     IFormatProvider theCultureInfo = new CultureInfo("en-US", true);
                     dt = DateTime.Parse(timeString, theCultureInfo);
-                    Log((WtLogLevel)WtLogLevel.Info, string.Format("Clock Time Returned {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
+                    Log(WtLogLevel.Info, string.Format("Clock Time Returned {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
                 }
                 else
                 {
-                    Log((WtLogLevel)WtLogLevel.Fatal, string.Format("Bad Time returned from clock {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
+                    Log(WtLogLevel.Fatal, string.Format("Bad Time returned from clock {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
                 }
             }
             catch (Exception e)
             {
-                Log((WtLogLevel)WtLogLevel.Fatal, "Exception in GetClockTime: " + e.ToString());
+                Log(WtLogLevel.Fatal, "Exception in GetClockTime: " + e.ToString());
             }
             finally
             {
@@ -391,11 +388,11 @@ namespace WaspClockSetup
                 if (sResp.IndexOf("DONE") < 0)
                     nRtn = -1;
 
-                Log((WtLogLevel)WtLogLevel.Info, string.Format("Clock Synchronized {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
+                Log(WtLogLevel.Info, string.Format("Clock Synchronized {0}:{1}  Time Returned: {2}", clockInfo.IpAddress, clockInfo.Port, sResp));
             }
             catch (Exception e)
             {
-                Log((WtLogLevel)WtLogLevel.Fatal, "Exception in SyncClockTime: " + e.ToString());
+                Log(WtLogLevel.Fatal, "Exception in SyncClockTime: " + e.ToString());
                 nRtn = -1;
             }
             finally
@@ -435,7 +432,7 @@ namespace WaspClockSetup
             }
             catch (Exception e)
             {
-                Log((WtLogLevel)WtLogLevel.Fatal, "Exception in SetIp Address: " + e.ToString());
+                Log(WtLogLevel.Fatal, "Exception in SetIp Address: " + e.ToString());
                 nRtn = -1;
             }
 
@@ -474,7 +471,7 @@ namespace WaspClockSetup
             }
             catch (SocketException e)
             {
-                Log((WtLogLevel)WtLogLevel.Fatal, "Socket Timout Exception" + e.ToString());
+                Log(WtLogLevel.Fatal, "Socket Timout Exception" + e.ToString());
                 tcpc.Close();
                 nRtn = -1;
             }

@@ -784,7 +784,7 @@ namespace ClockSetup
 					// Zero or a missing value gives false, and any non-zero DWORD gives true. A
 					// string value must read "True" or "False"; other strings throw
 					// FormatException out of this method.
-					PelmeviaMembers.AnsiWarning					= Convert.ToBoolean(myKey.GetValue("Set Ansi Warning On",(int)0));
+					PelmeviaMembers.AnsiWarning					= Convert.ToBoolean(myKey.GetValue("Set Ansi Warning On",0));
 				}
 				finally
 				{

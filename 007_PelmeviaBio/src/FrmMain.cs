@@ -852,12 +852,12 @@ namespace Pelmevia.Bio
 
                 WtBioFingerPrints f = new WtBioFingerPrints();
                 f.AddKeyField("badge_no");
-                f.BadgeNo = (int)nBadge;
+                f.BadgeNo = nBadge;
                 f.Delete(dbCon, dbTran);
 
                 WtBioClockUpdate u = new WtBioClockUpdate();
                 u.AddKeyField("badge_no");
-                u.BadgeNo = (int)nBadge;
+                u.BadgeNo = nBadge;
                 u.Lastupdate = DateTime.Now;
                 u.Update(dbCon, dbTran);
 
@@ -901,7 +901,7 @@ namespace Pelmevia.Bio
 
                     WtBioFingerPrints userrow = new WtBioFingerPrints();
                     userrow.AddKeyField("badge_no");
-                    userrow.BadgeNo = (int)nBadge;
+                    userrow.BadgeNo = nBadge;
                     userrow.AddKeyField("finger_index");
                     userrow.FingerIndex = -1;
 
@@ -909,7 +909,7 @@ namespace Pelmevia.Bio
                     {
                         WtBioFingerPrints F = new WtBioFingerPrints();
                         F.AddKeyField("badge_no");
-                        F.BadgeNo = (int)nBadge;
+                        F.BadgeNo = nBadge;
                         WtBioFingerPrints[] fingerrows = F.RetrieveArray();
 
                         foreach (WtBioFingerPrints f in fingerrows)
@@ -918,7 +918,7 @@ namespace Pelmevia.Bio
                             {
                                 WtBioFingerPrints z = new WtBioFingerPrints();
                                 z.AddKeyField("badge_no");
-                                z.BadgeNo = (int)nBadge;
+                                z.BadgeNo = nBadge;
                                 z.AddKeyField("finger_index");
                                 z.FingerIndex = f.FingerIndex;
                                 z.Delete(dbCon, dbTran);
@@ -967,13 +967,13 @@ namespace Pelmevia.Bio
 
                 WtBioFingerPrints mainrow = new WtBioFingerPrints();
                 mainrow.AddKeyField("badge_no");
-                mainrow.BadgeNo = (int)nBadge;
+                mainrow.BadgeNo = nBadge;
                 mainrow.AddKeyField("finger_index");
                 mainrow.FingerIndex = -1;
                 
                 WtBioFingerPrints frows = new WtBioFingerPrints();
                 frows.AddKeyField("badge_no");
-                frows.BadgeNo = (int)nBadge;
+                frows.BadgeNo = nBadge;
                 WtBioFingerPrints[] fingerrows = frows.RetrieveArray();
                 int nRecs = fingerrows.Length;
                 // A new print takes the next index after the existing ones, so indexes must run
@@ -988,7 +988,7 @@ namespace Pelmevia.Bio
                 if (mainrow.Retrieve())
                 {
                     WtBioFingerPrints f = new WtBioFingerPrints();
-                    f.BadgeNo = (int)nBadge;
+                    f.BadgeNo = nBadge;
                     f.FingerPrint = new byte[292];
                     f.FingerPrint = fingerdata;
                     f.Lastupdated = DateTime.Now;
@@ -1040,7 +1040,7 @@ namespace Pelmevia.Bio
 
                 WtBioFingerPrints d = new WtBioFingerPrints();
                 d.AddKeyField("badge_no");
-                d.BadgeNo = (int)nBadge;
+                d.BadgeNo = nBadge;
                 d.AddKeyField("finger_index");
                 d.FingerIndex = -1;
 
@@ -1816,7 +1816,7 @@ namespace Pelmevia.Bio
             NewEmployee dlg = new NewEmployee();
             if (dlg.ShowDialog().Equals(DialogResult.OK))
             {
-                int nRetVal = NewUser((int)dlg.Badge, (string)dlg.EmpName, (string)dlg.Password, (int)dlg.UserPrivilege);
+                int nRetVal = NewUser(dlg.Badge, dlg.EmpName, dlg.Password, dlg.UserPrivilege);
 
                 if (nRetVal >= 0)
                 {

@@ -712,8 +712,7 @@ namespace PelriNex
         }
         Dictionary<int, List<WtEmployee>> BeginManagerEmployeeCollection()
         {
-            Dictionary<int, List<WtEmployee>> hashManagerEmails = new Dictionary<int, List<WtEmployee>>();
-            return hashManagerEmails;
+            return new Dictionary<int, List<WtEmployee>>();
         }
         /// <summary>
         /// Groups employees by manager key so each manager gets one email listing all their

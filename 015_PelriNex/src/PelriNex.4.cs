@@ -965,9 +965,7 @@ namespace PelriNex
 					arrTemp.Add(ei);
 				}
 				
-				PelmeviaTime.EmployeeInfo[] eiRet = (PelmeviaTime.EmployeeInfo[])arrTemp.ToArray(typeof(PelmeviaTime.EmployeeInfo));
-
-				return eiRet;
+				return (PelmeviaTime.EmployeeInfo[])arrTemp.ToArray(typeof(PelmeviaTime.EmployeeInfo));
 
 			}
 			
@@ -1005,9 +1003,7 @@ namespace PelriNex
 					arrTemp.Add(tl);
 				}
 				
-				PelmeviaTime.Top10List[] tlRet = (PelmeviaTime.Top10List[])arrTemp.ToArray(typeof(PelmeviaTime.Top10List));
-
-				return tlRet;
+				return (PelmeviaTime.Top10List[])arrTemp.ToArray(typeof(PelmeviaTime.Top10List));
 
 			}
 			
@@ -1126,9 +1122,7 @@ namespace PelriNex
 				}
 				
 				// Convert the ArrayList into SubProjectInfo[]
-				PelmeviaTime.SubProjectInfo[] subRet = (PelmeviaTime.SubProjectInfo[])arrTemp.ToArray(typeof(PelmeviaTime.SubProjectInfo));
-
-				return subRet;
+				return (PelmeviaTime.SubProjectInfo[])arrTemp.ToArray(typeof(PelmeviaTime.SubProjectInfo));
 			}
 			
 			catch (Exception X)

@@ -76,9 +76,7 @@ namespace Pelmevia.Updates
 
 		public static int CheckForUpdateByFile(int nPelmeviaProduct,int nSubOption,string sLangID,string sCheckFileList)
 		{
-			int nReturnValue = (int)PelmeviaVersionCheckReturnValue.ERROR;
-			
-			return nReturnValue;
+			return (int)PelmeviaVersionCheckReturnValue.ERROR;
 		}
 
 		public static int CheckForUpdateByVersion(int nPelmeviaProduct,int nSubOption,string sLangID,string sOwnedProductVersion,ref string sDownloadLink)

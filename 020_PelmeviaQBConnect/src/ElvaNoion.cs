@@ -317,8 +317,7 @@ namespace Pelmevia.QBConnect
                 ElvaNoion.Log(WtLogLevel.Error, "ElvaNo.DoRequst: Connect has not been Established");
                 throw new WtQbException((int)WtEnumQbExceptions.NotConnected);
             }
-            IMsgSetResponse responseMsgSet = m_qbsManager.DoRequests(msgRequest);
-            return responseMsgSet;
+            return m_qbsManager.DoRequests(msgRequest);
 
         }
 

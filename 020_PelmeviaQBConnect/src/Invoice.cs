@@ -664,9 +664,7 @@ namespace Pelmevia.QBConnect
 			request.ORInvoiceQuery.TxnIDList.Add(sTxnId);
 
 			m_htLineItems.Clear();
-			WtQbResults invoices = GetAllInvoices(request, false);
-
-			return invoices;
+			return GetAllInvoices(request, false);
 		}
 
 		/// <summary>
@@ -684,9 +682,7 @@ namespace Pelmevia.QBConnect
 			}
 
 			m_htLineItems.Clear();
-			WtQbResults invoices = GetAllInvoices(request, true);
-
-			return invoices;
+			return GetAllInvoices(request, true);
 		}
 
 		/// <summary>

@@ -132,9 +132,7 @@ namespace Pelmevia.QBConnect
 			}
 			if (oValue is System.Int16)
 			{
-				short i16=(short)oValue;
-				int i32=i16;
-				oValue=(int) i32;
+				oValue=(int)(short)oValue;
 			}
 			return (int) oValue;
 		}

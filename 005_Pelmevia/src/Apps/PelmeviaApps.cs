@@ -69,9 +69,7 @@ namespace Pelmevia.Apps
         public string HandleNestLanguageStrings(string sLabel)
         {
             // Always returns an empty string whatever label is passed.
-            string sNew = "";
-
-            return sNew;
+            return "";
         }
 
         /// <summary>
@@ -83,8 +81,7 @@ namespace Pelmevia.Apps
         {
             // Every occurrence of %PRODNAME% is replaced; a string without it comes back
             // unchanged.
-            string sNew = sOriginal.Replace("%PRODNAME%", PelviRix.WtLanguageStrings.ProductName);
-            return sNew;
+            return sOriginal.Replace("%PRODNAME%", PelviRix.WtLanguageStrings.ProductName);
         }
 
         public bool SetLogger()

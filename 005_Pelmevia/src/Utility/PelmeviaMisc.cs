@@ -154,8 +154,7 @@ namespace Pelmevia.Utility
         /// </summary>
         public static ArrayList GetLoggedOnUsers()
         {
-            ArrayList users = null;
-            return users;
+            return null;
         }
 
 		public static void HandleException(Exception excp)
@@ -454,13 +453,11 @@ namespace Pelmevia.Utility
 
 		public static char DetermineCultureSeparator()
 		{
-			NumberFormatInfo info = new CultureInfo("en-US", false).NumberFormat ;
-			info = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat;
+			NumberFormatInfo info = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat;
 
 			String strDecimal = info.NumberDecimalSeparator;
 			// Returns only the first character of the current thread culture's decimal separator.
-			char cDecimal = strDecimal[0];
-			return cDecimal;
+			return strDecimal[0];
 		}
 		
 		public static void AddMore(ComboBox cbControl)

@@ -280,7 +280,7 @@ namespace Pelmevia.NorlaNor
         {
             int nFirstDay = Members.m_Globals.Sys1stDay;
             DateTime dtFirst = new DateTime(2008, 1, 6, 0, 0, 0, 0);
-            dtFirst = dtFirst.AddDays((int)nFirstDay);
+            dtFirst = dtFirst.AddDays(nFirstDay);
 
             DateTime dtCurrentDay = dtFirst;
             // Row nDay, numbered from 1, is nDay-1 days after the first weekday.

@@ -2281,7 +2281,7 @@ namespace Pelmevia.NorlaNor
 				// Minutes are split into hours and the minutes left over. Example: 135 becomes 2 h
 				// 15 min.
 				int nHours = (int)(minutes/ratio);
-				int nMinutes = (int)minutes - (int)(nHours*ratio);
+				int nMinutes = minutes - (int)(nHours*ratio);
 
 				tSpan = new TimeSpan(nHours,nMinutes,0);
 			}

@@ -63,9 +63,7 @@ namespace Pelmevia.NorlaNor
 			// The indexer gives null for a key with no row, so a missing label falls back to
 			// the column name.
 			object oLabel = ht_Labels[key];
-			string sRetLabel = oLabel != null ? oLabel.ToString() : sColumnName;
-
-			return sRetLabel;
+			return oLabel != null ? oLabel.ToString() : sColumnName;
 		}
 
 	}

@@ -247,7 +247,7 @@ namespace Pelmevia.JobCosting.UI
 			{
 				Pelmevia.Utility.PelmeviaMisc.HandleException(x, false);
 			}
-			return (int)-1;
+			return -1;
 		}
 		private void LoadClients()
 		{
@@ -1108,7 +1108,7 @@ namespace Pelmevia.JobCosting.UI
 					// mapping. A negative index means nothing is selected, and the client's
 					// existing status is kept.
 					WtClientStatus cliStatus = arClientStatus[i];
-					cli.ClientStatus = (int)cliStatus.ClientStatusId;
+					cli.ClientStatus = cliStatus.ClientStatusId;
 				}
 			}
 			catch (Exception x)

@@ -621,7 +621,7 @@ namespace Pelmevia.JobCosting.UI
 					project = new WtProjects();
 					project.ClearKeys();
 					project.AddKeyField("project_id");
-					project.ProjectId = Convert.ToInt32(nProjectId);
+					project.ProjectId = nProjectId;
 					project.Retrieve();
 
 					item.Text = project.ProjectName;

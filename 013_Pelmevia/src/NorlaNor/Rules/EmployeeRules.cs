@@ -21,9 +21,7 @@ namespace Pelmevia.NorlaNor.Rules
 
 		public static bool Save(WtEmployee dbSaveEmployee)
 		{
-			bool bReturn = true;
-
-			return bReturn;
+			return true;
 		}
 
 		/// <summary>
