@@ -119,7 +119,7 @@ namespace ClockSetup
 
                 // Type 3 gets a plain list with no clock join. Every other type is joined to clock
                 // for its description, with the time shown as hh:mm:ss (style 108).
-                if (nType == 3)
+                if (nType == (int)ScheduleTypes.Backup)
                 {
                     select.AddFromTable("schedules");
                     select.AddSelectColumn("schedule_id");

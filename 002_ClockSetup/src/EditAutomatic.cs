@@ -499,7 +499,7 @@ namespace ClockSetup
             catch (Pelmevia.DataAccess.WtDbException wex)
 			{
                 // Error 1010 gets the timeout message; other database errors show their own text.
-                if (wex.GetErrorNumber() == 1010)
+                if (wex.GetErrorNumber() == Pelmevia.DataAccess.WtDbException.WT_DBERROR_SQL_TIMEOUT)
                 {
                     Pelmevia.Utility.PelmeviaLogger.Log(WtLogLevel.Error, "Exception on save schedule: " + wex.Message);
                     MessageBox.Show(WtLanguageStrings.MSG_OPERATION_TIMEOUT, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

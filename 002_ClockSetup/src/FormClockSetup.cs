@@ -900,7 +900,7 @@ namespace ClockSetup
 				// Clock type 2 is the type the biometric menus in this form count. Its stored
 				// description becomes the BioClock menu text, with "&" giving the first letter as
 				// mnemonic.
-				clockType.ClockTypeId						= 2;
+				clockType.ClockTypeId						= (int)PelmeviaTime.ClockType.Iris;
 				if( clockType.Retrieve() )
 				{
 					menuToolsBio.Text						= "&" + clockType.ClockTypeDescription;
@@ -1198,7 +1198,7 @@ namespace ClockSetup
 				if( this.gridEX1.GetRow(i).RowType == RowType.Record )
 				{
 					WtViewClocks clock = GetRowObjectTag(i);
-					if( clock.ClockType == 2 )
+					if( clock.ClockType == (int)PelmeviaTime.ClockType.Iris )
 					{
 						nBioCount += 1;
 					}
@@ -1653,8 +1653,8 @@ namespace ClockSetup
 						try
 						{
 							WtViewClocks refClock		= GetRowObjectTag(i);
-							if( refClock.ClockType == 2
-								&& refClock.ClockActiveInd == 1)
+							if( refClock.ClockType == (int)PelmeviaTime.ClockType.Iris
+								&& refClock.ClockActiveInd == (int)PelmeviaTime.ClockStatus.Active)
 							{
 								ClockInfo info			= new ClockInfo();
 								info.IpAddress			= refClock.ClockIpAddress;
@@ -1712,8 +1712,8 @@ namespace ClockSetup
 					WtClock myClock	= new WtClock();
 					myClock.AddKeyField("clock_active_ind");
 					myClock.AddKeyField("clock_type");
-					myClock.ClockActiveInd	= 1;
-					myClock.ClockType		= 2;
+					myClock.ClockActiveInd	= (int)PelmeviaTime.ClockStatus.Active;
+					myClock.ClockType		= (int)PelmeviaTime.ClockType.Iris;
 					if( myClock.Retrieve() )
 					{
 						ClockInfo info		= new ClockInfo();
@@ -1772,8 +1772,8 @@ namespace ClockSetup
 					WtClock myClock	= new WtClock();
 					myClock.AddKeyField("clock_active_ind");
 					myClock.AddKeyField("clock_type");
-					myClock.ClockActiveInd	= 1;
-					myClock.ClockType		= 2;
+					myClock.ClockActiveInd	= (int)PelmeviaTime.ClockStatus.Active;
+					myClock.ClockType		= (int)PelmeviaTime.ClockType.Iris;
 					if( myClock.Retrieve() )
 					{
 						ClockInfo info		= new ClockInfo();
@@ -2002,8 +2002,8 @@ namespace ClockSetup
 						try
 						{
 							WtViewClocks refClock		= GetRowObjectTag(i);
-							if( refClock.ClockType == 2
-								&& refClock.ClockActiveInd == 1)
+							if( refClock.ClockType == (int)PelmeviaTime.ClockType.Iris
+								&& refClock.ClockActiveInd == (int)PelmeviaTime.ClockStatus.Active)
 							{
 								ClockInfo info			= new ClockInfo();
 								info.IpAddress			= refClock.ClockIpAddress;

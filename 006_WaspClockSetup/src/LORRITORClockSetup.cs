@@ -885,9 +885,9 @@ namespace WaspClockSetup
 					&& (nResponseBytes[5] == 0)
 					&& (nResponseBytes[6] == 2))
 				{
-					// 4 is the clock type returned when the discovery reply matches; -1 means no
+					// The LORRITOR type is returned when the discovery reply matches; -1 means no
 					// match, no reply or an error.
-					nClockType = 4;
+					nClockType = (int)ClockType.Flash_LORRITOR;
 				}
 			}
 			catch(System.Exception ex)

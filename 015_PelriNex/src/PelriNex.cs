@@ -585,7 +585,7 @@ namespace PelriNex
 				//This code returns every SystemScheduleId that is Active.
 				var qrySchedule                                = new WtSchedules();
 				qrySchedule.AddKeyField( "active" );
-				qrySchedule.Active                             = 1;
+				qrySchedule.Active                             = (int)ScheduleState.Active;
 				
 				int wtl=PelmeviaLogger.LogLevel;
 				PelmeviaLogger.LogLevel=(int) WtLogLevel.Error;
@@ -599,26 +599,26 @@ namespace PelriNex
 				{
 				    switch (schedule.Type)
 				    {
-				        case 3:
+				        case (int)ScheduleTypes.Backup:
 							EnqueueTheSchedule(schedule);
 							break;
 
-						case 1:
+						case (int)ScheduleTypes.Download:
 							if (m_ServerProperties.bPollingClocks)
 								EnqueueTheSchedule(schedule);
 							break;
 
-						case 2:
+						case (int)ScheduleTypes.Sync:
 							if (m_ServerProperties.bPollingClocks)
 								EnqueueTheSchedule(schedule);
 							break;
 
-						case 4:
+						case (int)ScheduleTypes.EmailAlert:
 							if (m_bMailInitializedOK && m_ServerProperties.bPollingClocks)
 								EnqueueTheSchedule(schedule);
 							break;
 
-						case 5:
+						case (int)ScheduleTypes.EmailNotification:
 							if (m_bMailInitializedOK && m_ServerProperties.bPollingClocks)
 								EnqueueTheSchedule(schedule);
 							break;
@@ -642,7 +642,7 @@ namespace PelriNex
 				switch (schedule.Frequency)
 				{
 
-                    case 0:          
+                    case (int)ScheduleTimes.Once:          
 						if (dtNow >= schedule.ScheduleTime)
 						{
 							if (schedule.ScheduleTime > schedule.ServiceRun)
@@ -671,7 +671,7 @@ namespace PelriNex
 						}
 						break;
 
-					case 1:
+					case (int)ScheduleTimes.Daily:
 						DateTime dtStaticSchedule     = PelmeviaTime.Members.EqualizeDate(schedule.ScheduleTime);
 						DateTime dtStaticNow          = PelmeviaTime.Members.EqualizeDate(dtNow);
 						DateTime dtStaticServiceRun   = PelmeviaTime.Members.EqualizeDate(schedule.ServiceRun);
@@ -696,7 +696,7 @@ namespace PelriNex
 						}
 						break;
 
-					case 2:
+					case (int)ScheduleTimes.Weekly:
 						TimeSpan schTime              = schedule.ScheduleTime-PelmeviaTime.Members.GetFirstDayOfThisWeek(schedule.ScheduleTime);
 						int nNumDiffDay               = schTime.Days;
 						DateTime scheduleThisWeek     = PelmeviaTime.Members.GetFirstDayOfThisWeek(dtNow).
@@ -735,7 +735,7 @@ namespace PelriNex
 						
 						break;
 
-					case 3:
+					case (int)ScheduleTimes.Monthly:
 						int day                       = schedule.ScheduleTime.Day;
 						int nowDay                    = dtNow.Day;
 						int srvDay                    = schedule.ServiceRun.Day;

@@ -376,7 +376,7 @@ namespace Pelmevia.NorlaNor
 			catch (Pelmevia.DataAccess.WtDbException exec)
 			{
                 // Both branches log the same way; only the message shown to the user differs.
-                if (exec.GetErrorNumber() == 1010)
+                if (exec.GetErrorNumber() == Pelmevia.DataAccess.WtDbException.WT_DBERROR_SQL_TIMEOUT)
                 {
                     PelmeviaLogger.Log(WtLogLevel.Error, "Exception on backup restore: " + exec.Message);
                     MessageBox.Show("Current database operation has timed out. Please try again later.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);

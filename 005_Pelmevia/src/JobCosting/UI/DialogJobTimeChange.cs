@@ -203,7 +203,7 @@ namespace Pelmevia.JobCosting.UI
 			{
 				WtEmployee we = new WtEmployee();
 				we.AddKeyField("record_status");
-				we.RecordStatus = 1;
+				we.RecordStatus = (int)RecordStatus.Active;
 				we.AddSortByField("emp_lname", SortDirection.Ascending);
 				EmployeeCollection = we.RetrieveArray();
 				cboEmployees.Items.Clear();

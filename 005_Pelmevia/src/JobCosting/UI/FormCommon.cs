@@ -132,7 +132,7 @@ namespace Pelmevia.JobCosting.UI
 			rec.NoteDesc = String.Empty;
 			rec.NoteFormId = nFormId;
 			rec.NoteItemId = itemId;
-			rec.RecordStatus = 1;
+			rec.RecordStatus = (int)RecordStatus.Active;
 			rec.DateUpdated = PelmeviaMisc.GetServerTime();
 			rec.Insert(sqlConn, sqlTran);			
 		}
@@ -166,7 +166,7 @@ namespace Pelmevia.JobCosting.UI
 					rec.NoteDesc = txt;
 					rec.NoteFormId = nFormId;
 					rec.NoteItemId = itemId;
-					rec.RecordStatus = 1;
+					rec.RecordStatus = (int)RecordStatus.Active;
 					rec.DateUpdated = PelmeviaMisc.GetServerTime();
 					rec.Insert(sqlConn, sqlTran);
 				}
@@ -544,7 +544,7 @@ namespace Pelmevia.JobCosting.UI
 		{
 			try
 			{
-				rec.RecordStatus = 1;
+				rec.RecordStatus = (int)RecordStatus.Active;
 				rec.DateUpdated = PelmeviaMisc.GetServerTime();			
 				rec.ClientStatus = 1;
 			}
@@ -558,7 +558,7 @@ namespace Pelmevia.JobCosting.UI
 		{
 			try
 			{
-				rec.RecordStatus = 1;
+				rec.RecordStatus = (int)RecordStatus.Active;
 				rec.DateUpdated = PelmeviaMisc.GetServerTime();			
 				rec.SubprojectFlag = 1;
 			}

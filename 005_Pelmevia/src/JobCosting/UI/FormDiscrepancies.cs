@@ -166,7 +166,7 @@ namespace Pelmevia.JobCosting.UI
 				WtEmployee wtTmp = new WtEmployee();
 				// Only employees with record_status 1 are offered, sorted by last name.
 				wtTmp.AddKeyField("record_status");
-				wtTmp.RecordStatus = 1;
+				wtTmp.RecordStatus = (int)RecordStatus.Active;
 				wtTmp.AddSortByField("emp_lname",SortDirection.Ascending);
 
 				EmployeeCollection = wtTmp.RetrieveArray();
@@ -816,7 +816,7 @@ namespace Pelmevia.JobCosting.UI
 				wtEmployee.AddKeyField("badge_no");
 				wtEmployee.BadgeNo = pData.BadgeNo;
 				wtEmployee.AddKeyField("record_status");
-				wtEmployee.RecordStatus = 1;
+				wtEmployee.RecordStatus = (int)RecordStatus.Active;
 				wtEmployee.Retrieve();
 
 				CurrentEmployee = wtEmployee;

@@ -149,7 +149,7 @@ namespace Pelmevia.JobCosting.UI
 				// Only employees with record_status 1 are listed, sorted by last name. The combo
 				// order depends on this array order.
 				e.AddKeyField("record_status");
-				e.RecordStatus = 1;
+				e.RecordStatus = (int)RecordStatus.Active;
 				e.AddSortByField("emp_lname", SortDirection.Ascending);
 				EmployeeCollection = e.RetrieveArray();
 

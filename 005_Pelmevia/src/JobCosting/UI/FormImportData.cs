@@ -559,7 +559,7 @@ namespace Pelmevia.JobCosting.UI
 						client.ClientStatus = 1;//active
 						client.ClientNotesId = FormCommon.GetAvailableNotesId(DataTypes.ClientNotes);
 						client.DateUpdated = PelmeviaMisc.GetServerTime();
-						client.RecordStatus = 1;//active
+						client.RecordStatus = (int)RecordStatus.Active;//active
 
 						// Every cell is cast to string, so each of the thirteen columns must come
 						// through as text.
@@ -690,7 +690,7 @@ namespace Pelmevia.JobCosting.UI
 						subprojectTemplate.AddKeyField("subproject_template_number");
 						subprojectTemplate.SubprojectTemplateNumber = Convert.ToInt32((string)row.ItemArray[columnNumberIndex]);
 						subprojectTemplate.DateUpdated = PelmeviaMisc.GetServerTime();
-						subprojectTemplate.RecordStatus = 1;//active
+						subprojectTemplate.RecordStatus = (int)RecordStatus.Active;//active
 						subprojectTemplate.SubprojectFlag = 1;
 						subprojectTemplate.SubprojectTemplateName = (string)row.ItemArray[columnNameIndex];
 						subprojectTemplate.Insert(sqlConn, sqlTrans);
@@ -809,12 +809,12 @@ namespace Pelmevia.JobCosting.UI
 						project.DateUpdated = PelmeviaMisc.GetServerTime();
 						project.ProjectNotesId = FormCommon.GetAvailableNotesId(DataTypes.ProjectSubprojectNotes);
 						project.ProjectStatusId = 1;
-						project.RecordStatus = 1;
+						project.RecordStatus = (int)RecordStatus.Active;
 
 						task = new WtSubProjects();
 						task.AddKeyField("subproject_template_id");
 						task.DateUpdated = PelmeviaMisc.GetServerTime();
-						task.RecordStatus = 1;						
+						task.RecordStatus = (int)RecordStatus.Active;						
 						task.SubprojectNotesId = FormCommon.GetAvailableNotesId(DataTypes.TaskNotes);
 						task.SubprojectStatusId = 1;
 

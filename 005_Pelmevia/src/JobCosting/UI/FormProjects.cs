@@ -142,7 +142,7 @@ namespace Pelmevia.JobCosting.UI
 
 					empMan.ClearKeys();
 					empMan.AddKeyField("record_status");
-					empMan.RecordStatus = 1;
+					empMan.RecordStatus = (int)RecordStatus.Active;
 					// Managers are sorted by last name. The client and status lists keep the order
 					// they are retrieved in.
 					empMan.AddSortByField("emp_lname", Pelmevia.DataAccess.SortDirection.Ascending);

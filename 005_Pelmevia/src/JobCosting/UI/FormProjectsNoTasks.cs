@@ -341,7 +341,7 @@ namespace Pelmevia.JobCosting.UI {
                // A newly inserted project always starts with status 1 and record status 1,
                // whatever the form showed.
                Project.ProjectStatusId = 1; 
-               Project.RecordStatus = 1;
+               Project.RecordStatus = (int)RecordStatus.Active;
                Project.DateUpdated = PelmeviaMisc.GetServerTime();
                Project.ClearDirty("project_id");
                WtSqlResults res = Project.Insert(connection, transaction );
@@ -540,7 +540,7 @@ namespace Pelmevia.JobCosting.UI {
             t_emp.AddKeyField("record_status");
             // Only employees with record_status 1 are listed, sorted by last name. Combo indexes
             // line up with arManagers because both are filled in the same order.
-            t_emp.RecordStatus = 1;
+            t_emp.RecordStatus = (int)RecordStatus.Active;
             t_emp.AddSortByField("emp_lname" , SortDirection.Ascending);
             this.arManagers = t_emp.RetrieveArray();
             this.cboManager.Items.Clear();

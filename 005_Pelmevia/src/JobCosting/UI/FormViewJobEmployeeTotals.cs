@@ -177,7 +177,7 @@ namespace Pelmevia.JobCosting.UI
 				employee.AddKeyField("record_status");
 				// Only employees with record_status 1 are listed, sorted by last name.
 				// EmployeeCollection keeps that same order so the index mapping holds.
-				employee.RecordStatus = 1;
+				employee.RecordStatus = (int)RecordStatus.Active;
 				employee.AddSortByField("emp_lname", SortDirection.Ascending);
 				EmployeeCollection = (WtEmployee[])employee.RetrieveArray();
 
@@ -598,7 +598,7 @@ namespace Pelmevia.JobCosting.UI
 				// Only employees with record_status 1 are looked up, the same filter the employee
 				// combo uses.
 				emp.AddKeyField("record_status");
-				emp.RecordStatus = 1;
+				emp.RecordStatus = (int)RecordStatus.Active;
 				emp.AddSortByField("emp_lname", SortDirection.Ascending);
 				WtEmployee[] empemp = (WtEmployee[])emp.RetrieveArray();
 

@@ -980,12 +980,12 @@ namespace Pelmevia.JobCosting.UI
                 CurrentLoggedOnUser.AddKeyField("badge_no");
                 CurrentLoggedOnUser.BadgeNo = login.BadgeNumber;
                 CurrentLoggedOnUser.AddKeyField("record_status");
-                CurrentLoggedOnUser.RecordStatus = 1;
+                CurrentLoggedOnUser.RecordStatus = (int)RecordStatus.Active;
                 CurrentLoggedOnUser.Retrieve();
 
                 Pelmevia.Generated.WtEmployee emp = new Pelmevia.Generated.WtEmployee();
                 emp.AddKeyField("record_status");
-                emp.RecordStatus = 1;
+                emp.RecordStatus = (int)RecordStatus.Active;
                 // Logout is enabled only when at least one employee row with record_status 1
                 // exists.
                 if (emp.RetrieveArray().Length > 0)

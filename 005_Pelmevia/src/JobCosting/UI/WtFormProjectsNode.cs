@@ -171,7 +171,7 @@ namespace Pelmevia.JobCosting.UI
 						}					
 						this.Project.ProjectNotesId = FormCommon.GetAvailableNotesId(2000);						
 						this.Project.ProjectStatusId=(int)WtProjects.ProjectStatus.Active;
-						this.Project.RecordStatus=1;
+						this.Project.RecordStatus=(int)RecordStatus.Active;
 						this.Project.DateUpdated = PelmeviaMisc.GetServerTime();
 						// project_id is marked clean before the insert so that the identity column
 						// is not written; the database assigns it and it is read back from

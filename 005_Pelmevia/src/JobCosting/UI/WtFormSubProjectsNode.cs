@@ -224,7 +224,7 @@ namespace Pelmevia.JobCosting.UI
                     // A new entry is always stored with status 1, whatever was copied from the
                     // form just above.
                     oProject.SubprojectStatusId = 1;
-                    oProject.RecordStatus = 1;
+                    oProject.RecordStatus = (int)RecordStatus.Active;
                     oProject.SubprojectNotesId = FormCommon.GetAvailableNotesId((int)WtVinfo.VinfoTableId.VinfoSubprojects);
                     WtSqlResults res = oProject.Insert(cnn, trans);
                     // The identity value from the insert is written back so that the next save
