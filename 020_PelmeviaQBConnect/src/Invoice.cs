@@ -621,7 +621,7 @@ namespace Pelmevia.QBConnect
 
 		public WtQbInvoice()
 		{
-			m_msgSetRequest = ElvaNoion.GetMsgSetRequest();
+			m_msgSetRequest = WtQbSession.GetMsgSetRequest();
 		}
 
 		private WtQbResults GetNewResultsObject()
@@ -694,7 +694,7 @@ namespace Pelmevia.QBConnect
 			WtQbResults results = GetNewResultsObject();
 			// Sends m_msgSetRequest, which holds the query appended by the caller. The request
 			// must be appended before this call.
-			IMsgSetResponse responseMsgSet = ElvaNoion.DoRequest(m_msgSetRequest);
+			IMsgSetResponse responseMsgSet = WtQbSession.DoRequest(m_msgSetRequest);
 			IResponse response = responseMsgSet.ResponseList.GetAt(0);
 			IInvoiceRetList list = (IInvoiceRetList) response.Detail;
 
@@ -825,7 +825,7 @@ namespace Pelmevia.QBConnect
 		/// </summary>
 		public void UpdateInvoice(WtQbModInvoice qbInvoice)
 		{
-			IMsgSetRequest msgSetRequest = ElvaNoion.GetMsgSetRequest();
+			IMsgSetRequest msgSetRequest = WtQbSession.GetMsgSetRequest();
 			IInvoiceMod mod = msgSetRequest.AppendInvoiceModRq();
 
 			mod.TxnID.SetValue(qbInvoice.TxnId);
@@ -847,7 +847,7 @@ namespace Pelmevia.QBConnect
 				orInvoiceLineMod.InvoiceLineMod.TxnLineID.SetValue(item.TxnLineId);
 			}
 
-			IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(msgSetRequest);
+			IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(msgSetRequest);
 
 			// Every error severity is turned into a WtQbException. 3180 maps to 1007, 3200 to
 			// 1005, and any other code to 1999.
@@ -874,7 +874,7 @@ namespace Pelmevia.QBConnect
 		/// </summary>
 		public void AddInvoice(WtQbModInvoice qbInvoice)
 		{
-			IMsgSetRequest msgSetRequest = ElvaNoion.GetMsgSetRequest();
+			IMsgSetRequest msgSetRequest = WtQbSession.GetMsgSetRequest();
 			IInvoiceAdd add = msgSetRequest.AppendInvoiceAddRq();
 
 			add.CustomerRef.ListID.SetValue(qbInvoice.CustomerListId);
@@ -925,7 +925,7 @@ namespace Pelmevia.QBConnect
 				invoiceLineAdd.ORRatePriceLevel.Rate.SetValue((double)item.Rate); 
 			}
 
-			IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(msgSetRequest);
+			IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(msgSetRequest);
 			IResponse response = msgSetResponse.ResponseList.GetAt(0);
 			// Read before the status check. Detail is only used once the response has no error.
 			IInvoiceRet invoice = (IInvoiceRet) response.Detail;

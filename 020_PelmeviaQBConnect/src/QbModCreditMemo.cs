@@ -121,7 +121,7 @@ namespace Pelmevia.QBConnect
 
 		public WtQbCreditMemo()
 		{
-			m_msgSetRequest = ElvaNoion.GetMsgSetRequest();
+			m_msgSetRequest = WtQbSession.GetMsgSetRequest();
 		}
 
 		private WtQbResults GetNewResultsObject()
@@ -190,7 +190,7 @@ namespace Pelmevia.QBConnect
 		{
 			WtQbResults oResults = GetNewResultsObject();
 
-			IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(m_msgSetRequest);
+			IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(m_msgSetRequest);
 			
 			IResponse response = msgSetResponse.ResponseList.GetAt(0);
 			ICreditMemoRetList creditmemoRetList = (ICreditMemoRetList)response.Detail;
@@ -300,7 +300,7 @@ namespace Pelmevia.QBConnect
 		/// </summary>
 		public void AddCreditMemo(WtQbModCreditMemo qbCreditMemo)
 		{
-			IMsgSetRequest msgSetRequest = ElvaNoion.GetMsgSetRequest();
+			IMsgSetRequest msgSetRequest = WtQbSession.GetMsgSetRequest();
 			ICreditMemoAdd creditmemoReq = msgSetRequest.AppendCreditMemoAddRq();
 
 			creditmemoReq.CustomerRef.ListID.SetValue(qbCreditMemo.CustomerListId);
@@ -319,7 +319,7 @@ namespace Pelmevia.QBConnect
 				creditmemoLineReq.Quantity.SetValue((double)creditmemoItem.Quantity);
 			}
 
-			IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(msgSetRequest);
+			IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(msgSetRequest);
 
 			if(msgSetResponse.ResponseList.GetAt(0).StatusSeverity.ToLower().Equals("error"))
 				throw new WtQbException(1999, msgSetResponse.ResponseList.GetAt(0).StatusMessage, null);

@@ -215,7 +215,7 @@ namespace Pelmevia.QBConnect
 		/// </summary>
 		public WtQbPurchaseOrder()
 		{
-			m_msgSetRequest = ElvaNoion.GetMsgSetRequest();
+			m_msgSetRequest = WtQbSession.GetMsgSetRequest();
 		}
 
 		private WtQbResults GetNewResultsObject()
@@ -302,7 +302,7 @@ namespace Pelmevia.QBConnect
 
 			// Only the first response is read. The cast is null for a response with no detail, and
 			// then an empty result with headers only is returned.
-			IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(m_msgSetRequest);
+			IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(m_msgSetRequest);
 			
 			IResponse response = msgSetResponse.ResponseList.GetAt(0);
 			IPurchaseOrderRetList poRetList = (IPurchaseOrderRetList)response.Detail;
@@ -422,7 +422,7 @@ namespace Pelmevia.QBConnect
 		{
 			// Uses a new request object instead of m_msgSetRequest, so queries waiting there are
 			// not mixed in.
-			IMsgSetRequest msgSetRequest = ElvaNoion.GetMsgSetRequest();
+			IMsgSetRequest msgSetRequest = WtQbSession.GetMsgSetRequest();
 			IPurchaseOrderMod poReq = msgSetRequest.AppendPurchaseOrderModRq();
 
 			poReq.TxnID.SetValue(qbPurchaseOrder.TxnId);
@@ -440,7 +440,7 @@ namespace Pelmevia.QBConnect
 				poLineReq.PurchaseOrderLineMod.TxnLineID.SetValue(poItem.TxnLineId);
 			}
 
-			IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(msgSetRequest);
+			IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(msgSetRequest);
 
 			if(msgSetResponse.ResponseList.GetAt(0).StatusSeverity.ToLower().Equals("error"))
 			{
@@ -462,7 +462,7 @@ namespace Pelmevia.QBConnect
 		/// </summary>
 		public void AddPurchaseOrder(WtQbModPurchaseOrder qbPurchaseOrder)
 		{
-			IMsgSetRequest msgSetRequest = ElvaNoion.GetMsgSetRequest();
+			IMsgSetRequest msgSetRequest = WtQbSession.GetMsgSetRequest();
 			IPurchaseOrderAdd poReq = msgSetRequest.AppendPurchaseOrderAddRq();
 
 			poReq.VendorRef.ListID.SetValue(qbPurchaseOrder.VendorListId);
@@ -479,7 +479,7 @@ namespace Pelmevia.QBConnect
 				poLineReq.Quantity.SetValue((double)poItem.Quantity);
 			}
 
-			IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(msgSetRequest);
+			IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(msgSetRequest);
 
 			if(msgSetResponse.ResponseList.GetAt(0).StatusSeverity.ToLower().Equals("error"))
 				throw new WtQbException(1999, msgSetResponse.ResponseList.GetAt(0).StatusMessage, null);

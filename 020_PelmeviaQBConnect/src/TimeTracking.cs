@@ -39,11 +39,11 @@ namespace Pelmevia.QBConnect
 		/// </summary>
 		public WtQbResults GetTime()
 		{
-			IMsgSetRequest msgSetRequest = ElvaNoion.GetMsgSetRequest();
+			IMsgSetRequest msgSetRequest = WtQbSession.GetMsgSetRequest();
 			WtQbResults listResults = GetNewResultsObject();
 
 			msgSetRequest.AppendTimeTrackingQueryRq();
-			IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(msgSetRequest);
+			IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(msgSetRequest);
 			// Only one request was appended, so the first response is the only one to read.
 			IResponse response = msgSetResponse.ResponseList.GetAt(0);
 			
@@ -99,7 +99,7 @@ namespace Pelmevia.QBConnect
 		{
 			try
 			{
-				IMsgSetRequest msgSetRequest = ElvaNoion.GetMsgSetRequest();
+				IMsgSetRequest msgSetRequest = WtQbSession.GetMsgSetRequest();
 				PelmeviaLogger.Log(WtLogLevel.Debug, "AddTime : Begin");
 
 				foreach (WtQbTimeTrackingEntry tte in timeTrackingList)
@@ -121,10 +121,10 @@ namespace Pelmevia.QBConnect
 					PelmeviaLogger.Log(WtLogLevel.Debug, "AddTime : Notes");
 					timeTrackingAdd.Notes.SetValue(tte.Notes);
 
-					PelmeviaLogger.Log(WtLogLevel.Debug, "AddTime : Country : " + ElvaNoion.Country);
+					PelmeviaLogger.Log(WtLogLevel.Debug, "AddTime : Country : " + WtQbSession.Country);
 					// Rate is only set when the company file's country is "US". Other countries
 					// send no rate.
-					if (ElvaNoion.Country == "US")
+					if (WtQbSession.Country == "US")
 					{
 						PelmeviaLogger.Log(WtLogLevel.Debug, "AddTime : Rate");
 						timeTrackingAdd.Rate.SetValue(tte.Rate);
@@ -174,7 +174,7 @@ namespace Pelmevia.QBConnect
 					}
 
 					PelmeviaLogger.Log(WtLogLevel.Debug, "AddTime : DoRequest");
-					IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(msgSetRequest);
+					IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(msgSetRequest);
 					PelmeviaLogger.Log(WtLogLevel.Debug, "AddTime : DoRequest Done");
 
 					// Severity is compared case-insensitively. Only "error" is logged; warnings

@@ -26,7 +26,7 @@ namespace Pelmevia.QBConnect
 		}
 		public WtQbCustomer()
 		{
-			m_msgSetRequest=ElvaNoion.GetMsgSetRequest();
+			m_msgSetRequest=WtQbSession.GetMsgSetRequest();
 		}
 
 		public WtQbResults GetAllCustomers()
@@ -40,7 +40,7 @@ namespace Pelmevia.QBConnect
 			}
 			// All customers, active or not, are returned.
 			customersRq.ORCustomerListQuery.CustomerListFilter.ActiveStatus.SetValue(ENActiveStatus.asAll);
-			QBFC5Lib.IMsgSetResponse responseMsgSet=ElvaNoion.DoRequest(m_msgSetRequest);
+			QBFC5Lib.IMsgSetResponse responseMsgSet=WtQbSession.DoRequest(m_msgSetRequest);
 			// One query was appended, so the list is in the first response.
 			QBFC5Lib.IResponse response=responseMsgSet.ResponseList.GetAt(0);
 			QBFC5Lib.ICustomerRetList customersList=(QBFC5Lib.ICustomerRetList) response.Detail;

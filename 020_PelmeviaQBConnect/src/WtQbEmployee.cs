@@ -18,7 +18,7 @@ namespace Pelmevia.QBConnect
         {
             // The request set, and with it the version probe, is built at construction, so the
             // connection must already be open.
-            m_msgSetRequest = ElvaNoion.GetMsgSetRequest();
+            m_msgSetRequest = WtQbSession.GetMsgSetRequest();
         }
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace Pelmevia.QBConnect
                 m_msgSetRequest.ClearRequests();
                 IEmployeeQuery EmployeeQueryRq = m_msgSetRequest.AppendEmployeeQueryRq();
                 EmployeeQueryRq.ORListQuery.ListIDList.Add(sEmployee);
-                IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(m_msgSetRequest);
+                IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(m_msgSetRequest);
 
                 IResponse response = msgSetResponse.ResponseList.GetAt(0);
                 IEmployeeRetList employeelist = (IEmployeeRetList)response.Detail;
@@ -75,7 +75,7 @@ namespace Pelmevia.QBConnect
 
                 // bSuccess reflects only that no exception was thrown. The status of this modify
                 // response is not read.
-                msgSetResponse = ElvaNoion.DoRequest(m_msgSetRequest);
+                msgSetResponse = WtQbSession.DoRequest(m_msgSetRequest);
                 PelmeviaLogger.Log(WtLogLevel.Trace, "Set Use Time Data End for: "+employee.LastName.GetValue());
             }
             catch (Exception e)
@@ -106,7 +106,7 @@ namespace Pelmevia.QBConnect
                 }
                 // asAll returns inactive employees as well as active ones.
                 EmployeeQueryRq.ORListQuery.ListFilter.ActiveStatus.SetValue(ENActiveStatus.asAll);
-                IMsgSetResponse msgSetResponse = ElvaNoion.DoRequest(m_msgSetRequest);
+                IMsgSetResponse msgSetResponse = WtQbSession.DoRequest(m_msgSetRequest);
 
                 PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() DoRequest: "+msgSetResponse.ResponseList.Count.ToString());
                 IResponse response = msgSetResponse.ResponseList.GetAt(0);
@@ -149,7 +149,7 @@ namespace Pelmevia.QBConnect
 
                     // These fields are read only for the US edition. For CA and UK these columns
                     // stay unset.
-                    if (ElvaNoion.Country == "US") //US only
+                    if (WtQbSession.Country == "US") //US only
                     {
                         AddRowValue(results, (short)WtEnumQbEmployeeColumns.FAX, employee.Fax);
 
@@ -220,7 +220,7 @@ namespace Pelmevia.QBConnect
                         PelmeviaLogger.Log(WtLogLevel.Trace, "WtQbEmlpoyee : GetAllEmployees() : City");
                         AddRowValue(results, (short)WtEnumQbEmployeeColumns.CITY, employee.EmployeeAddress.City);
 
-                        if (ElvaNoion.Country == "US") //US only
+                        if (WtQbSession.Country == "US") //US only
                         {
                             AddRowValue(results, (short)WtEnumQbEmployeeColumns.STATE, employee.EmployeeAddress.State);
 

@@ -75,7 +75,7 @@ namespace Pelmevia.QBConnect
         }
         public WtQbItem()
         {
-            m_msgSetRequest = ElvaNoion.GetMsgSetRequest();
+            m_msgSetRequest = WtQbSession.GetMsgSetRequest();
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace Pelmevia.QBConnect
             QBFC5Lib.IMsgSetResponse responseMsgSet;
             try
             {
-                responseMsgSet = ElvaNoion.DoRequest(m_msgSetRequest);
+                responseMsgSet = WtQbSession.DoRequest(m_msgSetRequest);
             }
             finally
             {
@@ -319,7 +319,7 @@ namespace Pelmevia.QBConnect
         public void AdjustItems(WtQbItemsAdjustList adjustList)
         {
             WtQbResults results;
-            QBFC5Lib.IMsgSetRequest _invAdjRequest = ElvaNoion.GetMsgSetRequest();
+            QBFC5Lib.IMsgSetRequest _invAdjRequest = WtQbSession.GetMsgSetRequest();
             QBFC5Lib.IInventoryAdjustmentAdd invAdjAdd = _invAdjRequest.AppendInventoryAdjustmentAddRq();
             
             QBFC5Lib.IInventoryAdjustmentLineAdd invAdjItem;
@@ -335,7 +335,7 @@ namespace Pelmevia.QBConnect
                 // account is the one used. An item with no COGS reference gives an empty string.
                 invAdjAdd.AccountRef.ListID.SetValue(results.GetValueAsString((int)WtEnumQbItemColumns.C_Item_COGSAccountRef_ListId, 0));
             }
-            QBFC5Lib.IMsgSetResponse invAdjAddResponse = ElvaNoion.DoRequest(_invAdjRequest);
+            QBFC5Lib.IMsgSetResponse invAdjAddResponse = WtQbSession.DoRequest(_invAdjRequest);
             // Only a severity of error throws, carrying the first response's message; warnings
             // pass without notice.
             if (invAdjAddResponse.ResponseList.GetAt(0).StatusSeverity.ToLower().Equals("error"))

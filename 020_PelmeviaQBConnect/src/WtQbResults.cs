@@ -98,7 +98,7 @@ namespace Pelmevia.QBConnect
 		{
 			if (!m_htColumns.ContainsKey(strColumnName)) 
 			{
-				ElvaNoion.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
+				WtQbSession.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
 				throw new WtQbException(EnumWtQb.INDEX_OUT_OF_BOUNDS);
 			}
 			int nCol=(int) m_htColumns[strColumnName];
@@ -159,7 +159,7 @@ namespace Pelmevia.QBConnect
 		{
 			if (!m_htColumns.ContainsKey(strColumnName)) 
 			{
-				ElvaNoion.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
+				WtQbSession.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
 				throw new WtQbException(EnumWtQb.INDEX_OUT_OF_BOUNDS);
 			}
 			int nCol=(int) m_htColumns[strColumnName];
@@ -169,7 +169,7 @@ namespace Pelmevia.QBConnect
 		{
 			if (!m_htColumns.ContainsKey(strColumnName)) 
 			{
-				ElvaNoion.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
+				WtQbSession.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
 				throw new WtQbException(EnumWtQb.INDEX_OUT_OF_BOUNDS);
 			}
 			int nCol=(int) m_htColumns[strColumnName];
@@ -179,7 +179,7 @@ namespace Pelmevia.QBConnect
 		{
 			if (!m_htColumns.ContainsKey(strColumnName)) 
 			{
-				ElvaNoion.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
+				WtQbSession.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
 				throw new WtQbException(EnumWtQb.INDEX_OUT_OF_BOUNDS);
 			}
 			int nCol=(int) m_htColumns[strColumnName];
@@ -189,7 +189,7 @@ namespace Pelmevia.QBConnect
 		{
 			if (!m_htColumns.ContainsKey(strColumnName)) 
 			{
-				ElvaNoion.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
+				WtQbSession.Log(WtLogLevel.Error,"Column name not found: "+strColumnName);
 				throw new WtQbException(EnumWtQb.INDEX_OUT_OF_BOUNDS);
 			}
 			int nCol=(int) m_htColumns[strColumnName];
@@ -202,7 +202,7 @@ namespace Pelmevia.QBConnect
 		{
 			if (nCol<0||nCol>=this.ColumnCount)
 			{
-				ElvaNoion.Log(WtLogLevel.Error,"Column number not found: "+nCol);
+				WtQbSession.Log(WtLogLevel.Error,"Column number not found: "+nCol);
 				throw new WtQbException(EnumWtQb.INDEX_OUT_OF_BOUNDS);
 			}
 			if (nRow<0||nRow>=this.RowCount)

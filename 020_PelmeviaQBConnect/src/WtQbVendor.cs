@@ -32,7 +32,7 @@ namespace Pelmevia.QBConnect
 		}
 		public WtQbVendor()
 		{
-			m_msgSetRequest=ElvaNoion.GetMsgSetRequest();
+			m_msgSetRequest=WtQbSession.GetMsgSetRequest();
 		}
 
 		public WtQbResults GetAllVendors()
@@ -47,7 +47,7 @@ namespace Pelmevia.QBConnect
 			}
 			// Inactive vendors are returned too, and IsActive is written to its own column.
 			vendorsRq.ORVendorListQuery.VendorListFilter.ActiveStatus.SetValue(ENActiveStatus.asAll);
-			QBFC5Lib.IMsgSetResponse responseMsgSet=ElvaNoion.DoRequest(m_msgSetRequest);
+			QBFC5Lib.IMsgSetResponse responseMsgSet=WtQbSession.DoRequest(m_msgSetRequest);
 			// Only one request is appended, so the first response holds the vendor list.
 			QBFC5Lib.IResponse response=responseMsgSet.ResponseList.GetAt(0);
 			QBFC5Lib.IVendorRetList vendorsList= (QBFC5Lib.IVendorRetList) response.Detail;

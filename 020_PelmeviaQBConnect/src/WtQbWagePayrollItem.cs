@@ -17,7 +17,7 @@ namespace Pelmevia.QBConnect
         #region Public Functions
         public WtQbWagePayrollItem()
         {
-            m_msgSetRequest = ElvaNoion.GetMsgSetRequest();
+            m_msgSetRequest = WtQbSession.GetMsgSetRequest();
         }
         #endregion
 
@@ -72,7 +72,7 @@ namespace Pelmevia.QBConnect
 				employeeRq.ORListQuery.ListFilter.ActiveStatus.SetValue(ENActiveStatus.asAll);
 
                 PelmeviaLogger.Log(WtLogLevel.Info, "WtQbWagePayrollItem : GetAllPayrollItems() : DoRequest");
-				QBFC5Lib.IMsgSetResponse responseMsgSet=ElvaNoion.DoRequest(m_msgSetRequest);
+				QBFC5Lib.IMsgSetResponse responseMsgSet=WtQbSession.DoRequest(m_msgSetRequest);
                 PelmeviaLogger.Log(WtLogLevel.Info, "WtQbWagePayrollItem : GetAllPayrollItems() : DoRequest Done");
 				
                 // Only the first response is read, matching the single query appended.

@@ -813,12 +813,12 @@ namespace Pelmevia.NorlaNor
                 }
 
                 // setup the QuickBooks Connection Class to correctly log information....
-                ElvaNoion.SetLogger(new PelmeviaLoggerDelegate(PelmeviaLogger.Log));
-                ElvaNoion.Country = "US";
+                WtQbSession.SetLogger(new PelmeviaLoggerDelegate(PelmeviaLogger.Log));
+                WtQbSession.Country = "US";
 
 
                 // Base minimum version of QuickBooks
-                ElvaNoion.MinVersion = 2.1f;
+                WtQbSession.MinVersion = 2.1f;
 
             }
             catch (Exception ex)

@@ -2747,7 +2747,7 @@ namespace Pelmevia.NorlaNor
                 oResults = oSql.ExecuteSql(oConn, oTran);
                 for (int n = 0; n < oResults.RowCount; n++)
                 {
-                    WtDailyWeelyOvtRpt oAbs = new WtDailyWeelyOvtRpt();
+                    WtDailyWeeklyOvtRpt oAbs = new WtDailyWeeklyOvtRpt();
                     oAbs.AddKeyField("dw_date");
                     oAbs.AddKeyField("dw_emp");
                     oAbs.DwDate = oResults.GetValueAsDateTime("dw_date", n);

@@ -157,10 +157,10 @@ namespace Pelmevia.QuickBooks
 		/// </summary>
 		public static bool OpenQuickBooksConnection()
 		{
-			ElvaNoion.FileName		= CompanyFileName;
-			ElvaNoion.AutoLogin	= AutoLogin;
+			WtQbSession.FileName		= CompanyFileName;
+			WtQbSession.AutoLogin	= AutoLogin;
 
-			ElvaNoion.Open("APP_ID_PLACEHOLDER", "Example Labs - PelmeviaTime");
+			WtQbSession.Open("APP_ID_PLACEHOLDER", "Example Labs - PelmeviaTime");
 
 			return true;
 		}
@@ -186,7 +186,7 @@ namespace Pelmevia.QuickBooks
 
 		public static void CloseQuickBooksConnection()
 		{
-			ElvaNoion.Close();
+			WtQbSession.Close();
 		}
 
 

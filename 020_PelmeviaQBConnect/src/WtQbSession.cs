@@ -4,7 +4,7 @@ using Pelmevia.Utility;
 
 namespace Pelmevia.QBConnect
 {
-    public class ElvaNoion
+    public class WtQbSession
     {
         private static PelmeviaLoggerDelegate m_Logger = null;
 
@@ -45,7 +45,7 @@ namespace Pelmevia.QBConnect
         /// <param name="sAppName">The name of the application</param>
         static public void Open(string sAppId, string sAppName )
         {
-            ElvaNoion.Log(WtLogLevel.Debug, "ElvaNoion.Open: Opening QuickBooks Connection: AppId = " + sAppId + " AppName: " + sAppName);
+            WtQbSession.Log(WtLogLevel.Debug, "WtQbSession.Open: Opening QuickBooks Connection: AppId = " + sAppId + " AppName: " + sAppName);
 
             m_qbsManager = new QBSessionManager();
             m_qbsManager.OpenConnection(sAppId, sAppName);
@@ -53,7 +53,7 @@ namespace Pelmevia.QBConnect
             // QuickBooks for whichever company file is currently open.
             if (m_bAutoLogin)
             {
-                m_qbsManager.BeginSession(ElvaNoion.FileName, ENOpenMode.omDontCare);
+                m_qbsManager.BeginSession(WtQbSession.FileName, ENOpenMode.omDontCare);
             }
             else
             {
@@ -65,7 +65,7 @@ namespace Pelmevia.QBConnect
             {
                 throw new WtQbException((int)WtEnumQbExceptions.BadQuickbooksVersion);
             }
-            ElvaNoion.Log(WtLogLevel.Info, "ElvaNoion.Open: QuickBooks Connection Opened");
+            WtQbSession.Log(WtLogLevel.Info, "WtQbSession.Open: QuickBooks Connection Opened");
         }
 
         /// <summary>
@@ -86,7 +86,7 @@ namespace Pelmevia.QBConnect
         /// </summary>
         static public void Close()
         {
-            ElvaNoion.Log(WtLogLevel.Debug, "ElvaNoion.Close: Closing QuickBooks Connection");
+            WtQbSession.Log(WtLogLevel.Debug, "WtQbSession.Close: Closing QuickBooks Connection");
 
             // Calling Close before Open does nothing, so it is safe to call unconditionally at
             // shutdown.
@@ -98,7 +98,7 @@ namespace Pelmevia.QBConnect
             m_qbsManager.EndSession();
             m_qbsManager.CloseConnection();
 
-            ElvaNoion.Log(WtLogLevel.Debug, "ElvaNoion.Close: QuickBooks Connection Closed");
+            WtQbSession.Log(WtLogLevel.Debug, "WtQbSession.Close: QuickBooks Connection Closed");
 
         }
 
@@ -120,7 +120,7 @@ namespace Pelmevia.QBConnect
                 // US
                 try
                 {
-                    ElvaNoion.Log(WtLogLevel.Debug, "GetQBFCLatestVersion : call CreateMsgSetRequest(\"US\", 2, 0)");
+                    WtQbSession.Log(WtLogLevel.Debug, "GetQBFCLatestVersion : call CreateMsgSetRequest(\"US\", 2, 0)");
                     // The probes run in the order US, CA, UK, each as a 2.0 HostQuery. A request
                     // built for the wrong edition fails, so the first probe that succeeds sets
                     // both the ref code and Country.
@@ -128,38 +128,38 @@ namespace Pelmevia.QBConnect
                     msgSetRequest.AppendHostQueryRq();
                     msgSetResponse = m_qbsManager.DoRequests(msgSetRequest);
                     sCountryCode = "US";
-                    ElvaNoion.Country = "US";
+                    WtQbSession.Country = "US";
                 }
                 catch (Exception exUS)
                 {
-                    ElvaNoion.Log(WtLogLevel.Error, string.Format("Call to CreateMsgSetRequest(\"US\", 2, 0) failed: {0}", exUS.Message));
+                    WtQbSession.Log(WtLogLevel.Error, string.Format("Call to CreateMsgSetRequest(\"US\", 2, 0) failed: {0}", exUS.Message));
 
                     // US failed, try CA
                     try
                     {
-                        ElvaNoion.Log(WtLogLevel.Debug, "GetQBFCLatestVersion : call CreateMsgSetRequest(\"CA\", 2, 0)");
+                        WtQbSession.Log(WtLogLevel.Debug, "GetQBFCLatestVersion : call CreateMsgSetRequest(\"CA\", 2, 0)");
                         msgSetRequest = m_qbsManager.CreateMsgSetRequest("CA", (short)2, (short)0);
                         msgSetRequest.AppendHostQueryRq();
                         msgSetResponse = m_qbsManager.DoRequests(msgSetRequest);
                         sCountryCode = "CA";
-                        ElvaNoion.Country = "CA";
+                        WtQbSession.Country = "CA";
                     }
                     catch (Exception exCA)
                     {
-                        ElvaNoion.Log(WtLogLevel.Error, string.Format("Call to CreateMsgSetRequest(\"CA\", 2, 0) failed: {0}", exCA.Message));
+                        WtQbSession.Log(WtLogLevel.Error, string.Format("Call to CreateMsgSetRequest(\"CA\", 2, 0) failed: {0}", exCA.Message));
                         // US & CA failed, try UK
                         try
                         {
-                            ElvaNoion.Log(WtLogLevel.Debug, "GetQBFCLatestVersion : call CreateMsgSetRequest(\"UK\", 2, 0)");
+                            WtQbSession.Log(WtLogLevel.Debug, "GetQBFCLatestVersion : call CreateMsgSetRequest(\"UK\", 2, 0)");
                             msgSetRequest = m_qbsManager.CreateMsgSetRequest("UK", (short)2, (short)0);
                             msgSetRequest.AppendHostQueryRq();
                             msgSetResponse = m_qbsManager.DoRequests(msgSetRequest);
                             sCountryCode = "UK";
-                            ElvaNoion.Country = "UK";
+                            WtQbSession.Country = "UK";
                         }
                         catch (Exception exUK)
                         {
-                            ElvaNoion.Log(WtLogLevel.Error, string.Format("Call to CreateMsgSetRequest(\"UK\", 2, 0) failed: {0}", exUK.Message));
+                            WtQbSession.Log(WtLogLevel.Error, string.Format("Call to CreateMsgSetRequest(\"UK\", 2, 0) failed: {0}", exUK.Message));
                         }
                     }
                 }
@@ -177,7 +177,7 @@ namespace Pelmevia.QBConnect
                     for (int qbXMLVersionIndex = 0; qbXMLVersionIndex < queryResultList.Count; qbXMLVersionIndex++)
                     {
                         string sVersion = (string)queryResultList.GetAt(qbXMLVersionIndex);
-                        ElvaNoion.Log(WtLogLevel.Debug, string.Format("Supported QBFC XML Version in raw string = {0}", sVersion));
+                        WtQbSession.Log(WtLogLevel.Debug, string.Format("Supported QBFC XML Version in raw string = {0}", sVersion));
 
                         // Edition-prefixed entries such as "CA3.0" lose their two-letter prefix so
                         // the rest parses as a number, for example 3.0.
@@ -190,14 +190,14 @@ namespace Pelmevia.QBConnect
                         // comes in.
                         if (dVersionNumber > dVersion) dVersion = dVersionNumber;
 
-                        ElvaNoion.Log(WtLogLevel.Debug, string.Format("Supported QBFC XML version in integer = {0} ", dVersionNumber));
+                        WtQbSession.Log(WtLogLevel.Debug, string.Format("Supported QBFC XML version in integer = {0} ", dVersionNumber));
                     }
                 }
             }
             catch (Exception e)
             {
                 string err = e.Message;
-                ElvaNoion.Log(WtLogLevel.Debug, string.Format("Failed to get QBFCLatestVersion: {0}", err));
+                WtQbSession.Log(WtLogLevel.Debug, string.Format("Failed to get QBFCLatestVersion: {0}", err));
             }
             return dVersion;
         }
@@ -210,9 +210,9 @@ namespace Pelmevia.QBConnect
         /// <returns>A message set request object </returns>
         public static IMsgSetRequest GetMsgSetRequest()
         {
-            ElvaNoion.Log(WtLogLevel.Debug, "ElvaNoion.GetMsgSetRequest: Getting a message set request object");
+            WtQbSession.Log(WtLogLevel.Debug, "WtQbSession.GetMsgSetRequest: Getting a message set request object");
 
-            ElvaNoion.Log(WtLogLevel.Debug, string.Format("GetMsgSetRequest: m_sCountryName is {0}", m_sCountryName));
+            WtQbSession.Log(WtLogLevel.Debug, string.Format("GetMsgSetRequest: m_sCountryName is {0}", m_sCountryName));
 
             string sCountryCode = "US";
             IMsgSetRequest msgSetRequest;
@@ -256,13 +256,13 @@ namespace Pelmevia.QBConnect
             {
                 vMajor = 1;
                 vMinor = 0;
-                ElvaNoion.Log(
+                WtQbSession.Log(
                     WtLogLevel.Debug,
                     "Currently running QuickBooks verser is 2002 Release 1. The user needs to uses QuickBooks' online update feature to obtain the latest fixes and enhancements");
                 throw new WtQbException((int)WtEnumQbExceptions.BadQuickbooksVersionAction);
             }
 
-            ElvaNoion.Log(WtLogLevel.Debug, string.Format("The highest version of XML that the currently connected QuickBooks running is {0}", vMajor));
+            WtQbSession.Log(WtLogLevel.Debug, string.Format("The highest version of XML that the currently connected QuickBooks running is {0}", vMajor));
 
             // A connected QuickBooks reporting 6 or higher still gets a 5.0 request set.
             if (vMajor >= 6)
@@ -277,7 +277,7 @@ namespace Pelmevia.QBConnect
             // roeContinue lets the remaining requests in the set run even after one of them
             // returns an error.
             msgSetRequest.Attributes.OnError = ENRqOnError.roeContinue;
-            ElvaNoion.Log(WtLogLevel.Debug, "ElvaNoion.GetMsgSetRequest: returning a message set request object");
+            WtQbSession.Log(WtLogLevel.Debug, "WtQbSession.GetMsgSetRequest: returning a message set request object");
 
             return msgSetRequest;
         }
@@ -295,7 +295,7 @@ namespace Pelmevia.QBConnect
             System.Array versions = m_qbsManager.QBXMLVersionsForSession;
             foreach (object version in versions)
             {
-                ElvaNoion.Log(WtLogLevel.Debug, "Supports QBSDK: " + version.ToString());
+                WtQbSession.Log(WtLogLevel.Debug, "Supports QBSDK: " + version.ToString());
                 if (float.Parse(version.ToString().Replace("CA", "").Replace("UK", ""), System.Globalization.CultureInfo.InvariantCulture) >= m_fMinVersion)
                 {
                     bSuccess = true;
@@ -314,7 +314,7 @@ namespace Pelmevia.QBConnect
             // Requests sent before Open raise NotConnected instead of failing on a null manager.
             if (m_qbsManager == null)
             {
-                ElvaNoion.Log(WtLogLevel.Error, "ElvaNo.DoRequst: Connect has not been Established");
+                WtQbSession.Log(WtLogLevel.Error, "WtQbSession.DoRequst: Connect has not been Established");
                 throw new WtQbException((int)WtEnumQbExceptions.NotConnected);
             }
             return m_qbsManager.DoRequests(msgRequest);
@@ -333,7 +333,7 @@ namespace Pelmevia.QBConnect
             set
             {
                 m_sFileName = value;
-                ElvaNoion.Log(WtLogLevel.Info, "QuickBooks FileName set to " + m_sFileName);
+                WtQbSession.Log(WtLogLevel.Info, "QuickBooks FileName set to " + m_sFileName);
             }
         }
 
@@ -346,7 +346,7 @@ namespace Pelmevia.QBConnect
             set
             {
                 m_bAutoLogin = value;
-                ElvaNoion.Log(WtLogLevel.Info, "QuickBooks Auto Login set to " + m_bAutoLogin);
+                WtQbSession.Log(WtLogLevel.Info, "QuickBooks Auto Login set to " + m_bAutoLogin);
             }
         }
         /// <summary>

@@ -3,9 +3,9 @@ using System;
 namespace Pelmevia.Generated
 {
     /// <summary>A row of table daily_weekly_ovt_rpt.</summary>
-    public class WtDailyWeelyOvtRpt : WtDbRecord<WtDailyWeelyOvtRpt>
+    public class WtDailyWeeklyOvtRpt : WtDbRecord<WtDailyWeeklyOvtRpt>
     {
-        public WtDailyWeelyOvtRpt() : base("daily_weekly_ovt_rpt",
+        public WtDailyWeeklyOvtRpt() : base("daily_weekly_ovt_rpt",
             "dw_emp,dw_date,dw_payroll_week,dw_reg_hrs,dw_daily_ovt,dw_daily_ovt2,dw_weekly_ovt," +
             "dw_weekly_ovt2,dw_ovt_used") { }
 
