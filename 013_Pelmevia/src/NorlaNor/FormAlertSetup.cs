@@ -20,7 +20,7 @@ namespace Pelmevia.NorlaNor
 		private const int TYPE_EMAIL_ALERT = 4;
 		private const int TYPE_EMAIL_NOTIFICATION = 5;
 
-		/// <summary>The time server's EmailNotificationCodes (015_PelriNex/src/PelriNex.6.cs).</summary>
+		/// <summary>The time server's EmailNotificationCodes (015_PelriNex/src/PelriNex.Types.cs).</summary>
 		private static readonly int[] s_anCodes = { 1001, 1002, 1003, 1004, 1005 };
 		private static readonly string[] s_asCodeNames = { "Odd punches per day", "Tardy employees", "Birthdays", "Anniversaries", "Reviews" };
 
