@@ -1,4 +1,4 @@
-// Stand-in for the time clock that the plug-in 001_WaspClockSetup (CipherLabClockSetup) talks to:
+// Stand-in for the time clock that the plug-in CipherLabClockSetup (Pelmevia.Common/WaspClockSetup) talks to:
 // TCP on 127.0.0.1, one command per connection, ASCII text ended by CR, one reply ended by CR, then
 // the clock closes the connection. Commands as the plug-in sends them:
 //   TR -> clock time yyyyMMddHHmmss; TW<yyyyMMddHHmmss>, SETIP<ip>, SET12, SET24, UNLOCK -> DONE;

@@ -1,4 +1,4 @@
-// Stand-in for the time clock that the plug-in 006_WaspClockSetup (LORRITORClockSetup) talks to:
+// Stand-in for the time clock that the plug-in LORRITORClockSetup (Pelmevia.Common/WaspClockSetup) talks to:
 // UDP on 127.0.0.1. Requests come to the clock's port (the plug-in's 59005); every reply goes to the
 // sender's address at the plug-in's listening port (59094). Each datagram is a 4-byte header and
 // then text. A request reads 0000pW<op>~r; a reply reads <header>pWA<payload> (done) or <header>pWN0<code>

@@ -1,4 +1,4 @@
-// Stand-in for the time clock that the plug-in 014_WaspClockSetup (WaspTimeClockSetup, "Wx100")
+// Stand-in for the time clock that the plug-in WaspTimeClockSetup (Pelmevia.Common/WaspClockSetup, "Wx100")
 // talks to, on 127.0.0.1. Two channels, as the plug-in uses them:
 // - control, UDP (the plug-in's fixed port 65535), each reply sent back to the sender:
 //   L -> A; GTP -> A1 (transport TCP); GFC -> A0 (no local flow control); GBR -> A4 (19200 baud);

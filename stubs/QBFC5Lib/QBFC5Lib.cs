@@ -1,5 +1,5 @@
 // Stands in for QBFC5Lib, the COM library of the accounting package's SDK: the request and response
-// objects the accounting link (020_PelmeviaQBConnect) builds and reads, with the members it calls.
+// objects the accounting link (Pelmevia.Common/QBConnect) builds and reads, with the members it calls.
 // The package itself (the host program that owns the company file) can't be had; QBSessionManager
 // (QBSessionManager.cs) answers the requests from a company file of its own.
 using System;

@@ -13,7 +13,7 @@ using Xunit;
 namespace Pelmevia.Tests.TimeAttendance
 {
     /// <summary>
-    /// The time and attendance program (013) as MainApp_Load starts it, behind its activation
+    /// The time and attendance program as MainApp_Load starts it, behind its activation
     /// check: MainApp.AppSetup itself (the settings key, the time server of the TimeServer fixture
     /// found through the current user's settings, the startup packet, the database it names), the
     /// globals; the packet is given the seat counts of a licensed server, which the demo packet
