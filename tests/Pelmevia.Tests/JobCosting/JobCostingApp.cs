@@ -169,6 +169,11 @@ namespace Pelmevia.Tests.JobCosting
         {
             m_Timer.Stop();
             m_Timer.Dispose();
+            // The windows the test left to the collector free their X11 back buffers in finalizers
+            // (Control.DoubleBuffer); they run here, on the idle display, and not while the test
+            // host unloads the domain, where Mono's X11 driver crashes or hangs on them.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
     }
 }
