@@ -299,8 +299,6 @@ namespace Pelmevia.QBConnect
                     PelmeviaLogger.Log(WtLogLevel.Fatal, "Exception in GetAllItems: " + ex.ToString());
                 }
             }
-            // The request set was already cleared once the request was sent.
-            m_msgSetRequest.ClearRequests();
             return results;
         }
         public void AdjustItem(string sListId, decimal dQuantity)

@@ -559,7 +559,7 @@ namespace Pelmevia.JobCosting.UI
 						client.ClientStatus = 1;//active
 						client.ClientNotesId = FormCommon.GetAvailableNotesId(DataTypes.ClientNotes);
 						client.DateUpdated = PelmeviaMisc.GetServerTime();
-						client.RecordStatus = (int)RecordStatus.Active;//active
+						client.RecordStatus = (int)RecordStatus.Active;
 
 						// Every cell is cast to string, so each of the thirteen columns must come
 						// through as text.
@@ -690,7 +690,7 @@ namespace Pelmevia.JobCosting.UI
 						subprojectTemplate.AddKeyField("subproject_template_number");
 						subprojectTemplate.SubprojectTemplateNumber = Convert.ToInt32((string)row.ItemArray[columnNumberIndex]);
 						subprojectTemplate.DateUpdated = PelmeviaMisc.GetServerTime();
-						subprojectTemplate.RecordStatus = (int)RecordStatus.Active;//active
+						subprojectTemplate.RecordStatus = (int)RecordStatus.Active;
 						subprojectTemplate.SubprojectFlag = 1;
 						subprojectTemplate.SubprojectTemplateName = (string)row.ItemArray[columnNameIndex];
 						subprojectTemplate.Insert(sqlConn, sqlTrans);
