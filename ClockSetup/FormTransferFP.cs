@@ -513,6 +513,9 @@ namespace ClockSetup
 					}
 
 					HideAllPanels();
+					// Buttons are disabled during the transfer, so a click that DoEvents hands on
+					// cannot start a second one; the form closes when it ends.
+					UIHelpers.EnableButtons(Controls, false);
 					System.Threading.Thread thread = new System.Threading.Thread(new System.Threading.ThreadStart(TransferFingerPrints));
 					thread.Start();
 
@@ -528,6 +531,7 @@ namespace ClockSetup
 				}
 				this.DialogResult = DialogResult.OK;
 				this.Close();
+				return;
 			}
 			this.DoStep(true);
 		}
@@ -666,29 +670,38 @@ namespace ClockSetup
 			clock.Port = ClockUtils.GetDefaultClockPort(m_SourceClock.ClockType);
 			clock.ClockType = m_SourceClock.ClockType;
 
-			ArrayList list = Members.m_RemoteObject.GetUserList(clock);
-
-			this.lvUsers.Items.Clear();
-			
-			for(int i=0; i<list.Count; i+=1)
+			try
 			{
-				//retrieve info for display
-				WtEmployee employee = new WtEmployee();
-				// Each badge from the clock is looked up by badge number and active record status
-				// to show the employee name.
-				employee.AddKeyField("badge_no");
-				employee.BadgeNo = list[i].ToString();
+				ArrayList list = Members.m_RemoteObject.GetUserList(clock);
 
-				employee.AddKeyField("record_status");
-				employee.RecordStatus = (int)RecordStatusValues.EnumRecordStatusValues.Active;
+				// The list view belongs to the UI thread, which pumps messages until this thread
+				// ends, so the changes are handed to it.
+				this.Invoke((MethodInvoker)delegate { this.lvUsers.Items.Clear(); });
+			
+				for(int i=0; i<list.Count; i+=1)
+				{
+					//retrieve info for display
+					WtEmployee employee = new WtEmployee();
+					// Each badge from the clock is looked up by badge number and active record status
+					// to show the employee name.
+					employee.AddKeyField("badge_no");
+					employee.BadgeNo = list[i].ToString();
 
-				employee.ShouldThrowRetrieveError = false;
-				employee.Retrieve();
+					employee.AddKeyField("record_status");
+					employee.RecordStatus = (int)RecordStatusValues.EnumRecordStatusValues.Active;
 
-				ListViewItem item = new ListViewItem();
-				item.Text = list[i].ToString();
-				item.SubItems.Add(employee.EmpLname + ", " + employee.EmpFname + " " + employee.EmpMname);
-				this.lvUsers.Items.Add(item);
+					employee.ShouldThrowRetrieveError = false;
+					employee.Retrieve();
+
+					ListViewItem item = new ListViewItem();
+					item.Text = list[i].ToString();
+					item.SubItems.Add(employee.EmpLname + ", " + employee.EmpFname + " " + employee.EmpMname);
+					this.Invoke((MethodInvoker)delegate { this.lvUsers.Items.Add(item); });
+				}
+			}
+			catch(Exception ex)
+			{
+				MessageBox.Show(ex.ToString());
 			}
 		}
 
