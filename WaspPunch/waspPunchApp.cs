@@ -940,9 +940,9 @@ namespace Pelmevia.WaspPunch
 		/// <summary>
 		/// Turns the combo text back into a job number. "No project" maps to the server's no-job
 		/// code, and a top-10 display string maps to its job number. Any other text is taken as a
-		/// typed job number. When the server confirms it, it is added to the employee's top-10. Any
-		/// exception, including a null top-10 list, gives "". Each call repeats these server round
-		/// trips.
+		/// typed job number. When the server confirms it, it is added to the employee's top-10. A
+		/// null top-10 list (the server's failed query) is passed over; any exception gives "".
+		/// Each call repeats these server round trips.
 		/// </summary>
 		private string GetJobNumber()
 		{
@@ -962,11 +962,14 @@ namespace Pelmevia.WaspPunch
 					WaspPunchGlobal wPunch = new WaspPunchGlobal();
 					PelmeviaTimeRemoteInterface remote = wPunch.remoteObject();
 					Top10List[] tl = remote.GetTop10List(m_nEmp_Key);
-					foreach (Top10List t in tl)
+					if (tl != null)
 					{
-						if (sJobNumber == GetJobName(t))
-							return remote.GetJobNumber(t.nProject_ID, t.nSubProject_ID);
-					}//foreach
+						foreach (Top10List t in tl)
+						{
+							if (sJobNumber == GetJobName(t))
+								return remote.GetJobNumber(t.nProject_ID, t.nSubProject_ID);
+						}//foreach
+					}//if
 				
 					// if not found in the Top10 make sure
 					// it is valid
@@ -1296,8 +1299,9 @@ namespace Pelmevia.WaspPunch
 		private void cboJobs_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// The first Return only arms the flag. Nothing in this class clears it, so every later
-			// Return in the job box sends a punch.
-			if ((e.KeyData == Keys.Return) && m_bReadyForInput)
+			// Return in the job box sends a punch, as the punch button would: not while it is
+			// disabled (no PC punch for the employee).
+			if ((e.KeyData == Keys.Return) && m_bReadyForInput && btnPunch.Enabled)
 			{
 				btnPunch_Click(null, null);
 			}

@@ -63,6 +63,24 @@ namespace Pelmevia.Tests.Punch
         }
 
         [Fact]
+        public void ReturnInTheJobBoxSendsNoPunchWithoutPcPunch()
+        {
+            string[] emp = NewEmployeeWithJob();
+            TimeServer.Sql("UPDATE employee SET emp_pcpunch_view = 0 WHERE badge_no = @p0", emp[0]);
+            using (waspPunchApp app = new waspPunchApp())
+            {
+                IntPtr handle = app.Handle;
+                app.BadgeNumber = emp[0];
+                Member(app, "SetupProjectList", 0);
+                ((ComboBox)Member(app, "cboJobs")).Text = emp[1];
+                for (int i = 0; i < 2; i++)
+                    Member(app, "cboJobs_KeyUp", null, new KeyEventArgs(Keys.Return));
+                Assert.False(((Button)Member(app, "btnPunch")).Enabled);
+            }
+            Assert.Equal(0, Convert.ToInt32(TimeServer.Sql("SELECT count(*) FROM punch_data WHERE badge_no = @p0", emp[0])));
+        }
+
+        [Fact]
         public void ViewerShowsTheWeeksTotals()
         {
             string[] emp = NewEmployeeWithJob();
