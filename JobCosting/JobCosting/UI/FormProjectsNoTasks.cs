@@ -366,8 +366,10 @@ namespace Pelmevia.JobCosting.UI {
                t_subproject.SubprojectStatusId      = this.Subproject.SubprojectStatusId;
                t_subproject.SubprojectTemplateId    = this.Subproject.SubprojectTemplateId;               
                t_subproject.Update( connection, transaction );
-               // Subproject notes (category 3000) are deleted on update and not re-added here.
+               // Subproject notes (category 3000) have no box on this form: they are reset to the
+               // one empty note that the insert gives them.
                FormCommon.DeleteNotes(3000, Subproject.SubprojectNotesId, connection, transaction );
+               FormCommon.AddEmptyNote(3000, Subproject.SubprojectNotesId, connection, transaction );
             }
             else /* if this ProjectId is new: insert */ {
                WtSubProjects d = new WtSubProjects();

@@ -97,7 +97,7 @@ namespace Pelmevia.JobCosting.UI
                 SubmitToDatabase();
 
                 if (formSubprojects != null)
-                    formSubprojects.SetDirtyBit(true);
+                    formSubprojects.SetDirtyBit(false);
             }
             catch (Exception ex)
             {

@@ -157,9 +157,16 @@ namespace Pelmevia.Tests.JobCosting
                 TreeNode projects = tree.treeViewProjects.Nodes[0];
                 ((IWtFormProjectTreeNode)projects.Tag).OnNewNode(projects);
                 Assert.Empty(modal.Messages);
+
+                // the stored project saved again from its form keeps its subproject's note
+                WtFormProjectsNodeNoTask project = projects.Nodes.Cast<TreeNode>().Select(n => n.Tag).OfType<WtFormProjectsNodeNoTask>().Single(p => p.Project.ProjectName == sName);
+                project.LoadNodePanel(new Panel());
+                project.formProjectsNoTasks.btnSave_Click(null, EventArgs.Empty);
+                Assert.Empty(modal.Messages);
             }
             int nProjectId = Convert.ToInt32(Sql("SELECT project_id FROM projects WHERE project_name = @p0", sName));
             Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM subprojects WHERE project_id = @p0", nProjectId)));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM notes WHERE note_form_id = 3000 AND note_item_id = (SELECT subproject_notes_id FROM subprojects WHERE project_id = @p0)", nProjectId)));
         }
 
         [Fact]
