@@ -99,7 +99,8 @@ namespace Pelmevia.NorlaNor.Rules
 				catch (Exception exc)
 				{
 					PelmeviaLogger.Log(WtLogLevel.Error, "Exception in AssignBadge: " + exc.Message);
-					trans.Rollback();
+					if (trans != null)
+						trans.Rollback();
 				}
 				finally
 				{
@@ -185,7 +186,8 @@ namespace Pelmevia.NorlaNor.Rules
 				catch (Exception exc)
 				{
 					PelmeviaLogger.Log(WtLogLevel.Error, "Exception Archiving employee: " + exc.Message);
-					trans.Rollback();
+					if (trans != null)
+						trans.Rollback();
 				}
 				finally
 				{
@@ -399,11 +401,11 @@ namespace Pelmevia.NorlaNor.Rules
 							{
 								WtSqlCmd cmdMcBadge = new WtSqlCmd();
 								cmdMcBadge.AddTable("employee");
-								// The new badge is one above the largest badge in the whole table.
-								// For example, if the max is 1042, the badge becomes 1043. The
-								// value is parsed as a decimal, so a non-numeric maximum throws
-								// and rolls back the restore.
-								cmdMcBadge.AddSelectColumn("max(" + WtEmployee.sBADGE_NO + ") as 'max'");
+								// The new badge is one above the largest badge in the whole table,
+								// compared as numbers, as the employee form takes only numbers (999
+								// is below 1042). For example, if the max is 1042, the badge
+								// becomes 1043.
+								cmdMcBadge.AddSelectColumn("max(cast(" + WtEmployee.sBADGE_NO + " as decimal(20,0))) as 'max'");
 								WtSqlResults resultsMcBadge = cmdMcBadge.ExecuteSql();
 								string strMaxBadge = resultsMcBadge.GetValueAsString("max", 0);
 								decimal dMaxBadge = Convert.ToDecimal(strMaxBadge);
@@ -490,7 +492,8 @@ namespace Pelmevia.NorlaNor.Rules
 				catch (Exception exc)
 				{
 					PelmeviaLogger.Log(WtLogLevel.Error, "Exception UnArchiving employee: " + exc.Message);
-					trans.Rollback();
+					if (trans != null)
+						trans.Rollback();
 				}
 				finally
 				{

@@ -269,6 +269,26 @@ namespace Pelmevia.Tests.TimeAttendance
         }
 
         [Fact]
+        public void UnarchiveWithItsBadgeTakenGetsABadgeNoOneHas()
+        {
+            // as text, 99999999999999999 is the largest badge, and one above it is taken
+            Sql("DELETE FROM employee WHERE badge_no IN ('99999999999999999', '100000000000000000', '100000000000000001')");
+            string sBadge;
+            int nEmp = NewEmployee(out sBadge);
+            Sql("UPDATE employee SET badge_no = '99999999999999999', record_status = 2 WHERE emp_key = @p0", nEmp);
+            Sql("INSERT INTO employee (badge_no, emp_fname, emp_lname, status, record_status) VALUES ('99999999999999999', 'Ann', 'Staff', 'A', 1), ('100000000000000000', 'Bob', 'Staff', 'A', 1)");
+            using (Modal modal = new Modal())
+                OpenList(modal, list =>
+                {
+                    Get<ComboBox>(list, "cbShow").SelectedIndex = 1;
+                    SelectRow(list, nEmp);
+                    ClickTool(list, "toolDelete");
+                });
+            Assert.Equal(1, Sql("SELECT record_status FROM employee WHERE emp_key = @p0", nEmp));
+            Assert.Equal(1, Convert.ToInt32(Sql("SELECT COUNT(*) FROM employee WHERE badge_no = (SELECT badge_no FROM employee WHERE emp_key = @p0)", nEmp)));
+        }
+
+        [Fact]
         public void GroupChangeReschedulesTheTimecards()
         {
             string sBadge;
