@@ -46,7 +46,10 @@ namespace PelriNex
                         {
                             lock (PunchDataRules.QueTaskIDs)
                             {
+                                // Taken off the queue first, so a task whose calculation throws
+                                // is not retried at once for ever ahead of the later ones.
                                 nTaskId = (int)PunchDataRules.QueTaskIDs[0];
+                                PunchDataRules.QueTaskIDs.RemoveAt(0);
                                 if (ValidTaskID(nTaskId))
                                 {
                                     WtStoredProc sp = new WtStoredProc();
@@ -58,7 +61,6 @@ namespace PelriNex
                                 {
                                     Log(WtLogLevel.Error, "Error in CalculateTotals Thread: Invalid task id - " + nTaskId);
                                 }
-                                PunchDataRules.QueTaskIDs.RemoveAt(0);
                             }
                         }
                     }
@@ -303,7 +305,7 @@ namespace PelriNex
 
                 DateTime dtWeekEnd = dtStartWeek.AddDays(6);
                 DateTime dtWeekStart = dtStartWeek;
-                while (dtWeekEnd <= dtEnd)
+                while (dtWeekEnd <= dtEndWeek)
                 {
                     retVal.Add(dtWeekEnd);
                     dtWeekStart = dtWeekEnd.AddDays(1);

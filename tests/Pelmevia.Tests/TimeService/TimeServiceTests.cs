@@ -154,6 +154,14 @@ namespace Pelmevia.Tests.TimeService
         }
 
         [Fact]
+        public void PayPeriodEndingMidWeekKeepsItsLastWeek()
+        {
+            DateTime dtStart = Members.GetFirstDayOfThisWeek(new DateTime(2024, 3, 6));
+            Assert.Equal(new[] { dtStart.AddDays(6), dtStart.AddDays(13), dtStart.AddDays(20) },
+                m_Server.Remote.GetWeekEndsInPayPeriodListFromPPInterval(dtStart, dtStart.AddDays(17)));
+        }
+
+        [Fact]
         public void DueBackupScheduleRuns()
         {
             DateTime dtBefore = DateTime.Now.AddSeconds(-1);
