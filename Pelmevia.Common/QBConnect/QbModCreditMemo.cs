@@ -13,11 +13,9 @@ namespace Pelmevia.QBConnect
 		{
 			List.Add(item);
 		}
-		public WtQbModCreditMemoItemList Item(int Index)
+		public WtQbModCreditMemoItem Item(int Index)
 		{
-			// Casts the stored element to WtQbModCreditMemoItemList although Add only stores
-			// WtQbModCreditMemoItem, so this cast throws InvalidCastException on any stored item.
-			return (WtQbModCreditMemoItemList)List[Index];
+			return (WtQbModCreditMemoItem)List[Index];
 		}
 
 	}

@@ -73,9 +73,11 @@ namespace Pelmevia.QBConnect
 
                 EmployeeModRq.EmployeePayrollInfoMod.IsUsingTimeDataToCreatePaychecks.SetValue(bUseTimeData);
 
-                // bSuccess reflects only that no exception was thrown. The status of this modify
-                // response is not read.
+                // A modify that the company file refuses (a stale EditSequence, say) answers with a
+                // status other than 0 and no exception.
                 msgSetResponse = WtQbSession.DoRequest(m_msgSetRequest);
+                if (msgSetResponse.ResponseList.GetAt(0).StatusCode != 0)
+                    bSuccess = false;
                 PelmeviaLogger.Log(WtLogLevel.Trace, "Set Use Time Data End for: "+employee.LastName.GetValue());
             }
             catch (Exception e)

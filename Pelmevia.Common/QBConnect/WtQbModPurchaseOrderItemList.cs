@@ -15,9 +15,9 @@ namespace Pelmevia.QBConnect
             List.Add(item);
         }
 
-        public WtQbModPurchaseOrderItemList Item(int Index)
+        public WtQbModPurchaseOrderItem Item(int Index)
         {
-            return ((WtQbModPurchaseOrderItemList)List[Index]);
+            return ((WtQbModPurchaseOrderItem)List[Index]);
         }
     }
 }

@@ -132,6 +132,18 @@ namespace Pelmevia.Updates
 					nReturnValue = WebUpdates.GetVersionFileFromPelmeviaFtpSite("PelmeviaTime",sLangID,sVersionInfoSaveToFile,sOwnedProductVersion,ref sDownloadLink,ref  sNotes);
 					break;
 
+				case (int)PelmeviaProducts.Labeler :
+					nReturnValue = WebUpdates.GetVersionFileFromPelmeviaFtpSite("Labeler",sLangID,sVersionInfoSaveToFile,sOwnedProductVersion,ref sDownloadLink,ref  sNotes);
+					break;
+
+				case (int)PelmeviaProducts.JobTracking :
+					nReturnValue = WebUpdates.GetVersionFileFromPelmeviaFtpSite("JobTracking",sLangID,sVersionInfoSaveToFile,sOwnedProductVersion,ref sDownloadLink,ref  sNotes);
+					break;
+
+				case (int)PelmeviaProducts.QuickStore :
+					nReturnValue = WebUpdates.GetVersionFileFromPelmeviaFtpSite("QuickStore",sLangID,sVersionInfoSaveToFile,sOwnedProductVersion,ref sDownloadLink,ref  sNotes);
+					break;
+
 				case (int)PelmeviaProducts.BarcodeFactory :
 					nReturnValue = WebUpdates.GetVersionFileFromPelmeviaFtpSite("BarcodeFactory",sLangID,sVersionInfoSaveToFile,sOwnedProductVersion,ref sDownloadLink,ref  sNotes);
 					break;

@@ -52,6 +52,7 @@ namespace Pelmevia.Utility
             }
 
             WtUdpClient udpClient = new WtUdpClient();
+            WtUdpClient udpServer = new WtUdpClient();
             Hashtable htServices =  new Hashtable();
 
             DlgPolling dlgPolling = new DlgPolling();
@@ -61,7 +62,6 @@ namespace Pelmevia.Utility
 
                 
                 IPEndPoint RecvFromEndPoint = new IPEndPoint(IPAddress.Any, 65526);
-                WtUdpClient udpServer = new WtUdpClient();                
                 udpServer.WtBind(RecvFromEndPoint);
                 
                 dlgPolling.Text = "Looking For " + sTextName +  " Server...";
@@ -170,6 +170,12 @@ namespace Pelmevia.Utility
                     throw e;
                 }
                 PelmeviaLogger.Log(WtLogLevel.Warning, "While searching for servers the UDP request Timed Out - Service Not Found");
+            }
+            finally
+            {
+                // The reply port is fixed, so it is released for the next search.
+                udpServer.Close();
+                udpClient.Close();
             }
             
 
