@@ -170,6 +170,25 @@ namespace Pelmevia.Tests.JobCosting
         }
 
         [Fact]
+        public void SubprojectSavedOnLeavingItIsLeftClean()
+        {
+            int nSubprojectId, nProjectId;
+            NewJob(out nSubprojectId, out nProjectId);
+            using (Modal modal = new Modal())
+            using (FormTreeProjSubProj tree = new FormTreeProjSubProj())
+            {
+                tree.OnLoadForm();
+                WtFormProjectsNode project = tree.treeViewProjects.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Tag).OfType<WtFormProjectsNode>().Single(p => p.Project.ProjectId == nProjectId);
+                WtFormSubProjectsNode task = (WtFormSubProjectsNode)project.TreeNodeSource.Nodes[0].Tag;
+                task.LoadNodePanel(new Panel());
+                task.formSubprojects.txtBudgetHours.Text = "12";
+                task.OnSave();      // as the tree does when the selection moves on and the user says Yes
+                Assert.False(task.IsFormDirty());
+            }
+            Assert.Equal(12m, Convert.ToDecimal(Sql("SELECT subproject_budget_hours FROM subprojects WHERE subproject_id = @p0", nSubprojectId)));
+        }
+
+        [Fact]
         public void SubprojectTemplateNewTemplateTakesTheNextNumber()
         {
             string sName = "Template " + Unique();
