@@ -237,6 +237,10 @@ namespace Pelmevia.Utility
                     PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Time Server Port", nPort);
                 }
             }
+            else
+            {
+                nResult  = -1;
+            }
 
             return nResult;
         }

@@ -154,6 +154,24 @@ namespace Pelmevia.Tests.TimeService
         }
 
         [Fact]
+        public void ServiceSearchThatNoServerAnswersSaysSo()
+        {
+            // a time server without its name does not answer the search, which then reports that it found none
+            string sDiscovery = PelmeviaRegistry.GetCurrentUserRegistryValueAsString("Options", "Discovery Address", "255.255.255.255");
+            PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Discovery Address", "127.0.0.1");
+            PelmeviaRegistry.SetRegistryValue(TimeServer.Options, "Time Server Name", "");
+            try
+            {
+                Assert.Equal(-1, PelmeviaServiceLocator.AutoPollingService(PelmeviaServiceLocator.ServiceType.WaspTime, "Time"));
+            }
+            finally
+            {
+                PelmeviaRegistry.SetRegistryValue(TimeServer.Options, "Time Server Name", "127.0.0.1");
+                PelmeviaRegistry.SetCurrentUserRegistryValue("Options", "Discovery Address", sDiscovery);
+            }
+        }
+
+        [Fact]
         public void PayPeriodEndingMidWeekKeepsItsLastWeek()
         {
             DateTime dtStart = Members.GetFirstDayOfThisWeek(new DateTime(2024, 3, 6));
